@@ -1,0 +1,2761 @@
+#define DEBUG
+
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.InteropServices;
+using System.Security;
+using System.Threading;
+using System.Windows.Forms;
+
+internal partial class Module1
+{
+    [FixedAddressValueType]
+    internal static int s_domainUnloaded;
+
+    [FixedAddressValueType]
+    internal static b.Progress s_vtablesProgress;
+
+    [FixedAddressValueType]
+    internal static b.Progress s_nativeProgress;
+
+    [FixedAddressValueType]
+    internal static int s_domainInitialized;
+
+    [FixedAddressValueType]
+    internal static bool s_isDefaultDomain;
+
+    [FixedAddressValueType]
+    internal static b.Progress s_perProcessProgress;
+
+    [FixedAddressValueType]
+    internal static b.Progress s_perAppDomainProgress;
+
+    [FixedAddressValueType]
+    internal static unsafe delegate*<void>* __onexitend_app_domain;
+
+    [FixedAddressValueType]
+    internal static unsafe void* s_lockHandle;
+
+    [FixedAddressValueType]
+    internal static int s_lockRefCount;
+
+    [FixedAddressValueType]
+    internal static ulong __exit_list_size_app_domain;
+
+    [FixedAddressValueType]
+    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+
+    [DllImport("KERNEL32.dll", EntryPoint = "DecodePointer")]
+    [SuppressUnmanagedCodeSecurity]
+    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+    [SecurityCritical]
+    public static extern unsafe void* DecodePointer(void* _Ptr);
+
+    [DllImport("KERNEL32.dll", EntryPoint = "EncodePointer")]
+    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+    [SecurityCritical]
+    [SuppressUnmanagedCodeSecurity]
+    public static extern unsafe void* EncodePointer(void* _Ptr);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe bool* GetVisualizerExistsFlag();
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern int __CxxQueryExceptionSize();
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int __CxxDetectRethrow(void* p0);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void __CxxUnregisterExceptionObject(void* p0, int p1);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void __ExceptionPtrDestroy(void* p0);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void delete(void* p0, ulong p1);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe std._Lockit* ConstructLockit(std._Lockit* p0, int p1);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void DestroyLockit(std._Lockit* p0);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void __ExceptionPtrCopy(void* p0, void* p1);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void* @new(ulong p0);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int __CxxRegisterExceptionObject(void* p0, void* p1);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void _invalid_parameter(char* p0, char* p1, char* p2, uint p3, ulong p4);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void DeleteBytes(void* p0, ulong p1);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void __std_exception_destroy(__std_exception_data* p0);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe _Cvtvec* GetConversionInfo(std._Locinfo* p0, _Cvtvec* p1);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte* GetDayNames(std._Locinfo* p0);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe sbyte* GetMonthNames(std._Locinfo* p0);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe ushort* GetWideDayNames(std._Locinfo* p0);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe ushort* GetWideMonthNames(std._Locinfo* p0);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Galberio.NET.Visualization.RenderGLProxy* ConstructRenderGLProxy(Galberio.NET.Visualization.RenderGLProxy* p0);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void DestroyLocalInterface(Galberio.CameraState.Network.LocalInterface* p0);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void DestroySubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* p0);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* CopySubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* p0, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* p1);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int wglMakeCurrent(HDC__* p0, HGLRC__* p1);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe HDC__* GetDC(HWND__* p0);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe ulong wcslen(char* p0);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int wglDeleteContext(HGLRC__* p0);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe ulong strlen(sbyte* p0);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe HGLRC__* wglCreateContext(HDC__* p0);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int ChoosePixelFormat(HDC__* p0, tagPIXELFORMATDESCRIPTOR* p1);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void* _calloc_dbg(ulong p0, ulong p1, int p2, sbyte* p3, int p4);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void ManipulatorPress(Galberio.RenderGL.ArcballCameraManipulator* p0, Galberio.RenderGL.ArcballCameraManipulator.Button p1, int p2, int p3, int p4, int p5, [MarshalAs(UnmanagedType.U1)] bool p6);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool ManipulatorMove(Galberio.RenderGL.ArcballCameraManipulator* p0, Galberio.RenderGL.ArcballCameraManipulator.Button p1, int p2, int p3, int p4, int p5);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void ManipulatorRelease(Galberio.RenderGL.ArcballCameraManipulator* p0, Galberio.RenderGL.ArcballCameraManipulator.Button p1);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void ManipulatorZoom(Galberio.RenderGL.ArcballCameraManipulator* p0, float p1);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void UpdatePointCloudRenderer(Galberio.RenderGL.PointCloudRenderer* p0);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void DeleteGLBuffer(uint p0);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void DeleteGLTexture(uint p0);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void SetProxyPointCloud(Galberio.NET.Visualization.RenderGLProxy* p0, Galberio.UnorganizedPointCloud* p1);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void SetProxyPointCloud(Galberio.NET.Visualization.RenderGLProxy* p0, Galberio.PointCloud* p1);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void ResizeProxy(Galberio.NET.Visualization.RenderGLProxy* p0, int p1, int p2);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void RenderProxy(Galberio.NET.Visualization.RenderGLProxy* p0);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Galberio.RenderGL.ArcballCameraManipulator* GetProxyManipulator(Galberio.NET.Visualization.RenderGLProxy* p0);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void SetProxyColorMode(Galberio.NET.Visualization.RenderGLProxy* p0, Galberio.RenderGL.PointCloudRenderer.ColorMode p1);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe Galberio.RenderGL.PointCloudRenderer.ColorMode GetProxyColorMode(Galberio.NET.Visualization.RenderGLProxy* p0);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void SetProxyFlag(Galberio.NET.Visualization.RenderGLProxy* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static extern unsafe bool GetProxyFlag(Galberio.NET.Visualization.RenderGLProxy* p0);
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void SetProxySecondFlag(Galberio.NET.Visualization.RenderGLProxy* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void InvokeNativeRoutine();
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe HGLRC__* wglGetCurrentContext();
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void* memcpy(void* p0, void* p1, ulong p2);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int SwapBuffers(HDC__* p0);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int _Mbrtowc(char* p0, sbyte* p1, ulong p2, _Mbstatet* p3, _Cvtvec* p4);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int ReleaseDC(HWND__* p0, HDC__* p1);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int SetPixelFormat(HDC__* p0, int p1, tagPIXELFORMATDESCRIPTOR* p2);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void** __current_exception_context();
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void terminate();
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void** __current_exception();
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern unsafe void* _getFiberPtrId();
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void _cexit();
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void Sleep(uint p0);
+
+    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
+    [MethodImpl(MethodImplOptions.Unmanaged)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void abort();
+
+    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+    [SuppressUnmanagedCodeSecurity]
+    internal static extern void __security_init_cookie();
+
+    internal static unsafe void* @new(ulong size, void* _Where, k.__clr_placement_new_t tag)
+    {
+        void* ptr = _Where;
+        return ptr;
+    }
+
+    [SpecialName]
+    internal static unsafe std.ce* AssignCe(std.ce* self, std.ce* other)
+    {
+        return self;
+    }
+
+    internal static unsafe void DestroyBadAlloc(std.bad_alloc* self)
+    {
+        bxv((std.exception*)self);
+    }
+
+    internal static unsafe void DestroyBadArrayNewLength(std.bad_array_new_length* self)
+    {
+        DestroyBadAlloc((std.bad_alloc*)self);
+    }
+
+    internal static unsafe void DestroyExceptionPtr(std.exception_ptr* self)
+    {
+        __ExceptionPtrDestroy((void*)self);
+    }
+
+    [SpecialName]
+    internal static unsafe std.exception_ptr* AssignExceptionPtr(std.exception_ptr* self, std.exception_ptr* other)
+    {
+        __ExceptionPtrCopy((void*)self, (void*)other);
+        return self;
+    }
+
+    internal static unsafe std._Iterator_base12* CopyIteratorBase(std._Iterator_base12* self, std._Iterator_base12* other)
+    {
+        byj(self, other);
+        std._Iterator_base12* result = self;
+        return result;
+    }
+
+    internal static unsafe void DestroyBadVariantAccess(std.bad_variant_access* self)
+    {
+        bxv((std.exception*)self);
+    }
+
+    internal static unsafe void DestroyBadOptionalAccess(std.bad_optional_access* self)
+    {
+        bxv((std.exception*)self);
+    }
+
+    internal static unsafe Galberio.NET.Visualization.Detail.SingleVisualizerPerThreadCheck* ConstructSingleVisualizerCheck(Galberio.NET.Visualization.Detail.SingleVisualizerPerThreadCheck* self)
+    {
+        // Allows one live visualizer per thread: a set flag means an earlier one on this thread
+        // has not been disposed yet.
+        if (*(byte*)GetVisualizerExistsFlag() != 0)
+        {
+            throw new Exception(
+                "There can only be one Visualizer instance per thread. Any previous Visualizer created on this thread must be disposed before a new one can be created.");
+        }
+
+        *(sbyte*)GetVisualizerExistsFlag() = 1;
+        Galberio.NET.Visualization.Detail.SingleVisualizerPerThreadCheck* result = self;
+        return result;
+    }
+
+    internal static unsafe void DestroySingleVisualizerCheck(Galberio.NET.Visualization.Detail.SingleVisualizerPerThreadCheck* self)
+    {
+        *(sbyte*)GetVisualizerExistsFlag() = 0;
+    }
+
+    internal static unsafe void* DeleteSingleVisualizerCheck(Galberio.NET.Visualization.Detail.SingleVisualizerPerThreadCheck* self, uint flags)
+    {
+        DestroySingleVisualizerCheck(self);
+        // Bit 0 of the flags asks for the memory to be freed after destruction; without it only
+        // the destructor runs, in the same way as the other Delete helpers here.
+        if ((flags & 1u) != 0u)
+        {
+            delete(self, 1uL);
+        }
+
+        void* result = self;
+        return result;
+    }
+
+    internal static unsafe void* @new(ulong size, void* _Where, f.__clr_placement_new_t tag)
+    {
+        void* ptr = _Where;
+        return ptr;
+    }
+
+    internal static unsafe void* @new(ulong _Size, void* _Where)
+    {
+        void* ptr = _Where;
+        return ptr;
+    }
+
+    internal static unsafe char* wmemcpy(char* _S1, char* _S2, ulong _N)
+    {
+        // The count is in characters; it is doubled to give bytes for the 2-byte char type, so 5
+        // characters copy 10 bytes.
+        char* result = (char*)memcpy(_S1, _S2, _N * 2uL);
+        return result;
+    }
+
+    internal static long MaxLongValue()
+    {
+        long result = long.MaxValue;
+        return result;
+    }
+
+    internal static unsafe std._Nontrivial_dummy_type* ConstructNontrivialDummy(std._Nontrivial_dummy_type* self)
+    {
+        return self;
+    }
+
+    internal static unsafe void* AllocateBytes(ulong _Bytes)
+    {
+        void* result = @new(_Bytes);
+        return result;
+    }
+
+    internal static unsafe void DestroyIteratorBase(std._Iterator_base12* self)
+    {
+        bzg(self);
+    }
+
+    internal static unsafe void OrphanAllContainer(std._Container_base12* self)
+    {
+        bzd(self);
+    }
+
+    internal static unsafe void SwapContainerProxy(std._Container_base12* self, std._Container_base12* other)
+    {
+        bze(self, other);
+    }
+
+    internal static unsafe void ClearProxyPtr(std._Basic_container_proxy_ptr12* self)
+    {
+        *(long*)self = 0L;
+    }
+
+    internal static unsafe void DestroyLogicError(std.logic_error* self)
+    {
+        bxv((std.exception*)self);
+    }
+
+    internal static unsafe void DestroyInvalidArgument(std.invalid_argument* self)
+    {
+        DestroyLogicError((std.logic_error*)self);
+    }
+
+    internal static unsafe void DestroyOutOfRange(std.out_of_range* self)
+    {
+        DestroyLogicError((std.logic_error*)self);
+    }
+
+    internal static unsafe void DestroyRuntimeError(std.runtime_error* self)
+    {
+        bxv((std.exception*)self);
+    }
+
+    internal static unsafe void DestroyRangeError(std.range_error* self)
+    {
+        DestroyRuntimeError((std.runtime_error*)self);
+    }
+
+    internal static unsafe void DestroySystemErrorBase(std._System_error* self)
+    {
+        DestroyRuntimeError((std.runtime_error*)self);
+    }
+
+    internal static unsafe void DestroySystemError(std.system_error* self)
+    {
+        DestroySystemErrorBase((std._System_error*)self);
+    }
+
+    internal static unsafe void DestroyBadCast(std.bad_cast* self)
+    {
+        bxv((std.exception*)self);
+    }
+
+    internal static unsafe void DestroyBadWeakPtr(std.bad_weak_ptr* self)
+    {
+        bxv((std.exception*)self);
+    }
+
+    internal static unsafe void DestroyIosFailure(std.ios_base.failure* self)
+    {
+        DestroySystemError((std.system_error*)self);
+    }
+
+    internal static unsafe Eigen.@internal.all_t* ConstructAllT(Eigen.@internal.all_t* self)
+    {
+        return self;
+    }
+
+    internal static void EmptyInit1()
+    {
+    }
+
+    internal static void EmptyInit2()
+    {
+    }
+
+    internal static void CopyInitialValue()
+    {
+        bbm = bbt;
+    }
+
+    internal static unsafe void DestroyFacetLevel1(std.nl* self)
+    {
+        DestroyFacetLevel2((std.nm*)self);
+    }
+
+    internal static unsafe void DestroyFacetLevel2(std.nm* self)
+    {
+        DestroyFacetLevel3((std.nn*)self);
+    }
+
+    internal static unsafe void DestroyFacetLevel3(std.nn* self)
+    {
+        DestroyFacetLevel4((std.no*)self);
+    }
+
+    internal static unsafe void DestroyFacetLevel4(std.no* self)
+    {
+        DestroyFacetLevel5((std.np*)self);
+    }
+
+    internal static unsafe void DestroyFacetLevel5(std.np* self)
+    {
+        cbs((std.nq*)self);
+    }
+
+    internal static Galberio.RenderGL.ArcballCameraManipulator.Button ToManipulatorButton(MouseButtons button)
+    {
+        Galberio.RenderGL.ArcballCameraManipulator.Button result;
+        // Left and Right map directly; every other value, including None and combinations of
+        // buttons, is treated as Middle.
+        switch (button)
+        {
+            case MouseButtons.Left:
+                result = Galberio.RenderGL.ArcballCameraManipulator.Button.Left;
+                break;
+
+            case MouseButtons.Right:
+                result = Galberio.RenderGL.ArcballCameraManipulator.Button.Right;
+                break;
+
+            default:
+                result = Galberio.RenderGL.ArcballCameraManipulator.Button.Middle;
+                break;
+        }
+
+        return result;
+    }
+
+    internal static int CurrentThreadId()
+    {
+        int result = Thread.CurrentThread.ManagedThreadId;
+        return result;
+    }
+
+    internal static unsafe void* DeleteRenderGLProxy(Galberio.NET.Visualization.RenderGLProxy* self, uint flags)
+    {
+        cbm(self);
+        if ((flags & 1u) != 0u)
+        {
+            // 496 bytes is the size handed to delete for this proxy; it has to match the size the
+            // proxy was allocated with.
+            delete(self, 496uL);
+        }
+
+        void* result = self;
+        return result;
+    }
+
+    internal static unsafe std.nl* ConstructFacetLevel1(std.nl* self)
+    {
+        ConstructFacetLevel2((std.nm*)self);
+        return self;
+    }
+
+    internal static unsafe std.nm* ConstructFacetLevel2(std.nm* self)
+    {
+        ConstructFacetLevel3((std.nn*)self);
+        return self;
+    }
+
+    internal static unsafe std.nn* ConstructFacetLevel3(std.nn* self)
+    {
+        ConstructFacetLevel4((std.no*)self);
+        return self;
+    }
+
+    internal static unsafe std.no* ConstructFacetLevel4(std.no* self)
+    {
+        ConstructFacetLevel5((std.np*)self);
+        return self;
+    }
+
+    internal static unsafe std.np* ConstructFacetLevel5(std.np* self)
+    {
+        ccv((std.nq*)self);
+        return self;
+    }
+
+    internal static unsafe void DestroyInputStream(std.nj* self)
+    {
+        ccw((std.qt*)self);
+    }
+
+    internal static unsafe std.nj* MoveAssignInputStream(std.nj* self, std.nj* other)
+    {
+        // The target is cleared before the source's contents are moved in.
+        ccm((std.qt*)self);
+        cfx((std.qt*)self, (std.qt*)PassInputStream(other));
+        return self;
+    }
+
+    internal static unsafe void DestroyOutputStream(std.nh* self)
+    {
+        ccx((std.qu*)self);
+    }
+
+    internal static unsafe std.nh* MoveAssignOutputStream(std.nh* self, std.nh* other)
+    {
+        ccn((std.qu*)self);
+        cfy((std.qu*)self, (std.qu*)PassOutputStream(other));
+        return self;
+    }
+
+    [SpecialName]
+    internal static unsafe Eigen.pm* AssignMatrix(Eigen.pm* self, Eigen.pm* other)
+    {
+        cdh((Eigen.tf*)self, (Eigen.tf*)other);
+        return self;
+    }
+
+    internal static unsafe Eigen.pm* AssignMatrixFrom(Eigen.pm* self, Eigen.pm* other)
+    {
+        ecw((Eigen.tf*)self, (Eigen.tf*)PassMatrix(other));
+        NoOpCheck();
+        return self;
+    }
+
+    internal static unsafe Eigen.@internal.gl* SelectSecond(Eigen.@internal.gl* self, Eigen.@internal.gl* other)
+    {
+        Eigen.@internal.gl* result = other;
+        return result;
+    }
+
+    internal static unsafe Eigen.symbolic.pp* ConstructSymbol(Eigen.symbolic.pp* self)
+    {
+        return self;
+    }
+
+    internal static unsafe void DestroyWideStringPair(std.cx* self)
+    {
+        ccq((std.db*)self);
+    }
+
+    internal static unsafe void DestroyNarrowStringPair(std.cy* self)
+    {
+        ccr((std.dc*)self);
+    }
+
+    internal static unsafe std._Basic_container_proxy_ptr12* ConstructProxyPtr(std._Basic_container_proxy_ptr12* self)
+    {
+        *(long*)self = 0L;
+        return self;
+    }
+
+    internal static unsafe std.og* GetAcquisitionAllocator(std.ms* self)
+    {
+        std.og* result = AsAcquisitionAllocator((std.ue*)self);
+        return result;
+    }
+
+    internal static unsafe std.ol* GetAcquisition2DAllocator(std.mn* self)
+    {
+        std.ol* result = AsAcquisition2DAllocator((std.ui*)self);
+        return result;
+    }
+
+    internal static unsafe std.ou* GetLocalInterfaceAllocator(std.me* self)
+    {
+        std.ou* result = AsLocalInterfaceAllocator((std.uo*)self);
+        return result;
+    }
+
+    internal static unsafe std.ov* GetSubnetAllocator(std.md* self)
+    {
+        std.ov* result = AsSubnetAllocator((std.up*)self);
+        return result;
+    }
+
+    internal static void NoOpCheck()
+    {
+    }
+
+    internal static unsafe std.dh* GetWideStringAllocator(std.cj* self)
+    {
+        std.dh* result = AsWideAllocator((std.cx*)self);
+        return result;
+    }
+
+    internal static unsafe void TakeWideStringContents(std.cj* self, std.cj* other)
+    {
+        std.db* otherValue;
+        otherValue = (std.db*)other;
+        // The test on the source picks between swapping container proxies and orphaning the
+        // source's iterators, and it is done before the contents move. The source is then left in
+        // an emptied state.
+        if (cey(otherValue))
+        {
+            SwapWideStringProxy(self, other);
+        }
+        else
+        {
+            OrphanAllContainer((std._Container_base12*)otherValue);
+        }
+
+        cex(self, other);
+        cdk(other);
+    }
+
+    internal static unsafe void DestroyWideBuffer(std.db._Bxty* self)
+    {
+    }
+
+    internal static unsafe std.di* GetNarrowStringAllocator(std.ck* self)
+    {
+        std.di* result = AsNarrowAllocator((std.cy*)self);
+        return result;
+    }
+
+    internal static unsafe std.di* GetNarrowStringAllocatorConst(std.ck* self)
+    {
+        std.di* result = AsNarrowAllocatorConst((std.cy*)self);
+        return result;
+    }
+
+    internal static unsafe void TakeNarrowStringContents(std.ck* self, std.ck* other)
+    {
+        std.dc* otherValue;
+        otherValue = (std.dc*)other;
+        // Same order as the wide version: deal with the proxy or iterators first, then move the
+        // contents, then reset the source.
+        if (cff(otherValue))
+        {
+            SwapNarrowStringProxy(self, other);
+        }
+        else
+        {
+            OrphanAllContainer((std._Container_base12*)otherValue);
+        }
+
+        cfe(self, other);
+        cdq(other);
+    }
+
+    internal static unsafe void DestroyNarrowBuffer(std.dc._Bxty* self)
+    {
+    }
+
+    internal static unsafe std.di* CopyNarrowAllocator(std.di* self, std.di* other)
+    {
+        std.di* result = self;
+        return result;
+    }
+
+    internal static unsafe sbyte* CopyNarrowChars(sbyte* _First1, sbyte* _First2, ulong _Count)
+    {
+        memcpy(_First1, _First2, _Count);
+        sbyte* result = _First1;
+        return result;
+    }
+
+    internal static unsafe char* CopyWideChars(char* _First1, char* _First2, ulong _Count)
+    {
+        memcpy(_First1, _First2, _Count * 2uL);
+        char* result = _First1;
+        return result;
+    }
+
+    internal static unsafe Eigen.ti* ConstructEigenExpression(Eigen.ti* self)
+    {
+        ConstructEigenExpressionBase((Eigen.ts*)self);
+        return self;
+    }
+
+    internal static unsafe void DestroyIteratorA(std.tk* self)
+    {
+        DestroyIteratorBase((std._Iterator_base12*)self);
+    }
+
+    internal static unsafe void DestroyIteratorB(std.tn* self)
+    {
+        DestroyIteratorBase((std._Iterator_base12*)self);
+    }
+
+    internal static unsafe Eigen.to* ConstructEigenWrapper(Eigen.to* self)
+    {
+        ConstructEigenWrapperBase((Eigen.us*)self);
+        return self;
+    }
+
+    internal static unsafe std._Container_proxy* AllocateContainerProxies(std.de* self, ulong _Count)
+    {
+        std._Container_proxy* result = (std._Container_proxy*)AllocateStorage(GetProxyByteCount(_Count));
+        return result;
+    }
+
+    internal static unsafe ulong* MaxOf(ulong* _Left, ulong* _Right)
+    {
+        ulong* result;
+        if (*_Left < *_Right)
+        {
+            result = _Right;
+        }
+        else
+        {
+            result = _Left;
+        }
+
+        ulong* result2 = result;
+        return result2;
+    }
+
+    internal static unsafe Eigen.ts* ConstructEigenExpressionBase(Eigen.ts* self)
+    {
+        return self;
+    }
+
+    internal static unsafe std.og* AsAcquisitionAllocator(std.ue* self)
+    {
+        std.og* result = (std.og*)self;
+        return result;
+    }
+
+    internal static unsafe void DestroyAcquisitionRange(std.ms* self,
+        Galberio.Settings.Acquisition* _First, Galberio.Settings.Acquisition* _Last)
+    {
+        DestroyAcquisitions(_First, _Last, GetAcquisitionAllocator(self));
+    }
+
+    internal static unsafe void DeallocateAcquisitions(std.og* self,
+        Galberio.Settings.Acquisition* _Ptr, ulong _Count)
+    {
+        // Each acquisition element is 64 bytes, so this size must match what the allocation used.
+        cho(_Ptr, _Count * 64uL);
+    }
+
+    internal static unsafe std.ol* AsAcquisition2DAllocator(std.ui* self)
+    {
+        std.ol* result = (std.ol*)self;
+        return result;
+    }
+
+    internal static unsafe std.ol* GetAcquisition2DAllocatorConst(std.mn* self)
+    {
+        std.ol* result = AsAcquisition2DAllocatorConst((std.ui*)self);
+        return result;
+    }
+
+    internal static unsafe void DestroyAcquisition2DRange(std.mn* self,
+        Galberio.Settings2D.Acquisition* _First, Galberio.Settings2D.Acquisition* _Last)
+    {
+        DestroyAcquisitions2D(_First, _Last, GetAcquisition2DAllocator(self));
+    }
+
+    internal static unsafe void DeallocateAcquisitions2D(std.ol* self,
+        Galberio.Settings2D.Acquisition* _Ptr, ulong _Count)
+    {
+        cho(_Ptr, _Count * 64uL);
+    }
+
+    internal static unsafe std.ou* AsLocalInterfaceAllocator(std.uo* self)
+    {
+        std.ou* result = (std.ou*)self;
+        return result;
+    }
+
+    internal static unsafe void DestroyLocalInterfaceRange(std.me* self,
+        Galberio.CameraState.Network.LocalInterface* _First, Galberio.CameraState.Network.LocalInterface* _Last)
+    {
+        chq(_First, _Last, GetLocalInterfaceAllocator(self));
+    }
+
+    internal static unsafe void DeallocateLocalInterfaces(std.ou* self,
+        Galberio.CameraState.Network.LocalInterface* _Ptr, ulong _Count)
+    {
+        // Local interfaces are 80 bytes each; the size freed must match the size allocated.
+        cho(_Ptr, _Count * 80uL);
+    }
+
+    internal static unsafe std.ov* AsSubnetAllocator(std.up* self)
+    {
+        std.ov* result = (std.ov*)self;
+        return result;
+    }
+
+    internal static unsafe std.ov* GetSubnetAllocatorConst(std.md* self)
+    {
+        std.ov* result = AsSubnetAllocatorConst((std.up*)self);
+        return result;
+    }
+
+    internal static unsafe void DestroySubnetRange(std.md* self,
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _First,
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Last)
+    {
+        chr(_First, _Last, GetSubnetAllocator(self));
+    }
+
+    internal static unsafe void DeallocateSubnets(std.ov* self,
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Ptr, ulong _Count)
+    {
+        cho(_Ptr, _Count * 80uL);
+    }
+
+    internal static unsafe Eigen.us* ConstructEigenWrapperBase(Eigen.us* self)
+    {
+        return self;
+    }
+
+    internal static unsafe std.dh* AsWideAllocator(std.cx* self)
+    {
+        std.dh* result = (std.dh*)self;
+        return result;
+    }
+
+    internal static unsafe std.dh* GetWideStringAllocatorConst(std.cj* self)
+    {
+        std.dh* result = AsWideAllocatorConst((std.cx*)self);
+        return result;
+    }
+
+    internal static unsafe void SwapWideStringProxy(std.cj* self, std.cj* other)
+    {
+        SwapContainerProxy((std._Container_base12*)self, (std._Container_base12*)other);
+    }
+
+    internal static unsafe std.dh* CopyWideAllocator(std.dh* self, std.dh* other)
+    {
+        std.dh* result = self;
+        return result;
+    }
+
+    internal static unsafe void DeallocateWideChars(std.dh* self, char* _Ptr, ulong _Count)
+    {
+        cho(_Ptr, _Count * 2uL);
+    }
+
+    internal static unsafe std.di* AsNarrowAllocator(std.cy* self)
+    {
+        std.di* result = (std.di*)self;
+        return result;
+    }
+
+    internal static unsafe std.di* AsNarrowAllocatorConst(std.cy* self)
+    {
+        std.di* result = (std.di*)self;
+        return result;
+    }
+
+    internal static unsafe void SwapNarrowStringProxy(std.ck* self, std.ck* other)
+    {
+        SwapContainerProxy((std._Container_base12*)self, (std._Container_base12*)other);
+    }
+
+    internal static unsafe sbyte* AllocateNarrowChars(std.di* self, ulong _Count)
+    {
+        sbyte* result = (sbyte*)AllocateStorage(GetNarrowByteCount(_Count));
+        return result;
+    }
+
+    internal static unsafe void DeallocateNarrowChars(std.di* self, sbyte* _Ptr, ulong _Count)
+    {
+        cho(_Ptr, _Count);
+    }
+
+    internal static unsafe void AssignNarrowChar(sbyte* _Left, sbyte* _Right)
+    {
+        *_Left = *_Right;
+    }
+
+    internal static unsafe void AssignWideChar(char* _Left, char* _Right)
+    {
+        *(ushort*)_Left = *(ushort*)_Right;
+    }
+
+    [SpecialName]
+    internal static unsafe std.tl* AssignIteratorB(std.tl* self, std.tl* other)
+    {
+        ceb((std.tn*)self, (std.tn*)other);
+        return self;
+    }
+
+    [SpecialName]
+    internal static unsafe std.tj* AssignIteratorA(std.tj* self, std.tj* other)
+    {
+        cdz((std.tk*)self, (std.tk*)other);
+        return self;
+    }
+
+    internal static unsafe std.ol* AsAcquisition2DAllocatorConst(std.ui* self)
+    {
+        std.ol* result = (std.ol*)self;
+        return result;
+    }
+
+    internal static unsafe std.ov* AsSubnetAllocatorConst(std.up* self)
+    {
+        std.ov* result = (std.ov*)self;
+        return result;
+    }
+
+    internal static unsafe std.dh* AsWideAllocatorConst(std.cx* self)
+    {
+        std.dh* result = (std.dh*)self;
+        return result;
+    }
+
+    internal static unsafe char* AllocateWideChars(std.dh* self, ulong _Count)
+    {
+        char* result = (char*)AllocateStorage(GetWideByteCount(_Count));
+        return result;
+    }
+
+    internal static unsafe ulong MaxNarrowSize(std.di* self)
+    {
+        ulong result = ulong.MaxValue;
+        // Narrow strings are capped at the full range, wide strings at half of it, because each
+        // wide character takes two bytes.
+        return result;
+    }
+
+    internal static unsafe ulong MaxWideSize(std.dh* self)
+    {
+        ulong result = 9223372036854775807uL;
+        return result;
+    }
+
+    internal static unsafe std.nh* PassOutputStream(std.nh* _Arg)
+    {
+        std.nh* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe std.nj* PassInputStream(std.nj* _Arg)
+    {
+        std.nj* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe void DestroyOwnedObject(std.wk* _Obj)
+    {
+        // Flag 0 destroys the object but does not free its memory.
+        DeleteOwnedObject(_Obj, 0u);
+    }
+
+    internal static unsafe void DeleteContainerProxy(std.de* _Al, std._Container_proxy* _Ptr)
+    {
+        DeallocateOneContainerProxy(_Al, _Ptr);
+    }
+
+    internal static unsafe std.de* RebindFromAcquisitionAllocator(std.de* self, std.og* other)
+    {
+        return self;
+    }
+
+    internal static unsafe std._Container_proxy* ExchangeContainerProxy(std._Container_proxy** _Val, void** _New_val)
+    {
+        std._Container_proxy* result;
+        std._Container_proxy* ptr = *_Val;
+        *_Val = (std._Container_proxy*)*_New_val;
+        result = ptr;
+        return result;
+    }
+
+    internal static unsafe std.og* PassAcquisitionAllocator(std.og* _Arg)
+    {
+        std.og* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe Galberio.Settings.Acquisition* ExchangeAcquisition(
+        Galberio.Settings.Acquisition** _Val, void** _New_val)
+    {
+        Galberio.Settings.Acquisition* result;
+        Galberio.Settings.Acquisition* ptr = *_Val;
+        *_Val = (Galberio.Settings.Acquisition*)*_New_val;
+        result = ptr;
+        return result;
+    }
+
+    internal static unsafe std.ue* ConstructAcquisitionStorage(std.ue* self,
+        std._One_then_variadic_args_t tag, std.og* allocator, Galberio.Settings.Acquisition** first,
+        Galberio.Settings.Acquisition** last, Galberio.Settings.Acquisition** end)
+    {
+        ForwardAcquisitionAllocatorArg(allocator);
+        long firstValue, lastValue;
+        // All three pointers are read before the storage is built; the values are passed on
+        // unchanged.
+        long endValue = *(long*)ForwardAcquisitionPointer(end);
+        lastValue = *(long*)ForwardAcquisitionPointer(last);
+        firstValue = *(long*)ForwardAcquisitionPointer(first);
+        cii((std.yo*)self, firstValue, lastValue, endValue);
+        return self;
+    }
+
+    internal static unsafe std.de* RebindFromAcquisition2DAllocator(std.de* self, std.ol* other)
+    {
+        return self;
+    }
+
+    internal static unsafe std.ol* PassAcquisition2DAllocator(std.ol* _Arg)
+    {
+        std.ol* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe Galberio.Settings2D.Acquisition* ExchangeAcquisition2D(
+        Galberio.Settings2D.Acquisition** _Val, void** _New_val)
+    {
+        Galberio.Settings2D.Acquisition* result;
+        Galberio.Settings2D.Acquisition* ptr = *_Val;
+        *_Val = (Galberio.Settings2D.Acquisition*)*_New_val;
+        result = ptr;
+        return result;
+    }
+
+    internal static unsafe std.ui* ConstructAcquisition2DStorage(std.ui* self,
+        std._One_then_variadic_args_t tag, std.ol* allocator,
+        Galberio.Settings2D.Acquisition** first, Galberio.Settings2D.Acquisition** last,
+        Galberio.Settings2D.Acquisition** end)
+    {
+        ForwardAcquisition2DAllocatorArg(allocator);
+        long firstValue, lastValue;
+        long endValue = *(long*)ForwardAcquisition2DPointer(end);
+        lastValue = *(long*)ForwardAcquisition2DPointer(last);
+        firstValue = *(long*)ForwardAcquisition2DPointer(first);
+        cij((std.yp*)self, firstValue, lastValue, endValue);
+        return self;
+    }
+
+    internal static unsafe std.de* RebindFromLocalInterfaceAllocator(std.de* self, std.ou* other)
+    {
+        return self;
+    }
+
+    internal static unsafe std.ou* PassLocalInterfaceAllocator(std.ou* _Arg)
+    {
+        std.ou* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe Galberio.CameraState.Network.LocalInterface* ExchangeLocalInterface(
+        Galberio.CameraState.Network.LocalInterface** _Val, void** _New_val)
+    {
+        Galberio.CameraState.Network.LocalInterface* result;
+        Galberio.CameraState.Network.LocalInterface* ptr = *_Val;
+        *_Val = (Galberio.CameraState.Network.LocalInterface*)*_New_val;
+        result = ptr;
+        return result;
+    }
+
+    internal static unsafe std.uo* ConstructLocalInterfaceStorage(std.uo* self,
+        std._One_then_variadic_args_t tag, std.ou* allocator,
+        Galberio.CameraState.Network.LocalInterface** first,
+        Galberio.CameraState.Network.LocalInterface** last,
+        Galberio.CameraState.Network.LocalInterface** end)
+    {
+        ForwardLocalInterfaceAllocatorArg(allocator);
+        long firstValue, lastValue;
+        long endValue = *(long*)ForwardLocalInterfacePointer(end);
+        lastValue = *(long*)ForwardLocalInterfacePointer(last);
+        firstValue = *(long*)ForwardLocalInterfacePointer(first);
+        cik((std.yq*)self, firstValue, lastValue, endValue);
+        return self;
+    }
+
+    internal static unsafe std.de* RebindFromSubnetAllocator(std.de* self, std.ov* other)
+    {
+        return self;
+    }
+
+    internal static unsafe std.ov* PassSubnetAllocator(std.ov* _Arg)
+    {
+        std.ov* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* ExchangeSubnet(
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** _Val, void** _New_val)
+    {
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* result;
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* ptr = *_Val;
+        *_Val = (Galberio.CameraState.Network.LocalInterface.IPV4.Subnet*)*_New_val;
+        result = ptr;
+        return result;
+    }
+
+    internal static unsafe std.up* ConstructSubnetStorage(std.up* self,
+        std._One_then_variadic_args_t tag,
+        std.ov* allocator,
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** first,
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** last,
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** end)
+    {
+        ForwardSubnetAllocatorArg(allocator);
+        long firstValue, lastValue;
+        long endValue = *(long*)ForwardSubnetPointer(end);
+        lastValue = *(long*)ForwardSubnetPointer(last);
+        firstValue = *(long*)ForwardSubnetPointer(first);
+        cil((std.yr*)self, firstValue, lastValue, endValue);
+        return self;
+    }
+
+    internal static unsafe Eigen.pm* PassMatrix(Eigen.pm* _Arg)
+    {
+        Eigen.pm* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe ulong* MinOf(ulong* _Left, ulong* _Right)
+    {
+        ulong* result;
+        if (*_Right < *_Left)
+        {
+            result = _Right;
+        }
+        else
+        {
+            result = _Left;
+        }
+
+        ulong* result2 = result;
+        return result2;
+    }
+
+    internal static unsafe std.de* RebindFromWideAllocator(std.de* self, std.dh* other)
+    {
+        return self;
+    }
+
+    internal static unsafe std.dh* PassWideAllocator(std.dh* _Arg)
+    {
+        std.dh* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe std.cx* ConstructWideStringPair(std.cx* self, std._One_then_variadic_args_t tag, std.dh* allocator)
+    {
+        ForwardWideAllocatorArg(allocator);
+        cip((std.db*)self);
+        return self;
+    }
+
+    internal static unsafe std.de* RebindFromNarrowAllocator(std.de* self, std.di* other)
+    {
+        return self;
+    }
+
+    internal static unsafe std.di* PassNarrowAllocator(std.di* _Arg)
+    {
+        std.di* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe std.cy* ConstructNarrowStringPair(std.cy* self, std._One_then_variadic_args_t tag, std.di* allocator)
+    {
+        ForwardNarrowAllocatorArg(allocator);
+        ciq((std.dc*)self);
+        return self;
+    }
+
+    internal static unsafe std._Container_proxy* PassContainerProxy(std._Container_proxy* _Ptr)
+    {
+        std._Container_proxy* result = _Ptr;
+        return result;
+    }
+
+    internal static unsafe std._Container_base12* PassContainerBase(std._Container_base12* _Val)
+    {
+        std._Container_base12* result = _Val;
+        return result;
+    }
+
+    internal static unsafe void ConstructContainerProxyAt(std._Container_proxy* _Obj, std._Container_base12** container)
+    {
+        // Builds a 16-byte container proxy in place at the given address and links it to the
+        // container.
+        bzc((std._Container_proxy*)@new(16uL, ContainerProxyAddress(ForwardContainerProxy(_Obj))), *(std._Container_base12**)ForwardContainerBasePointer(container));
+    }
+
+    internal static unsafe Eigen.xc* PassEigenXc(Eigen.xc* _Arg)
+    {
+        Eigen.xc* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe void DestroyWideCharPointer(char** _Obj)
+    {
+    }
+
+    internal static unsafe void ConstructWideCharPointer(char** _Obj, char** value)
+    {
+        *(long*)@new(8uL, WideCharPointerAddress(ForwardWideCharPointer(_Obj))) = *(long*)ForwardWideCharPointerArg(value);
+    }
+
+    internal static unsafe char* PassWideChars(char* _Ptr)
+    {
+        char* result = _Ptr;
+        return result;
+    }
+
+    internal static unsafe void DestroyNarrowCharPointer(sbyte** _Obj)
+    {
+    }
+
+    internal static unsafe void ConstructNarrowCharPointer(sbyte** _Obj, sbyte** value)
+    {
+        *(long*)@new(8uL, NarrowCharPointerAddress(ForwardNarrowCharPointer(_Obj))) = *(long*)ForwardNarrowCharPointerArg(value);
+    }
+
+    internal static unsafe sbyte* PassNarrowChars(sbyte* _Ptr)
+    {
+        sbyte* result = _Ptr;
+        return result;
+    }
+
+    internal static unsafe void ConstructNarrowCharPointerFrom(sbyte** _Obj, sbyte** value)
+    {
+        *(long*)@new(8uL, NarrowCharPointerAddress(ForwardNarrowCharPointer(_Obj))) = *(long*)ForwardNarrowCharPointerArg2(value);
+    }
+
+    internal static ulong GetProxyByteCount(ulong _Count)
+    {
+        ulong result;
+        // Guards the multiplication by 16: 1152921504606846975 × 16 is the largest product that
+        // fits in 64 bits, so any larger count would wrap.
+        if (_Count > 1152921504606846975uL)
+        {
+            byx();
+        }
+
+        result = _Count * 16uL;
+        return result;
+    }
+
+    internal static unsafe void* AllocateStorage(ulong _Bytes)
+    {
+        void* result;
+        // Requests of 4096 bytes or more go through a separate allocator; a request of zero bytes
+        // returns null without allocating.
+        if (_Bytes >= 4096uL)
+        {
+            result = ckg(_Bytes);
+        }
+        else if (_Bytes != 0uL)
+        {
+            result = AllocateBytes(_Bytes);
+        }
+        else
+        {
+            result = (void*)null;
+        }
+
+        return result;
+    }
+
+    internal static unsafe void DestroyAcquisitions(Galberio.Settings.Acquisition* _First,
+        Galberio.Settings.Acquisition* _Last, std.og* _Al)
+    {
+    }
+
+    internal static unsafe void DestroyAcquisitions2D(Galberio.Settings2D.Acquisition* _First,
+        Galberio.Settings2D.Acquisition* _Last, std.ol* _Al)
+    {
+    }
+
+    internal static unsafe std.db* PassWideStringValue(std.db* _Val)
+    {
+        std.db* result = _Val;
+        return result;
+    }
+
+    internal static unsafe void ConstructWideCharPointerFrom(char** _Obj, char** value)
+    {
+        *(long*)@new(8uL, WideCharPointerAddress(ForwardWideCharPointer(_Obj))) = *(long*)ForwardWideCharPointerArg2(value);
+    }
+
+    internal static unsafe std.db* PassWideStringValue2(std.db* _Val)
+    {
+        std.db* result = _Val;
+        return result;
+    }
+
+    internal static unsafe std.dc* PassNarrowStringValue(std.dc* _Val)
+    {
+        std.dc* result = _Val;
+        return result;
+    }
+
+    internal static unsafe std.dc* PassNarrowStringValue2(std.dc* _Val)
+    {
+        std.dc* result = _Val;
+        return result;
+    }
+
+    internal static ulong GetNarrowByteCount(ulong _Count)
+    {
+        ulong result;
+        // Narrow characters are one byte each, so no overflow check is needed.
+        result = _Count;
+        return result;
+    }
+
+    internal static ulong GetWideByteCount(ulong _Count)
+    {
+        ulong result;
+        // The limit is ulong.MaxValue / 2, so multiplying by 2 cannot overflow; for example 10
+        // characters need 20 bytes.
+        if (_Count > 9223372036854775807uL)
+        {
+            byx();
+        }
+
+        result = _Count * 2uL;
+        return result;
+    }
+
+    internal static unsafe Eigen.@internal.gl* PassEigenGl(Eigen.@internal.gl* self)
+    {
+        return self;
+    }
+
+    internal static unsafe void* DeleteOwnedObject(std.wk* self, uint flags)
+    {
+        DestroyOwnedLevel1(self);
+        if ((flags & 1u) != 0u)
+        {
+            delete(self, 40uL);
+        }
+
+        void* result = self;
+        return result;
+    }
+
+    internal static unsafe void DestroyOwnedLevel1(std.wk* self)
+    {
+        DestroyOwnedLevel2((std.xt*)self);
+    }
+
+    internal static unsafe void DestroyOwnedLevel2(std.xt* self)
+    {
+        DestroyOwnedLevel3((std.xu*)self);
+    }
+
+    internal static unsafe void DestroyOwnedLevel3(std.xu* self)
+    {
+        DestroyOwnedLevel4((std.xv*)self);
+    }
+
+    internal static unsafe void DestroyOwnedLevel4(std.xv* self)
+    {
+        cih((std.yi*)self);
+    }
+
+    internal static unsafe void ReleaseHeldPointerA(std.xw* self)
+    {
+        // A null held pointer is skipped, so reset is harmless on an empty holder.
+        if (*(long*)self != 0L)
+        {
+            cdf(*(long*)self);
+        }
+    }
+
+    internal static unsafe void ReleaseHeldPointerB(std.xy* self)
+    {
+        if (*(long*)self != 0L)
+        {
+            cdb(*(long*)self);
+        }
+    }
+
+    internal static unsafe Eigen.symbolic.ys* ConstructSymbolicValue(Eigen.symbolic.ys* self)
+    {
+        return self;
+    }
+
+    internal static unsafe Eigen.symbolic.vo* ConstructSymbolicExpression(Eigen.symbolic.vo* self, Eigen.symbolic.pp* arg0,
+        Eigen.symbolic.ys* arg1)
+    {
+        return self;
+    }
+
+    internal static unsafe Eigen.symbolic.pp* AsSymbol(Eigen.symbolic.vn* self)
+    {
+        Eigen.symbolic.pp* result = (Eigen.symbolic.pp*)self;
+        return result;
+    }
+
+    internal static unsafe void DestroyVariantStorage(std.yv* self)
+    {
+        DestroyVariantAlternative((std.zc*)self);
+    }
+
+    internal static unsafe std._Container_base12* ConstructContainerBase(std._Container_base12* self)
+    {
+        *(long*)self = 0L;
+        return self;
+    }
+
+    internal static unsafe Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* GetOrganizedData(std.zc* _Obj)
+    {
+        Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* result = AsOrganizedData(_Obj);
+        return result;
+    }
+
+    internal static unsafe Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* GetUnorganizedData(std.zc* _Obj)
+    {
+        Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* result = AsUnorganizedData((std.zj*)_Obj);
+        return result;
+    }
+
+    internal static unsafe void VisitorNoOp(std.l.__l3.ze* self, std.kp _Ref)
+    {
+    }
+
+    internal static unsafe void DestroyVariantAlternative(std.zc* self)
+    {
+    }
+
+    internal static unsafe std.db._Bxty* ConstructWideBuffer(std.db._Bxty* self)
+    {
+        *(long*)self = 0L;
+        return self;
+    }
+
+    internal static unsafe std.dc._Bxty* ConstructNarrowBuffer(std.dc._Bxty* self)
+    {
+        *(long*)self = 0L;
+        return self;
+    }
+
+    internal static unsafe std.zc* AsVariantAlternative(std.yv* self)
+    {
+        std.zc* result = (std.zc*)self;
+        return result;
+    }
+
+    internal static unsafe Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* AsOrganizedData(std.zc* self)
+    {
+        Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* result = (Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData*)self;
+        return result;
+    }
+
+    internal static unsafe Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* AsUnorganizedData(std.zj* self)
+    {
+        Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* result = (Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData*)self;
+        return result;
+    }
+
+    internal static unsafe Galberio.Settings2D.Acquisition* AllocateAcquisitions2D(
+        std.ol* self, ulong _Count)
+    {
+        Galberio.Settings2D.Acquisition* result =
+            (Galberio.Settings2D.Acquisition*)AllocateStorage(GetAcquisition2DByteCount(_Count));
+        return result;
+    }
+
+    internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* AllocateSubnets(
+        std.ov* self, ulong _Count)
+    {
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* result =
+            (Galberio.CameraState.Network.LocalInterface.IPV4.Subnet*)AllocateStorage(GetSubnetByteCount(_Count));
+        return result;
+    }
+
+    internal static unsafe void DeallocateOneContainerProxy(std.de* _Al, std._Container_proxy* _Ptr)
+    {
+        DeallocateContainerProxies(_Al, _Ptr, 1uL);
+    }
+
+    internal static unsafe std.og* ForwardAcquisitionAllocatorArg(std.og* _Arg)
+    {
+        std.og* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe Galberio.Settings.Acquisition** ForwardAcquisitionPointer(Galberio.Settings.Acquisition** _Arg)
+    {
+        Galberio.Settings.Acquisition** result = _Arg;
+        return result;
+    }
+
+    internal static unsafe std.ol* ForwardAcquisition2DAllocatorArg(std.ol* _Arg)
+    {
+        std.ol* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe Galberio.Settings2D.Acquisition** ForwardAcquisition2DPointer(Galberio.Settings2D.Acquisition** _Arg)
+    {
+        Galberio.Settings2D.Acquisition** result = _Arg;
+        return result;
+    }
+
+    internal static unsafe std.ou* ForwardLocalInterfaceAllocatorArg(std.ou* _Arg)
+    {
+        std.ou* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe Galberio.CameraState.Network.LocalInterface** ForwardLocalInterfacePointer(
+        Galberio.CameraState.Network.LocalInterface** _Arg)
+    {
+        Galberio.CameraState.Network.LocalInterface** result = _Arg;
+        return result;
+    }
+
+    internal static unsafe std.ov* ForwardSubnetAllocatorArg(std.ov* _Arg)
+    {
+        std.ov* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** ForwardSubnetPointer(
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** _Arg)
+    {
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** result = _Arg;
+        return result;
+    }
+
+    internal static unsafe std.dh* ForwardWideAllocatorArg(std.dh* _Arg)
+    {
+        std.dh* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe std.di* ForwardNarrowAllocatorArg(std.di* _Arg)
+    {
+        std.di* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe std._Container_proxy* ForwardContainerProxy(std._Container_proxy* _Val)
+    {
+        std._Container_proxy* result = _Val;
+        return result;
+    }
+
+    internal static unsafe void* ContainerProxyAddress(std._Container_proxy* _It)
+    {
+        void* result = _It;
+        return result;
+    }
+
+    internal static unsafe std._Container_base12** ForwardContainerBasePointer(std._Container_base12** _Arg)
+    {
+        std._Container_base12** result = _Arg;
+        return result;
+    }
+
+    internal static unsafe char** ForwardWideCharPointer(char** _Val)
+    {
+        char** result = _Val;
+        return result;
+    }
+
+    internal static unsafe void* WideCharPointerAddress(char** _It)
+    {
+        void* result = _It;
+        return result;
+    }
+
+    internal static unsafe char** ForwardWideCharPointerArg(char** _Arg)
+    {
+        char** result = _Arg;
+        return result;
+    }
+
+    internal static unsafe sbyte** ForwardNarrowCharPointer(sbyte** _Val)
+    {
+        sbyte** result = _Val;
+        return result;
+    }
+
+    internal static unsafe void* NarrowCharPointerAddress(sbyte** _It)
+    {
+        void* result = _It;
+        return result;
+    }
+
+    internal static unsafe sbyte** ForwardNarrowCharPointerArg(sbyte** _Arg)
+    {
+        sbyte** result = _Arg;
+        return result;
+    }
+
+    internal static unsafe sbyte** ForwardNarrowCharPointerArg2(sbyte** _Arg)
+    {
+        sbyte** result = _Arg;
+        return result;
+    }
+
+    internal static unsafe Galberio.CameraState.Network.LocalInterface* PassLocalInterface(Galberio.CameraState.Network.LocalInterface* _Ptr)
+    {
+        Galberio.CameraState.Network.LocalInterface* result = _Ptr;
+        return result;
+    }
+
+    internal static unsafe void DestroyLocalInterfaceAt(std.ou* allocator,
+        Galberio.CameraState.Network.LocalInterface* _Ptr)
+    {
+        // Destroys the object in place only; the storage belongs to the container.
+        DeleteLocalInterface(_Ptr, 0u);
+    }
+
+    internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* PassSubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Ptr)
+    {
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* result = _Ptr;
+        return result;
+    }
+
+    internal static unsafe void DestroySubnetAt(std.ov* allocator, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Ptr)
+    {
+        DeleteSubnet(_Ptr, 0u);
+    }
+
+    internal static unsafe char** ForwardWideCharPointerArg2(char** _Arg)
+    {
+        char** result = _Arg;
+        return result;
+    }
+
+    internal static unsafe void DestroyOrganizedData(Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* _Obj)
+    {
+        DeleteOrganizedData(_Obj, 0u);
+    }
+
+    internal static unsafe void VisitNextIndex(ulong _Idx, std.zc* _Obj, std.l.__l3.ze* _Func)
+    {
+        // Moves on to the next alternative index before handing off.
+        _Idx += 1uL;
+        cmc(_Idx, _Func, _Obj);
+    }
+
+    internal static unsafe void DestroyUnorganizedData(Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* _Obj)
+    {
+        DeleteUnorganizedData(_Obj, 0u);
+    }
+
+    internal static ulong GetAcquisition2DByteCount(ulong _Count)
+    {
+        ulong result;
+        // 288230376151711743 is ulong.MaxValue / 64, which keeps _Count × 64 inside 64 bits.
+        if (_Count > 288230376151711743uL)
+        {
+            byx();
+        }
+
+        result = _Count * 64uL;
+        return result;
+    }
+
+    internal static ulong GetSubnetByteCount(ulong _Count)
+    {
+        ulong result;
+        // 230584300921369395 is ulong.MaxValue / 80, which keeps _Count × 80 inside 64 bits; for
+        // example 3 subnets need 240 bytes.
+        if (_Count > 230584300921369395uL)
+        {
+            byx();
+        }
+
+        result = _Count * 80uL;
+        return result;
+    }
+
+    internal static unsafe void* DeleteLocalInterface(Galberio.CameraState.Network.LocalInterface* self, uint flags)
+    {
+        DestroyLocalInterface(self);
+        if ((flags & 1u) != 0u)
+        {
+            delete(self, 80uL);
+        }
+
+        void* result = self;
+        return result;
+    }
+
+    internal static unsafe void* DeleteSubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* self, uint flags)
+    {
+        DestroySubnet(self);
+        if ((flags & 1u) != 0u)
+        {
+            delete(self, 80uL);
+        }
+
+        void* result = self;
+        return result;
+    }
+
+    internal static unsafe void* DeleteOrganizedData(Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* self, uint flags)
+    {
+        ckv(self);
+        if ((flags & 1u) != 0u)
+        {
+            delete(self, 32uL);
+        }
+
+        void* result = self;
+        return result;
+    }
+
+    internal static unsafe void* DeleteUnorganizedData(Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* self, uint flags)
+    {
+        ckw(self);
+        if ((flags & 1u) != 0u)
+        {
+            delete(self, 32uL);
+        }
+
+        void* result = self;
+        return result;
+    }
+
+    internal static unsafe void DeallocateContainerProxies(std.de* _Al,
+        std._Container_proxy* _Ptr, ulong _Count)
+    {
+        // Container proxies are 16 bytes each, the same as in GetProxyByteCount.
+        cho(_Ptr, _Count * 16uL);
+    }
+
+    internal static unsafe void ResetOwnedPointerA(std.adh* self)
+    {
+        if (*(long*)self != 0L)
+        {
+            std.afb* deleter = AsDeleterA((std.afa*)self);
+            long pointer = *(long*)self;
+            clf(deleter, pointer);
+        }
+    }
+
+    internal static unsafe void ResetUnorganizedBuffersPointer(std.adi* self)
+    {
+        if (*(long*)self != 0L)
+        {
+            std.afd* deleter = AsUnorganizedBuffersDeleter((std.afc*)self);
+            Galberio.RenderGL.UnorganizedPointCloudBuffers* pointer = *(Galberio.RenderGL.UnorganizedPointCloudBuffers**)self;
+            DeleteUnorganizedBuffersWith(deleter, pointer);
+        }
+    }
+
+    internal static unsafe void ResetOwnedPointerC(std.adj* self)
+    {
+        if (*(long*)self != 0L)
+        {
+            std.aff* deleter = AsDeleterC((std.afe*)self);
+            long pointer = *(long*)self;
+            clj(deleter, pointer);
+        }
+    }
+
+    internal static unsafe void ResetTexturesPointer(std.adk* self)
+    {
+        if (*(long*)self != 0L)
+        {
+            std.afh* deleter = AsTexturesDeleter((std.afg*)self);
+            Galberio.RenderGL.PointCloudTextures* pointer = *(Galberio.RenderGL.PointCloudTextures**)self;
+            DeleteTexturesWith(deleter, pointer);
+        }
+    }
+
+    [SpecialName]
+    internal static unsafe Eigen.@internal.adg* AssignScalar(Eigen.@internal.adg* self, Eigen.@internal.adg* other)
+    {
+        *(float*)self = *(float*)other;
+        return self;
+    }
+
+    internal static unsafe std.afb* AsDeleterA(std.afa* self)
+    {
+        std.afb* result = (std.afb*)self;
+        return result;
+    }
+
+    internal static unsafe std.afd* AsUnorganizedBuffersDeleter(std.afc* self)
+    {
+        std.afd* result = (std.afd*)self;
+        return result;
+    }
+
+    internal static unsafe void DeleteUnorganizedBuffersWith(std.afd* self,
+        Galberio.RenderGL.UnorganizedPointCloudBuffers* _Ptr)
+    {
+        Galberio.RenderGL.UnorganizedPointCloudBuffers* unorganizedPointCloudBuffers =
+            _Ptr;
+        // Deleting with flag 1 both destroys the buffers and frees their 40 bytes.
+        if (unorganizedPointCloudBuffers != null)
+        {
+            DeleteUnorganizedBuffers(unorganizedPointCloudBuffers, 1u);
+        }
+    }
+
+    internal static unsafe std.aff* AsDeleterC(std.afe* self)
+    {
+        std.aff* result = (std.aff*)self;
+        return result;
+    }
+
+    internal static unsafe std.afh* AsTexturesDeleter(std.afg* self)
+    {
+        std.afh* result = (std.afh*)self;
+        return result;
+    }
+
+    internal static unsafe void DeleteTexturesWith(std.afh* self,
+        Galberio.RenderGL.PointCloudTextures* _Ptr)
+    {
+        Galberio.RenderGL.PointCloudTextures* pointCloudTextures = _Ptr;
+        if (pointCloudTextures != null)
+        {
+            // Deleting with flag 1 both destroys the textures and frees their 120 bytes.
+            DeleteTextures(pointCloudTextures, 1u);
+        }
+    }
+
+    internal static unsafe void* DeleteUnorganizedBuffers(Galberio.RenderGL.UnorganizedPointCloudBuffers* self,
+        uint flags)
+    {
+        clo(self);
+        if ((flags & 1u) != 0u)
+        {
+            delete(self, 40uL);
+        }
+
+        void* result = self;
+        return result;
+    }
+
+    internal static unsafe void* DeleteTextures(Galberio.RenderGL.PointCloudTextures* self, uint flags)
+    {
+        clp(self);
+        if ((flags & 1u) != 0u)
+        {
+            delete(self, 120uL);
+        }
+
+        void* result = self;
+        return result;
+    }
+
+    internal static unsafe void DestroyBuffer(Galberio.RenderGL.Buffer* self)
+    {
+        ReleaseBufferName((Galberio.RenderGL.Detail.afp*)self);
+    }
+
+    internal static unsafe void DestroyTexture(Galberio.RenderGL.Texture* self)
+    {
+        ReleaseTextureName((Galberio.RenderGL.Detail.afo*)self);
+    }
+
+    internal static unsafe void DestroyNativeWrapper(Galberio.afk* self)
+    {
+        clu((Galberio.afl*)self);
+    }
+
+    internal static unsafe void ReleaseTextureName(Galberio.RenderGL.Detail.afo* self)
+    {
+        // Zero is never passed to the GL delete call, and the name is zeroed afterwards so that a
+        // second release does nothing.
+        if (*(int*)self != 0)
+        {
+            DeleteGLTexture((uint)(*(int*)self));
+        }
+
+        *(int*)self = 0;
+    }
+
+    internal static unsafe void ReleaseBufferName(Galberio.RenderGL.Detail.afp* self)
+    {
+        // Zero is never passed to the GL delete call, and the name is zeroed afterwards so that a
+        // second release does nothing.
+        if (*(int*)self != 0)
+        {
+            DeleteGLBuffer((uint)(*(int*)self));
+        }
+
+        *(int*)self = 0;
+    }
+
+    internal static unsafe void DestroyStdWrapper(std.afq* self)
+    {
+        cly((std.afs*)self);
+    }
+
+    internal static unsafe Galberio.Settings2D.Acquisition* PassAcquisition2D(Galberio.Settings2D.Acquisition* _Ptr)
+    {
+        Galberio.Settings2D.Acquisition* result = _Ptr;
+        return result;
+    }
+
+    internal static unsafe Galberio.Settings2D.Acquisition* CopyAcquisitions2D(
+        std.mn* self, Galberio.Settings2D.Acquisition* _First,
+        Galberio.Settings2D.Acquisition* _Last, Galberio.Settings2D.Acquisition* _Dest)
+    {
+        Galberio.Settings2D.Acquisition* result = cmj(_First, _Last, _Dest, GetAcquisition2DAllocator(self));
+        return result;
+    }
+
+    internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* CopySubnets(
+        std.md* self,
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _First,
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Last,
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Dest)
+    {
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* result = cml(_First, _Last, _Dest, GetSubnetAllocator(self));
+        return result;
+    }
+
+    internal static unsafe Galberio.Settings2D.Acquisition* UnwrapAcquisition2DIterator(
+        Galberio.Settings2D.Acquisition** _It)
+    {
+        Galberio.Settings2D.Acquisition* result = *_It;
+        return result;
+    }
+
+    internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* UnwrapSubnetIterator(
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** _It)
+    {
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* result = *_It;
+        return result;
+    }
+
+    internal static unsafe std.ol* CopyAcquisition2DAllocator(std.ol* self, std.ol* _Al)
+    {
+        std.ol* result = self;
+        return result;
+    }
+
+    internal static unsafe std.ui* ConstructAcquisition2DStorageEmpty(std.ui* self,
+        std._One_then_variadic_args_t tag,
+        std.ol* allocator)
+    {
+        ForwardAcquisition2DAllocatorArg(allocator);
+        cij((std.yp*)self);
+        return self;
+    }
+
+    internal static unsafe std.ov* CopySubnetAllocator(std.ov* self, std.ov* _Al)
+    {
+        std.ov* result = self;
+        return result;
+    }
+
+    internal static unsafe void* Acquisition2DAddress(Galberio.Settings2D.Acquisition* _It)
+    {
+        void* result = _It;
+        return result;
+    }
+
+    internal static unsafe void* SubnetAddress(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _It)
+    {
+        void* result = _It;
+        return result;
+    }
+
+    internal static unsafe Galberio.Settings2D.Acquisition* PassAcquisition2DArg(Galberio.Settings2D.Acquisition* _Arg)
+    {
+        Galberio.Settings2D.Acquisition* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* PassSubnetArg(
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Arg)
+    {
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* result = _Arg;
+        return result;
+    }
+
+    internal static unsafe void ConstructSubnetAt(std.ov* allocator,
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Ptr,
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* source)
+    {
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* ptr = (Galberio.CameraState.Network.LocalInterface.IPV4.Subnet*)@new(80uL, SubnetAddress(_Ptr));
+        CopySubnet(ptr, PassSubnetArg(source));
+    }
+
+    internal static unsafe std.up* ConstructSubnetStorageEmpty(std.up* self,
+        std._One_then_variadic_args_t tag,
+        std.ov* allocator)
+    {
+        ForwardSubnetAllocatorArg(allocator);
+        cil((std.yr*)self);
+        return self;
+    }
+
+    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+    [SecurityCritical]
+    internal static unsafe void __ehvec_dtor(void* ptr, ulong size, int count,
+        delegate*<void*, void> destructor)
+    {
+        // Widens the count and passes the call on to the overload that takes a 64-bit count.
+        __ehvec_dtor(ptr, size, (ulong)count, destructor);
+    }
+
+    internal static void ThrowNestedLoadFailure(Exception innerException, Exception nestedException)
+    {
+        throw new b.ModuleLoadExceptionHandlerException(
+            "A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n",
+            innerException, nestedException);
+    }
+
+    internal static void ThrowLoadFailure(string errorMessage)
+    {
+        throw new b.ModuleLoadException(errorMessage);
+    }
+
+    internal static void ThrowLoadFailure(string errorMessage, Exception innerException)
+    {
+        throw new b.ModuleLoadException(errorMessage, innerException);
+    }
+
+    internal static void AddUninitializeHandler(EventHandler handler)
+    {
+        b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool __scrt_is_safe_for_managed_code()
+    {
+        bool result;
+        // Reasons 0 and 1 mean the native entry point is still running, so managed code is
+        // reported unsafe then; every other value, including ones not yet set, counts as safe.
+        switch (__scrt_native_dllmain_reason)
+        {
+            case 0u:
+            case 1u:
+                result = false;
+                break;
+            default:
+                result = true;
+                break;
+        }
+
+        return result;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe int KeepAliveCallback(void* cookie)
+    {
+        // Keeps the call from being optimised to nothing; the value passed has no meaning.
+        GC.KeepAlive(int.MaxValue);
+        int result = 0;
+        return result;
+    }
+
+    [SecuritySafeCritical]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsModuleReady()
+    {
+        bool result;
+        // Readiness is false in two cases: the first check fails or its flag is already set, and
+        // the second check also fails, or its flag is set, or native start-up has already left the
+        // uninitialized state. Any other combination counts as ready.
+        if ((!cnh() || bul) &&
+            (!cni() || bur ||
+             __scrt_current_native_startup_state != __scrt_native_startup_state.__scrt_uninitialized))
+        {
+            result = false;
+        }
+        else
+        {
+            result = true;
+        }
+
+        return result;
+    }
+
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool ReadInitializedFlag()
+    {
+        bool result = buj;
+        return result;
+    }
+
+    internal static void ResetDomainInitialized()
+    {
+        s_domainInitialized = 0;
+    }
+
+    internal static void ResetDomainUnloaded()
+    {
+        s_domainUnloaded = 0;
+    }
+
+    internal static void ResetDefaultDomainFlag()
+    {
+        s_isDefaultDomain = false;
+    }
+
+    internal static void ResetPerProcessProgress()
+    {
+        // Puts start-up tracking back to NotStarted so that a later load begins from scratch.
+        s_perProcessProgress = b.Progress.NotStarted;
+    }
+
+    internal static void ResetVtablesProgress()
+    {
+        s_vtablesProgress = b.Progress.NotStarted;
+    }
+
+    internal static void ResetPerAppDomainProgress()
+    {
+        s_perAppDomainProgress = b.Progress.NotStarted;
+    }
+
+    internal static void ResetNativeProgress()
+    {
+        s_nativeProgress = b.Progress.NotStarted;
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe void RunDefaultDomainInit(b.LanguageSupport* self)
+    {
+        // The text is set before the step so that a failure in it reports this stage.
+        SetHandleTarget((awg*)self,
+            "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        cnl();
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void RegisterUnloadEvents(b.LanguageSupport* self)
+    {
+        EventHandler value = null;
+        SetHandleTarget((awg*)self,
+            "The C++ module failed to load during registration for the unload events.\n");
+        value = OnDomainUnload;
+        AddUninitializeHandler(value);
+    }
+
+    [SecurityCritical]
+    internal static void InvokeAppExitCallback()
+    {
+        _app_exit_callback();
+    }
+
+    [SecurityCritical]
+    internal static unsafe int UninitializeDefaultDomain(void* cookie)
+    {
+        int result;
+        // Process-wide native teardown belongs only to the default domain; the assert catches
+        // calls from any other domain in debug builds.
+        bool isDefaultAppDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
+        Debug.Assert(isDefaultAppDomain, "This function must be called in the default domain");
+        _exit_callback();
+        bul = false;
+        // The C runtime exit runs only if this module had started it, and the startup state is
+        // reset so a later start-up can begin again.
+        if (buo)
+        {
+            _cexit();
+            __scrt_current_native_startup_state = __scrt_native_startup_state.__scrt_uninitialized;
+            buo = false;
+        }
+
+        bur = false;
+        result = 0;
+        return result;
+    }
+
+    [SecurityCritical]
+    [PrePrepareMethod]
+    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+    internal static void OnDomainUnload(object sender, EventArgs args)
+    {
+        // Runs the exit work at most once per domain: the exchange lets only the first caller
+        // through, and nothing runs if the domain never finished initializing.
+        if (s_domainInitialized != 0 && Interlocked.Exchange(ref s_domainUnloaded, 1) == 0)
+        {
+            int num;
+            // Only the call that drops the shared count to zero does the process-wide teardown;
+            // earlier domains run only their own exit callbacks.
+            if (Interlocked.Decrement(ref bum) == 0)
+            {
+                num = 1;
+            }
+            else
+            {
+                num = 0;
+            }
+
+            bool value = num != 0;
+            // Per-domain exit callbacks run before the process-wide teardown so they still see
+            // native state alive.
+            InvokeAppExitCallback();
+            if (value)
+            {
+                coc();
+            }
+        }
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+    internal static unsafe void CleanupAfterFailure(b.LanguageSupport* self, Exception innerException)
+    {
+        bool flag;
+        try
+        {
+            int num;
+            if (Interlocked.Decrement(ref bum) == 0)
+            {
+                num = 1;
+            }
+            else
+            {
+                num = 0;
+            }
+
+            flag = num != 0;
+            InvokeAppExitCallback();
+            if (flag)
+            {
+                coc();
+            }
+        }
+        catch (Exception ex)
+        {
+            // A failure while cleaning up is wrapped together with the original cause so that
+            // neither one is lost.
+            ThrowNestedLoadFailure(innerException, ex);
+        }
+        catch
+        {
+            ThrowNestedLoadFailure(innerException, null);
+        }
+    }
+
+    [SecurityCritical]
+    internal static unsafe b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* self)
+    {
+        AllocateHandle((awg*)self);
+        return self;
+    }
+
+    [SecurityCritical]
+    internal static unsafe void DestroyLanguageSupport(b.LanguageSupport* self)
+    {
+        FreeHandle((awg*)self);
+    }
+
+    [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe void InitializeLanguageSupport(b.LanguageSupport* self)
+    {
+        bool flag;
+        flag = false;
+        RuntimeHelpers.PrepareConstrainedRegions();
+        try
+        {
+            SetHandleTarget((awg*)self,
+                "The C++ module failed to load.\n");
+            RuntimeHelpers.PrepareConstrainedRegions();
+            try
+            {
+            }
+            finally
+            {
+                // The increment sits in a finally inside a constrained region so that it cannot be
+                // torn by an asynchronous abort; the flag then records exactly whether a matching
+                // decrement is owed.
+                Interlocked.Increment(ref bum);
+                flag = true;
+            }
+
+            cnz(self);
+        }
+        catch (Exception ex)
+        {
+            // Cleanup runs only when the count was raised, so a failure before the increment does
+            // not drop another domain's reference.
+            if (flag)
+            {
+                // If the cleanup itself throws, that call raises a nested load failure that
+                // carries both exceptions, and the plain failure below is never reached.
+                CleanupAfterFailure(self, ex);
+            }
+
+            // The message is read from the handle, so it names the last stage that set it before
+            // the failure.
+            ThrowLoadFailure(GetHandleString((awg*)self), ex);
+        }
+        catch
+        {
+            if (flag)
+            {
+                CleanupAfterFailure(self, null);
+            }
+
+            ThrowLoadFailure(GetHandleString((awg*)self), null);
+        }
+    }
+
+    [SecuritySafeCritical]
+    internal static unsafe string GetHandleString(awg* self)
+    {
+        string result;
+        // The handle's address is kept in the first eight bytes of the native object, so this
+        // object has to outlive the handle.
+        nint ptr = new IntPtr(*(long*)self);
+        GCHandle gcHandle = (GCHandle)ptr;
+        result = (string)gcHandle.Target;
+        return result;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    internal static unsafe awg* SetHandleTarget(awg* self, string target)
+    {
+        awg* result;
+        nint ptr = new IntPtr(*(long*)self);
+        GCHandle gcHandle = (GCHandle)ptr;
+        gcHandle.Target = target;
+        result = self;
+        return result;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void FreeHandle(awg* self)
+    {
+        nint ptr = new IntPtr(*(long*)self);
+        GCHandle gcHandle = (GCHandle)ptr;
+        // The stored value is zeroed after freeing so that a stale handle cannot be freed twice.
+        gcHandle.Free();
+        *(long*)self = 0L;
+    }
+
+    [SecuritySafeCritical]
+    [DebuggerStepThrough]
+    internal static unsafe awg* AllocateHandle(awg* self)
+    {
+        // The handle is allocated with no target; the error text for each load stage is put into
+        // it later through SetHandleTarget.
+        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
+        *(long*)self = intPtr.ToInt64();
+        return self;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe System.ValueType GetLockObjectHandle()
+    {
+        System.ValueType result;
+        if (Module1.s_lockHandle != (void*)null)
+        {
+            nint ptr = new IntPtr(Module1.s_lockHandle);
+            result = (System.ValueType)GCHandle.FromIntPtr(ptr);
+        }
+        else
+        {
+            result = null;
+        }
+
+        return result;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe void SetLockObject(object value)
+    {
+        // The old handle is cleared before the new object is stored; the old handle is not freed
+        // here.
+        Module1.s_lockHandle = (void*)null;
+        coo(value);
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool IsLockInitialized()
+    {
+        int result;
+        if (cop() != null)
+        {
+            result = 1;
+        }
+        else
+        {
+            result = 0;
+        }
+
+        bool result2 = result != 0;
+        return result2;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static void AcquireLockReference()
+    {
+        // The first reference creates the lock object and restarts the count at zero, so a stale
+        // count from before cannot carry over.
+        if (!IsLockInitialized())
+        {
+            SetLockObject(new object());
+            Module1.s_lockRefCount = 0;
+        }
+
+        Module1.s_lockRefCount++;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static void ReleaseLockReference()
+    {
+        string message = "Reference count must be greater than zero";
+        int expression;
+        // Releasing with no references held is a caller error; it is asserted in debug builds, but
+        // the count is still decremented.
+        if (Module1.s_lockRefCount > 0)
+        {
+            expression = 1;
+        }
+        else
+        {
+            expression = 0;
+        }
+
+        Debug.Assert((byte)expression != 0, message);
+        Module1.s_lockRefCount--;
+        // Only the last release reaches the lock-teardown call, and by then the lock must still
+        // exist.
+        if (Module1.s_lockRefCount == 0)
+        {
+            string message2 = "Lock must be initialized";
+            int expression2 = IsLockInitialized() ? 1 : 0;
+            Debug.Assert((byte)expression2 != 0, message2);
+            coq();
+        }
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static void EnterLock()
+    {
+        Monitor.Enter(cop());
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static void ExitLock()
+    {
+        Monitor.Exit(cop());
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool TryEnterLock()
+    {
+        // Enter and exit do nothing when the lock is missing, and the result says whether the
+        // monitor was actually taken, so callers can pair them.
+        bool result = false;
+        if (IsLockInitialized())
+        {
+            EnterLock();
+            result = true;
+        }
+
+        bool result2 = result;
+        return result2;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool TryExitLock()
+    {
+        bool result = false;
+        if (IsLockInitialized())
+        {
+            ExitLock();
+            result = true;
+        }
+
+        bool result2 = result;
+        return result2;
+    }
+
+    [SecurityCritical]
+    [DebuggerStepThrough]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static bool AddLockReference()
+    {
+        AcquireLockReference();
+        bool result = IsLockInitialized();
+        return result;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static void RemoveLockReference()
+    {
+        ReleaseLockReference();
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe int _initatexit_m()
+    {
+        bool value = true;
+        int result;
+        bool isDefaultAppDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
+        Debug.Assert(isDefaultAppDomain, "This function must be called in the default domain");
+        int num = 0;
+        // Allocation happens only while the shared lock is in place; if the lock cannot be set up,
+        // 0 is returned and no list exists.
+        if (AddLockReference() == value)
+        {
+            // 256 bytes holds 32 pointer-sized slots on a 64-bit process, which is why the list
+            // size below is 32.
+            IntPtr intPtr = Marshal.AllocHGlobal(256);
+            // The list head is stored encoded, so it has to be decoded before use; the end starts
+            // equal to the start, meaning the list is empty.
+            Module1.bwl = (delegate*<void>*)(long)EncodePointer(intPtr.ToPointer());
+            Module1.bwp = Module1.bwl;
+            Module1.bwm = 32uL;
+            num = 1;
+        }
+
+        result = num;
+        return result;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe int _initatexit_app_domain()
+    {
+        bool value = true;
+        int result;
+        // Unlike the default-domain version this returns 1 even when the lock was not set up and
+        // no list was allocated.
+        if (AddLockReference() == value)
+        {
+            IntPtr intPtr = Marshal.AllocHGlobal(256);
+            // 256 bytes gives 32 eight-byte slots, which matches the size of 32 set below.
+            Module1.__onexitbegin_app_domain = (delegate*<void>*)(long)EncodePointer(intPtr.ToPointer());
+            Module1.__onexitend_app_domain = Module1.__onexitbegin_app_domain;
+            Module1.__exit_list_size_app_domain = 32uL;
+        }
+
+        result = 1;
+        return result;
+    }
+
+    [DebuggerStepThrough]
+    internal static ModuleHandle GetThisModuleHandle()
+    {
+        ModuleHandle result = typeof(b.ThisModule).Module.ModuleHandle;
+        return result;
+    }
+
+    [DebuggerStepThrough]
+    [SecurityCritical]
+    internal static unsafe delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken)
+    {
+        delegate*<void*> result;
+        ModuleHandle moduleHandle = GetThisModuleHandle();
+        // The method token is packed into the pointer value and turned back into an int before
+        // being resolved against this module.
+        RuntimeMethodHandle methodHandle = moduleHandle.ResolveMethodHandle((int)(nint)methodToken);
+        IntPtr functionPointer = methodHandle.GetFunctionPointer();
+        result = (delegate*<void*>)functionPointer.ToPointer();
+        return result;
+    }
+}

@@ -1,0 +1,420 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Galberio
+{
+    namespace NET
+    {
+        namespace Presets
+        {
+            /// <summary>
+            /// Base for presets: a name plus a settings value of the managed settings type.
+            /// </summary>
+            public abstract class PresetBase<ManagedSettings>
+            {
+                public abstract string Name { get; }
+                public abstract ManagedSettings Settings { get; }
+                /// <summary>
+                /// Derived presets must supply their own text form. The default object ToString is
+                /// not inherited.
+                /// </summary>
+                public abstract override string ToString();
+                public PresetBase()
+                {
+                }
+            }
+            /// <summary>
+            /// Base for a named category that exposes its presets as an array of the managed preset
+            /// type.
+            /// </summary>
+            public abstract class CategoryBase<ManagedPreset>
+            {
+                public abstract string Name { get; }
+                public abstract ManagedPreset[] Presets { get; }
+                public abstract override string ToString();
+                public CategoryBase()
+                {
+                }
+            }
+            public partial class Preset : PresetBase<Settings>, IDisposable
+            {
+                /// <summary>
+                /// Points at the native preset block. The pointer is null once the preset has been
+                /// disposed.
+                /// </summary>
+                private unsafe Galberio.Presets.PresetBlock680* m_pClass;
+                private bool m_isDisposed;
+
+                private void DisposeLocal()
+                {
+                    if (m_isDisposed)
+                    {
+                        return;
+                    }
+
+                    DisposeUnmanaged();
+                    m_isDisposed = true;
+                }
+
+                /// <summary>
+                /// The release runs only when the pointer is non-null. The pointer is then cleared
+                /// so a repeat call does nothing native.
+                /// </summary>
+                private unsafe void DisposeUnmanaged()
+                {
+                    Galberio.Presets.PresetBlock680* ownerPtr = m_pClass;
+                    if (ownerPtr != null)
+                    {
+                        Module1.ReleasePresetsIo(ownerPtr, 1u);
+                    }
+                    m_pClass = null;
+                    GC.KeepAlive(this);
+                }
+
+                public bool IsDisposed
+                {
+                    [return: MarshalAs(UnmanagedType.U1)]
+                    get
+                    {
+                        return m_isDisposed;
+                    }
+                }
+
+                /// <summary>
+                /// Throws ObjectDisposedException after Dispose. That check matters because
+                /// m_pClass is null by then.
+                /// </summary>
+                public override unsafe string Name
+                {
+                    get
+                    {
+                        if(m_isDisposed)
+                        {
+                            // GetType().FullName names the runtime type, which may be a subclass.
+                            throw new ObjectDisposedException(this.GetType().FullName);
+                        }
+
+                        // The string is read from the native block before KeepAlive, so the preset
+                        // cannot be finalized while the read runs.
+                        var retVal = Module1.ReadOsString(Module1.jwt(m_pClass));
+                        GC.KeepAlive(this);
+                        return retVal;
+                    }
+                }
+
+                /// <summary>
+                /// Returns a new managed Settings value built from the native block on each get.
+                /// Reading this property twice gives two separate results.
+                /// </summary>
+                public override unsafe Settings Settings
+                {
+                    get
+                    {
+                        if(m_isDisposed)
+                        {
+                            throw new ObjectDisposedException(this.GetType().FullName);
+                        }
+
+                        // Module1.fqm converts the native settings, and the result is returned
+                        // after this object has been kept alive past the call.
+                        Settings retVal = Module1.fqm(Module1.jwu(m_pClass));
+                        GC.KeepAlive(this);
+                        return retVal;
+                    }
+                }
+
+                [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+                protected virtual void Dispose ([MarshalAs(UnmanagedType.U1)] bool disposing)
+                {
+                    if (disposing) {
+                        this.DisposeLocal();
+                    }
+                    else {
+                        this.DisposeUnmanaged();
+                    }
+                }
+
+                public void Dispose()
+                {
+                    Dispose(true);
+                    System.GC.SuppressFinalize(this);
+                }
+            }
+            public partial class Category : CategoryBase<Preset>, IDisposable
+            {
+                /// <summary>
+                /// Points at the native category block, which is released through ReleasePresetIp.
+                /// </summary>
+                private unsafe Galberio.Presets.PresetBlock72B* m_pClass;
+                private bool m_isDisposed;
+
+                private void DisposeLocal()
+                {
+                    if (m_isDisposed)
+                    {
+                        return;
+                    }
+
+                    DisposeUnmanaged();
+                    m_isDisposed = true;
+                }
+
+                private unsafe void DisposeUnmanaged()
+                {
+                    Galberio.Presets.PresetBlock72B* ownerPtr = m_pClass;
+                    if (ownerPtr != null)
+                    {
+                        Module1.ReleasePresetIp(ownerPtr, 1u);
+                    }
+                    m_pClass = null;
+                    GC.KeepAlive(this);
+                }
+
+                public bool IsDisposed
+                {
+                    [return: MarshalAs(UnmanagedType.U1)]
+                    get
+                    {
+                        return m_isDisposed;
+                    }
+                }
+
+                /// <summary>
+                /// Fails with ObjectDisposedException after Dispose instead of reading through a
+                /// null pointer.
+                /// </summary>
+                public override unsafe string Name
+                {
+                    get
+                    {
+                        if(m_isDisposed)
+                        {
+                            throw new ObjectDisposedException(this.GetType().FullName);
+                        }
+
+                        var retVal = Module1.ReadOsString(Module1.jxd(m_pClass));
+                        GC.KeepAlive(this);
+                        return retVal;
+                    }
+                }
+
+                /// <summary>
+                /// Builds a new Preset array from the native list on every get. Changing the
+                /// returned array does not change the category.
+                /// </summary>
+                public override unsafe Preset[] Presets
+                {
+                    get
+                    {
+                        if(m_isDisposed)
+                        {
+                            throw new ObjectDisposedException(this.GetType().FullName);
+                        }
+
+                        // The conversion finishes before KeepAlive, so the category's native block
+                        // stays alive for the whole array build.
+                        var retVal = Module1.ToPresetArray(Module1.jxe(m_pClass));
+                        GC.KeepAlive(this);
+                        return retVal;
+                    }
+                }
+
+                [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+                protected virtual void Dispose ([MarshalAs(UnmanagedType.U1)] bool disposing)
+                {
+                    if (disposing) {
+                        this.DisposeLocal();
+                    }
+                    else {
+                        this.DisposeUnmanaged();
+                    }
+                }
+
+                public void Dispose()
+                {
+                    Dispose(true);
+                    System.GC.SuppressFinalize(this);
+                }
+            }
+            public partial class Preset2D : PresetBase<Settings2D>, IDisposable
+            {
+                /// <summary>
+                /// The 2D counterpart of Preset, wrapping a separate native block type and its own
+                /// release call.
+                /// </summary>
+                private unsafe Galberio.Presets.PresetBlock200* m_pClass;
+                private bool m_isDisposed;
+
+                private void DisposeLocal()
+                {
+                    if (m_isDisposed)
+                    {
+                        return;
+                    }
+
+                    DisposeUnmanaged();
+                    m_isDisposed = true;
+                }
+
+                private unsafe void DisposeUnmanaged()
+                {
+                    Galberio.Presets.PresetBlock200* ownerPtr = m_pClass;
+                    if (ownerPtr != null)
+                    {
+                        Module1.ReleasePresetIq(ownerPtr, 1u);
+                    }
+                    m_pClass = null;
+                    GC.KeepAlive(this);
+                }
+
+                public bool IsDisposed
+                {
+                    [return: MarshalAs(UnmanagedType.U1)]
+                    get
+                    {
+                        return m_isDisposed;
+                    }
+                }
+
+                public override unsafe string Name
+                {
+                    get
+                    {
+                        if(m_isDisposed)
+                        {
+                            throw new ObjectDisposedException(this.GetType().FullName);
+                        }
+
+                        var retVal = Module1.ReadOsString(Module1.jwz(m_pClass));
+                        GC.KeepAlive(this);
+                        return retVal;
+                    }
+                }
+
+                /// <summary>
+                /// Uses the same Module1.fqm conversion as the 3D preset, and here the result is
+                /// typed as Settings2D.
+                /// </summary>
+                public override unsafe Settings2D Settings
+                {
+                    get
+                    {
+                        if(m_isDisposed)
+                        {
+                            throw new ObjectDisposedException(this.GetType().FullName);
+                        }
+
+                        Settings2D retVal = Module1.fqm(Module1.jxa(m_pClass));
+                        GC.KeepAlive(this);
+                        return retVal;
+                    }
+                }
+
+                [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+                protected virtual void Dispose ([MarshalAs(UnmanagedType.U1)] bool disposing)
+                {
+                    if (disposing) {
+                        this.DisposeLocal();
+                    }
+                    else {
+                        this.DisposeUnmanaged();
+                    }
+                }
+
+                public void Dispose()
+                {
+                    Dispose(true);
+                    System.GC.SuppressFinalize(this);
+                }
+            }
+            public partial class Category2D : CategoryBase<Preset2D>, IDisposable
+            {
+                /// <summary>
+                /// The 2D counterpart of Category, whose Presets property produces Preset2D items.
+                /// </summary>
+                private unsafe Galberio.Presets.PresetBlock72A* m_pClass;
+                private bool m_isDisposed;
+
+                private void DisposeLocal()
+                {
+                    if (m_isDisposed)
+                    {
+                        return;
+                    }
+
+                    DisposeUnmanaged();
+                    m_isDisposed = true;
+                }
+
+                private unsafe void DisposeUnmanaged()
+                {
+                    Galberio.Presets.PresetBlock72A* ownerPtr = m_pClass;
+                    if (ownerPtr != null)
+                    {
+                        Module1.ReleasePresetIr(ownerPtr, 1u);
+                    }
+                    m_pClass = null;
+                    GC.KeepAlive(this);
+                }
+
+                public bool IsDisposed
+                {
+                    [return: MarshalAs(UnmanagedType.U1)]
+                    get
+                    {
+                        return m_isDisposed;
+                    }
+                }
+
+                public override unsafe string Name
+                {
+                    get
+                    {
+                        if(m_isDisposed)
+                        {
+                            throw new ObjectDisposedException(this.GetType().FullName);
+                        }
+
+                        var retVal = Module1.ReadOsString(Module1.jww(m_pClass));
+                        GC.KeepAlive(this);
+                        return retVal;
+                    }
+                }
+
+                public override unsafe Preset2D[] Presets
+                {
+                    get
+                    {
+                        if(m_isDisposed)
+                        {
+                            throw new ObjectDisposedException(this.GetType().FullName);
+                        }
+
+                        // Returns a new array on each get, and every call converts the native list
+                        // again.
+                        var retVal = Module1.ToPreset2DArray(Module1.jwx(m_pClass));
+                        GC.KeepAlive(this);
+                        return retVal;
+                    }
+                }
+
+                [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+                protected virtual void Dispose ([MarshalAs(UnmanagedType.U1)] bool disposing)
+                {
+                    if (disposing) {
+                        this.DisposeLocal();
+                    }
+                    else {
+                        this.DisposeUnmanaged();
+                    }
+                }
+
+                public void Dispose()
+                {
+                    Dispose(true);
+                    System.GC.SuppressFinalize(this);
+                }
+            }
+        }
+    }
+}

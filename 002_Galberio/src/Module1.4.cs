@@ -1,0 +1,1142 @@
+using NativeLayouts;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// Treats the same record address first as the allocator part and then as the frame part, and
+    /// sets up each in that order.
+    /// </summary>
+    internal static unsafe StdRecord_40* InitializeValueBase(StdRecord_40* record, _Zero_then_variadic_args_t tag)
+    {
+        AsDetectionResultBuffer((AllocatorDetection*)record);
+        ConstructFrame32Item01((Frame32Item01*)record);
+        return record;
+    }
+
+    internal static unsafe Galberio.Calibration.HandEyeInput* ForwardHandEyeInput(Galberio.Calibration.HandEyeInput* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe Galberio.Calibration.HandEyeInput* ForwardHandEyeInputPtr(Galberio.Calibration.HandEyeInput* pointer)
+    {
+        return pointer;
+    }
+
+    internal static unsafe void ConstructHandEyeInputCopy(AllocatorHandEye* allocator, Galberio.Calibration.HandEyeInput* pointer, Galberio.Calibration.HandEyeInput* source)
+    {
+        // Builds a copy of source in place at pointer. The 8 passed to PlacementNew is the size
+        // given for one element.
+        CopyConstructHandEyeInput((Galberio.Calibration.HandEyeInput*)PlacementNew(8ul, HandEyeIteratorToVoid(pointer)), ForwardHandEyeInput(source));
+    }
+
+    internal static unsafe AllocatorBase* ReturnAllocatorRef(AllocatorBase* allocator, AllocatorHandEye* source)
+    {
+        return allocator;
+    }
+
+    internal static unsafe AllocatorHandEye* ForwardBufferHandle(AllocatorHandEye* argument)
+    {
+        return argument;
+    }
+
+    /// <summary>
+    /// Stores *newValue into *value and returns the old pointer, so the caller gets back what it
+    /// replaced and can release it. The Exchange* helpers below all follow this pattern.
+    /// </summary>
+    internal static unsafe Galberio.Calibration.HandEyeInput* ExchangeHandEyeInput(Galberio.Calibration.HandEyeInput** value, void** newValue)
+    {
+        Galberio.Calibration.HandEyeInput* previous = *value;
+        *value = (Galberio.Calibration.HandEyeInput*)*newValue;
+        return previous;
+    }
+
+    /// <summary>
+    /// Builds the record from three range pointers read through the iterator slots. All three are
+    /// read before InitializeFrame32Item02 is called, and they are passed to it in the order first,
+    /// last, end.
+    /// </summary>
+    internal static unsafe StdRecord_41* MoveHandEyeInputRange(StdRecord_41* record, _One_then_variadic_args_t tag, AllocatorHandEye* allocator, Galberio.Calibration.HandEyeInput** first, Galberio.Calibration.HandEyeInput** last, Galberio.Calibration.HandEyeInput** end)
+    {
+        ForwardHandEyeInputBuffer(allocator);
+        Galberio.Calibration.HandEyeInput* endValue = *ForwardHandEyeInputIteratorRef(end);
+        Galberio.Calibration.HandEyeInput* lastValue = *ForwardHandEyeInputIteratorRef(last);
+        Galberio.Calibration.HandEyeInput* firstValue = *ForwardHandEyeInputIteratorRef(first);
+        InitializeFrame32Item02((Frame32Item02*)record, firstValue, lastValue, endValue);
+        return record;
+    }
+
+    /// <summary>
+    /// Sets up the allocator part of the record and then its empty range. The same record address
+    /// is reinterpreted as both parts.
+    /// </summary>
+    internal static unsafe StdRecord_41* ResetHandEyeInputRange(StdRecord_41* record, _Zero_then_variadic_args_t tag)
+    {
+        AsHandEyeInputBuffer((AllocatorHandEye*)record);
+        InitializeFrame32Item02((Frame32Item02*)record);
+        return record;
+    }
+
+    internal static unsafe AllocatorBase* ReturnAllocatorRefAbs(AllocatorBase* allocator, OpaqueSlotHandle* source)
+    {
+        return allocator;
+    }
+
+    internal static unsafe OpaqueSlotHandle* ForwardAbs(OpaqueSlotHandle* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe Galberio.Calibration.MultiCameraResidual* ExchangeMultiCameraResidual(Galberio.Calibration.MultiCameraResidual** value, void** newValue)
+    {
+        Galberio.Calibration.MultiCameraResidual* previous = *value;
+        *value = (Galberio.Calibration.MultiCameraResidual*)*newValue;
+        return previous;
+    }
+
+    internal static unsafe StdRecord_45* MoveMultiCameraResidualRange(StdRecord_45* record, _One_then_variadic_args_t tag, OpaqueSlotHandle* allocator, Galberio.Calibration.MultiCameraResidual** first, Galberio.Calibration.MultiCameraResidual** last, Galberio.Calibration.MultiCameraResidual** end)
+    {
+        ForwardOpaqueSlotHandle(allocator);
+        Galberio.Calibration.MultiCameraResidual* endValue = *ForwardMultiCameraResidualRef(end);
+        Galberio.Calibration.MultiCameraResidual* lastValue = *ForwardMultiCameraResidualRef(last);
+        Galberio.Calibration.MultiCameraResidual* firstValue = *ForwardMultiCameraResidualRef(first);
+        InitializeFrame32Item06((Frame32Item06*)record, firstValue, lastValue, endValue);
+        return record;
+    }
+
+    internal static unsafe StdRecord_45* ResetMultiCameraResidualRange(StdRecord_45* record, _One_then_variadic_args_t tag, OpaqueSlotHandle* allocator)
+    {
+        ForwardOpaqueSlotHandle(allocator);
+        InitializeFrame32Item06((Frame32Item06*)record);
+        return record;
+    }
+
+    internal static unsafe Galberio.Calibration.MultiCameraResidual* CopyMultiCameraResiduals(MultiCameraResidualVector* vector, Galberio.Calibration.MultiCameraResidual* first, Galberio.Calibration.MultiCameraResidual* last, Galberio.Calibration.MultiCameraResidual* destination)
+    {
+        // Copies [first, last) into uninitialized storage at destination and returns the position
+        // just past the last element written.
+        Galberio.Calibration.MultiCameraResidual* result = UninitializedCopyMultiCameraResiduals(first, last, destination, GetRyAllocatorNew(vector));
+        return result;
+    }
+
+    internal static unsafe AllocatorBase* ReturnAllocatorRefAbu(AllocatorBase* allocator, OpaqueCellHandle* source)
+    {
+        return allocator;
+    }
+
+    internal static unsafe OpaqueCellHandle* ForwardAbu(OpaqueCellHandle* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe Galberio.FloatMatrix4* ExchangeFs(Galberio.FloatMatrix4** value, void** newValue)
+    {
+        Galberio.FloatMatrix4* previous = *value;
+        *value = (Galberio.FloatMatrix4*)*newValue;
+        return previous;
+    }
+
+    internal static unsafe StdRecord_50* MoveFsRange(StdRecord_50* record, _One_then_variadic_args_t tag, OpaqueCellHandle* allocator, Galberio.FloatMatrix4** first, Galberio.FloatMatrix4** last, Galberio.FloatMatrix4** end)
+    {
+        ForwardOpaqueCellHandle(allocator);
+        Galberio.FloatMatrix4* endValue = *ForwardFloatMatrixRef(end);
+        Galberio.FloatMatrix4* lastValue = *ForwardFloatMatrixRef(last);
+        Galberio.FloatMatrix4* firstValue = *ForwardFloatMatrixRef(first);
+        InitializeFrame32Item11((Frame32Item11*)record, firstValue, lastValue, endValue);
+        return record;
+    }
+
+    internal static unsafe StdRecord_50* ResetFsRange(StdRecord_50* record, _One_then_variadic_args_t tag, OpaqueCellHandle* allocator)
+    {
+        ForwardOpaqueCellHandle(allocator);
+        InitializeFrame32Item11((Frame32Item11*)record);
+        return record;
+    }
+
+    internal static unsafe Galberio.FloatMatrix4* CopyFs(FloatMatrixVector* vector, Galberio.FloatMatrix4* first, Galberio.FloatMatrix4* last, Galberio.FloatMatrix4* destination)
+    {
+        Galberio.FloatMatrix4* result = UninitializedCopyFloatMatrices(first, last, destination, GetUcAllocatorNew(vector));
+        return result;
+    }
+
+    internal static unsafe AllocatorBase* ReturnAllocatorRefAbw(AllocatorBase* allocator, OpaqueTokenHandle* source)
+    {
+        return allocator;
+    }
+
+    internal static unsafe StdRecord_42* ResetAbwContainer(StdRecord_42* record, _One_then_variadic_args_t tag, OpaqueTokenHandle* allocator)
+    {
+        ForwardOpaqueTokenHandle(allocator);
+        InitializeFrame32Item03((Frame32Item03*)record);
+        return record;
+    }
+
+    internal static unsafe Galberio.Calibration.HandEyeResidual* CopyHandEyeResiduals(HandEyeResidualVector* vector, Galberio.Calibration.HandEyeResidual* first, Galberio.Calibration.HandEyeResidual* last, Galberio.Calibration.HandEyeResidual* destination)
+    {
+        Galberio.Calibration.HandEyeResidual* result = UninitializedCopyHandEyeResiduals(first, last, destination, GetRwAllocatorNew(vector));
+        return result;
+    }
+
+    internal static unsafe AllocatorBase* ReturnAllocatorRefAby(AllocatorBase* allocator, AllocatorMarkerShape* source)
+    {
+        return allocator;
+    }
+
+    internal static unsafe StdRecord_44* ResetAimContainer(StdRecord_44* record, _One_then_variadic_args_t tag, AllocatorMarkerShape* allocator)
+    {
+        ForwardOpaqueRecordHandle(allocator);
+        InitializeFrame32Item05((Frame32Item05*)record);
+        return record;
+    }
+
+    internal static unsafe Galberio.Calibration.MarkerShape* CopyMarkerShapes(MarkerShapeVector* vector, Galberio.Calibration.MarkerShape* first, Galberio.Calibration.MarkerShape* last, Galberio.Calibration.MarkerShape* destination)
+    {
+        Galberio.Calibration.MarkerShape* result = UninitializedCopyMarkerShapes(first, last, destination, GetRtAllocatorNew(vector));
+        return result;
+    }
+
+    internal static unsafe AllocatorBase* ReturnAllocatorRefAcc(AllocatorBase* allocator, AllocatorCamera* source)
+    {
+        return allocator;
+    }
+
+    internal static unsafe ByteStorage* ForwardAks(ByteStorage* value)
+    {
+        return value;
+    }
+
+    internal static unsafe byte* ForwardBytePtr(byte* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe byte* ForwardBytePtrPtr(byte* pointer)
+    {
+        return pointer;
+    }
+
+    /// <summary>
+    /// Placement-writes a single byte (size 1) at pointer; the allocator argument is not used.
+    /// </summary>
+    internal static unsafe void ConstructByte(AllocatorByte* allocator, byte* pointer, byte* source)
+    {
+        *(byte*)PlacementNew(1ul, ByteIteratorToVoid(pointer)) = *ForwardBytePtr(source);
+    }
+
+    internal static unsafe AllocatorBase* ReturnAllocatorRefAcd(AllocatorBase* allocator, AllocatorByte* source)
+    {
+        return allocator;
+    }
+
+    internal static unsafe StdRecord_98* ResetAioContainer(StdRecord_98* record, _Zero_then_variadic_args_t tag)
+    {
+        AsByteBuffer((AllocatorByte*)record);
+        InitializeByteStorage((ByteStorage*)record);
+        return record;
+    }
+
+    /// <summary>
+    /// Passing 0 means the frame is destructed but its memory is not freed here.
+    /// </summary>
+    internal static unsafe void DestroyFrame2D(Galberio.Frame2D* frame)
+    {
+        DeleteFrame2D(frame, 0u);
+    }
+
+    internal static unsafe VectorSetting* ForwardUj(VectorSetting* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe VectorProfile* ForwardUk(VectorProfile* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe VectorBundle* ForwardUl(VectorBundle* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe VectorCollection* ForwardUm(VectorCollection* argument)
+    {
+        return argument;
+    }
+
+    /// <summary>
+    /// Dimension 0 of the array is taken as width and dimension 1 as height, and
+    /// ConstructResolution receives them in the order height, then width. For example, a [640, 480,
+    /// 4] array gives width 640 and height 480. The third dimension is not used.
+    /// </summary>
+    internal static unsafe Galberio.Resolution* SetResolutionFromByteArray(Galberio.Resolution* resolution, byte[,,] array)
+    {
+        ulong width = (ulong)array.GetLength(0);
+        ulong height = (ulong)array.GetLength(1);
+        ConstructResolution(resolution, height, width);
+        return resolution;
+    }
+
+    /// <summary>
+    /// Same rule as for the byte array: array dimension 0 is width, dimension 1 is height, and they
+    /// are passed as height then width.
+    /// </summary>
+    internal static unsafe Galberio.Resolution* SetResolutionFromBgraSrgbArray(Galberio.Resolution* resolution, Galberio.NET.ColorBGRA_SRGB[,] array)
+    {
+        ulong width = (ulong)array.GetLength(0);
+        ulong height = (ulong)array.GetLength(1);
+        ConstructResolution(resolution, height, width);
+        return resolution;
+    }
+
+    internal static unsafe Galberio.Resolution* SetResolutionFromRgbaSrgbArray(Galberio.Resolution* resolution, Galberio.NET.ColorRGBA_SRGB[,] array)
+    {
+        ulong width = (ulong)array.GetLength(0);
+        ulong height = (ulong)array.GetLength(1);
+        ConstructResolution(resolution, height, width);
+        return resolution;
+    }
+
+    internal static unsafe Galberio.Resolution* SetResolutionFromSrgbArray(Galberio.Resolution* resolution, Galberio.NET.ColorSRGB[,] array)
+    {
+        ulong width = (ulong)array.GetLength(0);
+        ulong height = (ulong)array.GetLength(1);
+        ConstructResolution(resolution, height, width);
+        return resolution;
+    }
+
+    internal static unsafe Galberio.Resolution* SetResolutionFromBgraArray(Galberio.Resolution* resolution, Galberio.NET.ColorBGRA[,] array)
+    {
+        ulong width = (ulong)array.GetLength(0);
+        ulong height = (ulong)array.GetLength(1);
+        ConstructResolution(resolution, height, width);
+        return resolution;
+    }
+
+    internal static unsafe Galberio.Resolution* SetResolutionFromRgbaArray(Galberio.Resolution* resolution, Galberio.NET.ColorRGBA[,] array)
+    {
+        ulong width = (ulong)array.GetLength(0);
+        ulong height = (ulong)array.GetLength(1);
+        ConstructResolution(resolution, height, width);
+        return resolution;
+    }
+
+    internal static unsafe OpaqueValueA* ForwardUw(OpaqueValueA* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe OpaqueValueB* ForwardUx(OpaqueValueB* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe int* ForwardIntPtr(int* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe Galberio.PointXYZ* ForwardPointXyz(Galberio.PointXYZ* value)
+    {
+        return value;
+    }
+
+    internal static unsafe void DestroySettings2D(Galberio.Settings2D* settings)
+    {
+        DeleteSettings2D(settings, 0u);
+    }
+
+    internal static unsafe AllocatorBase* ReturnAllocatorRefVz(AllocatorBase* allocator, WideBuffer* source)
+    {
+        return allocator;
+    }
+
+    internal static unsafe WideBuffer* ForwardVz(WideBuffer* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe Galberio.Settings.Acquisition* ExchangeAcquisition(Galberio.Settings.Acquisition** value, void** newValue)
+    {
+        Galberio.Settings.Acquisition* previous = *value;
+        *value = (Galberio.Settings.Acquisition*)*newValue;
+        return previous;
+    }
+
+    internal static unsafe StdRecord_58* MoveAcquisitionRange(StdRecord_58* record, _One_then_variadic_args_t tag, WideBuffer* allocator, Galberio.Settings.Acquisition** first, Galberio.Settings.Acquisition** last, Galberio.Settings.Acquisition** end)
+    {
+        ForwardWideBuffer(allocator);
+        Galberio.Settings.Acquisition* endValue = *ForwardSettingsAcquisitionRef(end);
+        Galberio.Settings.Acquisition* lastValue = *ForwardSettingsAcquisitionRef(last);
+        Galberio.Settings.Acquisition* firstValue = *ForwardSettingsAcquisitionRef(first);
+        InitializeFrame32Item19((Frame32Item19*)record, firstValue, lastValue, endValue);
+        return record;
+    }
+
+    internal static unsafe StdRecord_58* ResetAcquisitionRange(StdRecord_58* record, _One_then_variadic_args_t tag, WideBuffer* allocator)
+    {
+        ForwardWideBuffer(allocator);
+        InitializeFrame32Item19((Frame32Item19*)record);
+        return record;
+    }
+
+    internal static unsafe Galberio.Settings.Acquisition* CopyAcquisitions(AcquisitionVector* vector, Galberio.Settings.Acquisition* first, Galberio.Settings.Acquisition* last, Galberio.Settings.Acquisition* destination)
+    {
+        Galberio.Settings.Acquisition* result = UninitializedCopyAcquisitions(first, last, destination, GetQbAllocatorNew(vector));
+        return result;
+    }
+
+    internal static unsafe OpaqueValueC* ForwardWa(OpaqueValueC* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe AllocatorBase* ReturnAllocatorRefWm(AllocatorBase* allocator, WideBufferAlt* source)
+    {
+        return allocator;
+    }
+
+    internal static unsafe WideBufferAlt* ForwardWm(WideBufferAlt* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe Galberio.Settings2D.Acquisition* ExchangeAcquisition2D(Galberio.Settings2D.Acquisition** value, void** newValue)
+    {
+        Galberio.Settings2D.Acquisition* previous = *value;
+        *value = (Galberio.Settings2D.Acquisition*)*newValue;
+        return previous;
+    }
+
+    internal static unsafe StdRecord_57* MoveAcquisition2DRange(StdRecord_57* record, _One_then_variadic_args_t tag, WideBufferAlt* allocator, Galberio.Settings2D.Acquisition** first, Galberio.Settings2D.Acquisition** last, Galberio.Settings2D.Acquisition** end)
+    {
+        ForwardWideBufferAlt(allocator);
+        Galberio.Settings2D.Acquisition* endValue = *ForwardSettings2DAcquisitionRef(end);
+        Galberio.Settings2D.Acquisition* lastValue = *ForwardSettings2DAcquisitionRef(last);
+        Galberio.Settings2D.Acquisition* firstValue = *ForwardSettings2DAcquisitionRef(first);
+        InitializeFrame32Item18((Frame32Item18*)record, firstValue, lastValue, endValue);
+        return record;
+    }
+
+    internal static unsafe StdRecord_57* ResetAcquisition2DRange(StdRecord_57* record, _One_then_variadic_args_t tag, WideBufferAlt* allocator)
+    {
+        ForwardWideBufferAlt(allocator);
+        InitializeFrame32Item18((Frame32Item18*)record);
+        return record;
+    }
+
+    internal static unsafe Galberio.Settings2D.Acquisition* CopyAcquisitions2D(Acquisition2DVector* vector, Galberio.Settings2D.Acquisition* first, Galberio.Settings2D.Acquisition* last, Galberio.Settings2D.Acquisition* destination)
+    {
+        Galberio.Settings2D.Acquisition* result = UninitializedCopyAcquisitions2D(first, last, destination, GetPxAllocatorNew(vector));
+        return result;
+    }
+
+    internal static unsafe AllocatorBase* ReturnAllocatorRefWu(AllocatorBase* allocator, AllocatorLocalInterface* source)
+    {
+        return allocator;
+    }
+
+    internal static unsafe AllocatorLocalInterface* ForwardWu(AllocatorLocalInterface* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe Galberio.CameraState.Network.LocalInterface* ExchangeLocalInterface(Galberio.CameraState.Network.LocalInterface** value, void** newValue)
+    {
+        Galberio.CameraState.Network.LocalInterface* previous = *value;
+        *value = (Galberio.CameraState.Network.LocalInterface*)*newValue;
+        return previous;
+    }
+
+    internal static unsafe StdRecord_48* MoveLocalInterfaceRange(StdRecord_48* record, _One_then_variadic_args_t tag, AllocatorLocalInterface* allocator, Galberio.CameraState.Network.LocalInterface** first, Galberio.CameraState.Network.LocalInterface** last, Galberio.CameraState.Network.LocalInterface** end)
+    {
+        ForwardLocalInterfaceBuffer(allocator);
+        Galberio.CameraState.Network.LocalInterface* endValue = *ForwardLocalInterfaceRef(end);
+        Galberio.CameraState.Network.LocalInterface* lastValue = *ForwardLocalInterfaceRef(last);
+        Galberio.CameraState.Network.LocalInterface* firstValue = *ForwardLocalInterfaceRef(first);
+        InitializeFrame32Item09((Frame32Item09*)record, firstValue, lastValue, endValue);
+        return record;
+    }
+
+    internal static unsafe AllocatorBase* ReturnAllocatorRefWv(AllocatorBase* allocator, AllocatorSubnet* source)
+    {
+        return allocator;
+    }
+
+    internal static unsafe AllocatorSubnet* ForwardWv(AllocatorSubnet* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* ExchangeSubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** value, void** newValue)
+    {
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* previous = *value;
+        *value = (Galberio.CameraState.Network.LocalInterface.IPV4.Subnet*)*newValue;
+        return previous;
+    }
+
+    internal static unsafe StdRecord_47* MoveSubnetRange(StdRecord_47* record, _One_then_variadic_args_t tag, AllocatorSubnet* allocator, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** first, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** last, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** end)
+    {
+        ForwardSubnetBuffer(allocator);
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* endValue = *ForwardSubnetRef(end);
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* lastValue = *ForwardSubnetRef(last);
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* firstValue = *ForwardSubnetRef(first);
+        InitializeFrame32Item08((Frame32Item08*)record, firstValue, lastValue, endValue);
+        return record;
+    }
+
+    internal static unsafe sbyte* ReadSbytePtr(sbyte** iterator)
+    {
+        return *iterator;
+    }
+
+    internal static unsafe int* ForwardIntPtrPtr(int* pointer)
+    {
+        return pointer;
+    }
+
+    internal static unsafe int* ForwardIntArg(int* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe int* ForwardIntPtr2(int* pointer)
+    {
+        return pointer;
+    }
+
+    /// <summary>
+    /// Placement-writes a single int (size 4) at pointer; the allocator argument is not used.
+    /// </summary>
+    internal static unsafe void ConstructInt(AllocatorInt* allocator, int* pointer, int* source)
+    {
+        *(int*)PlacementNew(4ul, IntIteratorToVoid(pointer)) = *ForwardIntArg(source);
+    }
+
+    internal static unsafe AllocatorBase* ReturnAllocatorRefAhl(AllocatorBase* allocator, AllocatorInt* source)
+    {
+        return allocator;
+    }
+
+    internal static unsafe AllocatorInt* ForwardAhl(AllocatorInt* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe int* ExchangeIntPtr(int** value, void** newValue)
+    {
+        int* previous = *value;
+        *value = (int*)*newValue;
+        return previous;
+    }
+
+    internal static unsafe StdRecord_62* MoveIntRange(StdRecord_62* record, _One_then_variadic_args_t tag, AllocatorInt* allocator, int** first, int** last, int** end)
+    {
+        ForwardIntBuffer(allocator);
+        int* endValue = *ForwardIntRef(end);
+        int* lastValue = *ForwardIntRef(last);
+        int* firstValue = *ForwardIntRef(first);
+        InitializeFrame32Item20((Frame32Item20*)record, firstValue, lastValue, endValue);
+        return record;
+    }
+
+    internal static unsafe StdRecord_62* ResetIntRange(StdRecord_62* record, _One_then_variadic_args_t tag, AllocatorInt* allocator)
+    {
+        ForwardIntBuffer(allocator);
+        InitializeFrame32Item20((Frame32Item20*)record);
+        return record;
+    }
+
+    internal static unsafe int* CopyInts(IntVector* vector, int* first, int* last, int* destination)
+    {
+        int* result = UninitializedCopyInts(first, last, destination, GetPdAllocatorNew(vector));
+        return result;
+    }
+
+    internal static unsafe StdRecord_62* ResetIntContainer(StdRecord_62* record, _Zero_then_variadic_args_t tag)
+    {
+        AsIntBuffer((AllocatorInt*)record);
+        InitializeFrame32Item20((Frame32Item20*)record);
+        return record;
+    }
+
+    internal static unsafe ScalarBase* ForwardYj(ScalarBase* argument)
+    {
+        return argument;
+    }
+
+    /// <summary>
+    /// Despite its name, this returns the pointer to the smaller value: right only when *right &lt;
+    /// *left, otherwise left. When the values are equal it returns left.
+    /// </summary>
+    internal static unsafe ulong* MaxUnsignedPtr(ulong* left, ulong* right)
+    {
+        ulong* result;
+        if (*right < *left)
+        {
+            result = right;
+        }
+        else
+        {
+            result = left;
+        }
+        return result;
+    }
+
+    internal static unsafe CompressedPairOne* ForwardAah(CompressedPairOne* value)
+    {
+        return value;
+    }
+
+    internal static unsafe CompressedPairOne* ForwardAahAlt(CompressedPairOne* value)
+    {
+        return value;
+    }
+
+    internal static unsafe AllocatorBase* ReturnAllocatorRefZm(AllocatorBase* allocator, ValueMarkerOne* source)
+    {
+        return allocator;
+    }
+
+    internal static unsafe ValueMarkerOne* ForwardZm(ValueMarkerOne* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe StdRecord_99* ResetAadRange(StdRecord_99* record, _One_then_variadic_args_t tag, ValueMarkerOne* marker)
+    {
+        ForwardValueMarkerOne(marker);
+        InitializeCompressedPairOne((CompressedPairOne*)record);
+        return record;
+    }
+
+    internal static unsafe PairBase* ForwardAai(PairBase* value)
+    {
+        return value;
+    }
+
+    internal static ulong ForwardLength(ulong length)
+    {
+        return length;
+    }
+
+    internal static unsafe AllocatorBase* ReturnAllocatorRefZn(AllocatorBase* allocator, ElementBase* source)
+    {
+        return allocator;
+    }
+
+    internal static unsafe SignedByteString* ForwardOs(SignedByteString* value)
+    {
+        return value;
+    }
+
+    internal static unsafe ElementBase* ForwardZn(ElementBase* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe StdRecord_61* ResetAaeRange(StdRecord_61* record, _One_then_variadic_args_t tag, ElementBase* element)
+    {
+        ForwardValueMarkerTwo(element);
+        InitializePairBase((PairBase*)record);
+        return record;
+    }
+
+    internal static unsafe StdRecord_61* ResetAaeContainer(StdRecord_61* record, _Zero_then_variadic_args_t tag)
+    {
+        IdentityZn((ElementBase*)record);
+        InitializePairBase((PairBase*)record);
+        return record;
+    }
+
+    /// <summary>
+    /// Compares the pointed-to addresses and returns the slot holding the larger one; when they are
+    /// equal it returns left.
+    /// </summary>
+    internal static unsafe sbyte** MaxSbytePtrPtr(sbyte** left, sbyte** right)
+    {
+        sbyte** result;
+        if (*left < *right)
+        {
+            result = right;
+        }
+        else
+        {
+            result = left;
+        }
+        return result;
+    }
+
+    internal static unsafe sbyte* ForwardSbytePtr(sbyte* pointer)
+    {
+        return pointer;
+    }
+
+    internal static unsafe OpaqueValueD* ForwardAan(OpaqueValueD* value)
+    {
+        return value;
+    }
+
+    internal static unsafe _Container_proxy* ForwardContainerProxy(_Container_proxy* pointer)
+    {
+        return pointer;
+    }
+
+    internal static unsafe _Container_base12* ForwardContainerBase12(_Container_base12* value)
+    {
+        return value;
+    }
+
+    internal static unsafe void SetContainerProxyBase(_Container_proxy* proxy, _Container_base12** container)
+    {
+        // Builds the 16-byte proxy in place and links it to the container read from *container.
+        ConstructContainerProxy((_Container_proxy*)PlacementNew(16ul, ContainerProxyToVoid(ForwardContainerProxy2(proxy))), *ForwardContainerBaseRef(container));
+    }
+
+    internal static unsafe void DisposeCharPtr(char** pointer)
+    {
+    }
+
+    internal static unsafe char* ForwardCharPtr(char* pointer)
+    {
+        return pointer;
+    }
+
+    /// <summary>
+    /// Places a copy of the char pointer into the target slot; only the pointer is copied, not the
+    /// characters it points to.
+    /// </summary>
+    internal static unsafe void AssignCharPtr(char** target, char** source)
+    {
+        *(char**)PlacementNew(8ul, CharIteratorToVoid(ForwardCharRef(target))) = *ForwardCharPointerFirst(source);
+    }
+
+    internal static unsafe void AssignCharPtrAlt(char** target, char** source)
+    {
+        *(char**)PlacementNew(8ul, CharIteratorToVoid(ForwardCharRef(target))) = *ForwardCharPointerSecond(source);
+    }
+
+    internal static unsafe void DisposeSbytePtr(sbyte** pointer)
+    {
+    }
+
+    /// <summary>
+    /// Places a copy of the sbyte pointer into the target slot; only the pointer is copied, not the
+    /// data it points to.
+    /// </summary>
+    internal static unsafe void AssignSbytePtr(sbyte** target, sbyte** source)
+    {
+        *(sbyte**)PlacementNew(8ul, SignedByteIteratorToVoid(ForwardSignedByteRef(target))) = *ForwardSignedByteRefFirst(source);
+    }
+
+    internal static unsafe void AssignSbytePtrAlt(sbyte** target, sbyte** source)
+    {
+        *(sbyte**)PlacementNew(8ul, SignedByteIteratorToVoid(ForwardSignedByteRef(target))) = *ForwardSignedByteRefSecond(source);
+    }
+
+    internal static unsafe sbyte* ForwardSbytePtrVal(sbyte* value)
+    {
+        return value;
+    }
+
+    /// <summary>
+    /// Largest count whose product with 16 still fits in a ulong (ulong.MaxValue / 16); a larger
+    /// count raises the bad-array-length error instead of wrapping around to a small size.
+    /// </summary>
+    internal static ulong ComputeAllocSize16(ulong count)
+    {
+        // Checking before multiplying is what keeps the product from overflowing; once the
+        // multiply has wrapped, the result can no longer be told apart from a valid size.
+        if (count > 1152921504606846975ul)
+        {
+            ThrowBadArrayNewLength();
+        }
+        return count * 16ul;
+    }
+
+    /// <summary>
+    /// Picks the allocation path from the byte count: 4096 bytes or more go through the
+    /// large-allocation path, any other nonzero size through the ordinary one, and zero returns
+    /// null without allocating. Callers must accept null for an empty request.
+    /// </summary>
+    internal static unsafe void* AllocateBytes2(ulong bytes)
+    {
+        void* result;
+        if (bytes >= 4096ul)
+        {
+            result = AllocateLargeBytes(bytes);
+        }
+        else if (bytes != 0ul)
+        {
+            result = AllocateBytes(bytes);
+        }
+        else
+        {
+            result = null;
+        }
+        return result;
+    }
+
+    internal static unsafe void DeallocatePointXy(Galberio.PointXY* first, Galberio.PointXY* last, AllocatorPointXy* allocator)
+    {
+    }
+
+    internal static unsafe void DeallocatePointXyz(Galberio.PointXYZ* first, Galberio.PointXYZ* last, AllocatorPointXyz* allocator)
+    {
+    }
+
+    /// <summary>
+    /// Limit is ulong.MaxValue / 12; for example a count of 1537228672809129301 gives
+    /// 18446744073709551612 bytes, which still fits, and one more would overflow.
+    /// </summary>
+    internal static ulong ComputeAllocSize12(ulong count)
+    {
+        if (count > 1537228672809129301ul)
+        {
+            ThrowBadArrayNewLength();
+        }
+        return count * 12ul;
+    }
+
+    /// <summary>
+    /// Limit is ulong.MaxValue / 200, so count * 200 cannot wrap.
+    /// </summary>
+    internal static ulong ComputeAllocSize200(ulong count)
+    {
+        if (count > 92233720368547758ul)
+        {
+            ThrowBadArrayNewLength();
+        }
+        return count * 200ul;
+    }
+
+    /// <summary>
+    /// Limit is ulong.MaxValue / 680, so count * 680 cannot wrap.
+    /// </summary>
+    internal static ulong ComputeAllocSize680(ulong count)
+    {
+        if (count > 27127564814278752ul)
+        {
+            ThrowBadArrayNewLength();
+        }
+        return count * 680ul;
+    }
+
+    internal static unsafe void DeallocateMultiCameraResiduals(Galberio.Calibration.MultiCameraResidual* first, Galberio.Calibration.MultiCameraResidual* last, OpaqueSlotHandle* allocator)
+    {
+    }
+
+    /// <summary>
+    /// Limit is ulong.MaxValue / 4, so count * 4 cannot wrap.
+    /// </summary>
+    internal static ulong ComputeAllocSize4(ulong count)
+    {
+        if (count > 4611686018427387903ul)
+        {
+            ThrowBadArrayNewLength();
+        }
+        return count * 4ul;
+    }
+
+    internal static unsafe void DeallocateFs(Galberio.FloatMatrix4* first, Galberio.FloatMatrix4* last, OpaqueCellHandle* allocator)
+    {
+    }
+
+    /// <summary>
+    /// Limit is ulong.MaxValue / 64, so count * 64 cannot wrap.
+    /// </summary>
+    internal static ulong ComputeAllocSize64(ulong count)
+    {
+        if (count > 288230376151711743ul)
+        {
+            ThrowBadArrayNewLength();
+        }
+        return count * 64ul;
+    }
+
+    internal static unsafe void DeallocateHandEyeResiduals(Galberio.Calibration.HandEyeResidual* first, Galberio.Calibration.HandEyeResidual* last, OpaqueTokenHandle* allocator)
+    {
+    }
+
+    /// <summary>
+    /// Limit is ulong.MaxValue / 8, so count * 8 cannot wrap; AllocateFixedPlacementMarkers depends
+    /// on this for its element size.
+    /// </summary>
+    internal static ulong ComputeAllocSize8(ulong count)
+    {
+        if (count > 2305843009213693951ul)
+        {
+            ThrowBadArrayNewLength();
+        }
+        return count * 8ul;
+    }
+
+    internal static unsafe void DeallocateBytes(byte* first, byte* last, AllocatorByte* allocator)
+    {
+    }
+
+    internal static unsafe void DeallocateAcquisitions(Galberio.Settings.Acquisition* first, Galberio.Settings.Acquisition* last, WideBuffer* allocator)
+    {
+    }
+
+    internal static unsafe void DeallocateAcquisitions2D(Galberio.Settings2D.Acquisition* first, Galberio.Settings2D.Acquisition* last, WideBufferAlt* allocator)
+    {
+    }
+
+    internal static unsafe void DeallocateInts(int* first, int* last, AllocatorInt* allocator)
+    {
+    }
+
+    /// <summary>
+    /// Limit is ulong.MaxValue / 2, which is long.MaxValue, so count * 2 cannot wrap.
+    /// </summary>
+    internal static ulong ComputeAllocSize2(ulong count)
+    {
+        if (count > 9223372036854775807ul)
+        {
+            ThrowBadArrayNewLength();
+        }
+        return count * 2ul;
+    }
+
+    internal static unsafe PairBase* ForwardAaiAlt(PairBase* value)
+    {
+        return value;
+    }
+
+    internal static ulong ForwardCount(ulong count)
+    {
+        return count;
+    }
+
+    internal static unsafe Galberio.PointXYZ* DereferencePointXyz(Galberio.PointXYZ** iterator)
+    {
+        return *iterator;
+    }
+
+    internal static unsafe StdRecord_61* ResetAaeRangeAlt(StdRecord_61* record, _One_then_variadic_args_t tag, ElementBase* element)
+    {
+        IdentityElement(element);
+        InitializePairBase((PairBase*)record);
+        return record;
+    }
+
+    /// <summary>
+    /// Always runs the destructor. Only when bit 0 of flags is set does it also free the 160-byte
+    /// block. DestroySettings2D passes 0, so there the memory stays allocated and only the
+    /// destructor runs.
+    /// </summary>
+    internal static unsafe void* DeleteSettings2D(Galberio.Settings2D* settings, uint flags)
+    {
+        DestructSettings2D(settings);
+        if ((flags & 1u) != 0u)
+        {
+            DeleteSized((void*)settings, 160ul);
+        }
+        return (void*)settings;
+    }
+
+    internal static unsafe VectorSetting* DestroyUj(VectorSetting* vector)
+    {
+        DestroyVectorSettingBase((VectorSettingBase*)vector);
+        return vector;
+    }
+
+    internal static unsafe VectorProfile* DestroyUk(VectorProfile* vector)
+    {
+        DestroyVectorProfileBase((VectorProfileBase*)vector);
+        return vector;
+    }
+
+    internal static unsafe VectorBundle* DestroyUl(VectorBundle* vector)
+    {
+        DestroyVectorBundleBase((VectorBundleBase*)vector);
+        return vector;
+    }
+
+    internal static unsafe VectorCollection* DestroyUm(VectorCollection* vector)
+    {
+        DestroyVectorCollectionBase((VectorCollectionBase*)vector);
+        return vector;
+    }
+
+    internal static unsafe void DestroyColorRgba(CollectionSource* source)
+    {
+        ReleaseCollectionRange((CollectionRange*)source);
+    }
+
+    internal static unsafe Galberio.ColorRGBA* DereferenceColorRgba(CollectionRange* range)
+    {
+        // Reads the first pointer stored in the range, which is where its elements begin.
+        return *(Galberio.ColorRGBA**)range;
+    }
+
+    internal static unsafe void DestroyColorBgra(BundleSource* source)
+    {
+        ReleaseBundleRange((BundleRange*)source);
+    }
+
+    internal static unsafe Galberio.ColorBGRA* DereferenceColorBgra(BundleRange* range)
+    {
+        return *(Galberio.ColorBGRA**)range;
+    }
+
+    internal static unsafe void DestroyColorSrgb(OpaqueLeaseHandle* source)
+    {
+        ReleaseProfileRange((ProfileRange*)source);
+    }
+
+    internal static unsafe Galberio.ColorSRGB* DereferenceColorSrgb(ProfileRange* range)
+    {
+        return *(Galberio.ColorSRGB**)range;
+    }
+
+    internal static unsafe void DestroyColorBgraSrgb(OpaqueTicketHandle* source)
+    {
+        ReleaseSettingRange((SettingRange*)source);
+    }
+
+    internal static unsafe Galberio.ColorBGRA_SRGB* DereferenceColorBgraSrgb(SettingRange* range)
+    {
+        return *(Galberio.ColorBGRA_SRGB**)range;
+    }
+
+    /// <summary>
+    /// Frees the stored pointer only when it is non-null, so an empty slot is left untouched. The
+    /// stored pointer itself is not cleared afterwards.
+    /// </summary>
+    internal static unsafe void FreeIfAllocated(FreeablePointer* pointer)
+    {
+        if (*(void**)pointer != null)
+        {
+            FreeMemory(*(void**)pointer);
+        }
+    }
+
+    /// <summary>
+    /// Works out a vector's new capacity: 1.5 times the old capacity, but at least newSize, and
+    /// capped at the maximum size. For example, capacity 10 with newSize 12 gives 15, and with
+    /// newSize 20 gives 20.
+    /// </summary>
+    internal static unsafe ulong GrowCapacity(PointXyzVector* vector, ulong newSize)
+    {
+        ulong result;
+        ulong oldCapacity = GetPointCapacity(vector);
+        ulong maxSize = GetPointMaxSize(vector);
+        // Written as oldCapacity > maxSize - oldCapacity/2 rather than oldCapacity + oldCapacity/2
+        // > maxSize so the test itself cannot overflow. When growing by half would pass the
+        // maximum, the result is maxSize even if newSize is larger.
+        if (oldCapacity > maxSize - oldCapacity / 2ul)
+        {
+            result = maxSize;
+        }
+        else
+        {
+            // This sum cannot overflow, because the check above has ruled that case out.
+            ulong geometric = oldCapacity + oldCapacity / 2ul;
+            if (geometric < newSize)
+            {
+                result = newSize;
+            }
+            else
+            {
+                result = geometric;
+            }
+        }
+        return result;
+    }
+
+    /// <summary>
+    /// Copies [first, last) into uninitialized storage at destination and returns the position just
+    /// past the last element written.
+    /// </summary>
+    internal static unsafe Galberio.PointXYZ* CopyPointXyz(PointXyzVector* vector, Galberio.PointXYZ* first, Galberio.PointXYZ* last, Galberio.PointXYZ* destination)
+    {
+        Galberio.PointXYZ* result = UninitializedCopyPointXyz(first, last, destination, GetPointBegin(vector));
+        return result;
+    }
+
+    internal static unsafe AllocatorPointXyz* ForwardTo(AllocatorPointXyz* allocator)
+    {
+        return allocator;
+    }
+
+    /// <summary>
+    /// Uses the same 1.5x growth, capped at the maximum, as GrowCapacity, here applied to the
+    /// fiducial marker vector.
+    /// </summary>
+    internal static unsafe ulong GrowCapacitySg(FiducialMarkerVector* vector, ulong newSize)
+    {
+        ulong result;
+        ulong oldCapacity = GetFiducialMarkerCapacity(vector);
+        ulong maxSize = GetFiducialMarkerMaxSize(vector);
+        if (oldCapacity > maxSize - oldCapacity / 2ul)
+        {
+            result = maxSize;
+        }
+        else
+        {
+            ulong geometric = oldCapacity + oldCapacity / 2ul;
+            if (geometric < newSize)
+            {
+                result = newSize;
+            }
+            else
+            {
+                result = geometric;
+            }
+        }
+        return result;
+    }
+
+    internal static unsafe Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* CopyFixedPlacementMarkers(FiducialMarkerVector* vector, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* first, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* last, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* destination)
+    {
+        Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* result = UninitializedCopyFixedPlacementMarkers(first, last, destination, GetSgAllocator(vector));
+        return result;
+    }
+
+    internal static unsafe Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* AllocateFixedPlacementMarkers(AllocatorFixedPlacement* allocator, ulong count)
+    {
+        // Element size is taken as 8 bytes; a count of 0 yields a null pointer from
+        // AllocateBytes2.
+        return (Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker*)AllocateBytes2(ComputeAllocSize8(count));
+    }
+
+    internal static unsafe AllocatorFixedPlacement* ForwardAbl(AllocatorFixedPlacement* allocator)
+    {
+        return allocator;
+    }
+
+    /// <summary>
+    /// Uses the same 1.5x growth, capped at the maximum, as GrowCapacity, here applied to the
+    /// infield correction input vector.
+    /// </summary>
+    internal static unsafe ulong GrowCapacityUb(InfieldCorrectionInputVectorRef* vector, ulong newSize)
+    {
+        ulong result;
+        ulong oldCapacity = GetInfieldCorrectionCapacity(vector);
+        ulong maxSize = GetInfieldCorrectionMaxSize(vector);
+        if (oldCapacity > maxSize - oldCapacity / 2ul)
+        {
+            result = maxSize;
+        }
+        else
+        {
+            ulong geometric = oldCapacity + oldCapacity / 2ul;
+            if (geometric < newSize)
+            {
+                result = newSize;
+            }
+            else
+            {
+                result = geometric;
+            }
+        }
+        return result;
+    }
+
+    internal static unsafe Galberio.Calibration.InfieldCorrectionInput* CopyInfieldCorrectionInputs(InfieldCorrectionInputVectorRef* vector, Galberio.Calibration.InfieldCorrectionInput* first, Galberio.Calibration.InfieldCorrectionInput* last, Galberio.Calibration.InfieldCorrectionInput* destination)
+    {
+        Galberio.Calibration.InfieldCorrectionInput* result = UninitializedCopyInfieldCorrectionInputs(first, last, destination, GetUbAllocator(vector));
+        return result;
+    }
+}

@@ -1,0 +1,1509 @@
+using System;
+using System.Runtime.CompilerServices;
+using Galberio.NET.Calibration;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// Placement form: no memory is allocated, and the given address is returned unchanged.
+	/// </summary>
+	internal static unsafe void* PlacementNewWithTag(ulong size, void* _Where, i.__clr_placement_new_t tag)
+	{
+		void* result = _Where;
+		return result;
+	}
+
+	/// <summary>
+	/// Matches the placement form above. Since that form allocated nothing, there is nothing to
+	/// free.
+	/// </summary>
+	internal static unsafe void delete(void* pointer, void* place, i.__clr_placement_new_t tag)
+	{
+	}
+
+	/// <summary>
+	/// Zeroes the first 8 bytes, leaving the wrapper holding no queue.
+	/// </summary>
+	internal static unsafe Galberio.OpenCLCommandQueuePtr* ResetOpenClQueuePtr(Galberio.OpenCLCommandQueuePtr* self)
+	{
+		*(long*)self = 0L;
+		return self;
+	}
+
+	/// <summary>
+	/// Zeroes the first 8 bytes, leaving the wrapper holding no stream.
+	/// </summary>
+	internal static unsafe Galberio.CUDAStreamPtr* ResetCudaStreamPtr(Galberio.CUDAStreamPtr* self)
+	{
+		*(long*)self = 0L;
+		return self;
+	}
+
+	/// <summary>
+	/// Maps the native backend enum onto the managed one. Any value other than Cuda or OpenCL
+	/// throws rather than picking a default.
+	/// </summary>
+	internal static Galberio.NET.ComputeBackend ToNetComputeBackend(Galberio.ComputeBackend backend)
+	{
+		Galberio.NET.ComputeBackend result;
+		if (backend == Galberio.ComputeBackend.Cuda)
+		{
+			result = Galberio.NET.ComputeBackend.Cuda;
+		}
+		else if (backend == Galberio.ComputeBackend.OpenCL)
+		{
+			result = Galberio.NET.ComputeBackend.OpenCL;
+		}
+		else
+		{
+			throw new ArgumentException("Unknown native ComputeBackend value");
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Fills self from the managed value. A non-zero OpenCL command queue handle takes precedence.
+	/// Otherwise the CUDA stream is used, even if its handle is zero.
+	/// </summary>
+	internal static unsafe Galberio.StreamOrQueue* ConvertStreamOrQueue(Galberio.StreamOrQueue* self, Galberio.NET.StreamOrQueue streamOrQueue)
+	{
+		Galberio.StreamOrQueue* result;
+		if (streamOrQueue.CommandQueue.CommandQueue != IntPtr.Zero)
+		{
+			Galberio.OpenCLCommandQueuePtr commandQueue = Module1.flw(streamOrQueue.CommandQueue);
+			Module1.fls(self, commandQueue);
+			result = self;
+		}
+		else
+		{
+			Galberio.CUDAStreamPtr stream = Module1.flw(streamOrQueue.Stream);
+			Module1.fls(self, stream);
+			result = self;
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// No allocation happens; the caller-supplied storage is returned as is.
+	/// </summary>
+	internal static unsafe void* PlacementNew(ulong _Size, void* _Where)
+	{
+		void* result = _Where;
+		return result;
+	}
+
+	/// <summary>
+	/// Returns 0 on success or an error code, and sets errno on failure. A zero source size
+	/// succeeds before either pointer is checked, so null pointers are accepted when there is
+	/// nothing to copy.
+	/// </summary>
+	internal static unsafe int SafeMemcpyS(void* _Destination, ulong _DestinationSize, void* _Source, ulong _SourceSize)
+	{
+		int result;
+		// This check must stay first. Moving the null checks ahead of it would turn empty copies
+		// into errors.
+		if (_SourceSize == 0UL)
+		{
+			result = 0;
+		}
+		else
+		{
+			// A null destination cannot be cleared, so it only reports error 22 and leaves all
+			// memory untouched.
+			if (_Destination == null)
+			{
+				checked
+				{
+					*Module1._errno() = 22;
+					Module1._invalid_parameter_noinfo();
+					result = 22;
+				}
+			}
+			else if (_Source == null || _DestinationSize < _SourceSize)
+			{
+				// This runs before the error is chosen, so the destination is cleared even when
+				// the source is null.
+				Module1.memset(_Destination, 0, _DestinationSize);
+				bool sourceIsNull = _Source == null;
+				int errorCode;
+				if (sourceIsNull)
+				{
+					checked
+					{
+						*Module1._errno() = 22;
+						Module1._invalid_parameter_noinfo();
+						errorCode = 22;
+					}
+				}
+				else
+				{
+					checked
+					{
+						if (_DestinationSize < _SourceSize)
+						{
+							*Module1._errno() = 34;
+							Module1._invalid_parameter_noinfo();
+							errorCode = 34;
+						}
+						else
+						{
+							// Only reachable if neither failure condition holds, which the
+							// enclosing condition rules out.
+							errorCode = 22;
+						}
+					}
+				}
+				result = errorCode;
+			}
+			else
+			{
+				// Only reached with a non-null destination and source, and a destination at least
+				// as large as the source.
+				Module1.memcpy(_Destination, _Source, _SourceSize);
+				result = 0;
+			}
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// _N counts wide characters, not bytes. Each is 2 bytes, so 5 characters copy 10 bytes. The
+	/// overlap rules are those of memcpy.
+	/// </summary>
+	internal static unsafe char* WideMemcpy(char* _S1, char* _S2, ulong _N)
+	{
+		char* result = (char*)((void*)Module1.memcpy((void*)_S1, (void*)_S2, _N * 2UL));
+		return result;
+	}
+
+	internal static long GetLongMaxValue()
+	{
+		long max = long.MaxValue;
+		return max;
+	}
+
+	/// <summary>
+	/// Built from a fixed 32-bit pattern rather than float.NaN, so the exact bits are always the
+	/// same.
+	/// </summary>
+	internal static float GetQuietNaN()
+	{
+		float nan = BitConverter.ToSingle(BitConverter.GetBytes(2143289344), 0);
+		return nan;
+	}
+
+	/// <summary>
+	/// The native exception types below all end in the base exception cleanup. Derived types
+	/// forward through their parent so the chain stays in base order.
+	/// </summary>
+	internal static unsafe void DisposeBadAlloc(NativeLayouts.bad_alloc* self)
+	{
+		Module1.fmb((NativeLayouts.exception*)self);
+	}
+
+	internal static unsafe void DisposeBadArrayNewLength(NativeLayouts.bad_array_new_length* self)
+	{
+		Module1.DisposeBadAlloc((NativeLayouts.bad_alloc*)self);
+	}
+
+	/// <summary>
+	/// Must be paired with DestroyExceptionPtr on the same storage. Assigning copies the held
+	/// exception rather than moving it.
+	/// </summary>
+	internal static unsafe NativeLayouts.exception_ptr* CreateExceptionPtr(NativeLayouts.exception_ptr* self)
+	{
+		Module1.__ExceptionPtrCreate((void*)self);
+		return self;
+	}
+
+	internal static unsafe void DestroyExceptionPtr(NativeLayouts.exception_ptr* self)
+	{
+		Module1.__ExceptionPtrDestroy((void*)self);
+	}
+
+	[SpecialName]
+	internal static unsafe NativeLayouts.exception_ptr* AssignExceptionPtr(NativeLayouts.exception_ptr* self, NativeLayouts.exception_ptr* _Rhs)
+	{
+		Module1.__ExceptionPtrCopy((void*)self, (void*)_Rhs);
+		return self;
+	}
+
+	internal static unsafe NativeLayouts._Nontrivial_dummy_type* ForwardNontrivialDummy(NativeLayouts._Nontrivial_dummy_type* self)
+	{
+		return self;
+	}
+
+	internal static unsafe void* AllocateBytes(ulong _Bytes)
+	{
+		void* result = Module1.@new(_Bytes);
+		return result;
+	}
+
+	internal static unsafe NativeLayouts._Iterator_base12* AssignIteratorBase(NativeLayouts._Iterator_base12* self, NativeLayouts._Iterator_base12* _Right)
+	{
+		Module1.fnb(self, _Right);
+		NativeLayouts._Iterator_base12* result = self;
+		return result;
+	}
+
+	internal static unsafe void DestroyIteratorBase(NativeLayouts._Iterator_base12* self)
+	{
+		Module1.fnf(self);
+	}
+
+	internal static unsafe void SetIteratorParent(NativeLayouts._Iterator_base12* self, NativeLayouts._Container_base12* _Parent)
+	{
+		Module1.fnd(self, _Parent);
+	}
+
+	internal static unsafe void DestroyContainerBase(NativeLayouts._Container_base12* self)
+	{
+		Module1.fmt(self);
+	}
+
+	internal static unsafe void SwapContainerBase(NativeLayouts._Container_base12* self, NativeLayouts._Container_base12* other)
+	{
+		Module1.fmu(self, other);
+	}
+
+	/// <summary>
+	/// Clears the first 8 bytes of the proxy pointer in place, without releasing anything.
+	/// </summary>
+	internal static unsafe void ResetContainerProxy(NativeLayouts._Basic_container_proxy_ptr12* self)
+	{
+		*(long*)self = 0L;
+	}
+
+	/// <summary>
+	/// Assignment copies nothing. The state of other is ignored and self is returned unchanged.
+	/// </summary>
+	[SpecialName]
+	internal static unsafe NativeLayouts.oq* AssignOq(NativeLayouts.oq* self, NativeLayouts.oq* other)
+	{
+		return self;
+	}
+
+	internal static unsafe void DisposeBadCast(NativeLayouts.bad_cast* self)
+	{
+		Module1.fmb((NativeLayouts.exception*)self);
+	}
+
+	internal static unsafe void DisposeBadWeakPtr(NativeLayouts.bad_weak_ptr* self)
+	{
+		Module1.fmb((NativeLayouts.exception*)self);
+	}
+
+	/// <summary>
+	/// No cleanup is performed here; the reference count state is left as is.
+	/// </summary>
+	internal static unsafe void DestroyRefCountBase(NativeLayouts._Ref_count_base* self)
+	{
+	}
+
+	/// <summary>
+	/// Returns the wide-character length of _count bytes, plus one slot for a terminator. For
+	/// example, 3 convertible bytes that map to 3 characters give 4.
+	/// </summary>
+	internal static unsafe ulong GetWideCharCount(sbyte* _str, ulong _count)
+	{
+		// The native conversion takes an int length. Larger counts would be truncated by the cast
+		// below, so they are rejected instead.
+		if (_count > 2147483647UL)
+		{
+			throw new ArgumentOutOfRangeException("Size of string exceeds INT_MAX.");
+		}
+		// With a null output buffer and zero size, the conversion only measures the required
+		// length.
+		ulong wideCount = (ulong)Module1.MultiByteToWideChar(3U, 0U, _str, (int)_count, 0L, 0);
+		checked
+		{
+			// A zero result from a non-empty input means the conversion failed. An empty input
+			// legitimately yields 0 and returns 1.
+			if (wideCount == 0UL && _count > 0UL)
+			{
+				throw new ArgumentException("Conversion from MultiByte to WideChar failed.  Please check the content of the string and/or locale settings.");
+			}
+			// Checked arithmetic, although the earlier INT_MAX bound keeps this far from overflow.
+			wideCount += 1UL;
+			return wideCount;
+		}
+	}
+
+	/// <summary>
+	/// Reads the native string's length and data pointer and builds a managed string from exactly
+	/// that many bytes.
+	/// </summary>
+	internal static unsafe string ReadOsString(NativeLayouts.SignedByteString* _from_obj)
+	{
+		ulong count = Module1.gdm(_from_obj);
+		string result = Module1.fof(Module1.GetStringData(_from_obj), count);
+		return result;
+	}
+
+	internal static unsafe void DisposeLogicError(NativeLayouts.logic_error* self)
+	{
+		Module1.fmb((NativeLayouts.exception*)self);
+	}
+
+	internal static unsafe void DisposeInvalidArgument(NativeLayouts.invalid_argument* self)
+	{
+		Module1.DisposeLogicError((NativeLayouts.logic_error*)self);
+	}
+
+	internal static unsafe void DisposeOutOfRange(NativeLayouts.out_of_range* self)
+	{
+		Module1.DisposeLogicError((NativeLayouts.logic_error*)self);
+	}
+
+	internal static unsafe void DisposeRuntimeError(NativeLayouts.runtime_error* self)
+	{
+		Module1.fmb((NativeLayouts.exception*)self);
+	}
+
+	internal static unsafe void DisposeRangeError(NativeLayouts.range_error* self)
+	{
+		Module1.DisposeRuntimeError((NativeLayouts.runtime_error*)self);
+	}
+
+	internal static unsafe tm* ConvertToGmTime(long* _Time)
+	{
+		tm* result = Module1._gmtime64(_Time);
+		return result;
+	}
+
+	internal static unsafe long ConvertFromGmTime(tm* _Tm)
+	{
+		long result = Module1._mkgmtime64(_Tm);
+		return result;
+	}
+
+	internal static unsafe void DisposeSystemErrorBase(NativeLayouts._System_error* self)
+	{
+		Module1.DisposeRuntimeError((NativeLayouts.runtime_error*)self);
+	}
+
+	internal static unsafe void DisposeSystemError(NativeLayouts.system_error* self)
+	{
+		Module1.DisposeSystemErrorBase((NativeLayouts._System_error*)self);
+	}
+
+	internal static unsafe void DisposeIosFailure(NativeLayouts.ios_base.failure* self)
+	{
+		Module1.DisposeSystemError((NativeLayouts.system_error*)self);
+	}
+
+	/// <summary>
+	/// Writes only the first float of the point, which holds the Z coordinate.
+	/// </summary>
+	internal static unsafe Galberio.PointZ* SetPointZ(Galberio.PointZ* self, float zCoord)
+	{
+		*(float*)self = zCoord;
+		return self;
+	}
+
+	internal static unsafe void DisposeBadOptionalAccess(NativeLayouts.bad_optional_access* self)
+	{
+		Module1.fmb((NativeLayouts.exception*)self);
+	}
+
+	/// <summary>
+	/// Each step in this chain casts to the next base type, ending at a single cleanup routine.
+	/// </summary>
+	internal static unsafe void DisposeQd(NativeLayouts.qd* self)
+	{
+		Module1.DisposeQl((NativeLayouts.ql*)self);
+	}
+
+	internal static unsafe void DisposeQl(NativeLayouts.ql* self)
+	{
+		Module1.DisposeQm((NativeLayouts.qm*)self);
+	}
+
+	internal static unsafe void DisposeQm(NativeLayouts.qm* self)
+	{
+		Module1.DisposeQn((NativeLayouts.qn*)self);
+	}
+
+	internal static unsafe void DisposeQn(NativeLayouts.qn* self)
+	{
+		Module1.DisposeQo((NativeLayouts.qo*)self);
+	}
+
+	internal static unsafe void DisposeQo(NativeLayouts.qo* self)
+	{
+		Module1.DisposeQp((NativeLayouts.PointerHolder*)self);
+	}
+
+	internal static unsafe void DisposeQp(NativeLayouts.PointerHolder* self)
+	{
+		Module1.gbj((NativeLayouts.vx*)self);
+	}
+
+	internal static unsafe void DisposeBadVariantAccess(NativeLayouts.bad_variant_access* self)
+	{
+		Module1.fmb((NativeLayouts.exception*)self);
+	}
+
+	/// <summary>
+	/// Deleting-destructor pattern: the object is always destroyed. Its 40-byte storage is freed
+	/// only when bit 0 of flags is set, so a clear bit serves in-place or array destruction. The
+	/// same pattern is used by every Delete method below with its own size.
+	/// </summary>
+	internal static unsafe void* DeleteFirmwareVersion(Galberio.CameraInfo.FirmwareVersion* self, uint flags)
+	{
+		Module1.iws(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				// This size must match the native object's allocation size. Each Delete method
+				// passes its own size (8, 16, 32, 40, 48 or 64).
+				Module1.delete(self, 40UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteHardwareRevision(Galberio.CameraInfo.HardwareRevision* self, uint flags)
+	{
+		Module1.iwt(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 40UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteModelName(Galberio.CameraInfo.ModelName* self, uint flags)
+	{
+		Module1.iwu(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 40UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteSerialNumber(Galberio.CameraInfo.SerialNumber* self, uint flags)
+	{
+		Module1.iwv(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 40UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteSubnetAddress(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet.Address* self, uint flags)
+	{
+		Module1.ixm(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 40UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteSubnetMask(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet.Mask* self, uint flags)
+	{
+		Module1.ixn(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 40UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteInterfaceName(Galberio.CameraState.Network.LocalInterface.InterfaceName* self, uint flags)
+	{
+		Module1.ixs(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 40UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteHostname(Galberio.CameraState.Network.Hostname* self, uint flags)
+	{
+		Module1.ixv(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 40UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteIpv4Address(Galberio.CameraState.Network.IPV4.Address* self, uint flags)
+	{
+		Module1.ixw(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 40UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteSoftwareVersionCore(Galberio.FrameInfo.SoftwareVersion.Core* self, uint flags)
+	{
+		Module1.iyd(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 40UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteCpuModel(Galberio.FrameInfo.SystemInfo.CPU.Model* self, uint flags)
+	{
+		Module1.iyg(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 40UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteComputeDeviceModel(Galberio.FrameInfo.SystemInfo.ComputeDevice.Model* self, uint flags)
+	{
+		Module1.iyj(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 40UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteComputeDeviceVendor(Galberio.FrameInfo.SystemInfo.ComputeDevice.Vendor* self, uint flags)
+	{
+		Module1.iyk(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 40UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteOperatingSystem(Galberio.FrameInfo.SystemInfo.OperatingSystem* self, uint flags)
+	{
+		Module1.iyn(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 40UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	[SpecialName]
+	internal static unsafe Galberio.fn* AssignFn(Galberio.fn* self, Galberio.fn* other)
+	{
+		Module1.frc((Galberio.re*)self, (Galberio.re*)other);
+		return self;
+	}
+
+	internal static unsafe void DestroyFn(Galberio.fn* self)
+	{
+		Module1.fre((Galberio.re*)self);
+	}
+
+	internal static unsafe Galberio.fn* CopyFn(Galberio.fn* self, Galberio.fn* other)
+	{
+		Module1.net((Galberio.re*)self, (Galberio.re*)other);
+		return self;
+	}
+
+	[SpecialName]
+	internal static unsafe Galberio.fo* AssignFo(Galberio.fo* self, Galberio.fo* other)
+	{
+		Module1.frg((Galberio.rf*)self, (Galberio.rf*)other);
+		return self;
+	}
+
+	internal static unsafe void DestroyFo(Galberio.fo* self)
+	{
+		Module1.fri((Galberio.rf*)self);
+	}
+
+	internal static unsafe Galberio.fo* CopyFo(Galberio.fo* self, Galberio.fo* other)
+	{
+		Module1.nev((Galberio.rf*)self, (Galberio.rf*)other);
+		return self;
+	}
+
+	[SpecialName]
+	internal static unsafe Galberio.fp* AssignFp(Galberio.fp* self, Galberio.fp* other)
+	{
+		Module1.frk((Galberio.rg*)self, (Galberio.rg*)other);
+		return self;
+	}
+
+	internal static unsafe void DestroyFp(Galberio.fp* self)
+	{
+		Module1.frm((Galberio.rg*)self);
+	}
+
+	internal static unsafe Galberio.fp* CopyFp(Galberio.fp* self, Galberio.fp* other)
+	{
+		Module1.ney((Galberio.rg*)self, (Galberio.rg*)other);
+		return self;
+	}
+
+	[SpecialName]
+	internal static unsafe Galberio.fq* AssignFq(Galberio.fq* self, Galberio.fq* other)
+	{
+		Module1.fro((Galberio.rh*)self, (Galberio.rh*)other);
+		return self;
+	}
+
+	internal static unsafe void DestroyFq(Galberio.fq* self)
+	{
+		Module1.frq((Galberio.rh*)self);
+	}
+
+	internal static unsafe Galberio.fq* CopyFq(Galberio.fq* self, Galberio.fq* other)
+	{
+		Module1.nfa((Galberio.rh*)self, (Galberio.rh*)other);
+		return self;
+	}
+
+	internal static unsafe void* DeleteFrame2D(Galberio.Frame2D* self, uint flags)
+	{
+		Module1.jcw(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 16UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	/// <summary>
+	/// Every handle wrapper shares one scalar base, so one clear routine releases them all. The
+	/// matching Copy methods likewise share a single assign routine.
+	/// </summary>
+	internal static unsafe void DestroyRecordLj(Galberio.ModelHandleWrapper* self)
+	{
+		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+	}
+
+	internal static unsafe void DestroyRecordLk(Galberio.CalibrationHandleWrapper* self)
+	{
+		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+	}
+
+	internal static unsafe void DestroyRecordLl(Galberio.ConfigHandleWrapper* self)
+	{
+		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+	}
+
+	internal static unsafe void DestroyRecordLm(Galberio.ProfileHandleWrapper* self)
+	{
+		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+	}
+
+	internal static unsafe void DestroyRecordLn(Galberio.DeviceHandleWrapper* self)
+	{
+		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+	}
+
+	internal static unsafe Galberio.ModelHandleWrapper* CopyRecordLj(Galberio.ModelHandleWrapper* self, Galberio.ModelHandleWrapper* other)
+	{
+		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		return self;
+	}
+
+	internal static unsafe Galberio.CalibrationHandleWrapper* CopyRecordLk(Galberio.CalibrationHandleWrapper* self, Galberio.CalibrationHandleWrapper* other)
+	{
+		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		return self;
+	}
+
+	internal static unsafe Galberio.ConfigHandleWrapper* CopyRecordLl(Galberio.ConfigHandleWrapper* self, Galberio.ConfigHandleWrapper* other)
+	{
+		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		return self;
+	}
+
+	internal static unsafe Galberio.ProfileHandleWrapper* CopyRecordLm(Galberio.ProfileHandleWrapper* self, Galberio.ProfileHandleWrapper* other)
+	{
+		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		return self;
+	}
+
+	internal static unsafe Galberio.DeviceHandleWrapper* CopyRecordLn(Galberio.DeviceHandleWrapper* self, Galberio.DeviceHandleWrapper* other)
+	{
+		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		return self;
+	}
+
+	internal static unsafe void* DeleteMask(Galberio.Mask* self, uint flags)
+	{
+		// Destroys first, then frees. Reversing the order would touch freed memory.
+		Module1.DestroyMask(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 32UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe Galberio.Mask* CopyMask(Galberio.Mask* self, Galberio.Mask* other)
+	{
+		Module1.fse((Galberio.ri*)self, (Galberio.ri*)other);
+		return self;
+	}
+
+	internal static unsafe void DestroyMask(Galberio.Mask* self)
+	{
+		Module1.fsg((Galberio.ri*)self);
+	}
+
+	internal static unsafe void* DeleteUnorganizedPointCloud(Galberio.UnorganizedPointCloud* self, uint flags)
+	{
+		Module1.DestroyUnorganizedPointCloud(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 16UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void DestroyUnorganizedPointCloud(Galberio.UnorganizedPointCloud* self)
+	{
+		Module1.ClearUx((NativeLayouts.ux*)self);
+	}
+
+	internal static unsafe Galberio.UnorganizedPointCloud* CopyUnorganizedPointCloud(Galberio.UnorganizedPointCloud* self, Galberio.UnorganizedPointCloud* other)
+	{
+		Module1.AssignUx((NativeLayouts.ux*)self, (NativeLayouts.ux*)other);
+		return self;
+	}
+
+	internal static unsafe Galberio.ColorRGBA* SetColorRgba(Galberio.ColorRGBA* self, byte red, byte green, byte blue, byte alpha)
+	{
+		Module1.gcy((Galberio.zh*)self, red, green, blue, alpha);
+		return self;
+	}
+
+	[SpecialName]
+	internal static unsafe Galberio.UnorganizedPointCloud* AssignUnorganizedPointCloud(Galberio.UnorganizedPointCloud* self, Galberio.UnorganizedPointCloud* other)
+	{
+		// Move assignment, which uses a different routine from the copy in
+		// CopyUnorganizedPointCloud. The source may be left emptied afterwards.
+		Module1.MoveAssignUx((NativeLayouts.ux*)self, (NativeLayouts.ux*)other);
+		return self;
+	}
+
+	internal static unsafe void DestroyRecordLo(Galberio.SessionHandleWrapper* self)
+	{
+		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+	}
+
+	internal static unsafe void DestroyRecordLp(Galberio.CaptureHandleWrapper* self)
+	{
+		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+	}
+
+	internal static unsafe void DestroyRecordLq(Galberio.FrameHandleWrapper* self)
+	{
+		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+	}
+
+	internal static unsafe Galberio.SessionHandleWrapper* CopyRecordLo(Galberio.SessionHandleWrapper* self, Galberio.SessionHandleWrapper* other)
+	{
+		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		return self;
+	}
+
+	internal static unsafe Galberio.CaptureHandleWrapper* CopyRecordLp(Galberio.CaptureHandleWrapper* self, Galberio.CaptureHandleWrapper* other)
+	{
+		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		return self;
+	}
+
+	internal static unsafe Galberio.FrameHandleWrapper* CopyRecordLq(Galberio.FrameHandleWrapper* self, Galberio.FrameHandleWrapper* other)
+	{
+		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		return self;
+	}
+
+	internal static unsafe void* DeletePointCloud(Galberio.PointCloud* self, uint flags)
+	{
+		Module1.DestroyPointCloud(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 16UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe Galberio.PointCloud* CopyPointCloud(Galberio.PointCloud* self, Galberio.PointCloud* other)
+	{
+		Module1.AssignUw((NativeLayouts.uw*)self, (NativeLayouts.uw*)other);
+		return self;
+	}
+
+	internal static unsafe void DestroyPointCloud(Galberio.PointCloud* self)
+	{
+		Module1.ClearUw((NativeLayouts.uw*)self);
+	}
+
+	[SpecialName]
+	internal static unsafe Galberio.PointCloud* AssignPointCloud(Galberio.PointCloud* self, Galberio.PointCloud* other)
+	{
+		// Move assignment, separate from CopyPointCloud's copy. The source may be left emptied
+		// afterwards.
+		Module1.MoveAssignUw((NativeLayouts.uw*)self, (NativeLayouts.uw*)other);
+		return self;
+	}
+
+	internal static unsafe void DestroyRecordLr(Galberio.ResultHandleWrapper* self)
+	{
+		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+	}
+
+	internal static unsafe void DestroyRecordLs(Galberio.SettingsHandleWrapper* self)
+	{
+		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+	}
+
+	internal static unsafe Galberio.ResultHandleWrapper* CopyRecordLr(Galberio.ResultHandleWrapper* self, Galberio.ResultHandleWrapper* other)
+	{
+		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		return self;
+	}
+
+	internal static unsafe Galberio.SettingsHandleWrapper* CopyRecordLs(Galberio.SettingsHandleWrapper* self, Galberio.SettingsHandleWrapper* other)
+	{
+		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		return self;
+	}
+
+	internal static unsafe void* DeleteFrame(Galberio.Frame* self, uint flags)
+	{
+		Module1.jfm(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 16UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	/// <summary>
+	/// Each step in this chain casts to the next base type, ending at a single cleanup routine.
+	/// </summary>
+	internal static unsafe void DisposeRjChain(NativeLayouts.rj* self)
+	{
+		Module1.DisposeRkChain((NativeLayouts.rk*)self);
+	}
+
+	internal static unsafe void DisposeRkChain(NativeLayouts.rk* self)
+	{
+		Module1.DisposeRlChain((NativeLayouts.rl*)self);
+	}
+
+	internal static unsafe void DisposeRlChain(NativeLayouts.rl* self)
+	{
+		Module1.DisposeRmChain((NativeLayouts.rm*)self);
+	}
+
+	internal static unsafe void DisposeRmChain(NativeLayouts.rm* self)
+	{
+		Module1.DisposeRnChain((NativeLayouts.rn*)self);
+	}
+
+	internal static unsafe void DisposeRnChain(NativeLayouts.rn* self)
+	{
+		Module1.DisposeRoChain((NativeLayouts.ro*)self);
+	}
+
+	internal static unsafe void DisposeRoChain(NativeLayouts.ro* self)
+	{
+		Module1.gas((NativeLayouts.uh*)self);
+	}
+
+	internal static unsafe void* DeleteNetworkConfigurationHostname(Galberio.NetworkConfiguration.Hostname* self, uint flags)
+	{
+		Module1.iyy(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 48UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteNetworkConfigurationIpv4Address(Galberio.NetworkConfiguration.IPV4.Address* self, uint flags)
+	{
+		Module1.iyz(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 40UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteNetworkConfigurationSubnetMask(Galberio.NetworkConfiguration.IPV4.SubnetMask* self, uint flags)
+	{
+		Module1.iza(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 40UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteCamera(Galberio.Camera* self, uint flags)
+	{
+		Module1.jru(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 16UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void DisposeRp(NativeLayouts.Chunk24Item51* self)
+	{
+		Module1.DestroyIteratorBase((NativeLayouts._Iterator_base12*)self);
+	}
+
+	internal static unsafe void* DeleteCameraAddress(Galberio.CameraAddress* self, uint flags)
+	{
+		Module1.DestroyCameraAddress(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 40UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	/// <summary>
+	/// The address is treated as a native byte string, so copying and destroying go through the
+	/// string routines.
+	/// </summary>
+	internal static unsafe Galberio.CameraAddress* CopyCameraAddress(Galberio.CameraAddress* self, Galberio.CameraAddress* other)
+	{
+		Module1.ngm((NativeLayouts.SignedByteString*)self, (NativeLayouts.SignedByteString*)other);
+		return self;
+	}
+
+	internal static unsafe void DestroyCameraAddress(Galberio.CameraAddress* self)
+	{
+		Module1.gdq((NativeLayouts.SignedByteString*)self);
+	}
+
+	internal static unsafe void* DeleteComputeDevice(Galberio.ComputeDevice* self, uint flags)
+	{
+		Module1.jvr(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 16UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void DestroyRecordLt(Galberio.PointCloudHandleWrapper* self)
+	{
+		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+	}
+
+	internal static unsafe Galberio.PointCloudHandleWrapper* CopyRecordLt(Galberio.PointCloudHandleWrapper* self, Galberio.PointCloudHandleWrapper* other)
+	{
+		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		return self;
+	}
+
+	internal static unsafe void* DeleteApplication(Galberio.Application* self, uint flags)
+	{
+		Module1.jfg(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 8UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteDetectionResult(Galberio.Calibration.DetectionResult* self, uint flags)
+	{
+		Module1.kgi(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 8UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteMarkerShape(Galberio.Calibration.MarkerShape* self, uint flags)
+	{
+		Module1.kfi(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 8UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	/// <summary>
+	/// Copies each element into a new managed array of the vector's length. An empty vector yields
+	/// an empty array, never null.
+	/// </summary>
+	internal unsafe static int[] ConvertStdPdToIntArray(NativeLayouts.IntVector* native)
+	{
+		int[] result = null;
+		// The cast to int assumes fewer than 2^31 elements. The loop indexes with checked
+		// conversion, so a larger index would throw.
+		result = new int[(int)Module1.gco(native)];
+		ulong index = 0UL;
+		checked
+		{
+			while (index < Module1.gco(native))
+			{
+				int value = *Module1.gcn(native, index);
+				result[(int)index] = value;
+				index += 1UL;
+			}
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteDetectionResultFiducialMarkers(Galberio.Calibration.DetectionResultFiducialMarkers* self, uint flags)
+	{
+		Module1.kfr(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 8UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteMarkerDictionary(Galberio.Calibration.MarkerDictionary* self, uint flags)
+	{
+		Module1.kgd(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 8UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteHandEyeInput(Galberio.Calibration.HandEyeInput* self, uint flags)
+	{
+		Module1.kfy(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 8UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	/// <summary>
+	/// Wraps each native residual in a managed HandEyeResidual, preserving the original order. An
+	/// empty vector gives an empty array.
+	/// </summary>
+	internal unsafe static HandEyeResidual[] ConvertHandEyeResiduals(NativeLayouts.rw* vector)
+	{
+		HandEyeResidual[] result = null;
+		result = new HandEyeResidual[(int)Module1.fzh(vector)];
+		ulong index = 0UL;
+		checked
+		{
+			while (index < Module1.fzh(vector))
+			{
+				HandEyeResidual handEyeResidual = new HandEyeResidual(*Module1.fzg(vector, index));
+				result[(int)index] = handEyeResidual;
+				index += 1UL;
+			}
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteHandEyeOutput(Galberio.Calibration.HandEyeOutput* self, uint flags)
+	{
+		Module1.kev(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 8UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	/// <summary>
+	/// Wraps each native residual in a managed MultiCameraResidual, preserving the original order.
+	/// An empty vector gives an empty array.
+	/// </summary>
+	internal unsafe static MultiCameraResidual[] ConvertMultiCameraResiduals(NativeLayouts.ry* vector)
+	{
+		MultiCameraResidual[] result = null;
+		result = new MultiCameraResidual[(int)Module1.fyz(vector)];
+		ulong index = 0UL;
+		checked
+		{
+			while (index < Module1.fyz(vector))
+			{
+				MultiCameraResidual multiCameraResidual = new MultiCameraResidual(*Module1.fyy(vector, index));
+				result[(int)index] = multiCameraResidual;
+				index += 1UL;
+			}
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteMultiCameraOutput(Galberio.Calibration.MultiCameraOutput* self, uint flags)
+	{
+		Module1.fug(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 64UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteInfieldCorrectionInput(Galberio.Calibration.InfieldCorrectionInput* self, uint flags)
+	{
+		Module1.DestroyInfieldCorrectionInput(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 16UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	/// <summary>
+	/// Reuses the DetectionResult destructor on the same address. This relies on the input object
+	/// starting with that layout.
+	/// </summary>
+	internal static unsafe void DestroyInfieldCorrectionInput(Galberio.Calibration.InfieldCorrectionInput* self)
+	{
+		Module1.kgi((Galberio.Calibration.DetectionResult*)self);
+	}
+
+	internal static unsafe void* DeleteCameraVerification(Galberio.Calibration.CameraVerification* self, uint flags)
+	{
+		Module1.kee(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 8UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteAccuracyEstimate(Galberio.Calibration.AccuracyEstimate* self, uint flags)
+	{
+		Module1.kej(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 8UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteCameraCorrection(Galberio.Calibration.CameraCorrection* self, uint flags)
+	{
+		Module1.kdt(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 8UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteFixedPlacementOfFiducialMarker(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* self, uint flags)
+	{
+		Module1.kcs(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 8UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteFixedPlacementOfFiducialMarkers(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarkers* self, uint flags)
+	{
+		Module1.kcp(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 8UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteFixedPlacementOfCalibrationBoard(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfCalibrationBoard* self, uint flags)
+	{
+		Module1.kda(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 8UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void* DeleteFixedPlacementOfCalibrationObjects(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfCalibrationObjects* self, uint flags)
+	{
+		Module1.kcx(self);
+		checked
+		{
+			if ((flags & 1U) != 0U)
+			{
+				Module1.delete(self, 8UL);
+			}
+			void* result = self;
+			return result;
+		}
+	}
+
+	internal static unsafe void DisposeSk(NativeLayouts.sk* self)
+	{
+		Module1.DisposeSl((NativeLayouts.sl*)self);
+	}
+
+	internal static unsafe void DisposeSl(NativeLayouts.sl* self)
+	{
+		Module1.DestroyIteratorBase((NativeLayouts._Iterator_base12*)self);
+	}
+
+	internal static unsafe void DisposeSm(NativeLayouts.sm* self)
+	{
+		Module1.DestroySs((NativeLayouts.ss*)self);
+	}
+
+	internal static unsafe void DisposeSn(NativeLayouts.sn* self)
+	{
+		Module1.DestroySt((NativeLayouts.st*)self);
+	}
+
+	internal static unsafe void DisposeSo(NativeLayouts.so* self)
+	{
+		Module1.DestroySu((NativeLayouts.su*)self);
+	}
+
+	internal static unsafe void DisposeFilesystemPathBase(NativeLayouts.filesystem.path* self)
+	{
+		Module1.gdi((NativeLayouts.ot*)self);
+	}
+
+	internal static unsafe void DisposeSp(NativeLayouts.sp* self)
+	{
+		Module1.DestroySq((NativeLayouts.sq*)self);
+	}
+
+	[SpecialName]
+	internal static unsafe NativeLayouts.sq* AssignSq(NativeLayouts.sq* self, NativeLayouts.sq* other)
+	{
+		Module1.fvc((NativeLayouts.sr*)self, (NativeLayouts.sr*)other);
+		return self;
+	}
+
+	internal static unsafe void DestroySq(NativeLayouts.sq* self)
+	{
+		Module1.DestroyIteratorBase((NativeLayouts.sr*)self);
+	}
+
+	[SpecialName]
+	internal static unsafe NativeLayouts.sp* AssignSp(NativeLayouts.sp* self, NativeLayouts.sp* other)
+	{
+		Module1.AssignSq((NativeLayouts.sq*)self, (NativeLayouts.sq*)other);
+		return self;
+	}
+
+	internal static unsafe NativeLayouts.filesystem.path* CopyFilesystemPath(NativeLayouts.filesystem.path* self, NativeLayouts.filesystem.path* other)
+	{
+		Module1.ngl((NativeLayouts.ot*)self, (NativeLayouts.ot*)other);
+		return self;
+	}
+
+	[SpecialName]
+	internal static unsafe NativeLayouts.filesystem.path* AssignFilesystemPath(NativeLayouts.filesystem.path* self, NativeLayouts.filesystem.path* other)
+	{
+		Module1.gdj((NativeLayouts.ot*)self, (NativeLayouts.ot*)other);
+		return self;
+	}
+
+	internal static unsafe NativeLayouts.sk* CopySk(NativeLayouts.sk* self, NativeLayouts.sk* other)
+	{
+		Module1.nfs((NativeLayouts.sl*)self, (NativeLayouts.sl*)other);
+		return self;
+	}
+
+	internal static unsafe void DestroySs(NativeLayouts.ss* self)
+	{
+		Module1.DestroyIteratorBase((NativeLayouts._Iterator_base12*)self);
+	}
+
+	internal static unsafe NativeLayouts.sm* CopySm(NativeLayouts.sm* self, NativeLayouts.sm* other)
+	{
+		Module1.nfu((NativeLayouts.ss*)self, (NativeLayouts.ss*)other);
+		return self;
+	}
+
+	internal static unsafe void DestroySt(NativeLayouts.st* self)
+	{
+		Module1.DestroyIteratorBase((NativeLayouts._Iterator_base12*)self);
+	}
+
+	internal static unsafe NativeLayouts.sn* CopySn(NativeLayouts.sn* self, NativeLayouts.sn* other)
+	{
+		Module1.fvn((NativeLayouts.st*)self, (NativeLayouts.st*)other);
+		return self;
+	}
+
+	internal static unsafe void DestroySu(NativeLayouts.su* self)
+	{
+		Module1.DestroyIteratorBase((NativeLayouts._Iterator_base12*)self);
+	}
+}

@@ -1,0 +1,94 @@
+namespace Galberio.NET.Experimental.Calibration
+{
+    using System;
+    using System.Diagnostics.CodeAnalysis;
+    using System.Runtime.ConstrainedExecution;
+    using System.Runtime.ExceptionServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Owns one native CameraCorrection through m_pClass and deletes it on disposal; the pointer is
+    /// null once disposed.
+    /// </summary>
+    public class CameraCorrection : IDisposable
+    {
+        unsafe Galberio.Experimental.Calibration.CameraCorrection* m_pClass;
+
+        bool m_isDisposed;
+
+        void DisposeUnmanagedResources()
+        {
+            // Second and later Dispose calls do nothing.
+            if (!m_isDisposed)
+            {
+                DoDisposeUnmanagedResources();
+                m_isDisposed = true;
+            }
+        }
+
+        [DllImport(@"GalberioCore.dll", EntryPoint="?delete@CameraCorrection@Calibration@Experimental@Galberio@@SAXPEAV1234@@Z")]
+        unsafe static extern void Calibration_Experimental_Galberio_CameraCorrection_delete_Galberio_Experimental_Calibration_CameraCorrection_P_(Galberio.Experimental.Calibration.CameraCorrection* A_0);
+
+        /// <summary>
+        /// Frees the native object if any and nulls the pointer; does not touch m_isDisposed.
+        /// </summary>
+        unsafe void DoDisposeUnmanagedResources()
+        {
+            Galberio.Experimental.Calibration.CameraCorrection* return_;
+
+            return_ = m_pClass;
+            if (return_ != (Galberio.Experimental.Calibration.CameraCorrection*)0)
+            {
+                Calibration_Experimental_Galberio_CameraCorrection_delete_Galberio_Experimental_Calibration_CameraCorrection_P_(return_);
+            }
+            m_pClass = (Galberio.Experimental.Calibration.CameraCorrection*)0;
+            // Prevents collection of the wrapper while the native delete is still running.
+            GC.KeepAlive(this);
+        }
+
+        public bool IsDisposed
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                bool return_;
+
+                return_ = m_isDisposed;
+                return return_;
+            }
+        }
+
+        /// <summary>
+        /// Caller does not own the pointer; it is null after disposal.
+        /// </summary>
+        public unsafe Galberio.Experimental.Calibration.CameraCorrection* GetNativePtr()
+        {
+            Galberio.Experimental.Calibration.CameraCorrection* return_;
+
+            return_ = m_pClass;
+            return (Galberio.Experimental.Calibration.CameraCorrection*)return_;
+        }
+
+        /// <summary>
+        /// Either branch frees native memory; only the true branch marks IsDisposed.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                DisposeUnmanagedResources();
+            }
+            else
+            {
+                DoDisposeUnmanagedResources();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}

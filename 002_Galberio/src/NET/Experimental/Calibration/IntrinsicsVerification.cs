@@ -1,0 +1,182 @@
+namespace Galberio.NET.Experimental.Calibration
+{
+    using System;
+    using System.Diagnostics.CodeAnalysis;
+    using System.Runtime.ConstrainedExecution;
+    using System.Runtime.ExceptionServices;
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Owns one native AccuracyEstimate through m_pClass and deletes it on disposal; the pointer is
+    /// null once disposed.
+    /// </summary>
+    public class AccuracyEstimate : IDisposable
+    {
+        unsafe Galberio.Experimental.Calibration.AccuracyEstimate* m_pClass;
+
+        bool m_isDisposed;
+
+        void DisposeUnmanagedResources()
+        {
+            // Repeated Dispose calls reach the native delete at most once.
+            if (!m_isDisposed)
+            {
+                DoDisposeUnmanagedResources();
+                m_isDisposed = true;
+            }
+        }
+
+        [DllImport(@"GalberioCore.dll", EntryPoint="?delete@AccuracyEstimate@Calibration@Experimental@Galberio@@SAXPEAV1234@@Z")]
+        unsafe static extern void Calibration_Experimental_Galberio_AccuracyEstimate_delete_Galberio_Experimental_Calibration_AccuracyEstimate_P_(Galberio.Experimental.Calibration.AccuracyEstimate* A_0);
+
+        /// <summary>
+        /// Clears m_pClass even when it was already null; m_isDisposed is left to the caller.
+        /// </summary>
+        unsafe void DoDisposeUnmanagedResources()
+        {
+            Galberio.Experimental.Calibration.AccuracyEstimate* return_;
+
+            return_ = m_pClass;
+            if (return_ != (Galberio.Experimental.Calibration.AccuracyEstimate*)0)
+            {
+                Calibration_Experimental_Galberio_AccuracyEstimate_delete_Galberio_Experimental_Calibration_AccuracyEstimate_P_(return_);
+            }
+            m_pClass = (Galberio.Experimental.Calibration.AccuracyEstimate*)0;
+            // Stops the wrapper being collected before the native delete returns.
+            GC.KeepAlive(this);
+        }
+
+        public bool IsDisposed
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                bool return_;
+
+                return_ = m_isDisposed;
+                return return_;
+            }
+        }
+
+        /// <summary>
+        /// Pointer stays owned by this wrapper and becomes null after disposal.
+        /// </summary>
+        public unsafe Galberio.Experimental.Calibration.AccuracyEstimate* GetNativePtr()
+        {
+            Galberio.Experimental.Calibration.AccuracyEstimate* return_;
+
+            return_ = m_pClass;
+            return (Galberio.Experimental.Calibration.AccuracyEstimate*)return_;
+        }
+
+        /// <summary>
+        /// True comes from Dispose() and sets IsDisposed; false only frees native memory and leaves
+        /// IsDisposed false.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                DisposeUnmanagedResources();
+            }
+            else
+            {
+                DoDisposeUnmanagedResources();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+
+    /// <summary>
+    /// Owns one native CameraVerification through m_pClass and deletes it on disposal; the pointer
+    /// is null once disposed.
+    /// </summary>
+    public class CameraVerification : IDisposable
+    {
+        unsafe Galberio.Experimental.Calibration.CameraVerification* m_pClass;
+
+        bool m_isDisposed;
+
+        void DisposeUnmanagedResources()
+        {
+            // Guards against deleting the native object twice through repeated Dispose calls.
+            if (!m_isDisposed)
+            {
+                DoDisposeUnmanagedResources();
+                m_isDisposed = true;
+            }
+        }
+
+        [DllImport(@"GalberioCore.dll", EntryPoint="?delete@CameraVerification@Calibration@Experimental@Galberio@@SAXPEAV1234@@Z")]
+        unsafe static extern void Calibration_Experimental_Galberio_CameraVerification_delete_Galberio_Experimental_Calibration_CameraVerification_P_(Galberio.Experimental.Calibration.CameraVerification* A_0);
+
+        /// <summary>
+        /// Null check plus clearing the pointer keeps this path from double-deleting even without
+        /// the m_isDisposed guard.
+        /// </summary>
+        unsafe void DoDisposeUnmanagedResources()
+        {
+            Galberio.Experimental.Calibration.CameraVerification* return_;
+
+            return_ = m_pClass;
+            if (return_ != (Galberio.Experimental.Calibration.CameraVerification*)0)
+            {
+                Calibration_Experimental_Galberio_CameraVerification_delete_Galberio_Experimental_Calibration_CameraVerification_P_(return_);
+            }
+            m_pClass = (Galberio.Experimental.Calibration.CameraVerification*)0;
+            // Keeps this object alive across the native delete call.
+            GC.KeepAlive(this);
+        }
+
+        public bool IsDisposed
+        {
+            [return: MarshalAs(UnmanagedType.U1)]
+            get
+            {
+                bool return_;
+
+                return_ = m_isDisposed;
+                return return_;
+            }
+        }
+
+        /// <summary>
+        /// Borrowed pointer; invalid (null) once Dispose has run.
+        /// </summary>
+        public unsafe Galberio.Experimental.Calibration.CameraVerification* GetNativePtr()
+        {
+            Galberio.Experimental.Calibration.CameraVerification* return_;
+
+            return_ = m_pClass;
+            return (Galberio.Experimental.Calibration.CameraVerification*)return_;
+        }
+
+        /// <summary>
+        /// Only the true branch records disposal in m_isDisposed.
+        /// </summary>
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                DisposeUnmanagedResources();
+            }
+            else
+            {
+                DoDisposeUnmanagedResources();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+    }
+}

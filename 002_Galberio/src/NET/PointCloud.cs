@@ -1,0 +1,93 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace Galberio.NET
+{
+    public class PointCloud : IDisposable
+    {
+        public enum Downsampling
+        {
+            By2x2,
+            By3x3,
+            By4x4,
+        }
+
+        protected unsafe Galberio.PointCloud* m_pClass;
+        protected bool m_isDisposed;
+
+        public bool IsDisposed
+        {
+            [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+            get
+            {
+                var temp0_ = m_isDisposed;
+
+                return temp0_;
+            }
+        }
+
+        [HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        {
+            if (A_0)
+            {
+                DisposeManagedState();
+            }
+            else
+            {
+                DisposeUnmanagedState();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+        }
+
+        private void DisposeUnmanagedState()
+        {
+            unsafe
+            {
+                var temp0_ = m_pClass;
+
+                void* temp1_;
+                
+                if(temp0_ != null)
+                {
+                    temp1_ = Module1.DeletePointCloud(temp0_, 1U);
+                }
+                else
+                {
+                    temp1_ = (void*)0L;
+                }
+                
+                m_pClass = (Galberio.PointCloud*)0L;
+            
+                GC.KeepAlive(this);
+            }
+        }
+
+        private void DisposeManagedState()
+        {
+            if(m_isDisposed)
+            {
+                return;
+            }
+            else
+            {
+                DisposeUnmanagedState();
+
+                m_isDisposed = true;
+            }
+        }
+
+        unsafe public Galberio.PointCloud* GetNativePtr()
+        {
+            var temp0_ = m_pClass;
+
+            return temp0_;
+        }
+    }
+}

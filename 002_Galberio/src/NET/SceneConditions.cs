@@ -1,0 +1,203 @@
+using System;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace Galberio.NET
+{
+    public class SceneConditions
+    {
+        public class AmbientLightGroup
+        {
+            private class FlickerClassificationCppWrapperType : IDisposable
+            {
+                protected unsafe Galberio.SceneConditions.AmbientLight.FlickerClassification* m_pClass;
+                protected bool m_isDisposed;
+                        
+                public bool IsDisposed
+                {
+                    [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+                    get
+                    {
+                        var temp0_ = m_isDisposed;
+                
+                        return temp0_;
+                    }
+                }
+                
+                [HandleProcessCorruptedStateExceptions]
+                protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+                {
+                    if (A_0)
+                    {
+                        DisposeManagedState();
+                    }
+                    else
+                    {
+                        DisposeUnmanagedState();
+                    }
+                }
+                
+                public void Dispose()
+                {
+                    Dispose(true);
+                    GC.SuppressFinalize(this);
+                }
+                
+                private void DisposeUnmanagedState()
+                {
+                    unsafe
+                    {
+                        var temp0_ = m_pClass;
+                
+                        Module1.delete((void*)temp0_, (ulong)4U);
+                        
+                        m_pClass = (Galberio.SceneConditions.AmbientLight.FlickerClassification*)0L;
+                            
+                        GC.KeepAlive(this);
+                    }
+                }
+                
+                private void DisposeManagedState()
+                {
+                    if(m_isDisposed)
+                    {
+                        return;
+                    }
+                    else
+                    {
+                        DisposeUnmanagedState();
+                
+                        m_isDisposed = true;
+                    }
+                }
+                        
+                unsafe public Galberio.SceneConditions.AmbientLight.FlickerClassification* GetNativePtr()
+                {
+                    var temp0_ = m_pClass;
+                
+                    return temp0_;
+                }
+            }
+
+            private class FlickerFrequencyCppWrapperType : IDisposable
+            {
+                protected unsafe Galberio.SceneConditions.AmbientLight.FlickerFrequency* m_pClass;
+                protected bool m_isDisposed;
+                        
+                public bool IsDisposed
+                {
+                    [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+                    get
+                    {
+                        var temp0_ = m_isDisposed;
+                
+                        return temp0_;
+                    }
+                }
+                
+                [HandleProcessCorruptedStateExceptions]
+                protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+                {
+                    if (A_0)
+                    {
+                        DisposeManagedState();
+                    }
+                    else
+                    {
+                        DisposeUnmanagedState();
+                    }
+                }
+                
+                public void Dispose()
+                {
+                    Dispose(true);
+                    GC.SuppressFinalize(this);
+                }
+                
+                private void DisposeUnmanagedState()
+                {
+                    unsafe
+                    {
+                        var temp0_ = m_pClass;
+                
+                        Module1.delete((void*)temp0_, (ulong)16U);
+                        
+                        m_pClass = (Galberio.SceneConditions.AmbientLight.FlickerFrequency*)0L;
+                            
+                        GC.KeepAlive(this);
+                    }
+                }
+                
+                private void DisposeManagedState()
+                {
+                    if(m_isDisposed)
+                    {
+                        return;
+                    }
+                    else
+                    {
+                        DisposeUnmanagedState();
+                
+                        m_isDisposed = true;
+                    }
+                }
+                        
+                unsafe public Galberio.SceneConditions.AmbientLight.FlickerFrequency* GetNativePtr()
+                {
+                    var temp0_ = m_pClass;
+                
+                    return temp0_;
+                }
+            }
+            
+            public enum FlickerClassificationOption
+            {
+                NoFlicker,
+                UnknownFlicker,
+                Grid50hz,
+                Grid60hz,
+                OtherFlicker,
+            }
+
+            public delegate void CopyWithDelegate(AmbientLightGroup @object);
+
+            private FlickerClassificationCppWrapperType FlickerClassificationCppWrapper;
+            private FlickerFrequencyCppWrapperType FlickerFrequencyCppWrapper;
+
+            public AmbientLightGroup()
+            {
+                FlickerClassificationCppWrapper = new FlickerClassificationCppWrapperType();
+                FlickerFrequencyCppWrapper = new FlickerFrequencyCppWrapperType();
+            }
+        }
+
+        private AmbientLightGroup m_ambientLight;
+
+        public AmbientLightGroup AmbientLight
+        {
+            get
+            {
+                AmbientLightGroup temp0_ = m_ambientLight;
+                
+                return temp0_;
+            }
+            set
+            {
+                m_ambientLight = value;
+            }
+        }
+
+        public delegate void CopyWithDelegate(SceneConditions @object);
+
+        public SceneConditions()
+        {
+            AmbientLight = new AmbientLightGroup();
+        }
+
+        internal unsafe void SetFromCpp(Galberio.SceneConditions* source)
+        {
+            AmbientLight.SetFromCpp(Module1.CastToSceneAmbientLight(source));
+            GC.KeepAlive(this);
+        }
+    }
+}

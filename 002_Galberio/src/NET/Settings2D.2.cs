@@ -1,0 +1,113 @@
+using System;
+using Galberio.NET;
+using System.Runtime.ExceptionServices;
+using System.Runtime.InteropServices;
+
+namespace Galberio.NET
+{
+    public partial class Settings2D
+    {
+        public partial class DiagnosticsGroup
+        {
+            /// <summary>
+            /// Only native-backed member of this group. It is created in the constructor and never
+            /// replaced.
+            /// </summary>
+            private EnabledCppWrapperType EnabledCppWrapper;
+
+            public delegate void CopyWithDelegate(Settings2D.DiagnosticsGroup @object);
+
+            /// <summary>
+            /// Creating the wrapper here means the group never holds a null wrapper.
+            /// </summary>
+            public DiagnosticsGroup()
+            {
+                EnabledCppWrapper = new EnabledCppWrapperType();
+            }
+
+            /// <summary>
+            /// Owns the native diagnostics on/off value and deletes it once through Dispose(). It
+            /// differs from the 16-byte wrappers only in the delete size, which matches its smaller
+            /// native type.
+            /// </summary>
+            private class EnabledCppWrapperType : IDisposable
+            {
+                unsafe protected Galberio.Settings2D.Diagnostics.Enabled* m_pClass;
+
+                protected bool m_isDisposed;
+
+                /// <summary>
+                /// Idempotent: the flag makes repeated Dispose() calls do nothing after the first.
+                /// </summary>
+                private void WRAPPER_with_NET_dispose()
+                {
+                    if (m_isDisposed)
+                    {
+                    }
+                    else
+                    {
+                        WRAPPER_with_CPP_destructor();
+                        m_isDisposed = true;
+                    }
+                }
+
+                private unsafe void WRAPPER_with_CPP_destructor()
+                {
+                    // Sized delete with the byte size of the native flag type. Changing the native
+                    // type means changing this size.
+                    Module1.delete(m_pClass, 2UL);
+                    m_pClass = null;
+                    GC.KeepAlive(this);
+                }
+
+                /// <summary>
+                /// Borrowed pointer, which becomes null after disposal. The caller must not free
+                /// it.
+                /// </summary>
+                unsafe public Galberio.Settings2D.Diagnostics.Enabled* GetNativePtr()
+                {
+                    {
+                        var __tmp1 = m_pClass;
+                        return __tmp1;
+                    }
+                }
+
+                public bool IsDisposed
+                {
+                    [return: MarshalAsAttribute(UnmanagedType.U1)]
+                    get
+                    {
+                        {
+                            var __tmp1 = m_isDisposed;
+                            return __tmp1;
+                        }
+                    }
+                }
+
+                [HandleProcessCorruptedStateExceptions]
+                protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)]
+				bool disposing)
+                {
+                    // Only the disposing path checks the flag. The other path calls the destructor
+                    // unconditionally.
+                    if (disposing)
+                    {
+                        // Call managed.
+                        WRAPPER_with_NET_dispose();
+                    }
+                    else
+                    {
+                        // Call native C++ instance destructor.
+                        WRAPPER_with_CPP_destructor();
+                    }
+                }
+
+                public void Dispose()
+                {
+                    Dispose(true);
+                    GC.SuppressFinalize(this);
+                }
+            }
+        } // End of class DiagnosticsGroup
+    }
+} // namespace Galberio.NET

@@ -355,13 +355,6 @@ internal partial class Module1
         return argument;
     }
 
-    internal static unsafe Galberio.Settings.Acquisition* ExchangeAcquisition(Galberio.Settings.Acquisition** value, void** newValue)
-    {
-        Galberio.Settings.Acquisition* previous = *value;
-        *value = (Galberio.Settings.Acquisition*)*newValue;
-        return previous;
-    }
-
     internal static unsafe StdRecord_58* MoveAcquisitionRange(StdRecord_58* record, _One_then_variadic_args_t tag, WideBuffer* allocator, Galberio.Settings.Acquisition** first, Galberio.Settings.Acquisition** last, Galberio.Settings.Acquisition** end)
     {
         ForwardWideBuffer(allocator);
@@ -400,13 +393,6 @@ internal partial class Module1
         return argument;
     }
 
-    internal static unsafe Galberio.Settings2D.Acquisition* ExchangeAcquisition2D(Galberio.Settings2D.Acquisition** value, void** newValue)
-    {
-        Galberio.Settings2D.Acquisition* previous = *value;
-        *value = (Galberio.Settings2D.Acquisition*)*newValue;
-        return previous;
-    }
-
     internal static unsafe StdRecord_57* MoveAcquisition2DRange(StdRecord_57* record, _One_then_variadic_args_t tag, WideBufferAlt* allocator, Galberio.Settings2D.Acquisition** first, Galberio.Settings2D.Acquisition** last, Galberio.Settings2D.Acquisition** end)
     {
         ForwardWideBufferAlt(allocator);
@@ -440,13 +426,6 @@ internal partial class Module1
         return argument;
     }
 
-    internal static unsafe Galberio.CameraState.Network.LocalInterface* ExchangeLocalInterface(Galberio.CameraState.Network.LocalInterface** value, void** newValue)
-    {
-        Galberio.CameraState.Network.LocalInterface* previous = *value;
-        *value = (Galberio.CameraState.Network.LocalInterface*)*newValue;
-        return previous;
-    }
-
     internal static unsafe StdRecord_48* MoveLocalInterfaceRange(StdRecord_48* record, _One_then_variadic_args_t tag, AllocatorLocalInterface* allocator, Galberio.CameraState.Network.LocalInterface** first, Galberio.CameraState.Network.LocalInterface** last, Galberio.CameraState.Network.LocalInterface** end)
     {
         ForwardLocalInterfaceBuffer(allocator);
@@ -465,13 +444,6 @@ internal partial class Module1
     internal static unsafe AllocatorSubnet* ForwardWv(AllocatorSubnet* argument)
     {
         return argument;
-    }
-
-    internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* ExchangeSubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** value, void** newValue)
-    {
-        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* previous = *value;
-        *value = (Galberio.CameraState.Network.LocalInterface.IPV4.Subnet*)*newValue;
-        return previous;
     }
 
     internal static unsafe StdRecord_47* MoveSubnetRange(StdRecord_47* record, _One_then_variadic_args_t tag, AllocatorSubnet* allocator, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** first, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** last, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** end)

@@ -233,12 +233,6 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void* AllocateBytes(ulong _Bytes)
-	{
-		void* result = Module1.@new(_Bytes);
-		return result;
-	}
-
 	internal static unsafe NativeLayouts._Iterator_base12* AssignIteratorBase(NativeLayouts._Iterator_base12* self, NativeLayouts._Iterator_base12* _Right)
 	{
 		Module1.fnb(self, _Right);

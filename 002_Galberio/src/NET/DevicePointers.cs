@@ -33,4 +33,15 @@ namespace Galberio.NET
     {
         public IntPtr Memory;
     }
+
+    /// <summary>
+    /// The CUDA stream or the OpenCL command queue that a device copy runs on; a non-zero command
+    /// queue is used before the stream.
+    /// </summary>
+    [StructLayout(LayoutKind.Sequential)]
+    public struct StreamOrQueue
+    {
+        public CUDAStreamPtr Stream;
+        public OpenCLCommandQueuePtr CommandQueue;
+    }
 }

@@ -1,0 +1,9 @@
+namespace std.ios_base
+{
+    using System.Runtime.InteropServices;
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct failure
+    {
+    }
+}

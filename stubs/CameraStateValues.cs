@@ -34,7 +34,7 @@ internal partial class Module1
             DestroySubnet((Galberio.CameraState.Network.LocalInterface.IPV4.Subnet*)subnet);
         }
 
-        delete(first, (ulong)(end - first));
+        cho(first, (ulong)(end - first));
         delete(*(void**)subnets, 16uL);
         DestroySdkString((byte*)p0 + LocalInterfaceNameOffset);
     }

@@ -180,4 +180,49 @@ internal partial class Module1
     {
         return (HGLRC__*)s_currentGLContext;
     }
+
+    // The proxy and the point cloud data it draws hold no renderer resources here.
+    internal static unsafe void cbm(Galberio.NET.Visualization.RenderGLProxy* self)
+    {
+    }
+
+    internal static unsafe void ckv(Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* self)
+    {
+    }
+
+    internal static unsafe void ckw(Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* self)
+    {
+    }
+
+    // The buffer and texture sets are arrays of GL objects, each released by name.
+    internal static unsafe void clo(Galberio.RenderGL.UnorganizedPointCloudBuffers* self)
+    {
+        for (int offset = 0; offset < sizeof(Galberio.RenderGL.UnorganizedPointCloudBuffers); offset += sizeof(Galberio.RenderGL.Buffer))
+        {
+            DestroyBuffer((Galberio.RenderGL.Buffer*)((byte*)self + offset));
+        }
+    }
+
+    internal static unsafe void clp(Galberio.RenderGL.PointCloudTextures* self)
+    {
+        for (int offset = 0; offset < sizeof(Galberio.RenderGL.PointCloudTextures); offset += sizeof(Galberio.RenderGL.Texture))
+        {
+            DestroyTexture((Galberio.RenderGL.Texture*)((byte*)self + offset));
+        }
+    }
+
+    // The renderer's other owned objects and its native wrapper are plain blocks here.
+    internal static unsafe void clf(std.afb* self, long pointer)
+    {
+        delete((void*)pointer, 0uL);
+    }
+
+    internal static unsafe void clj(std.aff* self, long pointer)
+    {
+        delete((void*)pointer, 0uL);
+    }
+
+    internal static unsafe void clu(Galberio.afl* self)
+    {
+    }
 }

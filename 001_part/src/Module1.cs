@@ -33,7 +33,7 @@ internal partial class Module1
     internal static b.Progress s_perAppDomainProgress;
 
     [FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitend_app_domain;
+    internal static unsafe void** __onexitend_app_domain;
 
     [FixedAddressValueType]
     internal static unsafe void* s_lockHandle;
@@ -45,7 +45,7 @@ internal partial class Module1
     internal static ulong __exit_list_size_app_domain;
 
     [FixedAddressValueType]
-    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+    internal static unsafe void** __onexitbegin_app_domain;
 
     [SuppressUnmanagedCodeSecurity]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
@@ -2595,7 +2595,7 @@ internal partial class Module1
             IntPtr intPtr = Marshal.AllocHGlobal(256);
             // The list head is stored encoded, so it has to be decoded before use; the end starts
             // equal to the start, meaning the list is empty.
-            Module1.bwl = (delegate*<void>*)(long)EncodePointer(intPtr.ToPointer());
+            Module1.bwl = (void**)(long)EncodePointer(intPtr.ToPointer());
             Module1.bwp = Module1.bwl;
             Module1.bwm = 32uL;
             num = 1;
@@ -2617,7 +2617,7 @@ internal partial class Module1
         {
             IntPtr intPtr = Marshal.AllocHGlobal(256);
             // 256 bytes gives 32 eight-byte slots, which matches the size of 32 set below.
-            Module1.__onexitbegin_app_domain = (delegate*<void>*)(long)EncodePointer(intPtr.ToPointer());
+            Module1.__onexitbegin_app_domain = (void**)(long)EncodePointer(intPtr.ToPointer());
             Module1.__onexitend_app_domain = Module1.__onexitbegin_app_domain;
             Module1.__exit_list_size_app_domain = 32uL;
         }

@@ -251,6 +251,12 @@ namespace Galberio
                             LinkSpeedCppWrapper = new LinkSpeedCppWrapperType();
                         }
 
+                        internal unsafe void SetFromCpp(Galberio.CameraState.Network.LocalInterface.Ethernet* source)
+                        {
+                            Module1.AssignMember(LinkSpeedCppWrapper.GetNativePtr(), source, 0UL);
+                            GC.KeepAlive(this);
+                        }
+
                         /// <summary>
                         /// Owns one native link-speed value and releases it on Dispose; the same
                         /// pattern is repeated for every native value in this file.
@@ -593,6 +599,21 @@ namespace Galberio
                         [System.Reflection.DefaultMember("Item")]
                         public class SubnetsList : List<Subnet>
                         {
+                            /// <summary>
+                            /// Rebuilds the list from the native vector, one new Subnet per element.
+                            /// </summary>
+                            internal unsafe void SetFromCpp(NativeLayouts.SubnetVector* source)
+                            {
+                                Clear();
+                                for (ulong index = 0UL; index < Module1.VectorSize<Galberio.CameraState.Network.LocalInterface.IPV4.Subnet>(source); index++)
+                                {
+                                    Subnet subnet = new Subnet();
+                                    subnet.SetFromCpp(Module1.VectorElement<Galberio.CameraState.Network.LocalInterface.IPV4.Subnet>(source, index));
+                                    Add(subnet);
+                                }
+
+                                GC.KeepAlive(this);
+                            }
                         }
 
                         public delegate void CopyWithDelegate(IPV4Group @object);
@@ -678,6 +699,12 @@ namespace Galberio
                     public EthernetGroup()
                     {
                         LinkSpeedCppWrapper = new LinkSpeedCppWrapperType();
+                    }
+
+                    internal unsafe void SetFromCpp(Galberio.CameraState.Network.Ethernet* source)
+                    {
+                        Module1.AssignMember(LinkSpeedCppWrapper.GetNativePtr(), source, 0UL);
+                        GC.KeepAlive(this);
                     }
 
                     private class LinkSpeedCppWrapperType : IDisposable
@@ -992,6 +1019,21 @@ namespace Galberio
                 [System.Reflection.DefaultMember("Item")]
                 public class LocalInterfacesList : List<LocalInterface>
                 {
+                    /// <summary>
+                    /// Rebuilds the list from the native vector, one new LocalInterface per element.
+                    /// </summary>
+                    internal unsafe void SetFromCpp(NativeLayouts.LocalInterfaceVector* source)
+                    {
+                        Clear();
+                        for (ulong index = 0UL; index < Module1.VectorSize<Galberio.CameraState.Network.LocalInterface>(source); index++)
+                        {
+                            LocalInterface localInterface = new LocalInterface();
+                            localInterface.SetFromCpp(Module1.VectorElement<Galberio.CameraState.Network.LocalInterface>(source, index));
+                            Add(localInterface);
+                        }
+
+                        GC.KeepAlive(this);
+                    }
                 }
             }
 

@@ -6,6 +6,15 @@ namespace Galberio
         {
             public partial class Preset
             {
+                /// <summary>
+                /// Copies the native preset into a 680-byte block of its own, released on Dispose.
+                /// </summary>
+                internal unsafe Preset(Galberio.Presets.PresetBlock680* native)
+                {
+                    m_pClass = (Galberio.Presets.PresetBlock680*)Module1.@new(680UL);
+                    Module1.CopyPresetRangeIo(null, native, native + 1, m_pClass);
+                }
+
                 public override string ToString()
                 {
                     return Name;
@@ -14,6 +23,15 @@ namespace Galberio
 
             public partial class Category
             {
+                /// <summary>
+                /// Copies the native category into a 72-byte block of its own, released on Dispose.
+                /// </summary>
+                internal unsafe Category(Galberio.Presets.PresetBlock72B* native)
+                {
+                    m_pClass = (Galberio.Presets.PresetBlock72B*)Module1.@new(72UL);
+                    Module1.CopyConstructCategory(m_pClass, native);
+                }
+
                 public override string ToString()
                 {
                     return Name;
@@ -22,6 +40,16 @@ namespace Galberio
 
             public partial class Preset2D
             {
+                /// <summary>
+                /// Copies the native 2D preset into a 200-byte block of its own, released on
+                /// Dispose.
+                /// </summary>
+                internal unsafe Preset2D(Galberio.Presets.PresetBlock200* native)
+                {
+                    m_pClass = (Galberio.Presets.PresetBlock200*)Module1.@new(200UL);
+                    Module1.CopyPresetRange(null, native, native + 1, m_pClass);
+                }
+
                 public override string ToString()
                 {
                     return Name;
@@ -30,6 +58,16 @@ namespace Galberio
 
             public partial class Category2D
             {
+                /// <summary>
+                /// Copies the native 2D category into a 72-byte block of its own, released on
+                /// Dispose.
+                /// </summary>
+                internal unsafe Category2D(Galberio.Presets.PresetBlock72A* native)
+                {
+                    m_pClass = (Galberio.Presets.PresetBlock72A*)Module1.@new(72UL);
+                    Module1.CopyConstructCategory2D(m_pClass, native);
+                }
+
                 public override string ToString()
                 {
                     return Name;

@@ -14,6 +14,20 @@ namespace Galberio
             protected unsafe NativeColorRgbaArray* m_pClass;
             protected bool m_isDisposed;
 
+            /// <summary>
+            /// Takes ownership of the native array and reads the properties from it.
+            /// </summary>
+            internal unsafe ColorRgbaArray(NativeColorRgbaArray* nativeArray)
+            {
+                m_pClass = nativeArray;
+                m_isDisposed = false;
+                Size = Module1.DeviceArraySize(nativeArray);
+                SizeInBytes = Module1.DeviceArraySizeInBytes(nativeArray);
+                Backend = Module1.ToNetComputeBackend(Module1.DeviceArrayBackend(nativeArray));
+                IsValid = Module1.DeviceArrayIsValid(nativeArray);
+                IsEmpty = Module1.DeviceArrayIsEmpty(nativeArray);
+            }
+
             private void DisposeLocal()
             {
                 if (m_isDisposed)
@@ -69,6 +83,41 @@ namespace Galberio
                 [return: MarshalAs(UnmanagedType.U1)]
                 get;
             }
+            public virtual unsafe int[] Shape()
+            {
+                return Module1.DeviceArrayShapeToArray(m_pClass);
+            }
+            public virtual unsafe int[] Strides()
+            {
+                return Module1.DeviceArrayStridesToArray(m_pClass);
+            }
+            public virtual unsafe int[] StridesInBytes()
+            {
+                return Module1.DeviceArrayStridesInBytesToArray(m_pClass);
+            }
+            public virtual unsafe IntPtr DevicePointer()
+            {
+                return (IntPtr)Module1.DeviceArrayPointer(m_pClass);
+            }
+            public virtual unsafe ColorRGBA[,] ToArray2D(StreamOrQueue streamOrQueue)
+            {
+                return Module1.DeviceArrayToArray2D<NativeColorRgbaArray, ColorRGBA>(m_pClass, streamOrQueue);
+            }
+            public virtual unsafe ColorRGBA[] ToArray1D(StreamOrQueue streamOrQueue)
+            {
+                return Module1.DeviceArrayToArray1D<NativeColorRgbaArray, ColorRGBA>(m_pClass, streamOrQueue);
+            }
+            public virtual unsafe void CopyToHost(IntPtr destination, ulong sizeInBytes, StreamOrQueue streamOrQueue)
+            {
+                Module1.CopyDeviceArrayToHost(m_pClass, destination, sizeInBytes, streamOrQueue);
+            }
+            /// <summary>
+            /// The clone owns its own native array, which shares the device memory.
+            /// </summary>
+            public virtual unsafe IDeviceArrayWrapper<ColorRGBA> Clone()
+            {
+                return new ColorRgbaArray(Module1.CloneDeviceArray(m_pClass));
+            }
             [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
             protected virtual void Dispose ([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
@@ -94,6 +143,17 @@ namespace Galberio
         {
             protected unsafe NativeColorBgraArray* m_pClass;
             protected bool m_isDisposed;
+
+            internal unsafe ColorBgraArray(NativeColorBgraArray* nativeArray)
+            {
+                m_pClass = nativeArray;
+                m_isDisposed = false;
+                Size = Module1.DeviceArraySize(nativeArray);
+                SizeInBytes = Module1.DeviceArraySizeInBytes(nativeArray);
+                Backend = Module1.ToNetComputeBackend(Module1.DeviceArrayBackend(nativeArray));
+                IsValid = Module1.DeviceArrayIsValid(nativeArray);
+                IsEmpty = Module1.DeviceArrayIsEmpty(nativeArray);
+            }
 
             private void DisposeLocal()
             {
@@ -143,6 +203,38 @@ namespace Galberio
                 [return: MarshalAs(UnmanagedType.U1)]
                 get;
             }
+            public virtual unsafe int[] Shape()
+            {
+                return Module1.DeviceArrayShapeToArray(m_pClass);
+            }
+            public virtual unsafe int[] Strides()
+            {
+                return Module1.DeviceArrayStridesToArray(m_pClass);
+            }
+            public virtual unsafe int[] StridesInBytes()
+            {
+                return Module1.DeviceArrayStridesInBytesToArray(m_pClass);
+            }
+            public virtual unsafe IntPtr DevicePointer()
+            {
+                return (IntPtr)Module1.DeviceArrayPointer(m_pClass);
+            }
+            public virtual unsafe ColorBGRA[,] ToArray2D(StreamOrQueue streamOrQueue)
+            {
+                return Module1.DeviceArrayToArray2D<NativeColorBgraArray, ColorBGRA>(m_pClass, streamOrQueue);
+            }
+            public virtual unsafe ColorBGRA[] ToArray1D(StreamOrQueue streamOrQueue)
+            {
+                return Module1.DeviceArrayToArray1D<NativeColorBgraArray, ColorBGRA>(m_pClass, streamOrQueue);
+            }
+            public virtual unsafe void CopyToHost(IntPtr destination, ulong sizeInBytes, StreamOrQueue streamOrQueue)
+            {
+                Module1.CopyDeviceArrayToHost(m_pClass, destination, sizeInBytes, streamOrQueue);
+            }
+            public virtual unsafe IDeviceArrayWrapper<ColorBGRA> Clone()
+            {
+                return new ColorBgraArray(Module1.CloneDeviceArray(m_pClass));
+            }
             [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
             protected virtual void Dispose ([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
@@ -167,6 +259,17 @@ namespace Galberio
         {
             protected unsafe NativeColorRgbaSrgbArray* m_pClass;
             protected bool m_isDisposed;
+
+            internal unsafe ColorRgbaSrgbArray(NativeColorRgbaSrgbArray* nativeArray)
+            {
+                m_pClass = nativeArray;
+                m_isDisposed = false;
+                Size = Module1.DeviceArraySize(nativeArray);
+                SizeInBytes = Module1.DeviceArraySizeInBytes(nativeArray);
+                Backend = Module1.ToNetComputeBackend(Module1.DeviceArrayBackend(nativeArray));
+                IsValid = Module1.DeviceArrayIsValid(nativeArray);
+                IsEmpty = Module1.DeviceArrayIsEmpty(nativeArray);
+            }
 
             private void DisposeLocal()
             {
@@ -212,6 +315,38 @@ namespace Galberio
                 [return: MarshalAs(UnmanagedType.U1)]
                 get;
             }
+            public virtual unsafe int[] Shape()
+            {
+                return Module1.DeviceArrayShapeToArray(m_pClass);
+            }
+            public virtual unsafe int[] Strides()
+            {
+                return Module1.DeviceArrayStridesToArray(m_pClass);
+            }
+            public virtual unsafe int[] StridesInBytes()
+            {
+                return Module1.DeviceArrayStridesInBytesToArray(m_pClass);
+            }
+            public virtual unsafe IntPtr DevicePointer()
+            {
+                return (IntPtr)Module1.DeviceArrayPointer(m_pClass);
+            }
+            public virtual unsafe ColorRGBA_SRGB[,] ToArray2D(StreamOrQueue streamOrQueue)
+            {
+                return Module1.DeviceArrayToArray2D<NativeColorRgbaSrgbArray, ColorRGBA_SRGB>(m_pClass, streamOrQueue);
+            }
+            public virtual unsafe ColorRGBA_SRGB[] ToArray1D(StreamOrQueue streamOrQueue)
+            {
+                return Module1.DeviceArrayToArray1D<NativeColorRgbaSrgbArray, ColorRGBA_SRGB>(m_pClass, streamOrQueue);
+            }
+            public virtual unsafe void CopyToHost(IntPtr destination, ulong sizeInBytes, StreamOrQueue streamOrQueue)
+            {
+                Module1.CopyDeviceArrayToHost(m_pClass, destination, sizeInBytes, streamOrQueue);
+            }
+            public virtual unsafe IDeviceArrayWrapper<ColorRGBA_SRGB> Clone()
+            {
+                return new ColorRgbaSrgbArray(Module1.CloneDeviceArray(m_pClass));
+            }
             [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
             protected virtual void Dispose ([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
@@ -236,6 +371,17 @@ namespace Galberio
         {
             protected unsafe NativeColorBgraSrgbArray* m_pClass;
             protected bool m_isDisposed;
+
+            internal unsafe ColorBgraSrgbArray(NativeColorBgraSrgbArray* nativeArray)
+            {
+                m_pClass = nativeArray;
+                m_isDisposed = false;
+                Size = Module1.DeviceArraySize(nativeArray);
+                SizeInBytes = Module1.DeviceArraySizeInBytes(nativeArray);
+                Backend = Module1.ToNetComputeBackend(Module1.DeviceArrayBackend(nativeArray));
+                IsValid = Module1.DeviceArrayIsValid(nativeArray);
+                IsEmpty = Module1.DeviceArrayIsEmpty(nativeArray);
+            }
 
             private void DisposeLocal()
             {
@@ -281,6 +427,38 @@ namespace Galberio
                 [return: MarshalAs(UnmanagedType.U1)]
                 get;
             }
+            public virtual unsafe int[] Shape()
+            {
+                return Module1.DeviceArrayShapeToArray(m_pClass);
+            }
+            public virtual unsafe int[] Strides()
+            {
+                return Module1.DeviceArrayStridesToArray(m_pClass);
+            }
+            public virtual unsafe int[] StridesInBytes()
+            {
+                return Module1.DeviceArrayStridesInBytesToArray(m_pClass);
+            }
+            public virtual unsafe IntPtr DevicePointer()
+            {
+                return (IntPtr)Module1.DeviceArrayPointer(m_pClass);
+            }
+            public virtual unsafe ColorBGRA_SRGB[,] ToArray2D(StreamOrQueue streamOrQueue)
+            {
+                return Module1.DeviceArrayToArray2D<NativeColorBgraSrgbArray, ColorBGRA_SRGB>(m_pClass, streamOrQueue);
+            }
+            public virtual unsafe ColorBGRA_SRGB[] ToArray1D(StreamOrQueue streamOrQueue)
+            {
+                return Module1.DeviceArrayToArray1D<NativeColorBgraSrgbArray, ColorBGRA_SRGB>(m_pClass, streamOrQueue);
+            }
+            public virtual unsafe void CopyToHost(IntPtr destination, ulong sizeInBytes, StreamOrQueue streamOrQueue)
+            {
+                Module1.CopyDeviceArrayToHost(m_pClass, destination, sizeInBytes, streamOrQueue);
+            }
+            public virtual unsafe IDeviceArrayWrapper<ColorBGRA_SRGB> Clone()
+            {
+                return new ColorBgraSrgbArray(Module1.CloneDeviceArray(m_pClass));
+            }
             [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
             protected virtual void Dispose ([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
@@ -305,6 +483,17 @@ namespace Galberio
         {
             protected unsafe NativeColorRgbaFloatArray* m_pClass;
             protected bool m_isDisposed;
+
+            internal unsafe ColorRgbaFloatArray(NativeColorRgbaFloatArray* nativeArray)
+            {
+                m_pClass = nativeArray;
+                m_isDisposed = false;
+                Size = Module1.DeviceArraySize(nativeArray);
+                SizeInBytes = Module1.DeviceArraySizeInBytes(nativeArray);
+                Backend = Module1.ToNetComputeBackend(Module1.DeviceArrayBackend(nativeArray));
+                IsValid = Module1.DeviceArrayIsValid(nativeArray);
+                IsEmpty = Module1.DeviceArrayIsEmpty(nativeArray);
+            }
 
             private void DisposeLocal()
             {
@@ -350,6 +539,38 @@ namespace Galberio
                 [return: MarshalAs(UnmanagedType.U1)]
                 get;
             }
+            public virtual unsafe int[] Shape()
+            {
+                return Module1.DeviceArrayShapeToArray(m_pClass);
+            }
+            public virtual unsafe int[] Strides()
+            {
+                return Module1.DeviceArrayStridesToArray(m_pClass);
+            }
+            public virtual unsafe int[] StridesInBytes()
+            {
+                return Module1.DeviceArrayStridesInBytesToArray(m_pClass);
+            }
+            public virtual unsafe IntPtr DevicePointer()
+            {
+                return (IntPtr)Module1.DeviceArrayPointer(m_pClass);
+            }
+            public virtual unsafe ColorRGBAf[,] ToArray2D(StreamOrQueue streamOrQueue)
+            {
+                return Module1.DeviceArrayToArray2D<NativeColorRgbaFloatArray, ColorRGBAf>(m_pClass, streamOrQueue);
+            }
+            public virtual unsafe ColorRGBAf[] ToArray1D(StreamOrQueue streamOrQueue)
+            {
+                return Module1.DeviceArrayToArray1D<NativeColorRgbaFloatArray, ColorRGBAf>(m_pClass, streamOrQueue);
+            }
+            public virtual unsafe void CopyToHost(IntPtr destination, ulong sizeInBytes, StreamOrQueue streamOrQueue)
+            {
+                Module1.CopyDeviceArrayToHost(m_pClass, destination, sizeInBytes, streamOrQueue);
+            }
+            public virtual unsafe IDeviceArrayWrapper<ColorRGBAf> Clone()
+            {
+                return new ColorRgbaFloatArray(Module1.CloneDeviceArray(m_pClass));
+            }
             [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
             protected virtual void Dispose ([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
@@ -374,6 +595,17 @@ namespace Galberio
         {
             protected unsafe NativePointXyzArray* m_pClass;
             protected bool m_isDisposed;
+
+            internal unsafe PointXyzArray(NativePointXyzArray* nativeArray)
+            {
+                m_pClass = nativeArray;
+                m_isDisposed = false;
+                Size = Module1.DeviceArraySize(nativeArray);
+                SizeInBytes = Module1.DeviceArraySizeInBytes(nativeArray);
+                Backend = Module1.ToNetComputeBackend(Module1.DeviceArrayBackend(nativeArray));
+                IsValid = Module1.DeviceArrayIsValid(nativeArray);
+                IsEmpty = Module1.DeviceArrayIsEmpty(nativeArray);
+            }
 
             private void DisposeLocal()
             {
@@ -422,6 +654,38 @@ namespace Galberio
                 [return: MarshalAs(UnmanagedType.U1)]
                 get;
             }
+            public virtual unsafe int[] Shape()
+            {
+                return Module1.DeviceArrayShapeToArray(m_pClass);
+            }
+            public virtual unsafe int[] Strides()
+            {
+                return Module1.DeviceArrayStridesToArray(m_pClass);
+            }
+            public virtual unsafe int[] StridesInBytes()
+            {
+                return Module1.DeviceArrayStridesInBytesToArray(m_pClass);
+            }
+            public virtual unsafe IntPtr DevicePointer()
+            {
+                return (IntPtr)Module1.DeviceArrayPointer(m_pClass);
+            }
+            public virtual unsafe PointXYZ[,] ToArray2D(StreamOrQueue streamOrQueue)
+            {
+                return Module1.DeviceArrayToArray2D<NativePointXyzArray, PointXYZ>(m_pClass, streamOrQueue);
+            }
+            public virtual unsafe PointXYZ[] ToArray1D(StreamOrQueue streamOrQueue)
+            {
+                return Module1.DeviceArrayToArray1D<NativePointXyzArray, PointXYZ>(m_pClass, streamOrQueue);
+            }
+            public virtual unsafe void CopyToHost(IntPtr destination, ulong sizeInBytes, StreamOrQueue streamOrQueue)
+            {
+                Module1.CopyDeviceArrayToHost(m_pClass, destination, sizeInBytes, streamOrQueue);
+            }
+            public virtual unsafe IDeviceArrayWrapper<PointXYZ> Clone()
+            {
+                return new PointXyzArray(Module1.CloneDeviceArray(m_pClass));
+            }
             [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
             protected virtual void Dispose ([MarshalAs(UnmanagedType.U1)] bool disposing)
             {
@@ -446,6 +710,17 @@ namespace Galberio
         {
             protected unsafe NativePointXyzwArray* m_pClass;
             protected bool m_isDisposed;
+
+            internal unsafe PointXyzwArray(NativePointXyzwArray* nativeArray)
+            {
+                m_pClass = nativeArray;
+                m_isDisposed = false;
+                Size = Module1.DeviceArraySize(nativeArray);
+                SizeInBytes = Module1.DeviceArraySizeInBytes(nativeArray);
+                Backend = Module1.ToNetComputeBackend(Module1.DeviceArrayBackend(nativeArray));
+                IsValid = Module1.DeviceArrayIsValid(nativeArray);
+                IsEmpty = Module1.DeviceArrayIsEmpty(nativeArray);
+            }
 
             private void DisposeLocal()
             {
@@ -494,6 +769,38 @@ namespace Galberio
             {
                 [return: MarshalAs(UnmanagedType.U1)]
                 get;
+            }
+            public virtual unsafe int[] Shape()
+            {
+                return Module1.DeviceArrayShapeToArray(m_pClass);
+            }
+            public virtual unsafe int[] Strides()
+            {
+                return Module1.DeviceArrayStridesToArray(m_pClass);
+            }
+            public virtual unsafe int[] StridesInBytes()
+            {
+                return Module1.DeviceArrayStridesInBytesToArray(m_pClass);
+            }
+            public virtual unsafe IntPtr DevicePointer()
+            {
+                return (IntPtr)Module1.DeviceArrayPointer(m_pClass);
+            }
+            public virtual unsafe PointXYZW[,] ToArray2D(StreamOrQueue streamOrQueue)
+            {
+                return Module1.DeviceArrayToArray2D<NativePointXyzwArray, PointXYZW>(m_pClass, streamOrQueue);
+            }
+            public virtual unsafe PointXYZW[] ToArray1D(StreamOrQueue streamOrQueue)
+            {
+                return Module1.DeviceArrayToArray1D<NativePointXyzwArray, PointXYZW>(m_pClass, streamOrQueue);
+            }
+            public virtual unsafe void CopyToHost(IntPtr destination, ulong sizeInBytes, StreamOrQueue streamOrQueue)
+            {
+                Module1.CopyDeviceArrayToHost(m_pClass, destination, sizeInBytes, streamOrQueue);
+            }
+            public virtual unsafe IDeviceArrayWrapper<PointXYZW> Clone()
+            {
+                return new PointXyzwArray(Module1.CloneDeviceArray(m_pClass));
             }
             [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
             protected virtual void Dispose ([MarshalAs(UnmanagedType.U1)] bool disposing)

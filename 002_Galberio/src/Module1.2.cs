@@ -527,7 +527,7 @@ internal unsafe partial class Module1
     internal static NativeLayouts.uw* AssignUw(NativeLayouts.uw* a, NativeLayouts.uw* _Right)
     {
         geb((NativeLayouts.zw*)(ulong)(long)a);
-        hem((NativeLayouts.zw*)(ulong)(long)a, (NativeLayouts.zw*)(ulong)(long)ForwardUw(_Right));
+        hem((NativeLayouts.zw*)(ulong)(long)a, (NativeLayouts.zw*)(ulong)(long)ForwardUw((NativeLayouts.OpaqueValueA*)_Right));
         return a;
     }
 
@@ -547,7 +547,7 @@ internal unsafe partial class Module1
     internal static NativeLayouts.ux* AssignUx(NativeLayouts.ux* a, NativeLayouts.ux* _Right)
     {
         gec((NativeLayouts.zx*)(ulong)(long)a);
-        hep((NativeLayouts.zx*)(ulong)(long)a, (NativeLayouts.zx*)(ulong)(long)ForwardUx(_Right));
+        hep((NativeLayouts.zx*)(ulong)(long)a, (NativeLayouts.zx*)(ulong)(long)ForwardUx((NativeLayouts.OpaqueValueB*)_Right));
         return a;
     }
 
@@ -573,7 +573,7 @@ internal unsafe partial class Module1
     internal static NativeLayouts.wa* AssignWa(NativeLayouts.wa* a, NativeLayouts.wa* _Right)
     {
         gee((NativeLayouts.zz*)(ulong)(long)a);
-        hfc((NativeLayouts.zz*)(ulong)(long)a, (NativeLayouts.zz*)(ulong)(long)ForwardWa(_Right));
+        hfc((NativeLayouts.zz*)(ulong)(long)a, (NativeLayouts.zz*)(ulong)(long)ForwardWa((NativeLayouts.OpaqueValueC*)_Right));
         return a;
     }
 

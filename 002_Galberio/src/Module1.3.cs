@@ -405,7 +405,7 @@ return allocator;
 ForwardOpaqueBufferHandle(_Val1);
 InitializeFrame32Item16((global::NativeLayouts.Frame32Item16*)(pair));
 return pair;
-}internal static global::Galberio.Presets.PresetBlock200* CopyPresetRange(global::NativeLayouts.PresetBlock200Allocator* allocator, global::Galberio.Presets.PresetBlock200* _First, global::Galberio.Presets.PresetBlock200* _Last, global::Galberio.Presets.PresetBlock200* _Dest)
+}internal static global::Galberio.Presets.PresetBlock200* CopyPresetRange(global::NativeLayouts.ti* allocator, global::Galberio.Presets.PresetBlock200* _First, global::Galberio.Presets.PresetBlock200* _Last, global::Galberio.Presets.PresetBlock200* _Dest)
 {
 var result =  UninitializedCopyPresetBlock200(_First, _Last, _Dest, GetTiAllocatorNew((allocator)));
 return result;
@@ -417,7 +417,7 @@ return allocator;
 ForwardOpaqueBlockHandle(_Val1);
 InitializeFrame32Item17((global::NativeLayouts.Frame32Item17*)(pair));
 return pair;
-}internal static global::Galberio.Presets.PresetBlock680* CopyPresetRangeIo(global::NativeLayouts.PresetBlock680Allocator* allocator, global::Galberio.Presets.PresetBlock680* _First, global::Galberio.Presets.PresetBlock680* _Last, global::Galberio.Presets.PresetBlock680* _Dest)
+}internal static global::Galberio.Presets.PresetBlock680* CopyPresetRangeIo(global::NativeLayouts.th* allocator, global::Galberio.Presets.PresetBlock680* _First, global::Galberio.Presets.PresetBlock680* _Last, global::Galberio.Presets.PresetBlock680* _Dest)
 {
 var result =  UninitializedCopyPresetBlock680(_First, _Last, _Dest, GetThAllocatorNew((allocator)));
 return result;

@@ -1,4 +1,10 @@
 using NativeLayouts;
+using AllocatorPointXyz = NativeLayouts.PointXYZAllocator;
+using FloatMatrixVector = NativeLayouts.uc;
+using HandEyeResidualVector = NativeLayouts.rw;
+using MarkerShapeVector = NativeLayouts.rt;
+using MultiCameraResidualVector = NativeLayouts.ry;
+using PointXyzVector = NativeLayouts.tl;
 
 internal partial class Module1
 {

@@ -33,6 +33,15 @@ namespace Galberio.NET
                 GainCppWrapper = new GainCppWrapperType();
             }
 
+            unsafe internal void SetFromCpp(Galberio.Settings2D.Acquisition* source)
+            {
+                Module1.AssignValue(ApertureCppWrapper.GetNativePtr(), Module1.CastToAcquisitionAperture(source));
+                Module1.AssignMember(BrightnessCppWrapper.GetNativePtr(), source, 16UL);
+                Module1.AssignMember(ExposureTimeCppWrapper.GetNativePtr(), source, 32UL);
+                Module1.AssignMember(GainCppWrapper.GetNativePtr(), source, 48UL);
+                GC.KeepAlive(this);
+            }
+
             /// <summary>
             /// Owns a native aperture value and frees it through Dispose. Brightness, exposure time
             /// and gain below follow the same pattern and differ only in the native type and the

@@ -17,6 +17,23 @@ namespace Galberio.NET
             public AcquisitionsList()
             {
             }
+
+            /// <summary>
+            /// Rebuilds the list from the native vector of acquisitions, one new Acquisition per
+            /// element.
+            /// </summary>
+            unsafe internal void SetFromCpp(Galberio.Settings2D.Acquisitions* source)
+            {
+                Clear();
+                for (ulong index = 0UL; index < Module1.VectorSize<Galberio.Settings2D.Acquisition>(source); index++)
+                {
+                    Settings2D.Acquisition acquisition = new Settings2D.Acquisition();
+                    acquisition.SetFromCpp(Module1.VectorElement<Galberio.Settings2D.Acquisition>(source, index));
+                    Add(acquisition);
+                }
+
+                System.GC.KeepAlive(this);
+            }
         }
     }
 } // namespace Galberio.NET

@@ -931,6 +931,13 @@ namespace Galberio.NET
                     StatusCppWrapper = new StatusCppWrapperType();
                     ValueCppWrapper = new ValueCppWrapperType();
                 }
+
+                internal unsafe void SetFromCpp(global::Galberio.CameraHealth.Temperature.DMD* source)
+                {
+                    Module1.AssignMember(StatusCppWrapper.GetNativePtr(), source, 0UL);
+                    Module1.AssignMember(ValueCppWrapper.GetNativePtr(), source, 8UL);
+                    GC.KeepAlive(this);
+                }
             }
 
             private DMDGroup dmd;
@@ -1079,6 +1086,13 @@ namespace Galberio.NET
                 {
                     StatusCppWrapper = new StatusCppWrapperType();
                     ValueCppWrapper = new ValueCppWrapperType();
+                }
+
+                internal unsafe void SetFromCpp(global::Galberio.CameraHealth.Temperature.LED* source)
+                {
+                    Module1.AssignMember(StatusCppWrapper.GetNativePtr(), source, 0UL);
+                    Module1.AssignMember(ValueCppWrapper.GetNativePtr(), source, 8UL);
+                    GC.KeepAlive(this);
                 }
             }
 
@@ -1230,6 +1244,13 @@ namespace Galberio.NET
                 {
                     StatusCppWrapper = new StatusCppWrapperType();
                     ValueCppWrapper = new ValueCppWrapperType();
+                }
+
+                internal unsafe void SetFromCpp(global::Galberio.CameraHealth.Temperature.Lens* source)
+                {
+                    Module1.AssignMember(StatusCppWrapper.GetNativePtr(), source, 0UL);
+                    Module1.AssignMember(ValueCppWrapper.GetNativePtr(), source, 8UL);
+                    GC.KeepAlive(this);
                 }
             }
 

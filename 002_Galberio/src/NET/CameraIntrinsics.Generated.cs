@@ -103,6 +103,15 @@ namespace Galberio.NET
                 this.FXCppWrapper = new FXCppWrapperType();
                 this.FYCppWrapper = new FYCppWrapperType();
             }
+
+            internal unsafe void SetFromCpp(global::Galberio.CameraIntrinsics.CameraMatrix* source)
+            {
+                Module1.AssignMember(this.CXCppWrapper.GetNativePtr(), source, 0UL);
+                Module1.AssignMember(this.CYCppWrapper.GetNativePtr(), source, 8UL);
+                Module1.AssignMember(this.FXCppWrapper.GetNativePtr(), source, 16UL);
+                Module1.AssignMember(this.FYCppWrapper.GetNativePtr(), source, 24UL);
+                System.GC.KeepAlive(this);
+            }
             
             public delegate void CopyWithDelegate(CameraMatrixGroup @object);
             
@@ -388,6 +397,16 @@ namespace Galberio.NET
                 this.K3CppWrapper = new K3CppWrapperType();
                 this.P1CppWrapper = new P1CppWrapperType();
                 this.P2CppWrapper = new P2CppWrapperType();
+            }
+
+            internal unsafe void SetFromCpp(global::Galberio.CameraIntrinsics.Distortion* source)
+            {
+                Module1.AssignMember(this.K1CppWrapper.GetNativePtr(), source, 0UL);
+                Module1.AssignMember(this.K2CppWrapper.GetNativePtr(), source, 8UL);
+                Module1.AssignMember(this.K3CppWrapper.GetNativePtr(), source, 16UL);
+                Module1.AssignMember(this.P1CppWrapper.GetNativePtr(), source, 24UL);
+                Module1.AssignMember(this.P2CppWrapper.GetNativePtr(), source, 32UL);
+                System.GC.KeepAlive(this);
             }
             
             public delegate void CopyWithDelegate(DistortionGroup @object);

@@ -338,6 +338,17 @@ namespace Galberio.NET
                 ModeCppWrapper = new ModeCppWrapperType();
                 SubnetMaskCppWrapper = new SubnetMaskCppWrapperType();
             }
+
+            /// <summary>
+            /// Address 0, Mode 40, SubnetMask 48 (see Module1.8.cs); the two strings are copied.
+            /// </summary>
+            internal unsafe void SetFromCpp(Galberio.NetworkConfiguration.IPV4* source)
+            {
+                Module1.AssignSdkString(AddressCppWrapper.GetNativePtr(), Module1.CastToIpv4Address(source));
+                Module1.AssignMember(ModeCppWrapper.GetNativePtr(), source, 40UL);
+                Module1.AssignSdkString(SubnetMaskCppWrapper.GetNativePtr(), (byte*)source + 48);
+                GC.KeepAlive(this);
+            }
         }
     
         public delegate void CopyWithDelegate(NetworkConfiguration @object);

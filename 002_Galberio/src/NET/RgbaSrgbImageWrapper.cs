@@ -16,6 +16,32 @@ namespace Galberio.NET
         protected unsafe NativeSrgbImage* m_pClass;
         protected bool m_isDisposed;
 
+        public unsafe RgbaSrgbImageWrapper(byte[,,] byteArray)
+        {
+            Galberio.Resolution resolution;
+            Module1.SetResolutionFromByteArray(&resolution, byteArray);
+            fixed (byte* begin = byteArray)
+            {
+                m_pClass = (NativeSrgbImage*)Module1.NewFpFromBytes(&resolution, begin, begin + byteArray.LongLength);
+            }
+        }
+
+        public unsafe RgbaSrgbImageWrapper(ColorRGBA_SRGB[,] pixelArray)
+        {
+            Galberio.Resolution resolution;
+            Module1.SetResolutionFromRgbaSrgbArray(&resolution, pixelArray);
+            fixed (ColorRGBA_SRGB* pixels = pixelArray)
+            {
+                byte* begin = (byte*)pixels;
+                m_pClass = (NativeSrgbImage*)Module1.NewFpFromBytes(&resolution, begin, begin + pixelArray.LongLength * sizeof(ColorRGBA_SRGB));
+            }
+        }
+
+        public unsafe RgbaSrgbImageWrapper(string fileName)
+        {
+            m_pClass = (NativeSrgbImage*)Module1.NewFpFromFile(fileName);
+        }
+
         private void DisposeOnce()
         {
             if (m_isDisposed)
@@ -32,7 +58,7 @@ namespace Galberio.NET
             NativeSrgbImage* __ptr = m_pClass;
             if (__ptr != null)
             {
-                Module1.ReleaseFp(__ptr, 1u);
+                Module1.ReleaseFp((Galberio.fp*)__ptr, 1u);
             }
             // Clearing the pointer stops a later call from releasing the same native image twice.
             m_pClass = null;
@@ -41,9 +67,26 @@ namespace Galberio.NET
             GC.KeepAlive(this);
         }
 
-        public virtual nint DataPtr { get; }
+        public virtual unsafe nint DataPtr
+        {
+            get
+            {
+                nint data = (nint)Module1.GetRgData((Galberio.rg*)m_pClass);
+                GC.KeepAlive(this);
+                return data;
+            }
+        }
 
-        public virtual Resolution Resolution { get; }
+        public virtual unsafe Resolution Resolution
+        {
+            get
+            {
+                Galberio.Resolution* resolution = (Galberio.Resolution*)Module1.@new(16uL);
+                Module1.GetFpResolution((Galberio.fp*)m_pClass, resolution);
+                GC.KeepAlive(this);
+                return new Resolution(resolution);
+            }
+        }
 
         public unsafe NativeSrgbImage* GetNativePtr()
         {
@@ -51,11 +94,73 @@ namespace Galberio.NET
             return __ptr;
         }
 
-        public virtual ulong Width { get; }
+        public virtual unsafe ulong Width
+        {
+            get
+            {
+                ulong width = Module1.GetRgWidth((Galberio.rg*)m_pClass);
+                GC.KeepAlive(this);
+                return width;
+            }
+        }
 
-        public virtual ulong Height { get; }
+        public virtual unsafe ulong Height
+        {
+            get
+            {
+                ulong height = Module1.gif((Galberio.rg*)m_pClass);
+                GC.KeepAlive(this);
+                return height;
+            }
+        }
 
-        public virtual ulong Size { get; }
+        public virtual unsafe ulong Size
+        {
+            get
+            {
+                ulong size = Module1.GetRgPixelCount((Galberio.rg*)m_pClass);
+                GC.KeepAlive(this);
+                return size;
+            }
+        }
+
+        public unsafe void Save(string fileName)
+        {
+            NativeLayouts.SignedByteString nativeFileName;
+            Module1.MarshalToSignedByteString(&nativeFileName, fileName);
+            try
+            {
+                Module1.SaveFpToFile((Galberio.fp*)m_pClass, &nativeFileName);
+            }
+            finally
+            {
+                Module1.gdq(&nativeFileName);
+            }
+            GC.KeepAlive(this);
+        }
+
+        /// <summary>
+        /// Copies the pixels into a new [height, width, 4] array, the channels in the image's order.
+        /// </summary>
+        public unsafe byte[,,] ToByteArray()
+        {
+            byte[,,] byteArray = new byte[Height, Width, 4];
+            fixed (byte* destination = byteArray)
+            {
+                Module1.memcpy(destination, (void*)DataPtr, (ulong)byteArray.LongLength);
+            }
+            return byteArray;
+        }
+
+        public unsafe ColorRGBA_SRGB[,] ToArray()
+        {
+            ColorRGBA_SRGB[,] pixelArray = new ColorRGBA_SRGB[Height, Width];
+            fixed (ColorRGBA_SRGB* destination = pixelArray)
+            {
+                Module1.memcpy(destination, (void*)DataPtr, (ulong)pixelArray.LongLength * (ulong)sizeof(ColorRGBA_SRGB));
+            }
+            return pixelArray;
+        }
 
         public bool IsDisposed
         {

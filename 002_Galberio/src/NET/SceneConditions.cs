@@ -169,6 +169,13 @@ namespace Galberio.NET
                 FlickerClassificationCppWrapper = new FlickerClassificationCppWrapperType();
                 FlickerFrequencyCppWrapper = new FlickerFrequencyCppWrapperType();
             }
+
+            internal unsafe void SetFromCpp(Galberio.SceneConditions.AmbientLight* source)
+            {
+                Module1.AssignValue(FlickerClassificationCppWrapper.GetNativePtr(), Module1.CastToAmbientLightFlicker(source));
+                Module1.AssignMember(FlickerFrequencyCppWrapper.GetNativePtr(), source, 8UL);
+                GC.KeepAlive(this);
+            }
         }
 
         private AmbientLightGroup m_ambientLight;

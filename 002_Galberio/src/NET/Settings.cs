@@ -139,6 +139,21 @@ namespace Galberio.NET
         }
 
         /// <summary>
+        /// Fills every group in place from native settings. Color is left as it is: the native
+        /// settings keep it as an optional Settings2D, and nothing here shows whether it is set.
+        /// </summary>
+        internal unsafe void SetFromCpp(Galberio.Settings* source)
+        {
+            Acquisitions.SetFromCpp(Module1.CastToSettingsAcquisitions(source));
+            Diagnostics.SetFromCpp(Module1.CastToSettingsDiagnostics(source));
+            Module1.AssignMember(EngineCppWrapper.GetNativePtr(), source, 204UL);
+            Processing.SetFromCpp(Module1.CastToSettingsProcessing(source));
+            RegionOfInterest.SetFromCpp(Module1.CastToSettingsRegionOfInterest(source));
+            Sampling.SetFromCpp(Module1.CastToSettingsSampling(source));
+            System.GC.KeepAlive(this);
+        }
+
+        /// <summary>
         /// Getter and setter do no validation. Assigning null is accepted and is seen by every
         /// later reader.
         /// </summary>
@@ -235,6 +250,23 @@ namespace Galberio.NET
             public AcquisitionsList()
             {
             }
+
+            /// <summary>
+            /// Rebuilds the list from the native vector of acquisitions, one new Acquisition per
+            /// element.
+            /// </summary>
+            internal unsafe void SetFromCpp(Galberio.Settings.Acquisitions* source)
+            {
+                Clear();
+                for (ulong index = 0UL; index < Module1.VectorSize<Galberio.Settings.Acquisition>(source); index++)
+                {
+                    Acquisition acquisition = new Acquisition();
+                    acquisition.SetFromCpp(Module1.VectorElement<Galberio.Settings.Acquisition>(source, index));
+                    Add(acquisition);
+                }
+
+                System.GC.KeepAlive(this);
+            }
         }
 
         /// <summary>
@@ -258,6 +290,15 @@ namespace Galberio.NET
                 BrightnessCppWrapper = new BrightnessCppWrapperType();
                 ExposureTimeCppWrapper = new ExposureTimeCppWrapperType();
                 GainCppWrapper = new GainCppWrapperType();
+            }
+
+            internal unsafe void SetFromCpp(Galberio.Settings.Acquisition* source)
+            {
+                Module1.AssignValue(ApertureCppWrapper.GetNativePtr(), Module1.CastToSettingsAcquisitionAperture(source));
+                Module1.AssignMember(BrightnessCppWrapper.GetNativePtr(), source, 16UL);
+                Module1.AssignMember(ExposureTimeCppWrapper.GetNativePtr(), source, 32UL);
+                Module1.AssignMember(GainCppWrapper.GetNativePtr(), source, 48UL);
+                System.GC.KeepAlive(this);
             }
 
             /// <summary>
@@ -552,6 +593,12 @@ namespace Galberio.NET
                 EnabledCppWrapper = new EnabledCppWrapperType();
             }
 
+            internal unsafe void SetFromCpp(Galberio.Settings.Diagnostics* source)
+            {
+                Module1.AssignValue(EnabledCppWrapper.GetNativePtr(), Module1.CastToSettingsDiagnosticsEnabled(source));
+                System.GC.KeepAlive(this);
+            }
+
             /// <summary>
             /// Owns the native enabled flag for diagnostics. The native object is 2 bytes.
             /// </summary>
@@ -714,6 +761,14 @@ namespace Galberio.NET
                     GammaCppWrapper = new GammaCppWrapperType();
                 }
 
+                internal unsafe void SetFromCpp(Galberio.Settings.Processing.Color* source)
+                {
+                    Balance.SetFromCpp(Module1.CastToSettingsColorBalance(source));
+                    Experimental.SetFromCpp(Module1.CastToSettingsColorExperimental(source));
+                    Module1.AssignMember(GammaCppWrapper.GetNativePtr(), source, 56UL);
+                    System.GC.KeepAlive(this);
+                }
+
                 public BalanceGroup Balance
                 {
                     get
@@ -753,6 +808,14 @@ namespace Galberio.NET
                         BlueCppWrapper = new BlueCppWrapperType();
                         GreenCppWrapper = new GreenCppWrapperType();
                         RedCppWrapper = new RedCppWrapperType();
+                    }
+
+                    internal unsafe void SetFromCpp(Galberio.Settings.Processing.Color.Balance* source)
+                    {
+                        Module1.AssignValue(BlueCppWrapper.GetNativePtr(), Module1.CastToSettingsColorBalanceBlue(source));
+                        Module1.AssignMember(GreenCppWrapper.GetNativePtr(), source, 16UL);
+                        Module1.AssignMember(RedCppWrapper.GetNativePtr(), source, 32UL);
+                        System.GC.KeepAlive(this);
                     }
 
                     /// <summary>
@@ -973,6 +1036,12 @@ namespace Galberio.NET
                     public ExperimentalGroup()
                     {
                         ModeCppWrapper = new ModeCppWrapperType();
+                    }
+
+                    internal unsafe void SetFromCpp(Galberio.Settings.Processing.Color.Experimental* source)
+                    {
+                        Module1.AssignValue(ModeCppWrapper.GetNativePtr(), Module1.CastToSettingsExperimentalMode(source));
+                        System.GC.KeepAlive(this);
                     }
 
                     public delegate void CopyWithDelegate(Settings.ProcessingGroup.ColorGroup.ExperimentalGroup @object)
@@ -1315,6 +1384,14 @@ namespace Galberio.NET
                             MinAreaCppWrapper = new MinAreaCppWrapperType();
                         }
 
+                        internal unsafe void SetFromCpp(Galberio.Settings.Processing.Filters.Cluster.Removal* source)
+                        {
+                            Module1.AssignValue(EnabledCppWrapper.GetNativePtr(), Module1.CastToClusterRemovalEnabled(source));
+                            Module1.AssignMember(MaxNeighborDistanceCppWrapper.GetNativePtr(), source, 8UL);
+                            Module1.AssignMember(MinAreaCppWrapper.GetNativePtr(), source, 24UL);
+                            System.GC.KeepAlive(this);
+                        }
+
                         public delegate void CopyWithDelegate(Settings.ProcessingGroup.FiltersGroup.ClusterGroup.RemovalGroup @object)
                         ;
 
@@ -1625,6 +1702,13 @@ namespace Galberio.NET
                                 StrengthCppWrapper = new StrengthCppWrapperType();
                             }
 
+                            internal unsafe void SetFromCpp(Galberio.Settings.Processing.Filters.Experimental.ContrastDistortion.Correction* source)
+                            {
+                                Module1.AssignValue(EnabledCppWrapper.GetNativePtr(), Module1.CastToContrastCorrectionEnabled(source));
+                                Module1.AssignMember(StrengthCppWrapper.GetNativePtr(), source, 8UL);
+                                System.GC.KeepAlive(this);
+                            }
+
                             /// <summary>
                             /// Owns the native enabled flag for correction. The native object is 2
                             /// bytes.
@@ -1778,6 +1862,13 @@ namespace Galberio.NET
                             {
                                 EnabledCppWrapper = new EnabledCppWrapperType();
                                 ThresholdCppWrapper = new ThresholdCppWrapperType();
+                            }
+
+                            internal unsafe void SetFromCpp(Galberio.Settings.Processing.Filters.Experimental.ContrastDistortion.Removal* source)
+                            {
+                                Module1.AssignValue(EnabledCppWrapper.GetNativePtr(), Module1.CastToContrastRemovalEnabled(source));
+                                Module1.AssignMember(ThresholdCppWrapper.GetNativePtr(), source, 8UL);
+                                System.GC.KeepAlive(this);
                             }
 
                             /// <summary>
@@ -1979,6 +2070,14 @@ namespace Galberio.NET
                             EnabledCppWrapper = new EnabledCppWrapperType();
                             HoleSizeCppWrapper = new HoleSizeCppWrapperType();
                             StrictnessCppWrapper = new StrictnessCppWrapperType();
+                        }
+
+                        internal unsafe void SetFromCpp(Galberio.Settings.Processing.Filters.Hole.Repair* source)
+                        {
+                            Module1.AssignValue(EnabledCppWrapper.GetNativePtr(), Module1.CastToHoleRepairEnabled(source));
+                            Module1.AssignMember(HoleSizeCppWrapper.GetNativePtr(), source, 8UL);
+                            Module1.AssignMember(StrictnessCppWrapper.GetNativePtr(), source, 24UL);
+                            System.GC.KeepAlive(this);
                         }
 
                         public delegate void CopyWithDelegate(Settings.ProcessingGroup.FiltersGroup.HoleGroup.RepairGroup @object)
@@ -2273,6 +2372,13 @@ namespace Galberio.NET
                             ThresholdCppWrapper = new ThresholdCppWrapperType();
                         }
 
+                        internal unsafe void SetFromCpp(Galberio.Settings.Processing.Filters.Noise.Removal* source)
+                        {
+                            Module1.AssignValue(EnabledCppWrapper.GetNativePtr(), Module1.CastToNoiseRemovalEnabled(source));
+                            Module1.AssignMember(ThresholdCppWrapper.GetNativePtr(), source, 8UL);
+                            System.GC.KeepAlive(this);
+                        }
+
                         public delegate void CopyWithDelegate(Settings.ProcessingGroup.FiltersGroup.NoiseGroup.RemovalGroup @object)
                         ;
 
@@ -2426,6 +2532,12 @@ namespace Galberio.NET
                             EnabledCppWrapper = new EnabledCppWrapperType();
                         }
 
+                        internal unsafe void SetFromCpp(Galberio.Settings.Processing.Filters.Noise.Repair* source)
+                        {
+                            Module1.AssignValue(EnabledCppWrapper.GetNativePtr(), Module1.CastToNoiseRepairEnabled(source));
+                            System.GC.KeepAlive(this);
+                        }
+
                         public delegate void CopyWithDelegate(Settings.ProcessingGroup.FiltersGroup.NoiseGroup.RepairGroup @object)
                         ;
 
@@ -2509,6 +2621,12 @@ namespace Galberio.NET
                         public SuppressionGroup()
                         {
                             EnabledCppWrapper = new EnabledCppWrapperType();
+                        }
+
+                        internal unsafe void SetFromCpp(Galberio.Settings.Processing.Filters.Noise.Suppression* source)
+                        {
+                            Module1.AssignValue(EnabledCppWrapper.GetNativePtr(), Module1.CastToNoiseSuppressionEnabled(source));
+                            System.GC.KeepAlive(this);
                         }
 
                         public delegate void CopyWithDelegate(Settings.ProcessingGroup.FiltersGroup.NoiseGroup.SuppressionGroup @object)
@@ -2633,6 +2751,13 @@ namespace Galberio.NET
                         {
                             EnabledCppWrapper = new EnabledCppWrapperType();
                             ThresholdCppWrapper = new ThresholdCppWrapperType();
+                        }
+
+                        internal unsafe void SetFromCpp(Galberio.Settings.Processing.Filters.Outlier.Removal* source)
+                        {
+                            Module1.AssignValue(EnabledCppWrapper.GetNativePtr(), Module1.CastToOutlierRemovalEnabled(source));
+                            Module1.AssignMember(ThresholdCppWrapper.GetNativePtr(), source, 8UL);
+                            System.GC.KeepAlive(this);
                         }
 
                         public delegate void CopyWithDelegate(Settings.ProcessingGroup.FiltersGroup.OutlierGroup.RemovalGroup @object)
@@ -2823,6 +2948,13 @@ namespace Galberio.NET
                         {
                             EnabledCppWrapper = new EnabledCppWrapperType();
                             ModeCppWrapper = new ModeCppWrapperType();
+                        }
+
+                        internal unsafe void SetFromCpp(Galberio.Settings.Processing.Filters.Reflection.Removal* source)
+                        {
+                            Module1.AssignValue(EnabledCppWrapper.GetNativePtr(), Module1.CastToReflectionRemovalEnabled(source));
+                            Module1.AssignMember(ModeCppWrapper.GetNativePtr(), source, 4UL);
+                            System.GC.KeepAlive(this);
                         }
 
                         public delegate void CopyWithDelegate(Settings.ProcessingGroup.FiltersGroup.ReflectionGroup.RemovalGroup @object)
@@ -3031,6 +3163,13 @@ namespace Galberio.NET
                             SigmaCppWrapper = new SigmaCppWrapperType();
                         }
 
+                        internal unsafe void SetFromCpp(Galberio.Settings.Processing.Filters.Smoothing.Gaussian* source)
+                        {
+                            Module1.AssignValue(EnabledCppWrapper.GetNativePtr(), Module1.CastToGaussianEnabled(source));
+                            Module1.AssignMember(SigmaCppWrapper.GetNativePtr(), source, 8UL);
+                            System.GC.KeepAlive(this);
+                        }
+
                         public delegate void CopyWithDelegate(Settings.ProcessingGroup.FiltersGroup.SmoothingGroup.GaussianGroup @object)
                         ;
 
@@ -3187,6 +3326,12 @@ namespace Galberio.NET
                 public ResamplingGroup()
                 {
                     ModeCppWrapper = new ModeCppWrapperType();
+                }
+
+                internal unsafe void SetFromCpp(Galberio.Settings.Processing.Resampling* source)
+                {
+                    Module1.AssignValue(ModeCppWrapper.GetNativePtr(), Module1.CastToResamplingMode(source));
+                    System.GC.KeepAlive(this);
                 }
 
                 public delegate void CopyWithDelegate(Settings.ProcessingGroup.ResamplingGroup @object)
@@ -3366,6 +3511,16 @@ namespace Galberio.NET
                     PointACppWrapper = new PointACppWrapperType();
                     PointBCppWrapper = new PointBCppWrapperType();
                     PointOCppWrapper = new PointOCppWrapperType();
+                }
+
+                internal unsafe void SetFromCpp(Galberio.Settings.RegionOfInterest.Box* source)
+                {
+                    Module1.AssignValue(EnabledCppWrapper.GetNativePtr(), Module1.CastToBoxEnabled(source));
+                    Module1.AssignMember(ExtentsCppWrapper.GetNativePtr(), source, 8UL);
+                    Module1.AssignMember(PointACppWrapper.GetNativePtr(), source, 32UL);
+                    Module1.AssignMember(PointBCppWrapper.GetNativePtr(), source, 48UL);
+                    Module1.AssignMember(PointOCppWrapper.GetNativePtr(), source, 64UL);
+                    System.GC.KeepAlive(this);
                 }
 
                 /// <summary>
@@ -3750,6 +3905,13 @@ namespace Galberio.NET
                     RangeCppWrapper = new RangeCppWrapperType();
                 }
 
+                internal unsafe void SetFromCpp(Galberio.Settings.RegionOfInterest.Depth* source)
+                {
+                    Module1.AssignValue(EnabledCppWrapper.GetNativePtr(), Module1.CastToDepthEnabled(source));
+                    Module1.AssignMember(RangeCppWrapper.GetNativePtr(), source, 8UL);
+                    System.GC.KeepAlive(this);
+                }
+
                 /// <summary>
                 /// Owns the native enabled flag for depth. The native object is 2 bytes.
                 /// </summary>
@@ -3903,6 +4065,13 @@ namespace Galberio.NET
             {
                 ColorCppWrapper = new ColorCppWrapperType();
                 PixelCppWrapper = new PixelCppWrapperType();
+            }
+
+            internal unsafe void SetFromCpp(Galberio.Settings.Sampling* source)
+            {
+                Module1.AssignValue(ColorCppWrapper.GetNativePtr(), Module1.CastToSettingsSamplingColor(source));
+                Module1.AssignMember(PixelCppWrapper.GetNativePtr(), source, 8UL);
+                System.GC.KeepAlive(this);
             }
 
             public delegate void CopyWithDelegate(Settings.SamplingGroup @object)

@@ -25,6 +25,12 @@ namespace Galberio.NET
                 EnabledCppWrapper = new EnabledCppWrapperType();
             }
 
+            unsafe internal void SetFromCpp(Galberio.Settings2D.Diagnostics* source)
+            {
+                Module1.AssignValue(EnabledCppWrapper.GetNativePtr(), Module1.CastToSettings2DDiagnosticsEnabled(source));
+                GC.KeepAlive(this);
+            }
+
             /// <summary>
             /// Owns the native diagnostics on/off value and deletes it once through Dispose(). It
             /// differs from the 16-byte wrappers only in the delete size, which matches its smaller

@@ -78,6 +78,14 @@ namespace Galberio.NET
                     GammaCppWrapper = new GammaCppWrapperType();
                 }
 
+                unsafe internal void SetFromCpp(Galberio.Settings2D.Processing.Color* source)
+                {
+                    Balance.SetFromCpp(Module1.CastToColorBalance(source));
+                    Experimental.SetFromCpp(Module1.CastToColorExperimental(source));
+                    Module1.AssignMember(GammaCppWrapper.GetNativePtr(), source, 64UL);
+                    GC.KeepAlive(this);
+                }
+
                 public BalanceGroup Balance
                 {
                     get
@@ -137,6 +145,14 @@ namespace Galberio.NET
                         BlueCppWrapper = new BlueCppWrapperType();
                         GreenCppWrapper = new GreenCppWrapperType();
                         RedCppWrapper = new RedCppWrapperType();
+                    }
+
+                    unsafe internal void SetFromCpp(Galberio.Settings2D.Processing.Color.Balance* source)
+                    {
+                        Module1.AssignValue(BlueCppWrapper.GetNativePtr(), Module1.CastToColorBalanceBlue(source));
+                        Module1.AssignMember(GreenCppWrapper.GetNativePtr(), source, 16UL);
+                        Module1.AssignMember(RedCppWrapper.GetNativePtr(), source, 32UL);
+                        GC.KeepAlive(this);
                     }
 
                     /// <summary>
@@ -402,6 +418,13 @@ namespace Galberio.NET
                         ModeCppWrapper = new ModeCppWrapperType();
                     }
 
+                    unsafe internal void SetFromCpp(Galberio.Settings2D.Processing.Color.Experimental* source)
+                    {
+                        HighlightSuppression.SetFromCpp(Module1.CastToExperimentalHighlightSuppression(source));
+                        Module1.AssignMember(ModeCppWrapper.GetNativePtr(), source, 4UL);
+                        GC.KeepAlive(this);
+                    }
+
                     public HighlightSuppressionGroup HighlightSuppression
                     {
                         get
@@ -433,6 +456,12 @@ namespace Galberio.NET
                         public HighlightSuppressionGroup()
                         {
                             EnabledCppWrapper = new EnabledCppWrapperType();
+                        }
+
+                        unsafe internal void SetFromCpp(Galberio.Settings2D.Processing.Color.Experimental.HighlightSuppression* source)
+                        {
+                            Module1.AssignValue(EnabledCppWrapper.GetNativePtr(), Module1.CastToHighlightSuppressionEnabled(source));
+                            GC.KeepAlive(this);
                         }
 
                         /// <summary>

@@ -57,6 +57,14 @@ namespace Galberio.NET
                 PixelCppWrapper = new PixelCppWrapperType();
             }
 
+            unsafe internal void SetFromCpp(Galberio.Settings2D.Sampling* source)
+            {
+                Module1.AssignValue(ColorCppWrapper.GetNativePtr(), Module1.CastToSamplingColor(source));
+                Interval.SetFromCpp(Module1.CastToSamplingInterval(source));
+                Module1.AssignMember(PixelCppWrapper.GetNativePtr(), source, 32UL);
+                GC.KeepAlive(this);
+            }
+
             public IntervalGroup Interval
             {
                 get
@@ -174,6 +182,13 @@ namespace Galberio.NET
                 {
                     DurationCppWrapper = new DurationCppWrapperType();
                     EnabledCppWrapper = new EnabledCppWrapperType();
+                }
+
+                unsafe internal void SetFromCpp(Galberio.Settings2D.Sampling.Interval* source)
+                {
+                    Module1.AssignValue(DurationCppWrapper.GetNativePtr(), Module1.CastToIntervalDuration(source));
+                    Module1.AssignMember(EnabledCppWrapper.GetNativePtr(), source, 16UL);
+                    GC.KeepAlive(this);
                 }
 
                 /// <summary>

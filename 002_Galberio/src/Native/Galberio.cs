@@ -246,7 +246,7 @@ namespace Galberio
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 64)]
     internal struct FloatMatrix4
     {
     }
@@ -385,7 +385,7 @@ namespace Galberio
             {
             }
 
-            [StructLayout(LayoutKind.Sequential, Size = 8)]
+            [StructLayout(LayoutKind.Sequential, Size = 4)]
             internal struct Mode
             {
             }
@@ -422,7 +422,7 @@ namespace Galberio
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
     internal struct PointXYZ
     {
     }
@@ -442,7 +442,7 @@ namespace Galberio
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
     public struct Resolution
     {
     }
@@ -458,12 +458,12 @@ namespace Galberio
         [StructLayout(LayoutKind.Sequential, Size = 8)]
         internal struct AmbientLight
         {
-            [StructLayout(LayoutKind.Sequential, Size = 8)]
+            [StructLayout(LayoutKind.Sequential, Size = 4)]
             internal struct FlickerClassification
             {
             }
 
-            [StructLayout(LayoutKind.Sequential, Size = 8)]
+            [StructLayout(LayoutKind.Sequential, Size = 16)]
             internal struct FlickerFrequency
             {
             }
@@ -478,25 +478,25 @@ namespace Galberio
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct Settings
     {
-        [StructLayout(LayoutKind.Sequential, Size = 8)]
+        [StructLayout(LayoutKind.Sequential, Size = 64)]
         internal struct Acquisition
         {
-            [StructLayout(LayoutKind.Sequential, Size = 8)]
+            [StructLayout(LayoutKind.Sequential, Size = 16)]
             internal struct Aperture
             {
             }
 
-            [StructLayout(LayoutKind.Sequential, Size = 8)]
+            [StructLayout(LayoutKind.Sequential, Size = 16)]
             internal struct Brightness
             {
             }
 
-            [StructLayout(LayoutKind.Sequential, Size = 8)]
+            [StructLayout(LayoutKind.Sequential, Size = 16)]
             internal struct ExposureTime
             {
             }
 
-            [StructLayout(LayoutKind.Sequential, Size = 8)]
+            [StructLayout(LayoutKind.Sequential, Size = 16)]
             internal struct Gain
             {
             }
@@ -510,7 +510,7 @@ namespace Galberio
         [StructLayout(LayoutKind.Sequential, Size = 8)]
         internal struct Diagnostics
         {
-            [StructLayout(LayoutKind.Sequential, Size = 8)]
+            [StructLayout(LayoutKind.Sequential, Size = 2)]
             internal struct Enabled
             {
             }
@@ -530,17 +530,17 @@ namespace Galberio
                 [StructLayout(LayoutKind.Sequential, Size = 8)]
                 internal struct Balance
                 {
-                    [StructLayout(LayoutKind.Sequential, Size = 8)]
+                    [StructLayout(LayoutKind.Sequential, Size = 16)]
                     internal struct Blue
                     {
                     }
 
-                    [StructLayout(LayoutKind.Sequential, Size = 8)]
+                    [StructLayout(LayoutKind.Sequential, Size = 16)]
                     internal struct Green
                     {
                     }
 
-                    [StructLayout(LayoutKind.Sequential, Size = 8)]
+                    [StructLayout(LayoutKind.Sequential, Size = 16)]
                     internal struct Red
                     {
                     }
@@ -555,7 +555,7 @@ namespace Galberio
                     }
                 }
 
-                [StructLayout(LayoutKind.Sequential, Size = 8)]
+                [StructLayout(LayoutKind.Sequential, Size = 16)]
                 internal struct Gamma
                 {
                 }
@@ -570,17 +570,17 @@ namespace Galberio
                     [StructLayout(LayoutKind.Sequential, Size = 8)]
                     internal struct Removal
                     {
-                        [StructLayout(LayoutKind.Sequential, Size = 8)]
+                        [StructLayout(LayoutKind.Sequential, Size = 2)]
                         internal struct Enabled
                         {
                         }
 
-                        [StructLayout(LayoutKind.Sequential, Size = 8)]
+                        [StructLayout(LayoutKind.Sequential, Size = 16)]
                         internal struct MaxNeighborDistance
                         {
                         }
 
-                        [StructLayout(LayoutKind.Sequential, Size = 8)]
+                        [StructLayout(LayoutKind.Sequential, Size = 16)]
                         internal struct MinArea
                         {
                         }
@@ -596,12 +596,12 @@ namespace Galberio
                         [StructLayout(LayoutKind.Sequential, Size = 8)]
                         internal struct Correction
                         {
-                            [StructLayout(LayoutKind.Sequential, Size = 8)]
+                            [StructLayout(LayoutKind.Sequential, Size = 2)]
                             internal struct Enabled
                             {
                             }
 
-                            [StructLayout(LayoutKind.Sequential, Size = 8)]
+                            [StructLayout(LayoutKind.Sequential, Size = 16)]
                             internal struct Strength
                             {
                             }
@@ -610,12 +610,12 @@ namespace Galberio
                         [StructLayout(LayoutKind.Sequential, Size = 8)]
                         internal struct Removal
                         {
-                            [StructLayout(LayoutKind.Sequential, Size = 8)]
+                            [StructLayout(LayoutKind.Sequential, Size = 2)]
                             internal struct Enabled
                             {
                             }
 
-                            [StructLayout(LayoutKind.Sequential, Size = 8)]
+                            [StructLayout(LayoutKind.Sequential, Size = 16)]
                             internal struct Threshold
                             {
                             }
@@ -629,12 +629,12 @@ namespace Galberio
                     [StructLayout(LayoutKind.Sequential, Size = 8)]
                     internal struct Repair
                     {
-                        [StructLayout(LayoutKind.Sequential, Size = 8)]
+                        [StructLayout(LayoutKind.Sequential, Size = 2)]
                         internal struct Enabled
                         {
                         }
 
-                        [StructLayout(LayoutKind.Sequential, Size = 8)]
+                        [StructLayout(LayoutKind.Sequential, Size = 16)]
                         internal struct HoleSize
                         {
                         }
@@ -652,12 +652,12 @@ namespace Galberio
                     [StructLayout(LayoutKind.Sequential, Size = 8)]
                     internal struct Removal
                     {
-                        [StructLayout(LayoutKind.Sequential, Size = 8)]
+                        [StructLayout(LayoutKind.Sequential, Size = 2)]
                         internal struct Enabled
                         {
                         }
 
-                        [StructLayout(LayoutKind.Sequential, Size = 8)]
+                        [StructLayout(LayoutKind.Sequential, Size = 16)]
                         internal struct Threshold
                         {
                         }
@@ -666,7 +666,7 @@ namespace Galberio
                     [StructLayout(LayoutKind.Sequential, Size = 8)]
                     internal struct Repair
                     {
-                        [StructLayout(LayoutKind.Sequential, Size = 8)]
+                        [StructLayout(LayoutKind.Sequential, Size = 2)]
                         internal struct Enabled
                         {
                         }
@@ -675,7 +675,7 @@ namespace Galberio
                     [StructLayout(LayoutKind.Sequential, Size = 8)]
                     internal struct Suppression
                     {
-                        [StructLayout(LayoutKind.Sequential, Size = 8)]
+                        [StructLayout(LayoutKind.Sequential, Size = 2)]
                         internal struct Enabled
                         {
                         }
@@ -688,12 +688,12 @@ namespace Galberio
                     [StructLayout(LayoutKind.Sequential, Size = 8)]
                     internal struct Removal
                     {
-                        [StructLayout(LayoutKind.Sequential, Size = 8)]
+                        [StructLayout(LayoutKind.Sequential, Size = 2)]
                         internal struct Enabled
                         {
                         }
 
-                        [StructLayout(LayoutKind.Sequential, Size = 8)]
+                        [StructLayout(LayoutKind.Sequential, Size = 16)]
                         internal struct Threshold
                         {
                         }
@@ -706,7 +706,7 @@ namespace Galberio
                     [StructLayout(LayoutKind.Sequential, Size = 8)]
                     internal struct Removal
                     {
-                        [StructLayout(LayoutKind.Sequential, Size = 8)]
+                        [StructLayout(LayoutKind.Sequential, Size = 2)]
                         internal struct Enabled
                         {
                         }
@@ -724,12 +724,12 @@ namespace Galberio
                     [StructLayout(LayoutKind.Sequential, Size = 8)]
                     internal struct Gaussian
                     {
-                        [StructLayout(LayoutKind.Sequential, Size = 8)]
+                        [StructLayout(LayoutKind.Sequential, Size = 2)]
                         internal struct Enabled
                         {
                         }
 
-                        [StructLayout(LayoutKind.Sequential, Size = 8)]
+                        [StructLayout(LayoutKind.Sequential, Size = 16)]
                         internal struct Sigma
                         {
                         }
@@ -753,27 +753,27 @@ namespace Galberio
             [StructLayout(LayoutKind.Sequential, Size = 8)]
             internal struct Box
             {
-                [StructLayout(LayoutKind.Sequential, Size = 8)]
+                [StructLayout(LayoutKind.Sequential, Size = 2)]
                 internal struct Enabled
                 {
                 }
 
-                [StructLayout(LayoutKind.Sequential, Size = 8)]
+                [StructLayout(LayoutKind.Sequential, Size = 24)]
                 internal struct Extents
                 {
                 }
 
-                [StructLayout(LayoutKind.Sequential, Size = 8)]
+                [StructLayout(LayoutKind.Sequential, Size = 16)]
                 internal struct PointA
                 {
                 }
 
-                [StructLayout(LayoutKind.Sequential, Size = 8)]
+                [StructLayout(LayoutKind.Sequential, Size = 16)]
                 internal struct PointB
                 {
                 }
 
-                [StructLayout(LayoutKind.Sequential, Size = 8)]
+                [StructLayout(LayoutKind.Sequential, Size = 16)]
                 internal struct PointO
                 {
                 }
@@ -782,12 +782,12 @@ namespace Galberio
             [StructLayout(LayoutKind.Sequential, Size = 8)]
             internal struct Depth
             {
-                [StructLayout(LayoutKind.Sequential, Size = 8)]
+                [StructLayout(LayoutKind.Sequential, Size = 2)]
                 internal struct Enabled
                 {
                 }
 
-                [StructLayout(LayoutKind.Sequential, Size = 8)]
+                [StructLayout(LayoutKind.Sequential, Size = 24)]
                 internal struct Range
                 {
                 }
@@ -809,10 +809,10 @@ namespace Galberio
         }
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 160)]
     internal struct Settings2D
     {
-        [StructLayout(LayoutKind.Sequential, Size = 8)]
+        [StructLayout(LayoutKind.Sequential, Size = 64)]
         internal struct Acquisition
         {
             [StructLayout(LayoutKind.Sequential, Size = 16)]
@@ -934,7 +934,7 @@ namespace Galberio
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct StreamOrQueue
     {
     }
@@ -1049,7 +1049,7 @@ namespace Galberio.Calibration
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
     public struct HandEyeResidual
     {
     }
@@ -1074,7 +1074,7 @@ namespace Galberio.Calibration
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     public struct MultiCameraResidual
     {
     }

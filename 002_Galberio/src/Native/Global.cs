@@ -1,16 +1,11 @@
 using System.Runtime.InteropServices;
 
-[StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct AcquisitionVector
-{
-}
-
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 32)]
 public struct NativeBgraImage
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 32)]
 public struct NativeBgraSrgbImage
 {
 }
@@ -40,7 +35,7 @@ internal struct NativeColorRgbaSrgbArray
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 64)]
 public struct NativeMatrix
 {
 }
@@ -55,17 +50,17 @@ internal struct NativePointXyzwArray
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 32)]
 public struct NativeRgbaImage
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 32)]
 public struct NativeSrgbImage
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 36)]
 internal struct tm
 {
 }

@@ -78,11 +78,6 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct AllocatorPointXyz
-    {
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct AllocatorProfile
     {
     }
@@ -127,7 +122,7 @@ namespace NativeLayouts
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
     internal struct Chunk24Item51
     {
     }
@@ -159,11 +154,6 @@ namespace NativeLayouts
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct FiducialMarkerVector
-    {
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct FloatMatrixVector
     {
     }
 
@@ -258,11 +248,6 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct HandEyeResidualVector
-    {
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct InfieldCorrectionInputVectorRef
     {
     }
@@ -274,16 +259,6 @@ namespace NativeLayouts
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct LocalInterfaceVector
-    {
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct MarkerShapeVector
-    {
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct MultiCameraResidualVector
     {
     }
 
@@ -343,22 +318,7 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct PointXyzVector
-    {
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct PointerHolder
-    {
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct PresetBlock200Allocator
-    {
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct PresetBlock680Allocator
     {
     }
 
@@ -382,7 +342,7 @@ namespace NativeLayouts
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 40)]
     internal struct SignedByteString
     {
     }
@@ -707,7 +667,7 @@ namespace NativeLayouts
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct exception_ptr
     {
     }

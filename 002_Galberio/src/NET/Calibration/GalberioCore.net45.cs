@@ -110,6 +110,15 @@ namespace Galberio.NET.Calibration
         protected bool m_isDisposed;
 
         /// <summary>
+        /// Copies the native residual into a block of its own, released on Dispose.
+        /// </summary>
+        internal unsafe HandEyeResidual(global::Galberio.Calibration.HandEyeResidual nativeResidual)
+        {
+            m_pClass = (global::Galberio.Calibration.HandEyeResidual*)global::Module1.@new(16);
+            *m_pClass = nativeResidual;
+        }
+
+        /// <summary>
         /// Returns native/C++ pointer to this class. Should only be used internally.
         /// </summary>
         public unsafe global::Galberio.Calibration.HandEyeResidual *GetNativePtr()
@@ -268,6 +277,15 @@ namespace Galberio.NET.Calibration
         /// Specifies whether Dispose() has been called already.
         /// </summary>
         protected bool m_isDisposed;
+
+        /// <summary>
+        /// Copies the native residual into a block of its own, released on Dispose.
+        /// </summary>
+        internal unsafe MultiCameraResidual(global::Galberio.Calibration.MultiCameraResidual nativeResidual)
+        {
+            m_pClass = (global::Galberio.Calibration.MultiCameraResidual*)global::Module1.@new(4);
+            *m_pClass = nativeResidual;
+        }
 
         /// <summary>
         /// Returns native/C++ pointer to this class. Should only be used internally.

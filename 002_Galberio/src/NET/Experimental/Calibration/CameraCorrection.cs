@@ -10,7 +10,7 @@ namespace Galberio.NET.Experimental.Calibration
     /// Owns one native CameraCorrection through m_pClass and deletes it on disposal; the pointer is
     /// null once disposed.
     /// </summary>
-    public class CameraCorrection : IDisposable
+    public partial class CameraCorrection : IDisposable
     {
         unsafe Galberio.Experimental.Calibration.CameraCorrection* m_pClass;
 
@@ -26,8 +26,7 @@ namespace Galberio.NET.Experimental.Calibration
             }
         }
 
-        [DllImport(@"GalberioCore.dll", EntryPoint="?delete@CameraCorrection@Calibration@Experimental@Galberio@@SAXPEAV1234@@Z")]
-        unsafe static extern void Calibration_Experimental_Galberio_CameraCorrection_delete_Galberio_Experimental_Calibration_CameraCorrection_P_(Galberio.Experimental.Calibration.CameraCorrection* A_0);
+        static unsafe partial void Calibration_Experimental_Galberio_CameraCorrection_delete_Galberio_Experimental_Calibration_CameraCorrection_P_(Galberio.Experimental.Calibration.CameraCorrection* A_0);
 
         /// <summary>
         /// Frees the native object if any and nulls the pointer; does not touch m_isDisposed.

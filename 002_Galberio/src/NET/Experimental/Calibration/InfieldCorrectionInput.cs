@@ -10,7 +10,7 @@ namespace Galberio.NET.Experimental.Calibration
     /// Owns one native InfieldCorrectionInput through m_pClass and deletes it on disposal; the
     /// pointer is null once disposed.
     /// </summary>
-    public class InfieldCorrectionInput : IDisposable
+    public partial class InfieldCorrectionInput : IDisposable
     {
         public enum DetectionStatus
         {
@@ -38,8 +38,7 @@ namespace Galberio.NET.Experimental.Calibration
             }
         }
 
-        [DllImport(@"GalberioCore.dll", EntryPoint="?delete@InfieldCorrectionInput@Calibration@Experimental@Galberio@@SAXPEAV1234@@Z")]
-        unsafe static extern void Calibration_Experimental_Galberio_InfieldCorrectionInput_delete_Galberio_Experimental_Calibration_InfieldCorrectionInput_P_(Galberio.Experimental.Calibration.InfieldCorrectionInput* A_0);
+        static unsafe partial void Calibration_Experimental_Galberio_InfieldCorrectionInput_delete_Galberio_Experimental_Calibration_InfieldCorrectionInput_P_(Galberio.Experimental.Calibration.InfieldCorrectionInput* A_0);
 
         /// <summary>
         /// Deletes the native object if present and clears the pointer, but does not set

@@ -10,7 +10,7 @@ namespace Galberio.NET.Experimental.Calibration
     /// Owns one native AccuracyEstimate through m_pClass and deletes it on disposal; the pointer is
     /// null once disposed.
     /// </summary>
-    public class AccuracyEstimate : IDisposable
+    public partial class AccuracyEstimate : IDisposable
     {
         unsafe Galberio.Experimental.Calibration.AccuracyEstimate* m_pClass;
 
@@ -26,8 +26,7 @@ namespace Galberio.NET.Experimental.Calibration
             }
         }
 
-        [DllImport(@"GalberioCore.dll", EntryPoint="?delete@AccuracyEstimate@Calibration@Experimental@Galberio@@SAXPEAV1234@@Z")]
-        unsafe static extern void Calibration_Experimental_Galberio_AccuracyEstimate_delete_Galberio_Experimental_Calibration_AccuracyEstimate_P_(Galberio.Experimental.Calibration.AccuracyEstimate* A_0);
+        static unsafe partial void Calibration_Experimental_Galberio_AccuracyEstimate_delete_Galberio_Experimental_Calibration_AccuracyEstimate_P_(Galberio.Experimental.Calibration.AccuracyEstimate* A_0);
 
         /// <summary>
         /// Clears m_pClass even when it was already null; m_isDisposed is left to the caller.
@@ -97,7 +96,7 @@ namespace Galberio.NET.Experimental.Calibration
     /// Owns one native CameraVerification through m_pClass and deletes it on disposal; the pointer
     /// is null once disposed.
     /// </summary>
-    public class CameraVerification : IDisposable
+    public partial class CameraVerification : IDisposable
     {
         unsafe Galberio.Experimental.Calibration.CameraVerification* m_pClass;
 
@@ -113,8 +112,7 @@ namespace Galberio.NET.Experimental.Calibration
             }
         }
 
-        [DllImport(@"GalberioCore.dll", EntryPoint="?delete@CameraVerification@Calibration@Experimental@Galberio@@SAXPEAV1234@@Z")]
-        unsafe static extern void Calibration_Experimental_Galberio_CameraVerification_delete_Galberio_Experimental_Calibration_CameraVerification_P_(Galberio.Experimental.Calibration.CameraVerification* A_0);
+        static unsafe partial void Calibration_Experimental_Galberio_CameraVerification_delete_Galberio_Experimental_Calibration_CameraVerification_P_(Galberio.Experimental.Calibration.CameraVerification* A_0);
 
         /// <summary>
         /// Null check plus clearing the pointer keeps this path from double-deleting even without

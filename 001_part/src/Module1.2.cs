@@ -1,0 +1,616 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using System.Threading;
+
+internal partial class Module1
+{
+    internal enum __scrt_native_startup_state
+    {
+        __scrt_uninitialized,
+        __scrt_initializing,
+        __scrt_initialized
+    }
+
+    internal static __scrt_native_startup_state __scrt_current_native_startup_state;
+
+    // No entry point has given a reason yet.
+    internal static uint __scrt_native_dllmain_reason = uint.MaxValue;
+
+    // Number of domains that have loaded the module and not yet unloaded it.
+    internal static int bum;
+
+    // Default domain initialized, native initializers run, per-process initializers run, and the C
+    // runtime started by this module.
+    internal static bool buj;
+    internal static bool bur;
+    internal static bool bul;
+    internal static bool buo;
+
+    // The default domain's atexit list: encoded begin and end, and its capacity.
+    internal static unsafe void** bwl;
+    internal static unsafe void** bwp;
+    internal static ulong bwm;
+
+    internal static long bbm;
+    internal static long bbt;
+
+    // Initializer lists, one function pointer an entry.
+    private static readonly unsafe IntPtr[] s_nativeInitializers = { (IntPtr)(delegate*<void>)&EmptyInit1 };
+    private static readonly unsafe IntPtr[] s_perProcessInitializers = { (IntPtr)(delegate*<void>)&EmptyInit2 };
+    private static readonly unsafe IntPtr[] s_perAppDomainInitializers = { (IntPtr)(delegate*<void>)&CopyInitialValue };
+
+    // The module start-up: the first use of Module1 loads the C++ module once.
+    static unsafe Module1()
+    {
+        b.LanguageSupport languageSupport;
+        ConstructLanguageSupport(&languageSupport);
+        try
+        {
+            InitializeLanguageSupport(&languageSupport);
+        }
+        finally
+        {
+            DestroyLanguageSupport(&languageSupport);
+        }
+    }
+
+    internal static unsafe void cnz(b.LanguageSupport* self)
+    {
+        s_isDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
+        if (s_isDefaultDomain)
+        {
+            RunDefaultDomainInit(self);
+        }
+
+        SetHandleTarget((awg*)self, "The C++ module failed to load during vtable initialization.\n");
+        s_vtablesProgress = b.Progress.Started;
+        s_vtablesProgress = b.Progress.Finished;
+
+        SetHandleTarget((awg*)self, "The C++ module failed to load during native initialization.\n");
+        s_nativeProgress = b.Progress.Started;
+        if (cni() && !bur && __scrt_current_native_startup_state == __scrt_native_startup_state.__scrt_uninitialized)
+        {
+            __scrt_current_native_startup_state = __scrt_native_startup_state.__scrt_initializing;
+            RunInitializerList(s_nativeInitializers);
+            __scrt_current_native_startup_state = __scrt_native_startup_state.__scrt_initialized;
+            buo = true;
+            bur = true;
+        }
+
+        s_nativeProgress = b.Progress.Finished;
+
+        SetHandleTarget((awg*)self, "The C++ module failed to load during process initialization.\n");
+        s_perProcessProgress = b.Progress.Started;
+        if (cnh() && !bul)
+        {
+            RunInitializerList(s_perProcessInitializers);
+            bul = true;
+        }
+
+        s_perProcessProgress = b.Progress.Finished;
+
+        SetHandleTarget((awg*)self, "The C++ module failed to load during appdomain initialization.\n");
+        s_perAppDomainProgress = b.Progress.Started;
+        _initatexit_app_domain();
+        RunInitializerList(s_perAppDomainInitializers);
+        s_perAppDomainProgress = b.Progress.Finished;
+
+        RegisterUnloadEvents(self);
+        s_domainInitialized = 1;
+    }
+
+    private static unsafe void RunInitializerList(IntPtr[] initializers)
+    {
+        foreach (IntPtr initializer in initializers)
+        {
+            if (initializer != IntPtr.Zero)
+            {
+                ((delegate*<void>)initializer)();
+            }
+        }
+    }
+
+    // Per-process and native initializers exist when their lists are not empty.
+    internal static bool cnh()
+    {
+        return s_perProcessInitializers.Length != 0;
+    }
+
+    internal static bool cni()
+    {
+        return s_nativeInitializers.Length != 0;
+    }
+
+    // Default-domain initialization: the process exit list is set up while process-wide work is
+    // still to be done.
+    internal static void cnl()
+    {
+        if (IsModuleReady())
+        {
+            _initatexit_m();
+        }
+
+        buj = true;
+    }
+
+    // Process-wide teardown, when the last domain unloads.
+    internal static unsafe void coc()
+    {
+        UninitializeDefaultDomain(null);
+    }
+
+    internal static unsafe void _exit_callback()
+    {
+        if (bwl != null)
+        {
+            RunAtExitList((void**)DecodePointer(bwl), (void**)DecodePointer(bwp));
+            bwl = null;
+            bwp = null;
+            bwm = 0uL;
+            RemoveLockReference();
+        }
+    }
+
+    internal static unsafe void _app_exit_callback()
+    {
+        if (__onexitbegin_app_domain != null)
+        {
+            RunAtExitList((void**)DecodePointer(__onexitbegin_app_domain), (void**)DecodePointer(__onexitend_app_domain));
+            __onexitbegin_app_domain = null;
+            __onexitend_app_domain = null;
+            __exit_list_size_app_domain = 0uL;
+            RemoveLockReference();
+        }
+    }
+
+    // Calls the encoded entries from the last registered to the first, then frees the list.
+    private static unsafe void RunAtExitList(void** begin, void** end)
+    {
+        while (end > begin)
+        {
+            end--;
+            void* function = DecodePointer(*end);
+            if (function != null)
+            {
+                ((delegate*<void>)function)();
+            }
+        }
+
+        Marshal.FreeHGlobal((IntPtr)begin);
+    }
+
+    internal static void coo(object value)
+    {
+        unsafe
+        {
+            Module1.s_lockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+        }
+    }
+
+    internal static object cop()
+    {
+        System.ValueType handle = GetLockObjectHandle();
+        return handle == null ? null : ((GCHandle)handle).Target;
+    }
+
+    internal static void coq()
+    {
+        System.ValueType handle = GetLockObjectHandle();
+        if (handle != null)
+        {
+            ((GCHandle)handle).Free();
+            unsafe
+            {
+                Module1.s_lockHandle = null;
+            }
+        }
+    }
+
+    [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    internal static unsafe void __ehvec_dtor(void* ptr, ulong size, ulong count, delegate*<void*, void> destructor)
+    {
+        // Elements are destroyed from the last to the first.
+        byte* element = (byte*)ptr + size * count;
+        while (count-- > 0uL)
+        {
+            element -= size;
+            destructor(element);
+        }
+    }
+
+    // std::exception: the vtable pointer, then the message data.
+    internal static unsafe void bxv(std.exception* self)
+    {
+        __std_exception_destroy((__std_exception_data*)((byte*)self + 8));
+    }
+
+    internal static void byx()
+    {
+        throw new SEHException("bad array new length");
+    }
+
+    // Iterators in a container's debug list: +0 the container proxy, +8 the next iterator. A
+    // proxy holds the container at +0 and the first iterator at +8.
+    internal static unsafe void byj(std._Iterator_base12* self, std._Iterator_base12* other)
+    {
+        long* iterator = (long*)self;
+        long proxy = *(long*)other;
+        iterator[0] = 0L;
+        iterator[1] = 0L;
+        if (proxy != 0L)
+        {
+            iterator[0] = proxy;
+            iterator[1] = ((long*)proxy)[1];
+            ((long*)proxy)[1] = (long)self;
+        }
+    }
+
+    internal static unsafe void bzg(std._Iterator_base12* self)
+    {
+        long* iterator = (long*)self;
+        if (iterator[0] != 0L)
+        {
+            long* next = (long*)iterator[0] + 1;
+            while (*next != 0L && *next != (long)self)
+            {
+                next = (long*)*next + 1;
+            }
+
+            if (*next == (long)self)
+            {
+                *next = iterator[1];
+            }
+
+            iterator[0] = 0L;
+        }
+    }
+
+    internal static unsafe void bzd(std._Container_base12* self)
+    {
+        long proxy = *(long*)self;
+        if (proxy != 0L)
+        {
+            for (long iterator = ((long*)proxy)[1]; iterator != 0L; iterator = ((long*)iterator)[1])
+            {
+                *(long*)iterator = 0L;
+            }
+
+            ((long*)proxy)[1] = 0L;
+        }
+    }
+
+    internal static unsafe void bze(std._Container_base12* self, std._Container_base12* other)
+    {
+        long proxy = *(long*)self;
+        *(long*)self = *(long*)other;
+        *(long*)other = proxy;
+        if (*(long*)self != 0L)
+        {
+            *(long*)*(long*)self = (long)self;
+        }
+
+        if (*(long*)other != 0L)
+        {
+            *(long*)*(long*)other = (long)other;
+        }
+    }
+
+    internal static unsafe void bzc(std._Container_proxy* self, std._Container_base12* container)
+    {
+        ((long*)self)[0] = (long)container;
+        ((long*)self)[1] = 0L;
+    }
+
+    // Blocks of 4096 bytes or more are aligned to 32 bytes, with the address that new gave
+    // kept in the eight bytes before the block.
+    internal static unsafe void* ckg(ulong _Bytes)
+    {
+        ulong blockSize = _Bytes + 39uL;
+        if (blockSize <= _Bytes)
+        {
+            byx();
+        }
+
+        ulong raw = (ulong)AllocateBytes(blockSize);
+        ulong aligned = (raw + 39uL) & ~31uL;
+        ((ulong*)aligned)[-1] = raw;
+        return (void*)aligned;
+    }
+
+    internal static unsafe void cho(void* _Ptr, ulong _Bytes)
+    {
+        if (_Bytes >= 4096uL)
+        {
+            delete((void*)((ulong*)_Ptr)[-1], _Bytes + 39uL);
+        }
+        else
+        {
+            delete(_Ptr, _Bytes);
+        }
+    }
+
+    internal static unsafe void chq(Galberio.CameraState.Network.LocalInterface* _First,
+        Galberio.CameraState.Network.LocalInterface* _Last, std.ou* _Al)
+    {
+        for (; _First != _Last; _First++)
+        {
+            DestroyLocalInterfaceAt(_Al, _First);
+        }
+    }
+
+    internal static unsafe void chr(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _First,
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Last, std.ov* _Al)
+    {
+        for (; _First != _Last; _First++)
+        {
+            DestroySubnetAt(_Al, _First);
+        }
+    }
+
+    // Vector storage: the container proxy, then first, last and end.
+    internal static unsafe void cii(std.yo* self, long first, long last, long end)
+    {
+        SetVectorStorage(self, first, last, end);
+    }
+
+    internal static unsafe void cij(std.yp* self, long first, long last, long end)
+    {
+        SetVectorStorage(self, first, last, end);
+    }
+
+    internal static unsafe void cij(std.yp* self)
+    {
+        SetVectorStorage(self, 0L, 0L, 0L);
+    }
+
+    internal static unsafe void cik(std.yq* self, long first, long last, long end)
+    {
+        SetVectorStorage(self, first, last, end);
+    }
+
+    internal static unsafe void cil(std.yr* self, long first, long last, long end)
+    {
+        SetVectorStorage(self, first, last, end);
+    }
+
+    internal static unsafe void cil(std.yr* self)
+    {
+        SetVectorStorage(self, 0L, 0L, 0L);
+    }
+
+    private static unsafe void SetVectorStorage(void* self, long first, long last, long end)
+    {
+        long* storage = (long*)self;
+        storage[0] = 0L;
+        storage[1] = first;
+        storage[2] = last;
+        storage[3] = end;
+    }
+
+    internal static unsafe Galberio.Settings2D.Acquisition* cmj(Galberio.Settings2D.Acquisition* _First,
+        Galberio.Settings2D.Acquisition* _Last, Galberio.Settings2D.Acquisition* _Dest, std.ol* _Al)
+    {
+        // Acquisitions hold plain values, so each is copied byte for byte.
+        for (; _First != _Last; _First++, _Dest++)
+        {
+            *_Dest = *_First;
+        }
+
+        return _Dest;
+    }
+
+    internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* cml(
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _First,
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Last,
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Dest, std.ov* _Al)
+    {
+        for (; _First != _Last; _First++, _Dest++)
+        {
+            ConstructSubnetAt(_Al, _Dest, _First);
+        }
+
+        return _Dest;
+    }
+
+    // Strings: +0 the container proxy, +8 the buffer (characters in place below the small
+    // capacity, else a pointer to them), +24 the size, +32 the capacity.
+    internal static unsafe void cip(std.db* self)
+    {
+        InitializeStringValue(self, 7uL);
+    }
+
+    internal static unsafe void ciq(std.dc* self)
+    {
+        InitializeStringValue(self, 15uL);
+    }
+
+    internal static unsafe void cdk(std.cj* self)
+    {
+        InitializeStringValue(self, 7uL, false);
+    }
+
+    internal static unsafe void cdq(std.ck* self)
+    {
+        InitializeStringValue(self, 15uL, false);
+    }
+
+    private static unsafe void InitializeStringValue(void* self, ulong smallCapacity, bool withProxy = true)
+    {
+        byte* value = (byte*)self;
+        if (withProxy)
+        {
+            *(long*)value = 0L;
+        }
+
+        ((long*)(value + 8))[0] = 0L;
+        ((long*)(value + 8))[1] = 0L;
+        *(ulong*)(value + 24) = 0uL;
+        *(ulong*)(value + 32) = smallCapacity;
+    }
+
+    internal static unsafe bool cey(std.db* self)
+    {
+        return *(ulong*)((byte*)self + 32) > 7uL;
+    }
+
+    internal static unsafe bool cff(std.dc* self)
+    {
+        return *(ulong*)((byte*)self + 32) > 15uL;
+    }
+
+    internal static unsafe void cex(std.cj* self, std.cj* other)
+    {
+        memcpy((byte*)self + 8, (byte*)other + 8, 32uL);
+    }
+
+    internal static unsafe void cfe(std.ck* self, std.ck* other)
+    {
+        memcpy((byte*)self + 8, (byte*)other + 8, 32uL);
+    }
+
+    internal static unsafe void ccq(std.db* self)
+    {
+        byte* value = (byte*)self;
+        bzd((std._Container_base12*)self);
+        if (cey(self))
+        {
+            DeallocateWideChars(null, *(char**)(value + 8), *(ulong*)(value + 32) + 1uL);
+        }
+
+        DeleteContainerProxy(null, *(std._Container_proxy**)value);
+        InitializeStringValue(self, 7uL);
+    }
+
+    internal static unsafe void ccr(std.dc* self)
+    {
+        byte* value = (byte*)self;
+        bzd((std._Container_base12*)self);
+        if (cff(self))
+        {
+            DeallocateNarrowChars(null, *(sbyte**)(value + 8), *(ulong*)(value + 32) + 1uL);
+        }
+
+        DeleteContainerProxy(null, *(std._Container_proxy**)value);
+        InitializeStringValue(self, 15uL);
+    }
+
+    // An iterator into a vector: the debug base, then the element pointer.
+    internal static unsafe void cdz(std.tk* self, std.tk* other)
+    {
+        DestroyIteratorBase((std._Iterator_base12*)self);
+        byj((std._Iterator_base12*)self, (std._Iterator_base12*)other);
+        ((long*)self)[2] = ((long*)other)[2];
+    }
+
+    internal static unsafe void ceb(std.tn* self, std.tn* other)
+    {
+        DestroyIteratorBase((std._Iterator_base12*)self);
+        byj((std._Iterator_base12*)self, (std._Iterator_base12*)other);
+        ((long*)self)[2] = ((long*)other)[2];
+    }
+
+    // Locale facets: the vtable pointer, then the reference count.
+    internal static unsafe void ccv(std.nq* self)
+    {
+        *(uint*)((byte*)self + 8) = 0u;
+    }
+
+    internal static unsafe void cbs(std.nq* self)
+    {
+    }
+
+    // Stream bases: moving in swaps the stream state; the bases own nothing to release.
+    internal static unsafe void ccm(std.qt* self)
+    {
+    }
+
+    internal static unsafe void cfx(std.qt* self, std.qt* other)
+    {
+        SwapBytes(self, other, sizeof(std.qt));
+    }
+
+    internal static unsafe void ccw(std.qt* self)
+    {
+    }
+
+    internal static unsafe void ccn(std.qu* self)
+    {
+    }
+
+    internal static unsafe void cfy(std.qu* self, std.qu* other)
+    {
+        SwapBytes(self, other, sizeof(std.qu));
+    }
+
+    internal static unsafe void ccx(std.qu* self)
+    {
+    }
+
+    private static unsafe void SwapBytes(void* left, void* right, int count)
+    {
+        byte* a = (byte*)left;
+        byte* b = (byte*)right;
+        for (int i = 0; i < count; i++)
+        {
+            byte value = a[i];
+            a[i] = b[i];
+            b[i] = value;
+        }
+    }
+
+    internal static unsafe void cdh(Eigen.tf* self, Eigen.tf* other)
+    {
+        *self = *other;
+    }
+
+    internal static unsafe void ecw(Eigen.tf* self, Eigen.tf* other)
+    {
+        *self = *other;
+    }
+
+    // The owned object's innermost base has nothing to release.
+    internal static unsafe void cih(std.yi* self)
+    {
+    }
+
+    internal static unsafe void cly(std.afs* self)
+    {
+    }
+
+    internal static void cdf(long pointer)
+    {
+        unsafe
+        {
+            delete((void*)pointer, 0uL);
+        }
+    }
+
+    internal static void cdb(long pointer)
+    {
+        unsafe
+        {
+            delete((void*)pointer, 0uL);
+        }
+    }
+
+    // Visits the alternative that the variant holds; the index is one past the stored one, so 0
+    // means the variant holds nothing.
+    internal static unsafe void cmc(ulong _Idx, std.l.__l3.ze* _Func, std.zc* _Obj)
+    {
+        switch (_Idx)
+        {
+            case 1uL:
+                DestroyOrganizedData(GetOrganizedData(_Obj));
+                break;
+
+            case 2uL:
+                DestroyUnorganizedData(GetUnorganizedData(_Obj));
+                break;
+
+            default:
+                VisitorNoOp(_Func, default(std.kp));
+                break;
+        }
+    }
+}

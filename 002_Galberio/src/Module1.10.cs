@@ -1,0 +1,283 @@
+using System;
+using System.Text;
+
+internal unsafe partial class Module1
+{
+    // Image<T>::height(): the resolution's height, stored after the width.
+    internal static ulong ghx(Galberio.rh* a)
+    {
+        return *(ulong*)((byte*)a + 8);
+    }
+
+    internal static ulong gif(Galberio.rg* a)
+    {
+        return *(ulong*)((byte*)a + 8);
+    }
+
+    internal static ulong gin(Galberio.rf* a)
+    {
+        return *(ulong*)((byte*)a + 8);
+    }
+
+    internal static ulong giv(Galberio.re* a)
+    {
+        return *(ulong*)((byte*)a + 8);
+    }
+
+    // Image<T>::data(): the pixels, row after row.
+    internal static byte* GetRhData(Galberio.rh* a)
+    {
+        return *(byte**)((byte*)a + 16);
+    }
+
+    internal static byte* GetRgData(Galberio.rg* a)
+    {
+        return *(byte**)((byte*)a + 16);
+    }
+
+    internal static byte* GetRfData(Galberio.rf* a)
+    {
+        return *(byte**)((byte*)a + 16);
+    }
+
+    internal static byte* GetReData(Galberio.re* a)
+    {
+        return *(byte**)((byte*)a + 16);
+    }
+
+    // Resolution(width, height).
+    internal static Galberio.Resolution* juy(Galberio.Resolution* a, ulong width, ulong height)
+    {
+        *(ulong*)a = width;
+        *(ulong*)((byte*)a + 8) = height;
+        return a;
+    }
+
+    // new Image<T>(resolution, begin, end) and new Image<T>(Image<T>::load(fileName)): the block is
+    // freed again when the image cannot be made.
+    internal static Galberio.fn* NewFnFromBytes(Galberio.Resolution* resolution, byte* begin, byte* end)
+    {
+        Galberio.fn* image = (Galberio.fn*)@new(32uL);
+        try
+        {
+            return AssignFnFromBytes(image, resolution, begin, end);
+        }
+        catch
+        {
+            delete(image, 32uL);
+            throw;
+        }
+    }
+
+    internal static Galberio.fo* NewFoFromBytes(Galberio.Resolution* resolution, byte* begin, byte* end)
+    {
+        Galberio.fo* image = (Galberio.fo*)@new(32uL);
+        try
+        {
+            return AssignFoFromBytes(image, resolution, begin, end);
+        }
+        catch
+        {
+            delete(image, 32uL);
+            throw;
+        }
+    }
+
+    internal static Galberio.fp* NewFpFromBytes(Galberio.Resolution* resolution, byte* begin, byte* end)
+    {
+        Galberio.fp* image = (Galberio.fp*)@new(32uL);
+        try
+        {
+            return AssignFpFromBytes(image, resolution, begin, end);
+        }
+        catch
+        {
+            delete(image, 32uL);
+            throw;
+        }
+    }
+
+    internal static Galberio.fq* NewFqFromBytes(Galberio.Resolution* resolution, byte* begin, byte* end)
+    {
+        Galberio.fq* image = (Galberio.fq*)@new(32uL);
+        try
+        {
+            return AssignFqFromBytes(image, resolution, begin, end);
+        }
+        catch
+        {
+            delete(image, 32uL);
+            throw;
+        }
+    }
+
+    internal static Galberio.fn* NewFnFromFile(string fileName)
+    {
+        NativeLayouts.SignedByteString nativeFileName;
+        MarshalToSignedByteString(&nativeFileName, fileName);
+        Galberio.fn* image = (Galberio.fn*)@new(32uL);
+        try
+        {
+            LoadImageFile((Galberio.re*)image, &nativeFileName);
+        }
+        catch
+        {
+            delete(image, 32uL);
+            throw;
+        }
+        finally
+        {
+            gdq(&nativeFileName);
+        }
+        return image;
+    }
+
+    internal static Galberio.fo* NewFoFromFile(string fileName)
+    {
+        NativeLayouts.SignedByteString nativeFileName;
+        MarshalToSignedByteString(&nativeFileName, fileName);
+        Galberio.fo* image = (Galberio.fo*)@new(32uL);
+        try
+        {
+            LoadImageFile((Galberio.rf*)image, &nativeFileName);
+        }
+        catch
+        {
+            delete(image, 32uL);
+            throw;
+        }
+        finally
+        {
+            gdq(&nativeFileName);
+        }
+        return image;
+    }
+
+    internal static Galberio.fp* NewFpFromFile(string fileName)
+    {
+        NativeLayouts.SignedByteString nativeFileName;
+        MarshalToSignedByteString(&nativeFileName, fileName);
+        Galberio.fp* image = (Galberio.fp*)@new(32uL);
+        try
+        {
+            LoadImageFile((Galberio.rg*)image, &nativeFileName);
+        }
+        catch
+        {
+            delete(image, 32uL);
+            throw;
+        }
+        finally
+        {
+            gdq(&nativeFileName);
+        }
+        return image;
+    }
+
+    internal static Galberio.fq* NewFqFromFile(string fileName)
+    {
+        NativeLayouts.SignedByteString nativeFileName;
+        MarshalToSignedByteString(&nativeFileName, fileName);
+        Galberio.fq* image = (Galberio.fq*)@new(32uL);
+        try
+        {
+            LoadImageFile((Galberio.rh*)image, &nativeFileName);
+        }
+        catch
+        {
+            delete(image, 32uL);
+            throw;
+        }
+        finally
+        {
+            gdq(&nativeFileName);
+        }
+        return image;
+    }
+
+    // marshal_as<std::string>(String^): the characters in the default code page, in place while
+    // fewer than 16, else in a block of capacity + 1; the container proxy points back at the string.
+    internal static NativeLayouts.SignedByteString* MarshalToSignedByteString(NativeLayouts.SignedByteString* a, string _from_obj)
+    {
+        byte[] chars = Encoding.Default.GetBytes(_from_obj);
+        ulong size = (ulong)chars.Length;
+        ulong capacity = size < 16uL ? 15uL : size;
+        byte* data = size < 16uL ? (byte*)a + 8 : (byte*)AllocateStorage(capacity + 1uL);
+        for (ulong i = 0uL; i < size; i++)
+        {
+            data[i] = chars[i];
+        }
+        data[size] = 0;
+        if (size >= 16uL)
+        {
+            *(byte**)((byte*)a + 8) = data;
+        }
+        *(ulong*)((byte*)a + 24) = size;
+        *(ulong*)((byte*)a + 32) = capacity;
+        void** proxy = (void**)AllocateBytes(16uL);
+        proxy[0] = a;
+        proxy[1] = null;
+        *(void***)a = proxy;
+        return a;
+    }
+
+    // vector<unsigned char>::assign(first, last): +8 first, +16 last, +24 end of storage.
+    internal static void gny(NativeLayouts.ByteVector* a, byte* _First, byte* _Last)
+    {
+        byte** v = (byte**)((byte*)a + 8);
+        ulong count = (ulong)(_Last - _First);
+        if (count > (ulong)(v[2] - v[0]))
+        {
+            if (v[0] != null)
+            {
+                cho(v[0], (ulong)(v[2] - v[0]));
+            }
+            v[0] = (byte*)AllocateStorage(count);
+            v[2] = v[0] + count;
+        }
+        memcpy(v[0], _First, count);
+        v[1] = v[0] + count;
+    }
+
+    // The allocators sit at the start of their vectors; 001_part holds the same casts for the std
+    // names of these vectors.
+    internal static NativeLayouts.WideBuffer* gof(NativeLayouts.StdRecord_58* a)
+    {
+        return (NativeLayouts.WideBuffer*)AsAcquisitionAllocator((std.ue*)a);
+    }
+
+    internal static NativeLayouts.WideBuffer* nht(NativeLayouts.StdRecord_58* a)
+    {
+        return (NativeLayouts.WideBuffer*)AsAcquisitionAllocator((std.ue*)a);
+    }
+
+    internal static NativeLayouts.WideBufferAlt* goj(NativeLayouts.StdRecord_57* a)
+    {
+        return (NativeLayouts.WideBufferAlt*)AsAcquisition2DAllocator((std.ui*)a);
+    }
+
+    internal static NativeLayouts.WideBufferAlt* nhu(NativeLayouts.StdRecord_57* a)
+    {
+        return (NativeLayouts.WideBufferAlt*)AsAcquisition2DAllocatorConst((std.ui*)a);
+    }
+
+    internal static NativeLayouts.AllocatorLocalInterface* gon(NativeLayouts.StdRecord_48* a)
+    {
+        return (NativeLayouts.AllocatorLocalInterface*)AsLocalInterfaceAllocator((std.uo*)a);
+    }
+
+    internal static NativeLayouts.AllocatorSubnet* goq(NativeLayouts.StdRecord_47* a)
+    {
+        return (NativeLayouts.AllocatorSubnet*)AsSubnetAllocator((std.up*)a);
+    }
+
+    internal static NativeLayouts.AllocatorInt* got(NativeLayouts.StdRecord_62* a)
+    {
+        return (NativeLayouts.AllocatorInt*)a;
+    }
+
+    internal static NativeLayouts.AllocatorInt* nhx(NativeLayouts.StdRecord_62* a)
+    {
+        return (NativeLayouts.AllocatorInt*)a;
+    }
+}

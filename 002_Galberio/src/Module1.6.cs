@@ -1,0 +1,834 @@
+using System;
+using System.Threading;
+
+// The wrapper's own C++ that Module1.2.cs calls: iterator copies, vector and string operations,
+// shared pointer handling and the allocator accessors.
+internal unsafe partial class Module1
+{
+    // Iterator copy construction: the debug base starts empty and adopts the source's container.
+    internal static void fvq(NativeLayouts.su* a, NativeLayouts.su* A_0)
+    {
+        CopyIteratorBase((std._Iterator_base12*)a, (std._Iterator_base12*)A_0);
+    }
+
+    internal static void nfo(NativeLayouts.sr* a, NativeLayouts.sr* A_0)
+    {
+        CopyIteratorBase((std._Iterator_base12*)a, (std._Iterator_base12*)A_0);
+    }
+
+    // A vector iterator: the debug base (16 bytes), then the element pointer.
+    internal static bool ghm(NativeLayouts.Chunk24Item51* a, NativeLayouts.Chunk24Item51* _Right)
+    {
+        return ((long*)a)[2] == ((long*)_Right)[2];
+    }
+
+    // size() and operator[] of the preset lists (vectors of Preset, Preset2D, Category and
+    // Category2D); the element layouts carry their sizes.
+    internal static ulong fxw(NativeLayouts.th* a)
+    {
+        Galberio.Presets.PresetBlock680** v = (Galberio.Presets.PresetBlock680**)((byte*)a + 8);
+        return (ulong)(v[1] - v[0]);
+    }
+
+    internal static Galberio.Presets.PresetBlock680* fxv(NativeLayouts.th* a, ulong _Pos)
+    {
+        return *(Galberio.Presets.PresetBlock680**)((byte*)a + 8) + _Pos;
+    }
+
+    internal static ulong fxs(NativeLayouts.ti* a)
+    {
+        Galberio.Presets.PresetBlock200** v = (Galberio.Presets.PresetBlock200**)((byte*)a + 8);
+        return (ulong)(v[1] - v[0]);
+    }
+
+    internal static Galberio.Presets.PresetBlock200* fxr(NativeLayouts.ti* a, ulong _Pos)
+    {
+        return *(Galberio.Presets.PresetBlock200**)((byte*)a + 8) + _Pos;
+    }
+
+    internal static ulong fxp(NativeLayouts.tj* a)
+    {
+        Galberio.Presets.PresetBlock72B** v = (Galberio.Presets.PresetBlock72B**)((byte*)a + 8);
+        return (ulong)(v[1] - v[0]);
+    }
+
+    internal static Galberio.Presets.PresetBlock72B* fxo(NativeLayouts.tj* a, ulong _Pos)
+    {
+        return *(Galberio.Presets.PresetBlock72B**)((byte*)a + 8) + _Pos;
+    }
+
+    internal static ulong fxm(NativeLayouts.tk* a)
+    {
+        Galberio.Presets.PresetBlock72A** v = (Galberio.Presets.PresetBlock72A**)((byte*)a + 8);
+        return (ulong)(v[1] - v[0]);
+    }
+
+    internal static Galberio.Presets.PresetBlock72A* fxl(NativeLayouts.tk* a, ulong _Pos)
+    {
+        return *(Galberio.Presets.PresetBlock72A**)((byte*)a + 8) + _Pos;
+    }
+
+    // vector<PointXYZ>: assign, capacity, max_size, the length error and the exact reallocation.
+    internal static void gfk(NativeLayouts.tl* a, Galberio.PointXYZ* _First, Galberio.PointXYZ* _Last)
+    {
+        VectorStorageAssign(a, (byte*)_First, (byte*)_Last, 12uL, null, null);
+    }
+
+    internal static ulong gfn(NativeLayouts.tl* a)
+    {
+        byte** v = (byte**)((byte*)a + 8);
+        return (ulong)(v[2] - v[0]) / 12uL;
+    }
+
+    internal static ulong gfo(NativeLayouts.tl* a)
+    {
+        return VectorStorageMaxSize(12uL);
+    }
+
+    internal static void gfl()
+    {
+        throw new System.Runtime.InteropServices.SEHException("vector too long");
+    }
+
+    internal static void gfp(NativeLayouts.tl* a, ulong _Newcapacity)
+    {
+        VectorStorageReallocate(a, _Newcapacity, 12uL, null, null, null);
+    }
+
+    // push_back and assign(first, last) of the vectors of SDK values, which are copied and
+    // destroyed through the SDK's own copy and destructor.
+    internal static void fyf(NativeLayouts.FiducialMarkerVector* a, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Val)
+    {
+        VectorStoragePushBack(a, _Val, 8uL, &CopyFixedPlacementElement, &DestroyFixedPlacementElement);
+    }
+
+    internal static void gmm(NativeLayouts.FiducialMarkerVector* a, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _First, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Last)
+    {
+        VectorStorageAssign(a, (byte*)_First, (byte*)_Last, 8uL, &CopyFixedPlacementElement, &DestroyFixedPlacementElement);
+    }
+
+    internal static void fyk(NativeLayouts.InfieldCorrectionInputVectorRef* a, Galberio.Calibration.InfieldCorrectionInput* _Val)
+    {
+        VectorStoragePushBack(a, _Val, 16uL, &CopyInfieldElement, &DestroyInfieldElement);
+    }
+
+    internal static void gmq(NativeLayouts.InfieldCorrectionInputVectorRef* a, Galberio.Calibration.InfieldCorrectionInput* _First, Galberio.Calibration.InfieldCorrectionInput* _Last)
+    {
+        VectorStorageAssign(a, (byte*)_First, (byte*)_Last, 16uL, &CopyInfieldElement, &DestroyInfieldElement);
+    }
+
+    internal static void fyp(NativeLayouts.DetectionResultVector* a, Galberio.Calibration.DetectionResult* _Val)
+    {
+        VectorStoragePushBack(a, _Val, 8uL, &CopyDetectionElement, &DestroyDetectionElement);
+    }
+
+    internal static void gmu(NativeLayouts.DetectionResultVector* a, Galberio.Calibration.DetectionResult* _First, Galberio.Calibration.DetectionResult* _Last)
+    {
+        VectorStorageAssign(a, (byte*)_First, (byte*)_Last, 8uL, &CopyDetectionElement, &DestroyDetectionElement);
+    }
+
+    internal static void fyu(NativeLayouts.HandEyeInputVector* a, Galberio.Calibration.HandEyeInput* _Val)
+    {
+        VectorStoragePushBack(a, _Val, 8uL, &CopyHandEyeElement, &DestroyHandEyeElement);
+    }
+
+    internal static void gmy(NativeLayouts.HandEyeInputVector* a, Galberio.Calibration.HandEyeInput* _First, Galberio.Calibration.HandEyeInput* _Last)
+    {
+        VectorStorageAssign(a, (byte*)_First, (byte*)_Last, 8uL, &CopyHandEyeElement, &DestroyHandEyeElement);
+    }
+
+    private static void CopyFixedPlacementElement(void* target, void* source)
+    {
+        AppendFixedPlacement(null, (Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker*)target, (Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker*)source);
+    }
+
+    private static void DestroyFixedPlacementElement(void* element)
+    {
+        DeleteFixedPlacementOfFiducialMarker((Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker*)element, 0u);
+    }
+
+    private static void CopyInfieldElement(void* target, void* source)
+    {
+        AppendInfieldCorrectionInput(null, (Galberio.Calibration.InfieldCorrectionInput*)target, (Galberio.Calibration.InfieldCorrectionInput*)source);
+    }
+
+    private static void DestroyInfieldElement(void* element)
+    {
+        DestroyInfieldCorrectionInput((Galberio.Calibration.InfieldCorrectionInput*)element);
+    }
+
+    private static void CopyDetectionElement(void* target, void* source)
+    {
+        AppendDetectionResult(null, (Galberio.Calibration.DetectionResult*)target, (Galberio.Calibration.DetectionResult*)source);
+    }
+
+    private static void DestroyDetectionElement(void* element)
+    {
+        DeleteDetectionResult((Galberio.Calibration.DetectionResult*)element, 0u);
+    }
+
+    private static void CopyHandEyeElement(void* target, void* source)
+    {
+        ConstructHandEyeInputCopy(null, (Galberio.Calibration.HandEyeInput*)target, (Galberio.Calibration.HandEyeInput*)source);
+    }
+
+    private static void DestroyHandEyeElement(void* element)
+    {
+        DeleteHandEyeInput((Galberio.Calibration.HandEyeInput*)element, 0u);
+    }
+
+    // push_back of vector<unsigned char> and vector<int>.
+    internal static void gam(NativeLayouts.ByteVector* a, byte* _Val)
+    {
+        VectorStoragePushBack(a, _Val, 1uL, null, null);
+    }
+
+    internal static void gcr(NativeLayouts.IntVector* a, int* _Val)
+    {
+        VectorStoragePushBack(a, _Val, 4uL, null, null);
+    }
+
+    // Destructors of vector<PointXY> and vector<PointXYZ>.
+    internal static void ghg(NativeLayouts.aca* a)
+    {
+        VectorStorageDestroy(a, 8uL, null);
+    }
+
+    internal static void ghi(NativeLayouts.acb* a)
+    {
+        VectorStorageDestroy(a, 12uL, null);
+    }
+
+    // Array2D<PointXY> and Array2D<PointXYZ>: +0 width, +8 height, +16 the points, row after row.
+    internal static ulong fzv(Galberio.rr* a)
+    {
+        return *(ulong*)((byte*)a + 8);
+    }
+
+    internal static Galberio.PointXY* ghh(Galberio.rr* a)
+    {
+        return *(Galberio.PointXY**)((byte*)a + 16);
+    }
+
+    internal static ulong gaa(Galberio.rq* a)
+    {
+        return *(ulong*)((byte*)a + 8);
+    }
+
+    internal static Galberio.PointXYZ* ghj(Galberio.rq* a)
+    {
+        return *(Galberio.PointXYZ**)((byte*)a + 16);
+    }
+
+    // Shared pointers (point clouds, handles and the like): the empty state the constructors start
+    // from, the destructor, the copy and move constructors and the copy assignment.
+    internal static void gdt(NativeLayouts.VectorSettingBase* a)
+    {
+        SharedPtrZero(a);
+    }
+
+    internal static void gdu(NativeLayouts.VectorProfileBase* a)
+    {
+        SharedPtrZero(a);
+    }
+
+    internal static void gdv(NativeLayouts.VectorBundleBase* a)
+    {
+        SharedPtrZero(a);
+    }
+
+    internal static void gdw(NativeLayouts.VectorCollectionBase* a)
+    {
+        SharedPtrZero(a);
+    }
+
+    internal static void geb(NativeLayouts.zw* a)
+    {
+        SharedPtrZero(a);
+    }
+
+    internal static void gec(NativeLayouts.zx* a)
+    {
+        SharedPtrZero(a);
+    }
+
+    internal static void gee(NativeLayouts.zz* a)
+    {
+        SharedPtrZero(a);
+    }
+
+    internal static void gef(NativeLayouts.ScalarCore* a)
+    {
+        SharedPtrZero(a);
+    }
+
+    internal static void giz(NativeLayouts.vx* a)
+    {
+        SharedPtrZero(a);
+    }
+
+    internal static void ght(NativeLayouts.VectorSettingBase* a)
+    {
+        SharedPtrRelease(a);
+    }
+
+    internal static void gib(NativeLayouts.VectorProfileBase* a)
+    {
+        SharedPtrRelease(a);
+    }
+
+    internal static void gij(NativeLayouts.VectorBundleBase* a)
+    {
+        SharedPtrRelease(a);
+    }
+
+    internal static void gir(NativeLayouts.VectorCollectionBase* a)
+    {
+        SharedPtrRelease(a);
+    }
+
+    internal static void gix(NativeLayouts.zw* a)
+    {
+        SharedPtrRelease(a);
+    }
+
+    internal static void giy(NativeLayouts.zx* a)
+    {
+        SharedPtrRelease(a);
+    }
+
+    internal static void gjf(NativeLayouts.zz* a)
+    {
+        SharedPtrRelease(a);
+    }
+
+    internal static void gjt(NativeLayouts.ScalarCore* a)
+    {
+        SharedPtrRelease(a);
+    }
+
+    internal static void hdu(NativeLayouts.VectorSettingBase* a, NativeLayouts.VectorSettingBase* _Other)
+    {
+        SharedPtrCopy(a, _Other);
+    }
+
+    internal static void hdx(NativeLayouts.VectorProfileBase* a, NativeLayouts.VectorProfileBase* _Other)
+    {
+        SharedPtrCopy(a, _Other);
+    }
+
+    internal static void hea(NativeLayouts.VectorBundleBase* a, NativeLayouts.VectorBundleBase* _Other)
+    {
+        SharedPtrCopy(a, _Other);
+    }
+
+    internal static void hed(NativeLayouts.VectorCollectionBase* a, NativeLayouts.VectorCollectionBase* _Other)
+    {
+        SharedPtrCopy(a, _Other);
+    }
+
+    internal static void hem(NativeLayouts.zw* a, NativeLayouts.zw* _Other)
+    {
+        SharedPtrCopy(a, _Other);
+    }
+
+    internal static void hep(NativeLayouts.zx* a, NativeLayouts.zx* _Other)
+    {
+        SharedPtrCopy(a, _Other);
+    }
+
+    internal static void hfc(NativeLayouts.zz* a, NativeLayouts.zz* _Other)
+    {
+        SharedPtrCopy(a, _Other);
+    }
+
+    internal static void hgf(NativeLayouts.ScalarCore* a, NativeLayouts.ScalarCore* _Other)
+    {
+        SharedPtrCopy(a, _Other);
+    }
+
+    internal static void hdv(NativeLayouts.VectorSettingBase* a, NativeLayouts.VectorSetting* _Right)
+    {
+        SharedPtrMove(a, _Right);
+    }
+
+    internal static void hdy(NativeLayouts.VectorProfileBase* a, NativeLayouts.VectorProfile* _Right)
+    {
+        SharedPtrMove(a, _Right);
+    }
+
+    internal static void heb(NativeLayouts.VectorBundleBase* a, NativeLayouts.VectorBundle* _Right)
+    {
+        SharedPtrMove(a, _Right);
+    }
+
+    internal static void hee(NativeLayouts.VectorCollectionBase* a, NativeLayouts.VectorCollection* _Right)
+    {
+        SharedPtrMove(a, _Right);
+    }
+
+    internal static void hen(NativeLayouts.zw* a, NativeLayouts.uw* _Right)
+    {
+        SharedPtrMove(a, _Right);
+    }
+
+    internal static void heq(NativeLayouts.zx* a, NativeLayouts.ux* _Right)
+    {
+        SharedPtrMove(a, _Right);
+    }
+
+    internal static void gbi(NativeLayouts.qo* a, NativeLayouts.qo* _Right)
+    {
+        // The source's owner is counted before the target lets go, so self-assignment keeps it.
+        long pointer = ((long*)_Right)[0];
+        long block = ((long*)_Right)[1];
+        if (block != 0L)
+        {
+            Interlocked.Increment(ref *(int*)(block + 8));
+        }
+        SharedPtrRelease(a);
+        ((long*)a)[0] = pointer;
+        ((long*)a)[1] = block;
+    }
+
+    // unique_ptr<ProgressCallbackProxy>: the stored pointer, and the destructor that deletes the
+    // proxy (releasing its GCHandle) when one is held.
+    internal static void gmh(NativeLayouts.CallbackTable* a, long _Val)
+    {
+        *(long*)a = _Val;
+    }
+
+    internal static void ggc(NativeLayouts.CallbackTable* a)
+    {
+        Galberio.NET.Firmware.ProgressCallbackProxy* proxy = *(Galberio.NET.Firmware.ProgressCallbackProxy**)a;
+        if (proxy != null)
+        {
+            FreeProgressProxy(proxy);
+            delete(proxy, 8uL);
+        }
+    }
+
+    // Deleters of the arrays held by unique_ptr.
+    internal static void gjq(void* _Ptr)
+    {
+        delete(_Ptr, 0uL);
+    }
+
+    internal static void gjh(void* _Ptr)
+    {
+        delete(_Ptr, 0uL);
+    }
+
+    internal static void gjb(void* _Ptr)
+    {
+        delete(_Ptr, 0uL);
+    }
+
+    internal static void ghd(void* _Ptr)
+    {
+        delete(_Ptr, 0uL);
+    }
+
+    internal static void ggz(void* _Ptr)
+    {
+        delete(_Ptr, 0uL);
+    }
+
+    internal static void ggv(void* _Ptr)
+    {
+        delete(_Ptr, 0uL);
+    }
+
+    internal static void ggr(void* _Ptr)
+    {
+        delete(_Ptr, 0uL);
+    }
+
+    internal static void gfz(void* _Ptr)
+    {
+        delete(_Ptr, 0uL);
+    }
+
+    internal static void gfv(void* _Ptr)
+    {
+        delete(_Ptr, 0uL);
+    }
+
+    // msclr's char buffers: operator new[] and delete[].
+    internal static void* jaw(ulong _Size)
+    {
+        return @new(_Size);
+    }
+
+    internal static void kie(void* _Ptr)
+    {
+        delete(_Ptr, 0uL);
+    }
+
+    // Destructors of the string values (wide and narrow): their buffer unions own nothing.
+    internal static void gei(NativeLayouts.aah* a)
+    {
+        DestroyWideBuffer((std.db._Bxty*)((byte*)a + 8));
+    }
+
+    internal static void gej(NativeLayouts.PairBase* a)
+    {
+        DestroyNarrowBuffer((std.dc._Bxty*)((byte*)a + 8));
+    }
+
+    // std::string: size(), data(), _Eos(), append(count, ch), append(ptr, count), and
+    // char_traits<char>::length.
+    internal static ulong gdl(NativeLayouts.SignedByteString* a)
+    {
+        return *(ulong*)((byte*)a + 24);
+    }
+
+    internal static sbyte* gkr(NativeLayouts.PairBase* a)
+    {
+        return cff((std.dc*)a) ? *(sbyte**)((byte*)a + 8) : (sbyte*)a + 8;
+    }
+
+    internal static void gkh(NativeLayouts.SignedByteString* a, ulong _Newsize)
+    {
+        *(ulong*)((byte*)a + 24) = _Newsize;
+        gkr((NativeLayouts.PairBase*)a)[_Newsize] = 0;
+    }
+
+    internal static NativeLayouts.SignedByteString* gdp(NativeLayouts.SignedByteString* a, ulong _Count, sbyte _Ch)
+    {
+        NarrowStringAppend(a, null, _Count, _Ch);
+        return a;
+    }
+
+    internal static NativeLayouts.SignedByteString* gdp(NativeLayouts.SignedByteString* a, sbyte* _Ptr, ulong _Count)
+    {
+        NarrowStringAppend(a, _Ptr, _Count, 0);
+        return a;
+    }
+
+    internal static ulong gkx(sbyte* _First)
+    {
+        return strlen(_First);
+    }
+
+    // Appends _Count characters from chars, or copies of fill when chars is null. A string that
+    // outgrows its capacity moves to a block of the grown capacity + 1 (capacity | 15, at least
+    // 1.5 times the old one), the new characters written before the old block is freed.
+    private static void NarrowStringAppend(NativeLayouts.SignedByteString* a, sbyte* chars, ulong _Count, sbyte fill)
+    {
+        byte* value = (byte*)a;
+        ulong size = *(ulong*)(value + 24);
+        ulong capacity = *(ulong*)(value + 32);
+        sbyte* data = gkr((NativeLayouts.PairBase*)a);
+        sbyte* target = data;
+        ulong newCapacity = capacity;
+        if (_Count > capacity - size)
+        {
+            ulong max = (ulong)long.MaxValue;
+            newCapacity = (size + _Count) | 15uL;
+            if (newCapacity > max || capacity > max - capacity / 2uL)
+            {
+                newCapacity = max;
+            }
+            else if (newCapacity < capacity + capacity / 2uL)
+            {
+                newCapacity = capacity + capacity / 2uL;
+            }
+            target = AllocateNarrowChars(null, newCapacity + 1uL);
+            memcpy(target, data, size);
+        }
+        for (ulong i = 0uL; i < _Count; i++)
+        {
+            target[size + i] = chars != null ? chars[i] : fill;
+        }
+        target[size + _Count] = 0;
+        if (target != data)
+        {
+            OrphanAllContainer((std._Container_base12*)a);
+            if (cff((std.dc*)a))
+            {
+                DeallocateNarrowChars(null, data, capacity + 1uL);
+            }
+            *(sbyte**)(value + 8) = target;
+            *(ulong*)(value + 32) = newCapacity;
+        }
+        *(ulong*)(value + 24) = size + _Count;
+    }
+
+    // _Getal(): each allocator is the empty first member of its vector's compressed pair.
+    internal static NativeLayouts.aax* glj(NativeLayouts.StdRecord_51* a)
+    {
+        return (NativeLayouts.aax*)a;
+    }
+
+    internal static NativeLayouts.AllocatorSetting* glt(NativeLayouts.StdRecord_53* a)
+    {
+        return (NativeLayouts.AllocatorSetting*)a;
+    }
+
+    internal static NativeLayouts.AllocatorProfile* glw(NativeLayouts.StdRecord_54* a)
+    {
+        return (NativeLayouts.AllocatorProfile*)a;
+    }
+
+    internal static NativeLayouts.AllocatorBundle* glz(NativeLayouts.StdRecord_55* a)
+    {
+        return (NativeLayouts.AllocatorBundle*)a;
+    }
+
+    internal static NativeLayouts.AllocatorBundle* nhi(NativeLayouts.StdRecord_55* a)
+    {
+        return (NativeLayouts.AllocatorBundle*)a;
+    }
+
+    internal static NativeLayouts.AllocatorCollection* gmd(NativeLayouts.StdRecord_56* a)
+    {
+        return (NativeLayouts.AllocatorCollection*)a;
+    }
+
+    internal static NativeLayouts.AllocatorCollection* nhj(NativeLayouts.StdRecord_56* a)
+    {
+        return (NativeLayouts.AllocatorCollection*)a;
+    }
+
+    internal static NativeLayouts.AllocatorFixedPlacement* gml(NativeLayouts.StdRecord_49* a)
+    {
+        return (NativeLayouts.AllocatorFixedPlacement*)a;
+    }
+
+    internal static NativeLayouts.AllocatorInfield* gmp(NativeLayouts.StdRecord_43* a)
+    {
+        return (NativeLayouts.AllocatorInfield*)a;
+    }
+
+    internal static NativeLayouts.AllocatorDetection* gmt(NativeLayouts.StdRecord_40* a)
+    {
+        return (NativeLayouts.AllocatorDetection*)a;
+    }
+
+    internal static NativeLayouts.AllocatorHandEye* gmx(NativeLayouts.StdRecord_41* a)
+    {
+        return (NativeLayouts.AllocatorHandEye*)a;
+    }
+
+    internal static NativeLayouts.OpaqueSlotHandle* gnb(NativeLayouts.StdRecord_45* a)
+    {
+        return (NativeLayouts.OpaqueSlotHandle*)a;
+    }
+
+    internal static NativeLayouts.OpaqueSlotHandle* nho(NativeLayouts.StdRecord_45* a)
+    {
+        return (NativeLayouts.OpaqueSlotHandle*)a;
+    }
+
+    internal static NativeLayouts.OpaqueCellHandle* gnf(NativeLayouts.StdRecord_50* a)
+    {
+        return (NativeLayouts.OpaqueCellHandle*)a;
+    }
+
+    internal static NativeLayouts.OpaqueCellHandle* nhp(NativeLayouts.StdRecord_50* a)
+    {
+        return (NativeLayouts.OpaqueCellHandle*)a;
+    }
+
+    internal static NativeLayouts.OpaqueTokenHandle* gnj(NativeLayouts.StdRecord_42* a)
+    {
+        return (NativeLayouts.OpaqueTokenHandle*)a;
+    }
+
+    internal static NativeLayouts.OpaqueTokenHandle* nhq(NativeLayouts.StdRecord_42* a)
+    {
+        return (NativeLayouts.OpaqueTokenHandle*)a;
+    }
+
+    internal static NativeLayouts.AllocatorMarkerShape* gnn(NativeLayouts.StdRecord_44* a)
+    {
+        return (NativeLayouts.AllocatorMarkerShape*)a;
+    }
+
+    internal static NativeLayouts.AllocatorMarkerShape* nhr(NativeLayouts.StdRecord_44* a)
+    {
+        return (NativeLayouts.AllocatorMarkerShape*)a;
+    }
+
+    internal static NativeLayouts.AllocatorCamera* gnt(NativeLayouts.StdRecord_46* a)
+    {
+        return (NativeLayouts.AllocatorCamera*)a;
+    }
+
+    internal static NativeLayouts.AllocatorByte* gnx(NativeLayouts.StdRecord_98* a)
+    {
+        return (NativeLayouts.AllocatorByte*)a;
+    }
+
+    // std::shared_ptr: +0 the object, +8 its control block (std::_Ref_count_base: +0 its virtual
+    // table, whose first two entries destroy the object and delete the block, here as managed
+    // function pointers; +8 the use count; +12 the weak count).
+    private static void SharedPtrZero(void* self)
+    {
+        ((long*)self)[0] = 0L;
+        ((long*)self)[1] = 0L;
+    }
+
+    private static void SharedPtrCopy(void* self, void* other)
+    {
+        long block = ((long*)other)[1];
+        if (block != 0L)
+        {
+            Interlocked.Increment(ref *(int*)(block + 8));
+        }
+        ((long*)self)[0] = ((long*)other)[0];
+        ((long*)self)[1] = block;
+    }
+
+    private static void SharedPtrMove(void* self, void* other)
+    {
+        ((long*)self)[0] = ((long*)other)[0];
+        ((long*)self)[1] = ((long*)other)[1];
+        SharedPtrZero(other);
+    }
+
+    private static void SharedPtrRelease(void* self)
+    {
+        byte* block = *(byte**)((byte*)self + 8);
+        if (block != null && Interlocked.Decrement(ref *(int*)(block + 8)) == 0)
+        {
+            void** vtable = *(void***)block;
+            ((delegate*<void*, void>)vtable[0])(block);
+            if (Interlocked.Decrement(ref *(int*)(block + 12)) == 0)
+            {
+                ((delegate*<void*, void>)vtable[1])(block);
+            }
+        }
+    }
+
+    // std::vector: +0 container proxy, +8 first, +16 last, +24 end of storage. Elements are copied
+    // with construct (bytewise when null) and destroyed with destroy (nothing to do when null).
+    private static ulong VectorStorageMaxSize(ulong elementSize)
+    {
+        return Math.Min((ulong)long.MaxValue, ulong.MaxValue / elementSize);
+    }
+
+    // _Calculate_growth: half as much again as the old capacity, at least newSize, at most max_size.
+    private static ulong VectorStorageGrowth(void* vector, ulong newSize, ulong elementSize)
+    {
+        byte** v = (byte**)((byte*)vector + 8);
+        ulong oldCapacity = (ulong)(v[2] - v[0]) / elementSize;
+        ulong maxSize = VectorStorageMaxSize(elementSize);
+        if (oldCapacity > maxSize - oldCapacity / 2uL)
+        {
+            return maxSize;
+        }
+        ulong geometric = oldCapacity + oldCapacity / 2uL;
+        return geometric < newSize ? newSize : geometric;
+    }
+
+    private static void VectorStorageConstruct(byte* target, void* source, ulong elementSize, delegate*<void*, void*, void> construct)
+    {
+        if (construct != null)
+        {
+            construct(target, source);
+        }
+        else
+        {
+            memcpy(target, source, elementSize);
+        }
+    }
+
+    // _Tidy(): the iterators are orphaned, the elements destroyed and the storage freed.
+    private static void VectorStorageTidy(void* vector, ulong elementSize, delegate*<void*, void> destroy)
+    {
+        byte** v = (byte**)((byte*)vector + 8);
+        OrphanAllContainer((std._Container_base12*)vector);
+        if (v[0] != null)
+        {
+            if (destroy != null)
+            {
+                for (byte* element = v[0]; element != v[1]; element += elementSize)
+                {
+                    destroy(element);
+                }
+            }
+            cho(v[0], (ulong)(v[2] - v[0]));
+            v[0] = null;
+            v[1] = null;
+            v[2] = null;
+        }
+    }
+
+    // ~vector(): _Tidy(), then the container proxy is freed.
+    private static void VectorStorageDestroy(void* vector, ulong elementSize, delegate*<void*, void> destroy)
+    {
+        VectorStorageTidy(vector, elementSize, destroy);
+        DeleteContainerProxy(null, *(std._Container_proxy**)vector);
+        *(long*)vector = 0L;
+    }
+
+    // Moves the elements (copy, then destroy) into a new block of newCapacity elements; appended,
+    // when given, is copied in behind them first, as it may live in the old block.
+    private static void VectorStorageReallocate(void* vector, ulong newCapacity, ulong elementSize, void* appended, delegate*<void*, void*, void> construct, delegate*<void*, void> destroy)
+    {
+        byte** v = (byte**)((byte*)vector + 8);
+        ulong bytes = (ulong)(v[1] - v[0]);
+        byte* block = (byte*)AllocateStorage(newCapacity * elementSize);
+        if (appended != null)
+        {
+            VectorStorageConstruct(block + bytes, appended, elementSize, construct);
+        }
+        for (ulong offset = 0uL; offset < bytes; offset += elementSize)
+        {
+            VectorStorageConstruct(block + offset, v[0] + offset, elementSize, construct);
+        }
+        VectorStorageTidy(vector, elementSize, destroy);
+        v[0] = block;
+        v[1] = block + bytes + (appended != null ? elementSize : 0uL);
+        v[2] = block + newCapacity * elementSize;
+    }
+
+    private static void VectorStoragePushBack(void* vector, void* value, ulong elementSize, delegate*<void*, void*, void> construct, delegate*<void*, void> destroy)
+    {
+        byte** v = (byte**)((byte*)vector + 8);
+        if (v[1] != v[2])
+        {
+            VectorStorageConstruct(v[1], value, elementSize, construct);
+            v[1] += elementSize;
+            return;
+        }
+        ulong size = (ulong)(v[1] - v[0]) / elementSize;
+        if (size == VectorStorageMaxSize(elementSize))
+        {
+            gfl();
+        }
+        VectorStorageReallocate(vector, VectorStorageGrowth(vector, size + 1uL, elementSize), elementSize, value, construct, destroy);
+    }
+
+    // assign(first, last): the old elements are destroyed, the storage grown when too small, and
+    // the range copied in.
+    private static void VectorStorageAssign(void* vector, byte* first, byte* last, ulong elementSize, delegate*<void*, void*, void> construct, delegate*<void*, void> destroy)
+    {
+        byte** v = (byte**)((byte*)vector + 8);
+        OrphanAllContainer((std._Container_base12*)vector);
+        if (destroy != null)
+        {
+            for (byte* element = v[0]; element != v[1]; element += elementSize)
+            {
+                destroy(element);
+            }
+        }
+        v[1] = v[0];
+        ulong bytes = (ulong)(last - first);
+        if (bytes > (ulong)(v[2] - v[0]))
+        {
+            ulong newCapacity = VectorStorageGrowth(vector, bytes / elementSize, elementSize);
+            VectorStorageTidy(vector, elementSize, null);
+            v[0] = (byte*)AllocateStorage(newCapacity * elementSize);
+            v[1] = v[0];
+            v[2] = v[0] + newCapacity * elementSize;
+        }
+        for (; first != last; first += elementSize)
+        {
+            VectorStorageConstruct(v[1], first, elementSize, construct);
+            v[1] += elementSize;
+        }
+    }
+}

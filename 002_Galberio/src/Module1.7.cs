@@ -1,0 +1,651 @@
+using NativeLayouts;
+
+internal partial class Module1
+{
+    /// <summary>
+    /// Allocation path for blocks of 4096 bytes or more; 001_part's ckg aligns them and cho frees
+    /// them again.
+    /// </summary>
+    internal static unsafe void* AllocateLargeBytes(ulong bytes)
+    {
+        return ckg(bytes);
+    }
+
+    internal static void ThrowBadArrayNewLength()
+    {
+        byx();
+    }
+
+    /// <summary>
+    /// Sized operator delete; the runtime's delete takes the same arguments.
+    /// </summary>
+    internal static unsafe void DeleteSized(void* pointer, ulong size)
+    {
+        delete(pointer, size);
+    }
+
+    /// <summary>
+    /// Unsized release of a block from the runtime's heap.
+    /// </summary>
+    internal static unsafe void FreeMemory(void* pointer)
+    {
+        delete(pointer, 0uL);
+    }
+
+    // The allocators are empty: constructing one only hands back its address.
+    internal static unsafe AllocatorByte* AsByteBuffer(AllocatorByte* allocator)
+    {
+        return allocator;
+    }
+
+    internal static unsafe AllocatorDetection* AsDetectionResultBuffer(AllocatorDetection* allocator)
+    {
+        return allocator;
+    }
+
+    internal static unsafe AllocatorHandEye* AsHandEyeInputBuffer(AllocatorHandEye* allocator)
+    {
+        return allocator;
+    }
+
+    internal static unsafe AllocatorInfield* AsInfieldCorrectionInputVector(AllocatorInfield* allocator)
+    {
+        return allocator;
+    }
+
+    internal static unsafe AllocatorInt* AsIntBuffer(AllocatorInt* allocator)
+    {
+        return allocator;
+    }
+
+    internal static unsafe void* ByteIteratorToVoid(byte* pointer)
+    {
+        return pointer;
+    }
+
+    internal static unsafe void* CharIteratorToVoid(char** pointer)
+    {
+        return WideCharPointerAddress(pointer);
+    }
+
+    internal static unsafe void* ContainerProxyToVoid(_Container_proxy* pointer)
+    {
+        return ContainerProxyAddress((std._Container_proxy*)pointer);
+    }
+
+    internal static unsafe void* DetectionIteratorToVoid(Galberio.Calibration.DetectionResult* pointer)
+    {
+        return pointer;
+    }
+
+    internal static unsafe void* FiducialMarkerIteratorToVoid(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* pointer)
+    {
+        return pointer;
+    }
+
+    internal static unsafe void* HandEyeIteratorToVoid(Galberio.Calibration.HandEyeInput* pointer)
+    {
+        return pointer;
+    }
+
+    internal static unsafe void* InfieldIteratorToVoid(Galberio.Calibration.InfieldCorrectionInput* pointer)
+    {
+        return pointer;
+    }
+
+    internal static unsafe void* IntIteratorToVoid(int* pointer)
+    {
+        return pointer;
+    }
+
+    internal static unsafe void* PointXYZIteratorToVoid(Galberio.PointXYZ* pointer)
+    {
+        return pointer;
+    }
+
+    internal static unsafe void* SignedByteIteratorToVoid(sbyte** pointer)
+    {
+        return NarrowCharPointerAddress(pointer);
+    }
+
+    internal static unsafe char** ForwardCharRef(char** value)
+    {
+        return ForwardWideCharPointer(value);
+    }
+
+    internal static unsafe char** ForwardCharPointerFirst(char** argument)
+    {
+        return ForwardWideCharPointerArg(argument);
+    }
+
+    internal static unsafe char** ForwardCharPointerSecond(char** argument)
+    {
+        return ForwardWideCharPointerArg2(argument);
+    }
+
+    internal static unsafe sbyte** ForwardSignedByteRef(sbyte** value)
+    {
+        return ForwardNarrowCharPointer(value);
+    }
+
+    internal static unsafe sbyte** ForwardSignedByteRefFirst(sbyte** argument)
+    {
+        return ForwardNarrowCharPointerArg(argument);
+    }
+
+    internal static unsafe sbyte** ForwardSignedByteRefSecond(sbyte** argument)
+    {
+        return ForwardNarrowCharPointerArg2(argument);
+    }
+
+    internal static unsafe _Container_proxy* ForwardContainerProxy2(_Container_proxy* pointer)
+    {
+        return ForwardContainerProxy(pointer);
+    }
+
+    internal static unsafe _Container_base12** ForwardContainerBaseRef(_Container_base12** argument)
+    {
+        return (_Container_base12**)ForwardContainerBasePointer((std._Container_base12**)argument);
+    }
+
+    /// <summary>
+    /// The proxy's first slot points back at its container; it starts with no iterators.
+    /// </summary>
+    internal static unsafe _Container_proxy* ConstructContainerProxy(_Container_proxy* proxy, _Container_base12* container)
+    {
+        bzc((std._Container_proxy*)proxy, (std._Container_base12*)container);
+        return proxy;
+    }
+
+    internal static unsafe void ReleaseContainerProxy(AllocatorBase* allocator, _Container_proxy* proxy)
+    {
+        DeleteContainerProxy((std.de*)allocator, (std._Container_proxy*)proxy);
+    }
+
+    internal static unsafe AllocatorDetection* ForwardDetectionResultBuffer(AllocatorDetection* argument)
+    {
+        return ForwardAbqPointer(argument);
+    }
+
+    internal static unsafe AllocatorHandEye* ForwardHandEyeInputBuffer(AllocatorHandEye* argument)
+    {
+        return ForwardBufferHandle(argument);
+    }
+
+    internal static unsafe AllocatorFixedPlacement* ForwardUlongBuffer(AllocatorFixedPlacement* argument)
+    {
+        return ForwardAbl(argument);
+    }
+
+    internal static unsafe AllocatorInt* ForwardIntBuffer(AllocatorInt* argument)
+    {
+        return ForwardAhl(argument);
+    }
+
+    internal static unsafe AllocatorLocalInterface* ForwardLocalInterfaceBuffer(AllocatorLocalInterface* argument)
+    {
+        return ForwardWu(argument);
+    }
+
+    internal static unsafe AllocatorSubnet* ForwardSubnetBuffer(AllocatorSubnet* argument)
+    {
+        return ForwardWv(argument);
+    }
+
+    internal static unsafe WideBuffer* ForwardWideBuffer(WideBuffer* argument)
+    {
+        return ForwardVz(argument);
+    }
+
+    internal static unsafe WideBufferAlt* ForwardWideBufferAlt(WideBufferAlt* argument)
+    {
+        return ForwardWm(argument);
+    }
+
+    internal static unsafe OpaqueSlotHandle* ForwardOpaqueSlotHandle(OpaqueSlotHandle* argument)
+    {
+        return ForwardAbs(argument);
+    }
+
+    internal static unsafe OpaqueCellHandle* ForwardOpaqueCellHandle(OpaqueCellHandle* argument)
+    {
+        return ForwardAbu(argument);
+    }
+
+    internal static unsafe OpaqueTokenHandle* ForwardOpaqueTokenHandle(OpaqueTokenHandle* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe AllocatorMarkerShape* ForwardOpaqueRecordHandle(AllocatorMarkerShape* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe AllocatorBundle* ForwardOpaqueBufferHandle(AllocatorBundle* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe AllocatorCollection* ForwardOpaqueBlockHandle(AllocatorCollection* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe ValueMarkerOne* ForwardValueMarkerOne(ValueMarkerOne* argument)
+    {
+        return ForwardZm(argument);
+    }
+
+    internal static unsafe ElementBase* ForwardValueMarkerTwo(ElementBase* argument)
+    {
+        return ForwardZn(argument);
+    }
+
+    internal static unsafe ElementBase* IdentityElement(ElementBase* element)
+    {
+        return IdentityZn(element);
+    }
+
+    internal static unsafe Galberio.Settings.Acquisition* ForwardSettingsAcquisitionPointer(Galberio.Settings.Acquisition* argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe Galberio.Settings2D.Acquisition* ForwardSettings2DAcquisitionPointer(Galberio.Settings2D.Acquisition* argument)
+    {
+        return PassAcquisition2DArg(argument);
+    }
+
+    internal static unsafe Galberio.Settings.Acquisition** ForwardSettingsAcquisitionRef(Galberio.Settings.Acquisition** argument)
+    {
+        return ForwardAcquisitionPointer(argument);
+    }
+
+    internal static unsafe Galberio.Settings2D.Acquisition** ForwardSettings2DAcquisitionRef(Galberio.Settings2D.Acquisition** argument)
+    {
+        return ForwardAcquisition2DPointer(argument);
+    }
+
+    internal static unsafe Galberio.CameraState.Network.LocalInterface** ForwardLocalInterfaceRef(Galberio.CameraState.Network.LocalInterface** argument)
+    {
+        return ForwardLocalInterfacePointer(argument);
+    }
+
+    internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** ForwardSubnetRef(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** argument)
+    {
+        return ForwardSubnetPointer(argument);
+    }
+
+    internal static unsafe Galberio.Calibration.DetectionResult** ForwardDetectionResultIteratorRef(Galberio.Calibration.DetectionResult** argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker** ForwardFiducialMarkerIteratorRef(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker** argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe Galberio.Calibration.HandEyeInput** ForwardHandEyeInputIteratorRef(Galberio.Calibration.HandEyeInput** argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe Galberio.Calibration.MultiCameraResidual** ForwardMultiCameraResidualRef(Galberio.Calibration.MultiCameraResidual** argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe Galberio.FloatMatrix4** ForwardFloatMatrixRef(Galberio.FloatMatrix4** argument)
+    {
+        return argument;
+    }
+
+    internal static unsafe int** ForwardIntRef(int** argument)
+    {
+        return argument;
+    }
+
+    // Vector storage (+0 container proxy, +8 first, +16 last, +24 end): the empty forms leave all
+    // four null, the others take the range they are given.
+    internal static unsafe Frame32Item01* ConstructFrame32Item01(Frame32Item01* storage)
+    {
+        SetVectorStorage(storage, 0L, 0L, 0L);
+        return storage;
+    }
+
+    internal static unsafe void InitializeFrame32Item01(Frame32Item01* storage, long first, long last, long end)
+    {
+        SetVectorStorage(storage, first, last, end);
+    }
+
+    internal static unsafe void InitializeFrame32Item02(Frame32Item02* storage)
+    {
+        SetVectorStorage(storage, 0L, 0L, 0L);
+    }
+
+    internal static unsafe void InitializeFrame32Item02(Frame32Item02* storage, Galberio.Calibration.HandEyeInput* first, Galberio.Calibration.HandEyeInput* last, Galberio.Calibration.HandEyeInput* end)
+    {
+        SetVectorStorage(storage, (long)first, (long)last, (long)end);
+    }
+
+    internal static unsafe void InitializeFrame32Item03(Frame32Item03* storage)
+    {
+        SetVectorStorage(storage, 0L, 0L, 0L);
+    }
+
+    internal static unsafe void InitializeFrame32Item04(Frame32Item04* storage)
+    {
+        SetVectorStorage(storage, 0L, 0L, 0L);
+    }
+
+    internal static unsafe void InitializeFrame32Item05(Frame32Item05* storage)
+    {
+        SetVectorStorage(storage, 0L, 0L, 0L);
+    }
+
+    internal static unsafe void InitializeFrame32Item06(Frame32Item06* storage)
+    {
+        SetVectorStorage(storage, 0L, 0L, 0L);
+    }
+
+    internal static unsafe void InitializeFrame32Item06(Frame32Item06* storage, Galberio.Calibration.MultiCameraResidual* first, Galberio.Calibration.MultiCameraResidual* last, Galberio.Calibration.MultiCameraResidual* end)
+    {
+        SetVectorStorage(storage, (long)first, (long)last, (long)end);
+    }
+
+    internal static unsafe void InitializeFrame32Item08(Frame32Item08* storage, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* first, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* last, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* end)
+    {
+        SetVectorStorage(storage, (long)first, (long)last, (long)end);
+    }
+
+    internal static unsafe void InitializeFrame32Item09(Frame32Item09* storage, Galberio.CameraState.Network.LocalInterface* first, Galberio.CameraState.Network.LocalInterface* last, Galberio.CameraState.Network.LocalInterface* end)
+    {
+        SetVectorStorage(storage, (long)first, (long)last, (long)end);
+    }
+
+    internal static unsafe void InitializeFrame32Item10(Frame32Item10* storage)
+    {
+        SetVectorStorage(storage, 0L, 0L, 0L);
+    }
+
+    internal static unsafe void InitializeFrame32Item10(Frame32Item10* storage, long first, long last, long end)
+    {
+        SetVectorStorage(storage, first, last, end);
+    }
+
+    internal static unsafe void InitializeFrame32Item11(Frame32Item11* storage)
+    {
+        SetVectorStorage(storage, 0L, 0L, 0L);
+    }
+
+    internal static unsafe void InitializeFrame32Item11(Frame32Item11* storage, Galberio.FloatMatrix4* first, Galberio.FloatMatrix4* last, Galberio.FloatMatrix4* end)
+    {
+        SetVectorStorage(storage, (long)first, (long)last, (long)end);
+    }
+
+    internal static unsafe void InitializeFrame32Item13(Frame32Item13* storage)
+    {
+        SetVectorStorage(storage, 0L, 0L, 0L);
+    }
+
+    internal static unsafe void InitializeFrame32Item16(Frame32Item16* storage)
+    {
+        SetVectorStorage(storage, 0L, 0L, 0L);
+    }
+
+    internal static unsafe void InitializeFrame32Item17(Frame32Item17* storage)
+    {
+        SetVectorStorage(storage, 0L, 0L, 0L);
+    }
+
+    internal static unsafe void InitializeFrame32Item18(Frame32Item18* storage)
+    {
+        SetVectorStorage(storage, 0L, 0L, 0L);
+    }
+
+    internal static unsafe void InitializeFrame32Item18(Frame32Item18* storage, Galberio.Settings2D.Acquisition* first, Galberio.Settings2D.Acquisition* last, Galberio.Settings2D.Acquisition* end)
+    {
+        SetVectorStorage(storage, (long)first, (long)last, (long)end);
+    }
+
+    internal static unsafe void InitializeFrame32Item19(Frame32Item19* storage)
+    {
+        SetVectorStorage(storage, 0L, 0L, 0L);
+    }
+
+    internal static unsafe void InitializeFrame32Item19(Frame32Item19* storage, Galberio.Settings.Acquisition* first, Galberio.Settings.Acquisition* last, Galberio.Settings.Acquisition* end)
+    {
+        SetVectorStorage(storage, (long)first, (long)last, (long)end);
+    }
+
+    internal static unsafe void InitializeFrame32Item20(Frame32Item20* storage)
+    {
+        SetVectorStorage(storage, 0L, 0L, 0L);
+    }
+
+    internal static unsafe void InitializeFrame32Item20(Frame32Item20* storage, int* first, int* last, int* end)
+    {
+        SetVectorStorage(storage, (long)first, (long)last, (long)end);
+    }
+
+    internal static unsafe void InitializeByteStorage(ByteStorage* storage)
+    {
+        SetVectorStorage(storage, 0L, 0L, 0L);
+    }
+
+    // String values: the same empty wide and narrow strings that 001_part builds.
+    internal static unsafe void InitializeCompressedPairOne(CompressedPairOne* value)
+    {
+        cip((std.db*)value);
+    }
+
+    internal static unsafe void InitializePairBase(PairBase* value)
+    {
+        ciq((std.dc*)value);
+    }
+
+    internal static unsafe Galberio.PointXYZ* ConstructPointXYZ(Galberio.PointXYZ* point, float x, float y, float z)
+    {
+        float* coordinates = (float*)point;
+        coordinates[0] = x;
+        coordinates[1] = y;
+        coordinates[2] = z;
+        return point;
+    }
+
+    internal static unsafe Galberio.Resolution* ConstructResolution(Galberio.Resolution* resolution, ulong width, ulong height)
+    {
+        return juy(resolution, width, height);
+    }
+
+    internal static unsafe ulong GetPointCapacity(tl* vector)
+    {
+        return gfn(vector);
+    }
+
+    internal static unsafe ulong GetPointMaxSize(tl* vector)
+    {
+        return gfo(vector);
+    }
+
+    internal static unsafe ulong GetFiducialMarkerCapacity(FiducialMarkerVector* vector)
+    {
+        Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker** storage = (Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker**)((byte*)vector + 8);
+        return (ulong)(storage[2] - storage[0]);
+    }
+
+    internal static unsafe ulong GetFiducialMarkerMaxSize(FiducialMarkerVector* vector)
+    {
+        return VectorStorageMaxSize(8uL);
+    }
+
+    internal static unsafe ulong GetInfieldCorrectionCapacity(InfieldCorrectionInputVectorRef* vector)
+    {
+        Galberio.Calibration.InfieldCorrectionInput** storage = (Galberio.Calibration.InfieldCorrectionInput**)((byte*)vector + 8);
+        return (ulong)(storage[2] - storage[0]);
+    }
+
+    internal static unsafe ulong GetInfieldCorrectionMaxSize(InfieldCorrectionInputVectorRef* vector)
+    {
+        return VectorStorageMaxSize(16uL);
+    }
+
+    // Uninitialized copies: plain values are copied byte for byte, the others through their copy
+    // constructors. Each returns the position just past the last element written.
+    internal static unsafe Galberio.Settings.Acquisition* UninitializedCopyAcquisitions(Galberio.Settings.Acquisition* first, Galberio.Settings.Acquisition* last, Galberio.Settings.Acquisition* destination, WideBuffer* allocator)
+    {
+        return CopyPlainValues(first, last, destination);
+    }
+
+    private static unsafe T* CopyPlainValues<T>(T* first, T* last, T* destination) where T : unmanaged
+    {
+        for (; first != last; first++, destination++)
+        {
+            *destination = *first;
+        }
+        return destination;
+    }
+
+    internal static unsafe Galberio.Settings2D.Acquisition* UninitializedCopyAcquisitions2D(Galberio.Settings2D.Acquisition* first, Galberio.Settings2D.Acquisition* last, Galberio.Settings2D.Acquisition* destination, WideBufferAlt* allocator)
+    {
+        return cmj(first, last, destination, (std.ol*)allocator);
+    }
+
+    internal static unsafe Galberio.PointXYZ* UninitializedCopyPointXyz(Galberio.PointXYZ* first, Galberio.PointXYZ* last, Galberio.PointXYZ* destination, to* allocator)
+    {
+        return CopyPlainValues(first, last, destination);
+    }
+
+    internal static unsafe int* UninitializedCopyInts(int* first, int* last, int* destination, AllocatorInt* allocator)
+    {
+        return CopyPlainValues(first, last, destination);
+    }
+
+    internal static unsafe Galberio.FloatMatrix4* UninitializedCopyFloatMatrices(Galberio.FloatMatrix4* first, Galberio.FloatMatrix4* last, Galberio.FloatMatrix4* destination, OpaqueCellHandle* allocator)
+    {
+        return CopyPlainValues(first, last, destination);
+    }
+
+    internal static unsafe Galberio.Calibration.HandEyeResidual* UninitializedCopyHandEyeResiduals(Galberio.Calibration.HandEyeResidual* first, Galberio.Calibration.HandEyeResidual* last, Galberio.Calibration.HandEyeResidual* destination, OpaqueTokenHandle* allocator)
+    {
+        return CopyPlainValues(first, last, destination);
+    }
+
+    internal static unsafe Galberio.Calibration.MultiCameraResidual* UninitializedCopyMultiCameraResiduals(Galberio.Calibration.MultiCameraResidual* first, Galberio.Calibration.MultiCameraResidual* last, Galberio.Calibration.MultiCameraResidual* destination, OpaqueSlotHandle* allocator)
+    {
+        return CopyPlainValues(first, last, destination);
+    }
+
+    internal static unsafe Galberio.Calibration.MarkerShape* UninitializedCopyMarkerShapes(Galberio.Calibration.MarkerShape* first, Galberio.Calibration.MarkerShape* last, Galberio.Calibration.MarkerShape* destination, AllocatorMarkerShape* allocator)
+    {
+        for (; first != last; first++, destination++)
+        {
+            ConstructMarkerShapeCopy(destination, first);
+        }
+        return destination;
+    }
+
+    internal static unsafe Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* UninitializedCopyFixedPlacementMarkers(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* first, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* last, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* destination, AllocatorFixedPlacement* allocator)
+    {
+        for (; first != last; first++, destination++)
+        {
+            AppendFixedPlacement(allocator, destination, first);
+        }
+        return destination;
+    }
+
+    internal static unsafe Galberio.Calibration.InfieldCorrectionInput* UninitializedCopyInfieldCorrectionInputs(Galberio.Calibration.InfieldCorrectionInput* first, Galberio.Calibration.InfieldCorrectionInput* last, Galberio.Calibration.InfieldCorrectionInput* destination, AllocatorInfield* allocator)
+    {
+        for (; first != last; first++, destination++)
+        {
+            AppendInfieldCorrectionInput(allocator, destination, first);
+        }
+        return destination;
+    }
+
+    internal static unsafe Galberio.Presets.PresetBlock200* UninitializedCopyPresetBlock200(Galberio.Presets.PresetBlock200* first, Galberio.Presets.PresetBlock200* last, Galberio.Presets.PresetBlock200* destination, AllocatorBundle* allocator)
+    {
+        for (; first != last; first++, destination++)
+        {
+            ConstructPresetBlock200Copy(destination, first);
+        }
+        return destination;
+    }
+
+    internal static unsafe Galberio.Presets.PresetBlock680* UninitializedCopyPresetBlock680(Galberio.Presets.PresetBlock680* first, Galberio.Presets.PresetBlock680* last, Galberio.Presets.PresetBlock680* destination, AllocatorCollection* allocator)
+    {
+        for (; first != last; first++, destination++)
+        {
+            ConstructPresetBlock680Copy(destination, first);
+        }
+        return destination;
+    }
+
+    /// <summary>
+    /// vector&lt;Acquisition&gt;::push_back: the 64-byte acquisitions are plain values. With no room
+    /// left the storage grows by half (at least by one), the new element is placed first, the old
+    /// ones are copied behind it and their storage is freed.
+    /// </summary>
+    internal static unsafe void PushBackSettingsAcquisition(AcquisitionVector* vector, Galberio.Settings.Acquisition* acquisition)
+    {
+        VectorStoragePushBack(vector, acquisition, 64uL, null, null);
+    }
+
+    internal static unsafe void PushBackSettings2DAcquisition(Acquisition2DVector* vector, Galberio.Settings2D.Acquisition* acquisition)
+    {
+        VectorStoragePushBack(vector, acquisition, 64uL, null, null);
+    }
+
+    /// <summary>
+    /// The Settings2D members after the acquisitions vector at its start are plain values, so
+    /// destroying it destroys that vector.
+    /// </summary>
+    internal static unsafe void DestructSettings2D(Galberio.Settings2D* settings)
+    {
+        VectorStorageDestroy(settings, 64uL, null);
+    }
+
+    // The bases are shared pointers: destroying one gives up its reference.
+    internal static unsafe void DestroyVectorSettingBase(VectorSettingBase* vector)
+    {
+        SharedPtrRelease(vector);
+    }
+
+    internal static unsafe void DestroyVectorProfileBase(VectorProfileBase* vector)
+    {
+        SharedPtrRelease(vector);
+    }
+
+    internal static unsafe void DestroyVectorBundleBase(VectorBundleBase* vector)
+    {
+        SharedPtrRelease(vector);
+    }
+
+    internal static unsafe void DestroyVectorCollectionBase(VectorCollectionBase* vector)
+    {
+        SharedPtrRelease(vector);
+    }
+
+    // The ranges own the array their first pointer holds, as FreeIfAllocated frees it.
+    internal static unsafe void ReleaseCollectionRange(CollectionRange* range)
+    {
+        FreeIfAllocated((FreeablePointer*)range);
+    }
+
+    internal static unsafe void ReleaseBundleRange(BundleRange* range)
+    {
+        FreeIfAllocated((FreeablePointer*)range);
+    }
+
+    internal static unsafe void ReleaseProfileRange(ProfileRange* range)
+    {
+        FreeIfAllocated((FreeablePointer*)range);
+    }
+
+    internal static unsafe void ReleaseSettingRange(SettingRange* range)
+    {
+        FreeIfAllocated((FreeablePointer*)range);
+    }
+}

@@ -1,0 +1,38 @@
+// Stand-in for the camera SDK's static delete functions of the experimental calibration objects
+// (CameraCorrection, InfieldCorrectionInput, AccuracyEstimate, CameraVerification), which the
+// wrapper classes bound from the SDK library by entry point: each frees the object's block.
+
+namespace Galberio.NET.Experimental.Calibration
+{
+    public partial class CameraCorrection
+    {
+        static unsafe partial void Calibration_Experimental_Galberio_CameraCorrection_delete_Galberio_Experimental_Calibration_CameraCorrection_P_(Galberio.Experimental.Calibration.CameraCorrection* A_0)
+        {
+            Module1.delete(A_0, (ulong)sizeof(Galberio.Experimental.Calibration.CameraCorrection));
+        }
+    }
+
+    public partial class InfieldCorrectionInput
+    {
+        static unsafe partial void Calibration_Experimental_Galberio_InfieldCorrectionInput_delete_Galberio_Experimental_Calibration_InfieldCorrectionInput_P_(Galberio.Experimental.Calibration.InfieldCorrectionInput* A_0)
+        {
+            Module1.delete(A_0, (ulong)sizeof(Galberio.Experimental.Calibration.InfieldCorrectionInput));
+        }
+    }
+
+    public partial class AccuracyEstimate
+    {
+        static unsafe partial void Calibration_Experimental_Galberio_AccuracyEstimate_delete_Galberio_Experimental_Calibration_AccuracyEstimate_P_(Galberio.Experimental.Calibration.AccuracyEstimate* A_0)
+        {
+            Module1.delete(A_0, (ulong)sizeof(Galberio.Experimental.Calibration.AccuracyEstimate));
+        }
+    }
+
+    public partial class CameraVerification
+    {
+        static unsafe partial void Calibration_Experimental_Galberio_CameraVerification_delete_Galberio_Experimental_Calibration_CameraVerification_P_(Galberio.Experimental.Calibration.CameraVerification* A_0)
+        {
+            Module1.delete(A_0, (ulong)sizeof(Galberio.Experimental.Calibration.CameraVerification));
+        }
+    }
+}

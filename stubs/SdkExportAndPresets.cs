@@ -1,0 +1,54 @@
+// Stand-in for the camera SDK's compiled destructors of the values that the wrapper only releases:
+// the presets and their categories, the projected image and the local point cloud registration
+// result. A Preset (680 bytes) is its name (a std::string at +0) and its Settings (640 bytes at +40,
+// which own the vector of their acquisitions, 64 bytes each, at +0); a Preset2D (200 bytes) is its
+// name and its Settings2D (160 bytes at +40); a Category or Category2D (72 bytes) is its name and the
+// vector of its presets at +40. A projected image and a registration result hold one pointer to the
+// SDK's block, freed with them. Members are destroyed in the reverse of their order.
+
+internal unsafe partial class Module1
+{
+    internal static void izo(Galberio.Presets.PresetBlock680* a)
+    {
+        VectorStorageDestroy((byte*)a + 40, 64uL, null);
+        DestroyNarrowStringPair((std.cy*)a);
+    }
+
+    internal static void izs(Galberio.Presets.PresetBlock200* a)
+    {
+        DestroySettings2D((Galberio.Settings2D*)((byte*)a + 40));
+        DestroyNarrowStringPair((std.cy*)a);
+    }
+
+    internal static void izq(Galberio.Presets.PresetBlock72B* a)
+    {
+        VectorStorageDestroy((byte*)a + 40, 680uL, &DestroyPresetElement);
+        DestroyNarrowStringPair((std.cy*)a);
+    }
+
+    internal static void izu(Galberio.Presets.PresetBlock72A* a)
+    {
+        VectorStorageDestroy((byte*)a + 40, 200uL, &DestroyPreset2DElement);
+        DestroyNarrowStringPair((std.cy*)a);
+    }
+
+    private static void DestroyPresetElement(void* element)
+    {
+        izo((Galberio.Presets.PresetBlock680*)element);
+    }
+
+    private static void DestroyPreset2DElement(void* element)
+    {
+        izs((Galberio.Presets.PresetBlock200*)element);
+    }
+
+    internal static void jtb(Galberio.Projection.ProjectedImage* a)
+    {
+        delete(*(void**)a, 0uL);
+    }
+
+    internal static void kbj(Galberio.Experimental.Toolbox.LocalPointCloudRegistrationResult* a)
+    {
+        delete(*(void**)a, 0uL);
+    }
+}

@@ -600,7 +600,8 @@ namespace Galberio
                         public class SubnetsList : List<Subnet>
                         {
                             /// <summary>
-                            /// Rebuilds the list from the native vector, one new Subnet per element.
+                            /// Rebuilds the list from the native vector, one new Subnet per
+                            /// element.
                             /// </summary>
                             internal unsafe void SetFromCpp(NativeLayouts.SubnetVector* source)
                             {
@@ -1020,7 +1021,8 @@ namespace Galberio
                 public class LocalInterfacesList : List<LocalInterface>
                 {
                     /// <summary>
-                    /// Rebuilds the list from the native vector, one new LocalInterface per element.
+                    /// Rebuilds the list from the native vector, one new LocalInterface per
+                    /// element.
                     /// </summary>
                     internal unsafe void SetFromCpp(NativeLayouts.LocalInterfaceVector* source)
                     {

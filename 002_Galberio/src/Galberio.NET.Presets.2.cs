@@ -12,6 +12,7 @@ namespace Galberio
                 internal unsafe Preset(Galberio.Presets.PresetBlock680* native)
                 {
                     m_pClass = (Galberio.Presets.PresetBlock680*)Module1.@new(680UL);
+                    // Copied as a vector copies its presets; no vector owns this one.
                     Module1.CopyPresetRangeIo(null, native, native + 1, m_pClass);
                 }
 
@@ -47,6 +48,7 @@ namespace Galberio
                 internal unsafe Preset2D(Galberio.Presets.PresetBlock200* native)
                 {
                     m_pClass = (Galberio.Presets.PresetBlock200*)Module1.@new(200UL);
+                    // Copied as a vector copies its presets; no vector owns this one.
                     Module1.CopyPresetRange(null, native, native + 1, m_pClass);
                 }
 

@@ -5,23 +5,17 @@ using System;
 // conversion of msclr. Layouts as in 001_part (std.*), whose helpers do the work where they can.
 internal partial class Module1
 {
-	internal static Galberio.OpenCLCommandQueuePtr flw(Galberio.NET.OpenCLCommandQueuePtr commandQueue)
+	internal static unsafe Galberio.OpenCLCommandQueuePtr flw(Galberio.NET.OpenCLCommandQueuePtr commandQueue)
 	{
-		Galberio.OpenCLCommandQueuePtr result = default(Galberio.OpenCLCommandQueuePtr);
-		unsafe
-		{
-			*(IntPtr*)&result = commandQueue.CommandQueue;
-		}
+		Galberio.OpenCLCommandQueuePtr result;
+		*(IntPtr*)&result = commandQueue.CommandQueue;
 		return result;
 	}
 
-	internal static Galberio.CUDAStreamPtr flw(Galberio.NET.CUDAStreamPtr stream)
+	internal static unsafe Galberio.CUDAStreamPtr flw(Galberio.NET.CUDAStreamPtr stream)
 	{
-		Galberio.CUDAStreamPtr result = default(Galberio.CUDAStreamPtr);
-		unsafe
-		{
-			*(IntPtr*)&result = stream.Stream;
-		}
+		Galberio.CUDAStreamPtr result;
+		*(IntPtr*)&result = stream.Stream;
 		return result;
 	}
 

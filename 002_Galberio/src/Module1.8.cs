@@ -205,6 +205,11 @@ internal partial class Module1
     // Filters 72, Resampling 288. Filters (216): Cluster 0, Experimental 40, Hole 88, Noise 120,
     // Outlier 152, Reflection 176, Smoothing 192.
 
+    internal static unsafe Galberio.Settings2D* CastToSettingsColor(Galberio.Settings* owner)
+    {
+        return (Galberio.Settings2D*)((byte*)owner + 32);
+    }
+
     internal static unsafe Galberio.Settings.Diagnostics* CastToSettingsDiagnostics(Galberio.Settings* owner)
     {
         return (Galberio.Settings.Diagnostics*)((byte*)owner + 200);
@@ -367,7 +372,8 @@ internal partial class Module1
         return (Galberio.NetworkConfiguration.IPV4*)((byte*)owner + 48);
     }
 
-    // CameraIntrinsics: CameraMatrix (CX, CY, FX, FY, 8 each) 0, Distortion (K1, K2, K3, P1, P2) 32.
+    // CameraIntrinsics: CameraMatrix (CX, CY, FX, FY, 8 bytes each) 0, Distortion (K1, K2, K3,
+    // P1, P2) 32.
 
     internal static unsafe Galberio.CameraIntrinsics.CameraMatrix* GetCameraMatrix(Galberio.CameraIntrinsics* owner)
     {
@@ -488,15 +494,15 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Category copy constructor: the name, then a vector of copies of the presets. The preset
-    /// copies go through CopyPresetRangeIo; std::allocator holds no state, so none is passed.
+    /// Category copy constructor: the name, then a vector of copies of the presets, made through
+    /// CopyPresetRangeIo as the vector copy constructor does.
     /// </summary>
     internal static unsafe Galberio.Presets.PresetBlock72B* CopyConstructCategory(Galberio.Presets.PresetBlock72B* self, Galberio.Presets.PresetBlock72B* other)
     {
         ConstructSdkString(jxd(self), jxd(other));
         ulong count = VectorSize<Galberio.Presets.PresetBlock680>(jxe(other));
         Galberio.Presets.PresetBlock680* first = VectorElement<Galberio.Presets.PresetBlock680>(jxe(other), 0uL);
-        CopyPresetRangeIo(null, first, first + count, ConstructVectorStorage<Galberio.Presets.PresetBlock680>(jxe(self), count));
+        CopyPresetRangeIo(jxe(self), first, first + count, ConstructVectorStorage<Galberio.Presets.PresetBlock680>(jxe(self), count));
         return self;
     }
 
@@ -505,7 +511,7 @@ internal partial class Module1
         ConstructSdkString(jww(self), jww(other));
         ulong count = VectorSize<Galberio.Presets.PresetBlock200>(jwx(other));
         Galberio.Presets.PresetBlock200* first = VectorElement<Galberio.Presets.PresetBlock200>(jwx(other), 0uL);
-        CopyPresetRange(null, first, first + count, ConstructVectorStorage<Galberio.Presets.PresetBlock200>(jwx(self), count));
+        CopyPresetRange(jwx(self), first, first + count, ConstructVectorStorage<Galberio.Presets.PresetBlock200>(jwx(self), count));
         return self;
     }
 }

@@ -14,6 +14,18 @@ namespace Galberio.NET
         protected unsafe Galberio.Resolution* m_pClass;
         protected bool m_isDisposed;
 
+        public Resolution()
+        {
+        }
+
+        /// <summary>
+        /// Takes over a native resolution allocated with new; Dispose frees it.
+        /// </summary>
+        internal unsafe Resolution(Galberio.Resolution* native)
+        {
+            m_pClass = native;
+        }
+
         private void DisposeCore()
         {
             if (m_isDisposed)

@@ -139,12 +139,14 @@ namespace Galberio.NET
         }
 
         /// <summary>
-        /// Fills every group in place from native settings. Color is left as it is: the native
-        /// settings keep it as an optional Settings2D, and nothing here shows whether it is set.
+        /// Fills every group in place from native settings. Color is an optional Settings2D (its
+        /// 160 bytes, then whether it is set): a new Settings2D when set, else null.
         /// </summary>
         internal unsafe void SetFromCpp(Galberio.Settings* source)
         {
             Acquisitions.SetFromCpp(Module1.CastToSettingsAcquisitions(source));
+            Galberio.Settings2D* color = Module1.CastToSettingsColor(source);
+            Color = *((byte*)color + 160) != 0 ? Module1.fqm(color) : null;
             Diagnostics.SetFromCpp(Module1.CastToSettingsDiagnostics(source));
             Module1.AssignMember(EngineCppWrapper.GetNativePtr(), source, 204UL);
             Processing.SetFromCpp(Module1.CastToSettingsProcessing(source));

@@ -44,7 +44,7 @@ internal partial class Module1
         ulong capacity = *(ulong*)(value + 32);
         if (capacity >= 16uL)
         {
-            delete(*(void**)(value + 8), capacity + 1uL);
+            cho(*(void**)(value + 8), capacity + 1uL);
         }
 
         delete(*(void**)value, 16uL);
@@ -67,7 +67,7 @@ internal partial class Module1
         if (size >= 16uL)
         {
             capacity = size;
-            buffer = (byte*)@new(size + 1uL);
+            buffer = (byte*)AllocateStorage(size + 1uL);
             *(byte**)(target + 8) = buffer;
         }
 

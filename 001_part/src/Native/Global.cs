@@ -15,7 +15,7 @@ internal struct HWND__
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 44)]
 internal struct _Cvtvec
 {
 }
@@ -30,7 +30,7 @@ internal struct _Mbstatet
 {
 }
 
-[StructLayout(LayoutKind.Sequential, Size = 8)]
+[StructLayout(LayoutKind.Sequential, Size = 16)]
 internal struct __std_exception_data
 {
 }

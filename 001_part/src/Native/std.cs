@@ -205,12 +205,12 @@ namespace std
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
     internal struct exception
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct exception_ptr
     {
     }

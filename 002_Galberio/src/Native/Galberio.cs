@@ -205,22 +205,22 @@ namespace Galberio
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct ColorBGRA
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct ColorBGRA_SRGB
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct ColorRGBA
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct ColorSRGB
     {
     }
@@ -397,7 +397,7 @@ namespace Galberio
         }
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
     internal struct NormalXYZ
     {
     }
@@ -427,12 +427,12 @@ namespace Galberio
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct PointXYZW
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct PointZ
     {
     }

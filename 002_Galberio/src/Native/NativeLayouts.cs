@@ -662,7 +662,7 @@ namespace NativeLayouts
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
     internal struct exception
     {
     }

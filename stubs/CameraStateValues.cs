@@ -12,14 +12,14 @@ internal partial class Module1
 
     internal static unsafe partial void DestroySubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* p0)
     {
-        DestroySdkString((byte*)p0);
-        DestroySdkString((byte*)p0 + 40);
+        gdq((NativeLayouts.SignedByteString*)p0);
+        gdq((NativeLayouts.SignedByteString*)((byte*)p0 + 40));
     }
 
     internal static unsafe partial Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* CopySubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* p0, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* p1)
     {
-        CopySdkString((byte*)p0, (byte*)p1);
-        CopySdkString((byte*)p0 + 40, (byte*)p1 + 40);
+        ngm((NativeLayouts.SignedByteString*)p0, (NativeLayouts.SignedByteString*)p1);
+        ngm((NativeLayouts.SignedByteString*)((byte*)p0 + 40), (NativeLayouts.SignedByteString*)((byte*)p1 + 40));
         return p0;
     }
 
@@ -36,44 +36,6 @@ internal partial class Module1
 
         cho(first, (ulong)(end - first));
         delete(*(void**)subnets, 16uL);
-        DestroySdkString((byte*)p0 + LocalInterfaceNameOffset);
-    }
-
-    private static unsafe void DestroySdkString(byte* value)
-    {
-        ulong capacity = *(ulong*)(value + 32);
-        if (capacity >= 16uL)
-        {
-            cho(*(void**)(value + 8), capacity + 1uL);
-        }
-
-        delete(*(void**)value, 16uL);
-        *(void**)value = null;
-        *(ulong*)(value + 24) = 0uL;
-        *(ulong*)(value + 32) = 15uL;
-        *(value + 8) = 0;
-    }
-
-    private static unsafe void CopySdkString(byte* target, byte* source)
-    {
-        ulong size = *(ulong*)(source + 24);
-        byte* chars = *(ulong*)(source + 32) >= 16uL ? *(byte**)(source + 8) : source + 8;
-        byte* proxy = (byte*)@new(16uL);
-        *(byte**)proxy = target;
-        *(void**)(proxy + 8) = null;
-        *(byte**)target = proxy;
-        byte* buffer = target + 8;
-        ulong capacity = 15uL;
-        if (size >= 16uL)
-        {
-            capacity = size;
-            buffer = (byte*)AllocateStorage(size + 1uL);
-            *(byte**)(target + 8) = buffer;
-        }
-
-        memcpy(buffer, chars, size);
-        buffer[size] = 0;
-        *(ulong*)(target + 24) = size;
-        *(ulong*)(target + 32) = capacity;
+        gdq((NativeLayouts.SignedByteString*)((byte*)p0 + LocalInterfaceNameOffset));
     }
 }

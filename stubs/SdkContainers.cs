@@ -63,14 +63,14 @@ internal partial class Module1
 
     internal static unsafe Galberio.Presets.PresetBlock200* ConstructPresetBlock200Copy(Galberio.Presets.PresetBlock200* self, Galberio.Presets.PresetBlock200* other)
     {
-        CopySdkString((byte*)self, (byte*)other);
+        ngm((NativeLayouts.SignedByteString*)self, (NativeLayouts.SignedByteString*)other);
         CopySettingsValue((byte*)self + 40, (byte*)other + 40, 160uL);
         return self;
     }
 
     internal static unsafe Galberio.Presets.PresetBlock680* ConstructPresetBlock680Copy(Galberio.Presets.PresetBlock680* self, Galberio.Presets.PresetBlock680* other)
     {
-        CopySdkString((byte*)self, (byte*)other);
+        ngm((NativeLayouts.SignedByteString*)self, (NativeLayouts.SignedByteString*)other);
         CopySettingsValue((byte*)self + 40, (byte*)other + 40, 640uL);
         return self;
     }
@@ -80,9 +80,9 @@ internal partial class Module1
     {
         byte* first = *(byte**)(source + 8);
         ulong bytes = (ulong)(*(byte**)(source + 16) - first);
-        byte* proxy = (byte*)@new(16uL);
-        bzc((std._Container_proxy*)proxy, (std._Container_base12*)target);
-        *(byte**)target = proxy;
+        std._Container_proxy* proxy = AllocateContainerProxies(null, 1uL);
+        bzc(proxy, (std._Container_base12*)target);
+        *(std._Container_proxy**)target = proxy;
         byte* copy = (byte*)AllocateStorage(bytes);
         memcpy(copy, first, bytes);
         *(byte**)(target + 8) = copy;

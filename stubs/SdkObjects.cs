@@ -17,87 +17,87 @@ internal unsafe partial class Module1
 {
     internal static void iws(Galberio.CameraInfo.FirmwareVersion* self)
     {
-        DestroySdkString((byte*)self);
+        gdq((NativeLayouts.SignedByteString*)self);
     }
 
     internal static void iwt(Galberio.CameraInfo.HardwareRevision* self)
     {
-        DestroySdkString((byte*)self);
+        gdq((NativeLayouts.SignedByteString*)self);
     }
 
     internal static void iwu(Galberio.CameraInfo.ModelName* self)
     {
-        DestroySdkString((byte*)self);
+        gdq((NativeLayouts.SignedByteString*)self);
     }
 
     internal static void iwv(Galberio.CameraInfo.SerialNumber* self)
     {
-        DestroySdkString((byte*)self);
+        gdq((NativeLayouts.SignedByteString*)self);
     }
 
     internal static void ixm(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet.Address* self)
     {
-        DestroySdkString((byte*)self);
+        gdq((NativeLayouts.SignedByteString*)self);
     }
 
     internal static void ixn(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet.Mask* self)
     {
-        DestroySdkString((byte*)self);
+        gdq((NativeLayouts.SignedByteString*)self);
     }
 
     internal static void ixs(Galberio.CameraState.Network.LocalInterface.InterfaceName* self)
     {
-        DestroySdkString((byte*)self);
+        gdq((NativeLayouts.SignedByteString*)self);
     }
 
     internal static void ixv(Galberio.CameraState.Network.Hostname* self)
     {
-        DestroySdkString((byte*)self);
+        gdq((NativeLayouts.SignedByteString*)self);
     }
 
     internal static void ixw(Galberio.CameraState.Network.IPV4.Address* self)
     {
-        DestroySdkString((byte*)self);
+        gdq((NativeLayouts.SignedByteString*)self);
     }
 
     internal static void iyd(Galberio.FrameInfo.SoftwareVersion.Core* self)
     {
-        DestroySdkString((byte*)self);
+        gdq((NativeLayouts.SignedByteString*)self);
     }
 
     internal static void iyg(Galberio.FrameInfo.SystemInfo.CPU.Model* self)
     {
-        DestroySdkString((byte*)self);
+        gdq((NativeLayouts.SignedByteString*)self);
     }
 
     internal static void iyj(Galberio.FrameInfo.SystemInfo.ComputeDevice.Model* self)
     {
-        DestroySdkString((byte*)self);
+        gdq((NativeLayouts.SignedByteString*)self);
     }
 
     internal static void iyk(Galberio.FrameInfo.SystemInfo.ComputeDevice.Vendor* self)
     {
-        DestroySdkString((byte*)self);
+        gdq((NativeLayouts.SignedByteString*)self);
     }
 
     internal static void iyn(Galberio.FrameInfo.SystemInfo.OperatingSystem* self)
     {
-        DestroySdkString((byte*)self);
+        gdq((NativeLayouts.SignedByteString*)self);
     }
 
     internal static void iyy(Galberio.NetworkConfiguration.Hostname* self)
     {
-        DestroySdkString((byte*)self);
+        gdq((NativeLayouts.SignedByteString*)self);
     }
 
     internal static void iyz(Galberio.NetworkConfiguration.IPV4.Address* self)
     {
-        DestroySdkString((byte*)self);
+        gdq((NativeLayouts.SignedByteString*)self);
     }
 
     internal static void iza(Galberio.NetworkConfiguration.IPV4.SubnetMask* self)
     {
-        DestroySdkString((byte*)self);
+        gdq((NativeLayouts.SignedByteString*)self);
     }
 
     internal static void fre(Galberio.re* self)

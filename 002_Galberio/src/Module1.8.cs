@@ -30,59 +30,20 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// std::string copy-assignment on the NOTES.md layout: the characters of other replace those of
-    /// self, in place while they fit the capacity of self, else in a new block (the old one freed).
+    /// std::string copy-assignment: the characters of other replace those of self.
     /// </summary>
     internal static unsafe void AssignSdkString(void* self, void* other)
     {
-        byte* target = (byte*)self;
-        byte* source = (byte*)other;
-        if (target == source)
+        if (self != other)
         {
-            return;
+            gkh((SignedByteString*)self, 0uL);
+            gdp((SignedByteString*)self, GetStringData((SignedByteString*)other), gdl((SignedByteString*)other));
         }
-
-        ulong size = *(ulong*)(source + 24);
-        byte* chars = *(ulong*)(source + 32) >= 16uL ? *(byte**)(source + 8) : source + 8;
-        ulong capacity = *(ulong*)(target + 32);
-        if (size > capacity)
-        {
-            byte* block = (byte*)@new(size + 1uL);
-            if (capacity >= 16uL)
-            {
-                delete(*(void**)(target + 8), capacity + 1uL);
-            }
-
-            *(byte**)(target + 8) = block;
-            capacity = size;
-            *(ulong*)(target + 32) = capacity;
-        }
-
-        byte* buffer = capacity >= 16uL ? *(byte**)(target + 8) : target + 8;
-        memcpy(buffer, chars, size);
-        buffer[size] = 0;
-        *(ulong*)(target + 24) = size;
     }
 
     /// <summary>
-    /// std::string copy construction: an empty string with a proxy of its own, then assigned.
-    /// </summary>
-    internal static unsafe void ConstructSdkString(void* self, void* other)
-    {
-        byte* target = (byte*)self;
-        void** proxy = (void**)@new(16uL);
-        proxy[0] = target;
-        proxy[1] = null;
-        *(void***)target = proxy;
-        target[8] = 0;
-        *(ulong*)(target + 24) = 0uL;
-        *(ulong*)(target + 32) = 15uL;
-        AssignSdkString(self, other);
-    }
-
-    /// <summary>
-    /// Element count of a vector on the NOTES.md layout (+8 first, +16 last), elements of
-    /// sizeof(T).
+    /// Element count of a vector (+0 its container proxy, +8 first, +16 last, +24 end), elements
+    /// of sizeof(T).
     /// </summary>
     internal static unsafe ulong VectorSize<T>(void* vector) where T : unmanaged
     {
@@ -101,10 +62,9 @@ internal partial class Module1
     internal static unsafe T* ConstructVectorStorage<T>(void* self, ulong count) where T : unmanaged
     {
         byte* vector = (byte*)self;
-        void** proxy = (void**)@new(16uL);
-        proxy[0] = vector;
-        proxy[1] = null;
-        *(void***)vector = proxy;
+        std._Container_proxy* proxy = AllocateContainerProxies(null, 1uL);
+        bzc(proxy, (std._Container_base12*)vector);
+        *(std._Container_proxy**)vector = proxy;
         T* first = (T*)AllocateStorage(count * (ulong)sizeof(T));
         *(T**)(vector + 8) = first;
         *(T**)(vector + 16) = first + count;
@@ -113,7 +73,7 @@ internal partial class Module1
     }
 
     // CameraState: Network is Ethernet (8), Hostname (40), IPV4 (its Address, 40), LocalInterfaces
-    // (a vector); LocalInterface and Subnet as in NOTES.md.
+    // (a vector); LocalInterface and Subnet as in stubs/CameraStateValues.cs.
 
     internal static unsafe Galberio.CameraState.Network.Ethernet* GetEthernet(Galberio.CameraState.Network* owner)
     {
@@ -499,7 +459,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe Galberio.Presets.PresetBlock72B* CopyConstructCategory(Galberio.Presets.PresetBlock72B* self, Galberio.Presets.PresetBlock72B* other)
     {
-        ConstructSdkString(jxd(self), jxd(other));
+        ngm(jxd(self), jxd(other));
         ulong count = VectorSize<Galberio.Presets.PresetBlock680>(jxe(other));
         Galberio.Presets.PresetBlock680* first = VectorElement<Galberio.Presets.PresetBlock680>(jxe(other), 0uL);
         CopyPresetRangeIo(jxe(self), first, first + count, ConstructVectorStorage<Galberio.Presets.PresetBlock680>(jxe(self), count));
@@ -508,7 +468,7 @@ internal partial class Module1
 
     internal static unsafe Galberio.Presets.PresetBlock72A* CopyConstructCategory2D(Galberio.Presets.PresetBlock72A* self, Galberio.Presets.PresetBlock72A* other)
     {
-        ConstructSdkString(jww(self), jww(other));
+        ngm(jww(self), jww(other));
         ulong count = VectorSize<Galberio.Presets.PresetBlock200>(jwx(other));
         Galberio.Presets.PresetBlock200* first = VectorElement<Galberio.Presets.PresetBlock200>(jwx(other), 0uL);
         CopyPresetRange(jwx(self), first, first + count, ConstructVectorStorage<Galberio.Presets.PresetBlock200>(jwx(self), count));

@@ -460,3 +460,13 @@ namespace std.l.__l3
     {
     }
 }
+
+namespace std.ios_base
+{
+    using System.Runtime.InteropServices;
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct failure
+    {
+    }
+}

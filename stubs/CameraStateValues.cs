@@ -2,13 +2,13 @@
 // CameraState. The values hold narrow strings in the C++ library's debug layout: the container
 // proxy pointer, the 16-byte buffer (the characters in place while the capacity is below 16, else a
 // pointer to them), the size and the capacity. A subnet is its address and mask strings; a local
-// interface is its Ethernet value, its name and the vector of its subnets.
+// interface is its Ethernet value, the vector of its subnets and its name.
 
 internal partial class Module1
 {
     private const int SubnetSize = 80;
-    private const int LocalInterfaceNameOffset = 8;
-    private const int LocalInterfaceSubnetsOffset = 48;
+    private const int LocalInterfaceNameOffset = 40;
+    private const int LocalInterfaceSubnetsOffset = 8;
 
     internal static unsafe partial void DestroySubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* p0)
     {

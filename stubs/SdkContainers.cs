@@ -75,7 +75,8 @@ internal partial class Module1
         return self;
     }
 
-    // The acquisitions vector gets its own proxy and storage for exactly its elements.
+    // The acquisitions vector gets its own proxy and storage for exactly its elements, and so
+    // does that of the Color Settings2D (at +32, set when its flag at +192 is) of a Settings.
     private static unsafe void CopySettingsValue(byte* target, byte* source, ulong size)
     {
         byte* first = *(byte**)(source + 8);
@@ -89,6 +90,10 @@ internal partial class Module1
         *(byte**)(target + 16) = copy + bytes;
         *(byte**)(target + 24) = copy + bytes;
         memcpy(target + 32, source + 32, size - 32uL);
+        if (size == 640uL && source[192] != 0)
+        {
+            CopySettingsValue(target + 32, source + 32, 160uL);
+        }
     }
 
     internal static unsafe void CopyPointCloudData(Galberio.PointCloud* pointCloud, Galberio.PointXYZ* destination)

@@ -1,7 +1,8 @@
 // Stand-in for the camera SDK's compiled destructors of the values that the wrapper only releases:
 // the presets and their categories, the projected image and the local point cloud registration
 // result. A Preset (680 bytes) is its name (a std::string at +0) and its Settings (640 bytes at +40,
-// which own the vector of their acquisitions, 64 bytes each, at +0); a Preset2D (200 bytes) is its
+// which own the vector of their acquisitions, 64 bytes each, at +0, and the optional Settings2D of
+// Color at +32, set when its flag at +192 is); a Preset2D (200 bytes) is its
 // name and its Settings2D (160 bytes at +40); a Category or Category2D (72 bytes) is its name and the
 // vector of its presets at +40. A projected image and a registration result hold one pointer to the
 // SDK's block, freed with them. Members are destroyed in the reverse of their order.
@@ -10,6 +11,11 @@ internal unsafe partial class Module1
 {
     internal static void izo(Galberio.Presets.PresetBlock680* a)
     {
+        if (*((byte*)a + 40 + 192) != 0)
+        {
+            DestroySettings2D((Galberio.Settings2D*)((byte*)a + 40 + 32));
+        }
+
         VectorStorageDestroy((byte*)a + 40, 64uL, null);
         DestroyNarrowStringPair((std.cy*)a);
     }

@@ -134,10 +134,13 @@ internal partial class Module1
         buj = true;
     }
 
-    // Process-wide teardown, when the last domain unloads.
+    // Process-wide teardown, when the last domain unloads, where the default-domain stage ran.
     internal static unsafe void coc()
     {
-        UninitializeDefaultDomain(null);
+        if (ReadInitializedFlag())
+        {
+            UninitializeDefaultDomain(null);
+        }
     }
 
     internal static unsafe void _exit_callback()
@@ -498,15 +501,13 @@ internal partial class Module1
     // An iterator into a vector: the debug base, then the element pointer.
     internal static unsafe void cdz(std.tk* self, std.tk* other)
     {
-        DestroyIteratorBase((std._Iterator_base12*)self);
-        byj((std._Iterator_base12*)self, (std._Iterator_base12*)other);
+        fnb((NativeLayouts._Iterator_base12*)self, (NativeLayouts._Iterator_base12*)other);
         ((long*)self)[2] = ((long*)other)[2];
     }
 
     internal static unsafe void ceb(std.tn* self, std.tn* other)
     {
-        DestroyIteratorBase((std._Iterator_base12*)self);
-        byj((std._Iterator_base12*)self, (std._Iterator_base12*)other);
+        fnb((NativeLayouts._Iterator_base12*)self, (NativeLayouts._Iterator_base12*)other);
         ((long*)self)[2] = ((long*)other)[2];
     }
 

@@ -107,12 +107,12 @@ internal partial class Module1
 
     internal static unsafe Galberio.CameraState.Network.LocalInterface.InterfaceName* GetInterfaceName(Galberio.CameraState.Network.LocalInterface* owner)
     {
-        return (Galberio.CameraState.Network.LocalInterface.InterfaceName*)((byte*)owner + 8);
+        return (Galberio.CameraState.Network.LocalInterface.InterfaceName*)((byte*)owner + 40);
     }
 
     internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4* GetLocalInterfaceIPV4(Galberio.CameraState.Network.LocalInterface* owner)
     {
-        return (Galberio.CameraState.Network.LocalInterface.IPV4*)((byte*)owner + 48);
+        return (Galberio.CameraState.Network.LocalInterface.IPV4*)((byte*)owner + 8);
     }
 
     internal static unsafe SubnetVector* GetSubnets(Galberio.CameraState.Network.LocalInterface.IPV4* owner)

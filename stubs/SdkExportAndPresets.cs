@@ -11,9 +11,10 @@ internal unsafe partial class Module1
 {
     internal static void izo(Galberio.Presets.PresetBlock680* a)
     {
-        if (*((byte*)a + 40 + 192) != 0)
+        Galberio.Settings2D* color = CastToSettingsColor(jwu(a));
+        if (*((byte*)color + 160) != 0)
         {
-            DestroySettings2D((Galberio.Settings2D*)((byte*)a + 40 + 32));
+            DestroySettings2D(color);
         }
 
         VectorStorageDestroy((byte*)a + 40, 64uL, null);

@@ -270,9 +270,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Dimension 0 of the array is taken as width and dimension 1 as height, and
-    /// ConstructResolution receives them in the order height, then width. For example, a [640, 480,
-    /// 4] array gives width 640 and height 480. The third dimension is not used.
+    /// The locals are named the other way round: ConstructResolution takes width, then height, so
+    /// dimension 1 of the array becomes the width and dimension 0 the height. For example, a [480,
+    /// 640, 4] array gives width 640 and height 480. The third dimension is not used.
     /// </summary>
     internal static unsafe Galberio.Resolution* SetResolutionFromByteArray(Galberio.Resolution* resolution, byte[,,] array)
     {
@@ -283,8 +283,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same rule as for the byte array: array dimension 0 is width, dimension 1 is height, and they
-    /// are passed as height then width.
+    /// Same rule as for the byte array: array dimension 1 becomes the width and dimension 0 the
+    /// height.
     /// </summary>
     internal static unsafe Galberio.Resolution* SetResolutionFromBgraSrgbArray(Galberio.Resolution* resolution, Galberio.NET.ColorBGRA_SRGB[,] array)
     {

@@ -1079,7 +1079,7 @@ namespace Galberio.Calibration
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 64)]
     public struct Pose
     {
     }
@@ -1215,7 +1215,7 @@ namespace Galberio.CameraInfo
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct Model
     {
     }
@@ -1235,12 +1235,12 @@ namespace Galberio.CameraInfo.Revision
 {
     using System.Runtime.InteropServices;
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct Major
     {
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct Minor
     {
     }
@@ -1263,7 +1263,7 @@ namespace Galberio.CaptureAssistant
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct SuggestSettingsParameters
     {
-        [StructLayout(LayoutKind.Sequential, Size = 8)]
+        [StructLayout(LayoutKind.Sequential, Size = 4)]
         internal struct AmbientLightFrequency
         {
         }

@@ -272,7 +272,7 @@ namespace Galberio
         [StructLayout(LayoutKind.Sequential, Size = 8)]
         internal struct Diagnostics
         {
-            [StructLayout(LayoutKind.Sequential, Size = 8)]
+            [StructLayout(LayoutKind.Sequential, Size = 1)]
             internal struct PacketLoss
             {
             }
@@ -296,7 +296,7 @@ namespace Galberio
             {
             }
 
-            [StructLayout(LayoutKind.Sequential, Size = 8)]
+            [StructLayout(LayoutKind.Sequential, Size = 16)]
             internal struct ReprocessingTime
             {
             }
@@ -306,7 +306,7 @@ namespace Galberio
             {
             }
 
-            [StructLayout(LayoutKind.Sequential, Size = 8)]
+            [StructLayout(LayoutKind.Sequential, Size = 16)]
             internal struct TransferTime
             {
             }

@@ -14,64 +14,64 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    internal static unsafe void hha(Galberio.rh* a, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static unsafe void hha(Galberio.rh* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
-        ConstructImage(a, resolution, begin, end);
+        ConstructImage(self, resolution, begin, end);
     }
 
-    internal static unsafe void hhb(Galberio.rg* a, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static unsafe void hhb(Galberio.rg* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
-        ConstructImage(a, resolution, begin, end);
+        ConstructImage(self, resolution, begin, end);
     }
 
-    internal static unsafe void hhc(Galberio.rf* a, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static unsafe void hhc(Galberio.rf* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
-        ConstructImage(a, resolution, begin, end);
+        ConstructImage(self, resolution, begin, end);
     }
 
-    internal static unsafe void hhd(Galberio.re* a, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static unsafe void hhd(Galberio.re* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
-        ConstructImage(a, resolution, begin, end);
+        ConstructImage(self, resolution, begin, end);
     }
 
-    internal static unsafe void jtr(Galberio.re* a, NativeLayouts.SignedByteString* fileName)
+    internal static unsafe void jtr(Galberio.re* self, NativeLayouts.SignedByteString* fileName)
     {
-        SaveImage(a, fileName, true);
+        SaveImage(self, fileName, true);
     }
 
-    internal static unsafe void jtr(Galberio.rf* a, NativeLayouts.SignedByteString* fileName)
+    internal static unsafe void jtr(Galberio.rf* self, NativeLayouts.SignedByteString* fileName)
     {
-        SaveImage(a, fileName, false);
+        SaveImage(self, fileName, false);
     }
 
-    internal static unsafe void jtr(Galberio.rg* a, NativeLayouts.SignedByteString* fileName)
+    internal static unsafe void jtr(Galberio.rg* self, NativeLayouts.SignedByteString* fileName)
     {
-        SaveImage(a, fileName, true);
+        SaveImage(self, fileName, true);
     }
 
-    internal static unsafe void jtr(Galberio.rh* a, NativeLayouts.SignedByteString* fileName)
+    internal static unsafe void jtr(Galberio.rh* self, NativeLayouts.SignedByteString* fileName)
     {
-        SaveImage(a, fileName, false);
+        SaveImage(self, fileName, false);
     }
 
-    internal static unsafe void LoadImageFile(Galberio.re* a, NativeLayouts.SignedByteString* fileName)
+    internal static unsafe void LoadImageFile(Galberio.re* self, NativeLayouts.SignedByteString* fileName)
     {
-        LoadImage(a, fileName, true);
+        LoadImage(self, fileName, true);
     }
 
-    internal static unsafe void LoadImageFile(Galberio.rf* a, NativeLayouts.SignedByteString* fileName)
+    internal static unsafe void LoadImageFile(Galberio.rf* self, NativeLayouts.SignedByteString* fileName)
     {
-        LoadImage(a, fileName, false);
+        LoadImage(self, fileName, false);
     }
 
-    internal static unsafe void LoadImageFile(Galberio.rg* a, NativeLayouts.SignedByteString* fileName)
+    internal static unsafe void LoadImageFile(Galberio.rg* self, NativeLayouts.SignedByteString* fileName)
     {
-        LoadImage(a, fileName, true);
+        LoadImage(self, fileName, true);
     }
 
-    internal static unsafe void LoadImageFile(Galberio.rh* a, NativeLayouts.SignedByteString* fileName)
+    internal static unsafe void LoadImageFile(Galberio.rh* self, NativeLayouts.SignedByteString* fileName)
     {
-        LoadImage(a, fileName, false);
+        LoadImage(self, fileName, false);
     }
 
     private static unsafe void ConstructImage(void* image, Galberio.Resolution* resolution, byte* begin, byte* end)

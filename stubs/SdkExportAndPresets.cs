@@ -9,34 +9,34 @@
 
 internal unsafe partial class Module1
 {
-    internal static void izo(Galberio.Presets.PresetBlock680* a)
+    internal static void izo(Galberio.Presets.PresetBlock680* self)
     {
-        Galberio.Settings2D* color = CastToSettingsColor(jwu(a));
+        Galberio.Settings2D* color = CastToSettingsColor(jwu(self));
         if (*((byte*)color + 160) != 0)
         {
             DestroySettings2D(color);
         }
 
-        VectorStorageDestroy((byte*)a + 40, 64uL, null);
-        DestroyNarrowStringPair((std.cy*)a);
+        VectorStorageDestroy((byte*)self + 40, 64uL, null);
+        DestroyNarrowStringPair((std.cy*)self);
     }
 
-    internal static void izs(Galberio.Presets.PresetBlock200* a)
+    internal static void izs(Galberio.Presets.PresetBlock200* self)
     {
-        DestroySettings2D((Galberio.Settings2D*)((byte*)a + 40));
-        DestroyNarrowStringPair((std.cy*)a);
+        DestroySettings2D((Galberio.Settings2D*)((byte*)self + 40));
+        DestroyNarrowStringPair((std.cy*)self);
     }
 
-    internal static void izq(Galberio.Presets.PresetBlock72B* a)
+    internal static void izq(Galberio.Presets.PresetBlock72B* self)
     {
-        VectorStorageDestroy((byte*)a + 40, 680uL, &DestroyPresetElement);
-        DestroyNarrowStringPair((std.cy*)a);
+        VectorStorageDestroy((byte*)self + 40, 680uL, &DestroyPresetElement);
+        DestroyNarrowStringPair((std.cy*)self);
     }
 
-    internal static void izu(Galberio.Presets.PresetBlock72A* a)
+    internal static void izu(Galberio.Presets.PresetBlock72A* self)
     {
-        VectorStorageDestroy((byte*)a + 40, 200uL, &DestroyPreset2DElement);
-        DestroyNarrowStringPair((std.cy*)a);
+        VectorStorageDestroy((byte*)self + 40, 200uL, &DestroyPreset2DElement);
+        DestroyNarrowStringPair((std.cy*)self);
     }
 
     private static void DestroyPresetElement(void* element)
@@ -49,13 +49,13 @@ internal unsafe partial class Module1
         izs((Galberio.Presets.PresetBlock200*)element);
     }
 
-    internal static void jtb(Galberio.Projection.ProjectedImage* a)
+    internal static void jtb(Galberio.Projection.ProjectedImage* self)
     {
-        delete(*(void**)a, 0uL);
+        delete(*(void**)self, 0uL);
     }
 
-    internal static void kbj(Galberio.Experimental.Toolbox.LocalPointCloudRegistrationResult* a)
+    internal static void kbj(Galberio.Experimental.Toolbox.LocalPointCloudRegistrationResult* self)
     {
-        delete(*(void**)a, 0uL);
+        delete(*(void**)self, 0uL);
     }
 }

@@ -4,53 +4,53 @@ using System.Text;
 internal unsafe partial class Module1
 {
     // Image<T>::height(): the resolution's height, stored after the width.
-    internal static ulong ghx(Galberio.rh* a)
+    internal static ulong ghx(Galberio.rh* self)
     {
-        return *(ulong*)((byte*)a + 8);
+        return *(ulong*)((byte*)self + 8);
     }
 
-    internal static ulong gif(Galberio.rg* a)
+    internal static ulong gif(Galberio.rg* self)
     {
-        return *(ulong*)((byte*)a + 8);
+        return *(ulong*)((byte*)self + 8);
     }
 
-    internal static ulong gin(Galberio.rf* a)
+    internal static ulong gin(Galberio.rf* self)
     {
-        return *(ulong*)((byte*)a + 8);
+        return *(ulong*)((byte*)self + 8);
     }
 
-    internal static ulong giv(Galberio.re* a)
+    internal static ulong giv(Galberio.re* self)
     {
-        return *(ulong*)((byte*)a + 8);
+        return *(ulong*)((byte*)self + 8);
     }
 
     // Image<T>::data(): the pixels, row after row.
-    internal static byte* GetRhData(Galberio.rh* a)
+    internal static byte* GetRhData(Galberio.rh* self)
     {
-        return *(byte**)((byte*)a + 16);
+        return *(byte**)((byte*)self + 16);
     }
 
-    internal static byte* GetRgData(Galberio.rg* a)
+    internal static byte* GetRgData(Galberio.rg* self)
     {
-        return *(byte**)((byte*)a + 16);
+        return *(byte**)((byte*)self + 16);
     }
 
-    internal static byte* GetRfData(Galberio.rf* a)
+    internal static byte* GetRfData(Galberio.rf* self)
     {
-        return *(byte**)((byte*)a + 16);
+        return *(byte**)((byte*)self + 16);
     }
 
-    internal static byte* GetReData(Galberio.re* a)
+    internal static byte* GetReData(Galberio.re* self)
     {
-        return *(byte**)((byte*)a + 16);
+        return *(byte**)((byte*)self + 16);
     }
 
     // Resolution(width, height).
-    internal static Galberio.Resolution* juy(Galberio.Resolution* a, ulong width, ulong height)
+    internal static Galberio.Resolution* juy(Galberio.Resolution* self, ulong width, ulong height)
     {
-        *(ulong*)a = width;
-        *(ulong*)((byte*)a + 8) = height;
-        return a;
+        *(ulong*)self = width;
+        *(ulong*)((byte*)self + 8) = height;
+        return self;
     }
 
     // new Image<T>(resolution, begin, end) and new Image<T>(Image<T>::load(fileName)): the block is
@@ -197,12 +197,12 @@ internal unsafe partial class Module1
 
     // marshal_as<std::string>(String^): the characters in the default code page, in place while
     // fewer than 16, else in a block of capacity + 1; the container proxy points back at the string.
-    internal static NativeLayouts.SignedByteString* MarshalToSignedByteString(NativeLayouts.SignedByteString* a, string _from_obj)
+    internal static NativeLayouts.SignedByteString* MarshalToSignedByteString(NativeLayouts.SignedByteString* self, string _from_obj)
     {
         byte[] chars = Encoding.Default.GetBytes(_from_obj);
         ulong size = (ulong)chars.Length;
         ulong capacity = size < 16uL ? 15uL : size;
-        byte* data = size < 16uL ? (byte*)a + 8 : (byte*)AllocateStorage(capacity + 1uL);
+        byte* data = size < 16uL ? (byte*)self + 8 : (byte*)AllocateStorage(capacity + 1uL);
         for (ulong i = 0uL; i < size; i++)
         {
             data[i] = chars[i];
@@ -210,21 +210,21 @@ internal unsafe partial class Module1
         data[size] = 0;
         if (size >= 16uL)
         {
-            *(byte**)((byte*)a + 8) = data;
+            *(byte**)((byte*)self + 8) = data;
         }
-        *(ulong*)((byte*)a + 24) = size;
-        *(ulong*)((byte*)a + 32) = capacity;
+        *(ulong*)((byte*)self + 24) = size;
+        *(ulong*)((byte*)self + 32) = capacity;
         void** proxy = (void**)AllocateBytes(16uL);
-        proxy[0] = a;
+        proxy[0] = self;
         proxy[1] = null;
-        *(void***)a = proxy;
-        return a;
+        *(void***)self = proxy;
+        return self;
     }
 
     // vector<unsigned char>::assign(first, last): +8 first, +16 last, +24 end of storage.
-    internal static void gny(NativeLayouts.ByteVector* a, byte* _First, byte* _Last)
+    internal static void gny(NativeLayouts.ByteVector* self, byte* _First, byte* _Last)
     {
-        byte** v = (byte**)((byte*)a + 8);
+        byte** v = (byte**)((byte*)self + 8);
         ulong count = (ulong)(_Last - _First);
         if (count > (ulong)(v[2] - v[0]))
         {
@@ -241,43 +241,43 @@ internal unsafe partial class Module1
 
     // The allocators sit at the start of their vectors; 001_part holds the same casts for the std
     // names of these vectors.
-    internal static NativeLayouts.WideBuffer* gof(NativeLayouts.StdRecord_58* a)
+    internal static NativeLayouts.WideBuffer* gof(NativeLayouts.StdRecord_58* self)
     {
-        return (NativeLayouts.WideBuffer*)AsAcquisitionAllocator((std.ue*)a);
+        return (NativeLayouts.WideBuffer*)AsAcquisitionAllocator((std.ue*)self);
     }
 
-    internal static NativeLayouts.WideBuffer* nht(NativeLayouts.StdRecord_58* a)
+    internal static NativeLayouts.WideBuffer* nht(NativeLayouts.StdRecord_58* self)
     {
-        return (NativeLayouts.WideBuffer*)AsAcquisitionAllocator((std.ue*)a);
+        return (NativeLayouts.WideBuffer*)AsAcquisitionAllocator((std.ue*)self);
     }
 
-    internal static NativeLayouts.WideBufferAlt* goj(NativeLayouts.StdRecord_57* a)
+    internal static NativeLayouts.WideBufferAlt* goj(NativeLayouts.StdRecord_57* self)
     {
-        return (NativeLayouts.WideBufferAlt*)AsAcquisition2DAllocator((std.ui*)a);
+        return (NativeLayouts.WideBufferAlt*)AsAcquisition2DAllocator((std.ui*)self);
     }
 
-    internal static NativeLayouts.WideBufferAlt* nhu(NativeLayouts.StdRecord_57* a)
+    internal static NativeLayouts.WideBufferAlt* nhu(NativeLayouts.StdRecord_57* self)
     {
-        return (NativeLayouts.WideBufferAlt*)AsAcquisition2DAllocatorConst((std.ui*)a);
+        return (NativeLayouts.WideBufferAlt*)AsAcquisition2DAllocatorConst((std.ui*)self);
     }
 
-    internal static NativeLayouts.AllocatorLocalInterface* gon(NativeLayouts.StdRecord_48* a)
+    internal static NativeLayouts.AllocatorLocalInterface* gon(NativeLayouts.StdRecord_48* self)
     {
-        return (NativeLayouts.AllocatorLocalInterface*)AsLocalInterfaceAllocator((std.uo*)a);
+        return (NativeLayouts.AllocatorLocalInterface*)AsLocalInterfaceAllocator((std.uo*)self);
     }
 
-    internal static NativeLayouts.AllocatorSubnet* goq(NativeLayouts.StdRecord_47* a)
+    internal static NativeLayouts.AllocatorSubnet* goq(NativeLayouts.StdRecord_47* self)
     {
-        return (NativeLayouts.AllocatorSubnet*)AsSubnetAllocator((std.up*)a);
+        return (NativeLayouts.AllocatorSubnet*)AsSubnetAllocator((std.up*)self);
     }
 
-    internal static NativeLayouts.AllocatorInt* got(NativeLayouts.StdRecord_62* a)
+    internal static NativeLayouts.AllocatorInt* got(NativeLayouts.StdRecord_62* self)
     {
-        return (NativeLayouts.AllocatorInt*)a;
+        return (NativeLayouts.AllocatorInt*)self;
     }
 
-    internal static NativeLayouts.AllocatorInt* nhx(NativeLayouts.StdRecord_62* a)
+    internal static NativeLayouts.AllocatorInt* nhx(NativeLayouts.StdRecord_62* self)
     {
-        return (NativeLayouts.AllocatorInt*)a;
+        return (NativeLayouts.AllocatorInt*)self;
     }
 }

@@ -2,167 +2,167 @@ using System;
 
 internal unsafe partial class Module1
 {
-    internal static NativeLayouts.so* AssignSo(NativeLayouts.so* a, NativeLayouts.so* A_0)
+    internal static NativeLayouts.so* AssignSo(NativeLayouts.so* self, NativeLayouts.so* A_0)
     {
-        fvq((NativeLayouts.su*)(ulong)(long)a, (NativeLayouts.su*)(ulong)(long)A_0);
-        return a;
+        fvq((NativeLayouts.su*)(ulong)(long)self, (NativeLayouts.su*)(ulong)(long)A_0);
+        return self;
     }
 
-    internal static void DestroyIteratorBase(NativeLayouts.sr* a)
+    internal static void DestroyIteratorBase(NativeLayouts.sr* self)
     {
-        DestroyIteratorBase((NativeLayouts._Iterator_base12*)(ulong)(long)a);
+        DestroyIteratorBase((NativeLayouts._Iterator_base12*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.sq* AssignSq2(NativeLayouts.sq* a, NativeLayouts.sq* A_0)
+    internal static NativeLayouts.sq* AssignSq2(NativeLayouts.sq* self, NativeLayouts.sq* A_0)
     {
-        nfo((NativeLayouts.sr*)(ulong)(long)a, (NativeLayouts.sr*)(ulong)(long)A_0);
-        return a;
+        nfo((NativeLayouts.sr*)(ulong)(long)self, (NativeLayouts.sr*)(ulong)(long)A_0);
+        return self;
     }
 
-    internal static NativeLayouts.sp* AssignSp2(NativeLayouts.sp* a, NativeLayouts.sp* A_0)
+    internal static NativeLayouts.sp* AssignSp2(NativeLayouts.sp* self, NativeLayouts.sp* A_0)
     {
-        AssignSq2((NativeLayouts.sq*)(ulong)(long)a, (NativeLayouts.sq*)(ulong)(long)A_0);
-        return a;
+        AssignSq2((NativeLayouts.sq*)(ulong)(long)self, (NativeLayouts.sq*)(ulong)(long)A_0);
+        return self;
     }
 
-    internal static void* ReleaseZdfFormat(Galberio.Experimental.PointCloudExport.FileFormat.ZDF* a, uint A_0)
+    internal static void* ReleaseZdfFormat(Galberio.Experimental.PointCloudExport.FileFormat.ZDF* self, uint A_0)
     {
-        ResetZdfPath(a);
+        ResetZdfPath(self);
         // Bit 0 of A_0 selects whether the storage is also released after the path is reset. With
         // the bit clear only the contents are torn down, which suits objects that live inside
         // other storage. The size passed to delete, 40 bytes here, must match the allocated object
         // size.
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)a, 40u);
+            delete((void*)(ulong)(long)self, 40u);
         }
-        return (void*)(ulong)(long)a;
+        return (void*)(ulong)(long)self;
     }
 
-    internal static void* ReleasePlyFormat(Galberio.Experimental.PointCloudExport.FileFormat.PLY* a, uint A_0)
+    internal static void* ReleasePlyFormat(Galberio.Experimental.PointCloudExport.FileFormat.PLY* self, uint A_0)
     {
         // The same pattern as ReleaseZdfFormat, but the PLY object is 56 bytes; the pointer is
         // returned even after it has been deleted, so callers must not dereference it.
-        ResetPlyPath(a);
+        ResetPlyPath(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)a, 56u);
+            delete((void*)(ulong)(long)self, 56u);
         }
-        return (void*)(ulong)(long)a;
+        return (void*)(ulong)(long)self;
     }
 
-    internal static void* ReleaseXyzFormat(Galberio.Experimental.PointCloudExport.FileFormat.XYZ* a, uint A_0)
+    internal static void* ReleaseXyzFormat(Galberio.Experimental.PointCloudExport.FileFormat.XYZ* self, uint A_0)
     {
-        ResetXyzPath(a);
+        ResetXyzPath(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)a, 48u);
+            delete((void*)(ulong)(long)self, 48u);
         }
-        return (void*)(ulong)(long)a;
+        return (void*)(ulong)(long)self;
     }
 
-    internal static void* ReleasePcdFormat(Galberio.Experimental.PointCloudExport.FileFormat.PCD* a, uint A_0)
+    internal static void* ReleasePcdFormat(Galberio.Experimental.PointCloudExport.FileFormat.PCD* self, uint A_0)
     {
-        ResetPcdPath(a);
+        ResetPcdPath(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)a, 56u);
+            delete((void*)(ulong)(long)self, 56u);
         }
-        return (void*)(ulong)(long)a;
+        return (void*)(ulong)(long)self;
     }
 
-    internal static void ResetZdfPath(Galberio.Experimental.PointCloudExport.FileFormat.ZDF* a)
+    internal static void ResetZdfPath(Galberio.Experimental.PointCloudExport.FileFormat.ZDF* self)
     {
-        DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)(ulong)(long)a);
+        DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)(ulong)(long)self);
     }
 
-    internal static void ResetPlyPath(Galberio.Experimental.PointCloudExport.FileFormat.PLY* a)
+    internal static void ResetPlyPath(Galberio.Experimental.PointCloudExport.FileFormat.PLY* self)
     {
-        DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)(ulong)(long)a);
+        DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)(ulong)(long)self);
     }
 
-    internal static void ResetXyzPath(Galberio.Experimental.PointCloudExport.FileFormat.XYZ* a)
+    internal static void ResetXyzPath(Galberio.Experimental.PointCloudExport.FileFormat.XYZ* self)
     {
-        DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)(ulong)(long)a);
+        DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)(ulong)(long)self);
     }
 
-    internal static void ResetPcdPath(Galberio.Experimental.PointCloudExport.FileFormat.PCD* a)
+    internal static void ResetPcdPath(Galberio.Experimental.PointCloudExport.FileFormat.PCD* self)
     {
-        DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)(ulong)(long)a);
+        DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)(ulong)(long)self);
     }
 
-    internal static void* ReleaseRegistrationResult(Galberio.Experimental.Toolbox.LocalPointCloudRegistrationResult* a, uint A_0)
+    internal static void* ReleaseRegistrationResult(Galberio.Experimental.Toolbox.LocalPointCloudRegistrationResult* self, uint A_0)
     {
-        kbj(a);
+        kbj(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)a, 8u);
+            delete((void*)(ulong)(long)self, 8u);
         }
-        return (void*)(ulong)(long)a;
+        return (void*)(ulong)(long)self;
     }
 
-    internal static void DestroyTg(NativeLayouts.tg* a)
+    internal static void DestroyTg(NativeLayouts.tg* self)
     {
-        ResetTrBuffer((NativeLayouts.CallbackTable*)(ulong)(long)a);
+        ResetTrBuffer((NativeLayouts.CallbackTable*)(ulong)(long)self);
     }
 
-    internal static Galberio.NET.Firmware.ProgressCallbackProxy* InitProgressProxy(Galberio.NET.Firmware.ProgressCallbackProxy* a, Galberio.NET.Firmware.ProgressCallback progressCallback)
+    internal static Galberio.NET.Firmware.ProgressCallbackProxy* InitProgressProxy(Galberio.NET.Firmware.ProgressCallbackProxy* self, Galberio.NET.Firmware.ProgressCallback progressCallback)
     {
         // The proxy's first eight bytes become the GCHandle slot; release it with
         // FreeProgressProxy, or the callback delegate is never collected.
-        AllocGcHandle((tq*)(ulong)(long)a, progressCallback);
-        return a;
+        AllocGcHandle((tq*)(ulong)(long)self, progressCallback);
+        return self;
     }
 
-    internal static void FreeProgressProxy(Galberio.NET.Firmware.ProgressCallbackProxy* a)
+    internal static void FreeProgressProxy(Galberio.NET.Firmware.ProgressCallbackProxy* self)
     {
-        FreeGcHandle((tq*)(ulong)(long)a);
+        FreeGcHandle((tq*)(ulong)(long)self);
     }
 
-    internal static Galberio.NET.Firmware.ProgressCallbackProxy* CopyProgressProxy(Galberio.NET.Firmware.ProgressCallbackProxy* a, Galberio.NET.Firmware.ProgressCallbackProxy* A_0)
+    internal static Galberio.NET.Firmware.ProgressCallbackProxy* CopyProgressProxy(Galberio.NET.Firmware.ProgressCallbackProxy* self, Galberio.NET.Firmware.ProgressCallbackProxy* A_0)
     {
-        CopyGcHandle((tq*)(ulong)(long)a, (tq*)(ulong)(long)A_0);
-        return a;
+        CopyGcHandle((tq*)(ulong)(long)self, (tq*)(ulong)(long)A_0);
+        return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.qd* AssignQd(NativeLayouts.qd* a, NativeLayouts.qd* A_0)
+    internal static NativeLayouts.qd* AssignQd(NativeLayouts.qd* self, NativeLayouts.qd* A_0)
     {
-        AssignQl((NativeLayouts.ql*)(ulong)(long)a, (NativeLayouts.ql*)(ulong)(long)A_0);
-        return a;
+        AssignQl((NativeLayouts.ql*)(ulong)(long)self, (NativeLayouts.ql*)(ulong)(long)A_0);
+        return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.ql* AssignQl(NativeLayouts.ql* a, NativeLayouts.ql* A_0)
+    internal static NativeLayouts.ql* AssignQl(NativeLayouts.ql* self, NativeLayouts.ql* A_0)
     {
-        AssignQm((NativeLayouts.qm*)(ulong)(long)a, (NativeLayouts.qm*)(ulong)(long)A_0);
-        return a;
+        AssignQm((NativeLayouts.qm*)(ulong)(long)self, (NativeLayouts.qm*)(ulong)(long)A_0);
+        return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.qm* AssignQm(NativeLayouts.qm* a, NativeLayouts.qm* A_0)
+    internal static NativeLayouts.qm* AssignQm(NativeLayouts.qm* self, NativeLayouts.qm* A_0)
     {
-        AssignQn((NativeLayouts.qn*)(ulong)(long)a, (NativeLayouts.qn*)(ulong)(long)A_0);
-        return a;
+        AssignQn((NativeLayouts.qn*)(ulong)(long)self, (NativeLayouts.qn*)(ulong)(long)A_0);
+        return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.qn* AssignQn(NativeLayouts.qn* a, NativeLayouts.qn* A_0)
+    internal static NativeLayouts.qn* AssignQn(NativeLayouts.qn* self, NativeLayouts.qn* A_0)
     {
-        gbi((NativeLayouts.qo*)(ulong)(long)a, (NativeLayouts.qo*)(ulong)(long)A_0);
-        return a;
+        gbi((NativeLayouts.qo*)(ulong)(long)self, (NativeLayouts.qo*)(ulong)(long)A_0);
+        return self;
     }
 
-    internal static void* ReleasePresetsIo(Galberio.Presets.PresetBlock680* a, uint A_0)
+    internal static void* ReleasePresetsIo(Galberio.Presets.PresetBlock680* self, uint A_0)
     {
         // Contents are always destroyed first; the 680-byte block is freed only when bit 0 of A_0
         // is set.
-        izo(a);
+        izo(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)a, 680u);
+            delete((void*)(ulong)(long)self, 680u);
         }
-        return (void*)(ulong)(long)a;
+        return (void*)(ulong)(long)self;
     }
 
     internal static Galberio.NET.Presets.Preset[] ToPresetArray(NativeLayouts.th* native)
@@ -183,24 +183,24 @@ internal unsafe partial class Module1
         return array;
     }
 
-    internal static void* ReleasePresetIp(Galberio.Presets.PresetBlock72B* a, uint A_0)
+    internal static void* ReleasePresetIp(Galberio.Presets.PresetBlock72B* self, uint A_0)
     {
-        izq(a);
+        izq(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)a, 72u);
+            delete((void*)(ulong)(long)self, 72u);
         }
-        return (void*)(ulong)(long)a;
+        return (void*)(ulong)(long)self;
     }
 
-    internal static void* ReleasePresetIq(Galberio.Presets.PresetBlock200* a, uint A_0)
+    internal static void* ReleasePresetIq(Galberio.Presets.PresetBlock200* self, uint A_0)
     {
-        izs(a);
+        izs(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)a, 200u);
+            delete((void*)(ulong)(long)self, 200u);
         }
-        return (void*)(ulong)(long)a;
+        return (void*)(ulong)(long)self;
     }
 
     internal static Galberio.NET.Presets.Preset2D[] ToPreset2DArray(NativeLayouts.ti* native)
@@ -219,14 +219,14 @@ internal unsafe partial class Module1
         return array;
     }
 
-    internal static void* ReleasePresetIr(Galberio.Presets.PresetBlock72A* a, uint A_0)
+    internal static void* ReleasePresetIr(Galberio.Presets.PresetBlock72A* self, uint A_0)
     {
-        izu(a);
+        izu(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)a, 72u);
+            delete((void*)(ulong)(long)self, 72u);
         }
-        return (void*)(ulong)(long)a;
+        return (void*)(ulong)(long)self;
     }
 
     internal static Galberio.NET.Presets.Category[] ToCategoryArray(NativeLayouts.tj* native)
@@ -261,411 +261,411 @@ internal unsafe partial class Module1
         return array;
     }
 
-    internal static void* ReleaseProjectedImage(Galberio.Projection.ProjectedImage* a, uint A_0)
+    internal static void* ReleaseProjectedImage(Galberio.Projection.ProjectedImage* self, uint A_0)
     {
-        jtb(a);
+        jtb(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)a, 8u);
+            delete((void*)(ulong)(long)self, 8u);
         }
-        return (void*)(ulong)(long)a;
+        return (void*)(ulong)(long)self;
     }
 
-    internal static NativeLayouts.to* GetPointBegin(NativeLayouts.tl* a)
+    internal static NativeLayouts.to* GetPointBegin(NativeLayouts.tl* self)
     {
-        return ToStdAay((NativeLayouts.StdRecord_52*)(ulong)(long)a);
+        return ToStdAay((NativeLayouts.StdRecord_52*)(ulong)(long)self);
     }
 
-    internal static void AssignPointRange(NativeLayouts.tl* a, Galberio.PointXYZ* _First, Galberio.PointXYZ* _Last)
+    internal static void AssignPointRange(NativeLayouts.tl* self, Galberio.PointXYZ* _First, Galberio.PointXYZ* _Last)
     {
-        gfk((NativeLayouts.tl*)(ulong)(long)a, (Galberio.PointXYZ*)(ulong)(long)_First, (Galberio.PointXYZ*)(ulong)(long)_Last);
+        gfk((NativeLayouts.tl*)(ulong)(long)self, (Galberio.PointXYZ*)(ulong)(long)_First, (Galberio.PointXYZ*)(ulong)(long)_Last);
     }
 
-    internal static void ReserveCapacity(NativeLayouts.tl* a, ulong _Newcapacity)
+    internal static void ReserveCapacity(NativeLayouts.tl* self, ulong _Newcapacity)
     {
         // Grows only when the request exceeds the current capacity. gfl is reached only when the
         // request also exceeds gfo, so the grow call gfp assumes that limit holds.
-        if (_Newcapacity > gfn((NativeLayouts.tl*)(ulong)(long)a))
+        if (_Newcapacity > gfn((NativeLayouts.tl*)(ulong)(long)self))
         {
-            if (_Newcapacity > gfo((NativeLayouts.tl*)(ulong)(long)a))
+            if (_Newcapacity > gfo((NativeLayouts.tl*)(ulong)(long)self))
             {
                 gfl();
             }
-            gfp((NativeLayouts.tl*)(ulong)(long)a, _Newcapacity);
+            gfp((NativeLayouts.tl*)(ulong)(long)self, _Newcapacity);
         }
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static Galberio.NET.Firmware.ProgressCallback GetProgressCallback(tq* a)
+    internal static Galberio.NET.Firmware.ProgressCallback GetProgressCallback(tq* self)
     {
         // The slot holds the GCHandle written by AllocGcHandle or CopyGcHandle; the delegate is
         // recovered through the handle, so the slot must not be zero or already freed.
-        System.IntPtr handle = new System.IntPtr((void*)(*(long*)(ulong)(long)a));
+        System.IntPtr handle = new System.IntPtr((void*)(*(long*)(ulong)(long)self));
         return (Galberio.NET.Firmware.ProgressCallback)System.Runtime.InteropServices.GCHandle.FromIntPtr(handle).Target;
     }
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static void FreeGcHandle(tq* a)
+    internal static void FreeGcHandle(tq* self)
     {
         // The slot holds a GCHandle stored as a 64-bit integer; it is freed and then zeroed so a
         // later read sees zero rather than a handle that no longer exists. Calling this twice on
         // the same slot passes zero to FromIntPtr, which throws.
-        System.IntPtr handle = new System.IntPtr((void*)(*(long*)(ulong)(long)a));
+        System.IntPtr handle = new System.IntPtr((void*)(*(long*)(ulong)(long)self));
         System.Runtime.InteropServices.GCHandle.FromIntPtr(handle).Free();
-        *(long*)(ulong)(long)a = 0L;
+        *(long*)(ulong)(long)self = 0L;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static tq* CopyGcHandle(tq* a, tq* r)
+    internal static tq* CopyGcHandle(tq* self, tq* r)
     {
         // Copying allocates a second, independent GCHandle to the same delegate rather than
         // sharing the source's handle, so each slot can be freed on its own without affecting the
         // other. Both must be freed, or the delegate stays rooted.
         System.IntPtr source = new System.IntPtr((void*)(*(long*)(ulong)(long)r));
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(System.Runtime.InteropServices.GCHandle.FromIntPtr(source).Target);
-        *(long*)(ulong)(long)a = (long)intPtr.ToPointer();
-        return a;
+        *(long*)(ulong)(long)self = (long)intPtr.ToPointer();
+        return self;
     }
 
-    internal static tq* AllocGcHandle(tq* a, Galberio.NET.Firmware.ProgressCallback t)
+    internal static tq* AllocGcHandle(tq* self, Galberio.NET.Firmware.ProgressCallback t)
     {
         // A normal GCHandle keeps the progress delegate alive while native code holds only the
         // integer, even when no managed reference remains. The handle stays live until
         // FreeGcHandle runs on this slot.
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
-        *(long*)(ulong)(long)a = (long)intPtr.ToPointer();
-        return a;
+        *(long*)(ulong)(long)self = (long)intPtr.ToPointer();
+        return self;
     }
 
-    internal static NativeLayouts.tg* ResetTgBuffer(NativeLayouts.tg* a)
+    internal static NativeLayouts.tg* ResetTgBuffer(NativeLayouts.tg* self)
     {
-        ResetTrValue((NativeLayouts.CallbackTable*)(ulong)(long)a);
-        return a;
+        ResetTrValue((NativeLayouts.CallbackTable*)(ulong)(long)self);
+        return self;
     }
 
-    internal static void ResetTrBuffer(NativeLayouts.CallbackTable* a)
+    internal static void ResetTrBuffer(NativeLayouts.CallbackTable* self)
     {
-        ggc((NativeLayouts.CallbackTable*)(ulong)(long)a);
+        ggc((NativeLayouts.CallbackTable*)(ulong)(long)self);
     }
 
-    internal static void InsertFixedPlacement(NativeLayouts.FiducialMarkerVector* a, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Val)
+    internal static void InsertFixedPlacement(NativeLayouts.FiducialMarkerVector* self, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Val)
     {
-        fyf((NativeLayouts.FiducialMarkerVector*)(ulong)(long)a, (Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker*)(ulong)(long)_Val);
+        fyf((NativeLayouts.FiducialMarkerVector*)(ulong)(long)self, (Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker*)(ulong)(long)_Val);
     }
 
-    internal static void InsertInfieldInput(NativeLayouts.InfieldCorrectionInputVectorRef* a, Galberio.Calibration.InfieldCorrectionInput* _Val)
+    internal static void InsertInfieldInput(NativeLayouts.InfieldCorrectionInputVectorRef* self, Galberio.Calibration.InfieldCorrectionInput* _Val)
     {
-        fyk((NativeLayouts.InfieldCorrectionInputVectorRef*)(ulong)(long)a, (Galberio.Calibration.InfieldCorrectionInput*)(ulong)(long)_Val);
+        fyk((NativeLayouts.InfieldCorrectionInputVectorRef*)(ulong)(long)self, (Galberio.Calibration.InfieldCorrectionInput*)(ulong)(long)_Val);
     }
 
-    internal static void InsertDetectionResult(NativeLayouts.DetectionResultVector* a, Galberio.Calibration.DetectionResult* _Val)
+    internal static void InsertDetectionResult(NativeLayouts.DetectionResultVector* self, Galberio.Calibration.DetectionResult* _Val)
     {
-        fyp((NativeLayouts.DetectionResultVector*)(ulong)(long)a, (Galberio.Calibration.DetectionResult*)(ulong)(long)_Val);
+        fyp((NativeLayouts.DetectionResultVector*)(ulong)(long)self, (Galberio.Calibration.DetectionResult*)(ulong)(long)_Val);
     }
 
-    internal static void InsertHandEyeInput(NativeLayouts.HandEyeInputVector* a, Galberio.Calibration.HandEyeInput* _Val)
+    internal static void InsertHandEyeInput(NativeLayouts.HandEyeInputVector* self, Galberio.Calibration.HandEyeInput* _Val)
     {
-        fyu((NativeLayouts.HandEyeInputVector*)(ulong)(long)a, (Galberio.Calibration.HandEyeInput*)(ulong)(long)_Val);
+        fyu((NativeLayouts.HandEyeInputVector*)(ulong)(long)self, (Galberio.Calibration.HandEyeInput*)(ulong)(long)_Val);
     }
 
-    internal static ulong GetHoElementSize(NativeLayouts.ho* a)
+    internal static ulong GetHoElementSize(NativeLayouts.ho* self)
     {
         // A fixed element size of four bytes; the argument is not read.
         return 4uL;
     }
 
-    internal static ulong GetHnElementSize(NativeLayouts.hn* a)
+    internal static ulong GetHnElementSize(NativeLayouts.hn* self)
     {
         return 4uL;
     }
 
-    internal static void ClearUd(NativeLayouts.ud* a)
+    internal static void ClearUd(NativeLayouts.ud* self)
     {
-        ghg((NativeLayouts.aca*)(ulong)(long)a);
+        ghg((NativeLayouts.aca*)(ulong)(long)self);
     }
 
-    internal static Galberio.PointXY* GetPointXYData(Galberio.rr* a)
+    internal static Galberio.PointXY* GetPointXYData(Galberio.rr* self)
     {
-        return ghh(a);
+        return ghh(self);
     }
 
-    internal static ulong GetPointXYCount(Galberio.rr* a)
+    internal static ulong GetPointXYCount(Galberio.rr* self)
     {
         // Count is width times gfzv-derived height; width is the first 64-bit field. For example
         // 640 x 480 gives 307200. The multiply is unchecked and wraps on overflow.
-        return GetPointXYWidth(a) * fzv(a);
+        return GetPointXYWidth(self) * fzv(self);
     }
 
-    internal static ulong GetPointXYWidth(Galberio.rr* a)
+    internal static ulong GetPointXYWidth(Galberio.rr* self)
     {
-        return (ulong)(*(long*)(ulong)(long)a);
+        return (ulong)(*(long*)(ulong)(long)self);
     }
 
-    internal static void ClearUe(NativeLayouts.ue* a)
+    internal static void ClearUe(NativeLayouts.ue* self)
     {
-        ghi((NativeLayouts.acb*)(ulong)(long)a);
+        ghi((NativeLayouts.acb*)(ulong)(long)self);
     }
 
-    internal static Galberio.PointXYZ* GetPointXYZData(Galberio.rq* a)
+    internal static Galberio.PointXYZ* GetPointXYZData(Galberio.rq* self)
     {
-        return ghj(a);
+        return ghj(self);
     }
 
-    internal static ulong GetPointXYZCount(Galberio.rq* a)
+    internal static ulong GetPointXYZCount(Galberio.rq* self)
     {
         // Same rule for XYZ points: 1920 x 1200 gives 2304000 elements.
-        return GetPointXYZWidth(a) * gaa(a);
+        return GetPointXYZWidth(self) * gaa(self);
     }
 
-    internal static ulong GetPointXYZWidth(Galberio.rq* a)
+    internal static ulong GetPointXYZWidth(Galberio.rq* self)
     {
-        return (ulong)(*(long*)(ulong)(long)a);
+        return (ulong)(*(long*)(ulong)(long)self);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool NotEqualRp(NativeLayouts.Chunk24Item51* a, NativeLayouts.Chunk24Item51* _Right)
+    internal static bool NotEqualRp(NativeLayouts.Chunk24Item51* self, NativeLayouts.Chunk24Item51* _Right)
     {
         // The result is the negation of ghm; it is marshalled as a one-byte bool for native
         // callers.
-        return ghm(a, _Right) ? false : true;
+        return ghm(self, _Right) ? false : true;
     }
 
-    internal static void AssignBytes(NativeLayouts.ByteVector* a, byte* _Val)
+    internal static void AssignBytes(NativeLayouts.ByteVector* self, byte* _Val)
     {
-        gam((NativeLayouts.ByteVector*)(ulong)(long)a, _Val);
+        gam((NativeLayouts.ByteVector*)(ulong)(long)self, _Val);
     }
 
-    internal static void ClearUj(NativeLayouts.VectorSetting* a)
+    internal static void ClearUj(NativeLayouts.VectorSetting* self)
     {
-        ght((NativeLayouts.VectorSettingBase*)(ulong)(long)a);
+        ght((NativeLayouts.VectorSettingBase*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.VectorSetting* AssignUj(NativeLayouts.VectorSetting* a, NativeLayouts.VectorSetting* _Right)
+    internal static NativeLayouts.VectorSetting* AssignUj(NativeLayouts.VectorSetting* self, NativeLayouts.VectorSetting* _Right)
     {
         // The target is cleared before the copy, so a and _Right must not be the same object or
         // the source is emptied first.
-        gdt((NativeLayouts.VectorSettingBase*)(ulong)(long)a);
-        hdu((NativeLayouts.VectorSettingBase*)(ulong)(long)a, (NativeLayouts.VectorSettingBase*)(ulong)(long)ForwardUj(_Right));
-        return a;
+        gdt((NativeLayouts.VectorSettingBase*)(ulong)(long)self);
+        hdu((NativeLayouts.VectorSettingBase*)(ulong)(long)self, (NativeLayouts.VectorSettingBase*)(ulong)(long)ForwardUj(_Right));
+        return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.VectorSetting* MoveAssignUj(NativeLayouts.VectorSetting* a, NativeLayouts.VectorSetting* _Other)
+    internal static NativeLayouts.VectorSetting* MoveAssignUj(NativeLayouts.VectorSetting* self, NativeLayouts.VectorSetting* _Other)
     {
         // The target is released before ownership is moved from _Other.
-        gdt((NativeLayouts.VectorSettingBase*)(ulong)(long)a);
-        hdv((NativeLayouts.VectorSettingBase*)(ulong)(long)a, _Other);
-        return a;
+        gdt((NativeLayouts.VectorSettingBase*)(ulong)(long)self);
+        hdv((NativeLayouts.VectorSettingBase*)(ulong)(long)self, _Other);
+        return self;
     }
 
-    internal static void ClearUk(NativeLayouts.VectorProfile* a)
+    internal static void ClearUk(NativeLayouts.VectorProfile* self)
     {
-        gib((NativeLayouts.VectorProfileBase*)(ulong)(long)a);
+        gib((NativeLayouts.VectorProfileBase*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.VectorProfile* AssignUk(NativeLayouts.VectorProfile* a, NativeLayouts.VectorProfile* _Right)
+    internal static NativeLayouts.VectorProfile* AssignUk(NativeLayouts.VectorProfile* self, NativeLayouts.VectorProfile* _Right)
     {
-        gdu((NativeLayouts.VectorProfileBase*)(ulong)(long)a);
-        hdx((NativeLayouts.VectorProfileBase*)(ulong)(long)a, (NativeLayouts.VectorProfileBase*)(ulong)(long)ForwardUk(_Right));
-        return a;
+        gdu((NativeLayouts.VectorProfileBase*)(ulong)(long)self);
+        hdx((NativeLayouts.VectorProfileBase*)(ulong)(long)self, (NativeLayouts.VectorProfileBase*)(ulong)(long)ForwardUk(_Right));
+        return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.VectorProfile* MoveAssignUk(NativeLayouts.VectorProfile* a, NativeLayouts.VectorProfile* _Other)
+    internal static NativeLayouts.VectorProfile* MoveAssignUk(NativeLayouts.VectorProfile* self, NativeLayouts.VectorProfile* _Other)
     {
-        gdu((NativeLayouts.VectorProfileBase*)(ulong)(long)a);
-        hdy((NativeLayouts.VectorProfileBase*)(ulong)(long)a, _Other);
-        return a;
+        gdu((NativeLayouts.VectorProfileBase*)(ulong)(long)self);
+        hdy((NativeLayouts.VectorProfileBase*)(ulong)(long)self, _Other);
+        return self;
     }
 
-    internal static void ClearUl(NativeLayouts.VectorBundle* a)
+    internal static void ClearUl(NativeLayouts.VectorBundle* self)
     {
-        gij((NativeLayouts.VectorBundleBase*)(ulong)(long)a);
+        gij((NativeLayouts.VectorBundleBase*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.VectorBundle* AssignUl(NativeLayouts.VectorBundle* a, NativeLayouts.VectorBundle* _Right)
+    internal static NativeLayouts.VectorBundle* AssignUl(NativeLayouts.VectorBundle* self, NativeLayouts.VectorBundle* _Right)
     {
-        gdv((NativeLayouts.VectorBundleBase*)(ulong)(long)a);
-        hea((NativeLayouts.VectorBundleBase*)(ulong)(long)a, (NativeLayouts.VectorBundleBase*)(ulong)(long)ForwardUl(_Right));
-        return a;
-    }
-
-    [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.VectorBundle* MoveAssignUl(NativeLayouts.VectorBundle* a, NativeLayouts.VectorBundle* _Other)
-    {
-        gdv((NativeLayouts.VectorBundleBase*)(ulong)(long)a);
-        heb((NativeLayouts.VectorBundleBase*)(ulong)(long)a, _Other);
-        return a;
-    }
-
-    internal static void ClearUm(NativeLayouts.VectorCollection* a)
-    {
-        gir((NativeLayouts.VectorCollectionBase*)(ulong)(long)a);
-    }
-
-    internal static NativeLayouts.VectorCollection* AssignUm(NativeLayouts.VectorCollection* a, NativeLayouts.VectorCollection* _Right)
-    {
-        gdw((NativeLayouts.VectorCollectionBase*)(ulong)(long)a);
-        hed((NativeLayouts.VectorCollectionBase*)(ulong)(long)a, (NativeLayouts.VectorCollectionBase*)(ulong)(long)ForwardUm(_Right));
-        return a;
+        gdv((NativeLayouts.VectorBundleBase*)(ulong)(long)self);
+        hea((NativeLayouts.VectorBundleBase*)(ulong)(long)self, (NativeLayouts.VectorBundleBase*)(ulong)(long)ForwardUl(_Right));
+        return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.VectorCollection* MoveAssignUm(NativeLayouts.VectorCollection* a, NativeLayouts.VectorCollection* _Other)
+    internal static NativeLayouts.VectorBundle* MoveAssignUl(NativeLayouts.VectorBundle* self, NativeLayouts.VectorBundle* _Other)
     {
-        gdw((NativeLayouts.VectorCollectionBase*)(ulong)(long)a);
-        hee((NativeLayouts.VectorCollectionBase*)(ulong)(long)a, _Other);
-        return a;
+        gdv((NativeLayouts.VectorBundleBase*)(ulong)(long)self);
+        heb((NativeLayouts.VectorBundleBase*)(ulong)(long)self, _Other);
+        return self;
     }
 
-    internal static void ClearUw(NativeLayouts.uw* a)
+    internal static void ClearUm(NativeLayouts.VectorCollection* self)
     {
-        gix((NativeLayouts.zw*)(ulong)(long)a);
+        gir((NativeLayouts.VectorCollectionBase*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.uw* AssignUw(NativeLayouts.uw* a, NativeLayouts.uw* _Right)
+    internal static NativeLayouts.VectorCollection* AssignUm(NativeLayouts.VectorCollection* self, NativeLayouts.VectorCollection* _Right)
     {
-        geb((NativeLayouts.zw*)(ulong)(long)a);
-        hem((NativeLayouts.zw*)(ulong)(long)a, (NativeLayouts.zw*)(ulong)(long)ForwardUw((NativeLayouts.OpaqueValueA*)_Right));
-        return a;
-    }
-
-    [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.uw* MoveAssignUw(NativeLayouts.uw* a, NativeLayouts.uw* _Other)
-    {
-        geb((NativeLayouts.zw*)(ulong)(long)a);
-        hen((NativeLayouts.zw*)(ulong)(long)a, _Other);
-        return a;
-    }
-
-    internal static void ClearUx(NativeLayouts.ux* a)
-    {
-        giy((NativeLayouts.zx*)(ulong)(long)a);
-    }
-
-    internal static NativeLayouts.ux* AssignUx(NativeLayouts.ux* a, NativeLayouts.ux* _Right)
-    {
-        gec((NativeLayouts.zx*)(ulong)(long)a);
-        hep((NativeLayouts.zx*)(ulong)(long)a, (NativeLayouts.zx*)(ulong)(long)ForwardUx((NativeLayouts.OpaqueValueB*)_Right));
-        return a;
+        gdw((NativeLayouts.VectorCollectionBase*)(ulong)(long)self);
+        hed((NativeLayouts.VectorCollectionBase*)(ulong)(long)self, (NativeLayouts.VectorCollectionBase*)(ulong)(long)ForwardUm(_Right));
+        return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.ux* MoveAssignUx(NativeLayouts.ux* a, NativeLayouts.ux* _Other)
+    internal static NativeLayouts.VectorCollection* MoveAssignUm(NativeLayouts.VectorCollection* self, NativeLayouts.VectorCollection* _Other)
     {
-        gec((NativeLayouts.zx*)(ulong)(long)a);
-        heq((NativeLayouts.zx*)(ulong)(long)a, _Other);
-        return a;
+        gdw((NativeLayouts.VectorCollectionBase*)(ulong)(long)self);
+        hee((NativeLayouts.VectorCollectionBase*)(ulong)(long)self, _Other);
+        return self;
     }
 
-    internal static NativeLayouts.PointerHolder* ResetQp(NativeLayouts.PointerHolder* a)
+    internal static void ClearUw(NativeLayouts.uw* self)
     {
-        giz((NativeLayouts.vx*)(ulong)(long)a);
-        return a;
+        gix((NativeLayouts.zw*)(ulong)(long)self);
     }
 
-    internal static void ClearWa(NativeLayouts.wa* a)
+    internal static NativeLayouts.uw* AssignUw(NativeLayouts.uw* self, NativeLayouts.uw* _Right)
     {
-        gjf((NativeLayouts.zz*)(ulong)(long)a);
+        geb((NativeLayouts.zw*)(ulong)(long)self);
+        hem((NativeLayouts.zw*)(ulong)(long)self, (NativeLayouts.zw*)(ulong)(long)ForwardUw((NativeLayouts.OpaqueValueA*)_Right));
+        return self;
     }
 
-    internal static NativeLayouts.wa* AssignWa(NativeLayouts.wa* a, NativeLayouts.wa* _Right)
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static NativeLayouts.uw* MoveAssignUw(NativeLayouts.uw* self, NativeLayouts.uw* _Other)
     {
-        gee((NativeLayouts.zz*)(ulong)(long)a);
-        hfc((NativeLayouts.zz*)(ulong)(long)a, (NativeLayouts.zz*)(ulong)(long)ForwardWa((NativeLayouts.OpaqueValueC*)_Right));
-        return a;
+        geb((NativeLayouts.zw*)(ulong)(long)self);
+        hen((NativeLayouts.zw*)(ulong)(long)self, _Other);
+        return self;
     }
 
-    internal static ulong GetRiValue(Galberio.ri* a)
+    internal static void ClearUx(NativeLayouts.ux* self)
     {
-        return (ulong)(*(long*)(ulong)(long)a);
+        giy((NativeLayouts.zx*)(ulong)(long)self);
     }
 
-    internal static double* GetEtPointer(Galberio.et* a)
+    internal static NativeLayouts.ux* AssignUx(NativeLayouts.ux* self, NativeLayouts.ux* _Right)
     {
-        return (double*)(ulong)(long)a;
+        gec((NativeLayouts.zx*)(ulong)(long)self);
+        hep((NativeLayouts.zx*)(ulong)(long)self, (NativeLayouts.zx*)(ulong)(long)ForwardUx((NativeLayouts.OpaqueValueB*)_Right));
+        return self;
     }
 
-    internal static long GetEhTicks(NativeLayouts.chrono.eh* a)
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static NativeLayouts.ux* MoveAssignUx(NativeLayouts.ux* self, NativeLayouts.ux* _Other)
     {
-        return *(long*)(ulong)(long)a;
+        gec((NativeLayouts.zx*)(ulong)(long)self);
+        heq((NativeLayouts.zx*)(ulong)(long)self, _Other);
+        return self;
     }
 
-    internal static long GetHrTicks(NativeLayouts.chrono.hr* a)
+    internal static NativeLayouts.PointerHolder* ResetQp(NativeLayouts.PointerHolder* self)
     {
-        return *(long*)(ulong)(long)a;
+        giz((NativeLayouts.vx*)(ulong)(long)self);
+        return self;
     }
 
-    internal static long GetYiTicks(NativeLayouts.chrono.yi* a)
+    internal static void ClearWa(NativeLayouts.wa* self)
     {
-        return *(long*)(ulong)(long)a;
+        gjf((NativeLayouts.zz*)(ulong)(long)self);
     }
 
-    internal static long GetTfTicks(NativeLayouts.chrono.tf* a)
+    internal static NativeLayouts.wa* AssignWa(NativeLayouts.wa* self, NativeLayouts.wa* _Right)
     {
-        return *(long*)(ulong)(long)a;
+        gee((NativeLayouts.zz*)(ulong)(long)self);
+        hfc((NativeLayouts.zz*)(ulong)(long)self, (NativeLayouts.zz*)(ulong)(long)ForwardWa((NativeLayouts.OpaqueValueC*)_Right));
+        return self;
     }
 
-    internal static void AssignPdInt(NativeLayouts.IntVector* a, int* _Val)
+    internal static ulong GetRiValue(Galberio.ri* self)
     {
-        gcr((NativeLayouts.IntVector*)(ulong)(long)a, _Val);
+        return (ulong)(*(long*)(ulong)(long)self);
     }
 
-    internal static void ClearYj(NativeLayouts.ScalarBase* a)
+    internal static double* GetEtPointer(Galberio.et* self)
     {
-        gjt((NativeLayouts.ScalarCore*)(ulong)(long)a);
+        return (double*)(ulong)(long)self;
     }
 
-    internal static NativeLayouts.ScalarBase* AssignYj(NativeLayouts.ScalarBase* a, NativeLayouts.ScalarBase* _Right)
+    internal static long GetEhTicks(NativeLayouts.chrono.eh* self)
     {
-        gef((NativeLayouts.ScalarCore*)(ulong)(long)a);
-        hgf((NativeLayouts.ScalarCore*)(ulong)(long)a, (NativeLayouts.ScalarCore*)(ulong)(long)ForwardYj(_Right));
-        return a;
+        return *(long*)(ulong)(long)self;
     }
 
-    internal static sbyte* ReleaseZiPointer(msclr.interop.details.InteropHandle8A* a)
+    internal static long GetHrTicks(NativeLayouts.chrono.hr* self)
+    {
+        return *(long*)(ulong)(long)self;
+    }
+
+    internal static long GetYiTicks(NativeLayouts.chrono.yi* self)
+    {
+        return *(long*)(ulong)(long)self;
+    }
+
+    internal static long GetTfTicks(NativeLayouts.chrono.tf* self)
+    {
+        return *(long*)(ulong)(long)self;
+    }
+
+    internal static void AssignPdInt(NativeLayouts.IntVector* self, int* _Val)
+    {
+        gcr((NativeLayouts.IntVector*)(ulong)(long)self, _Val);
+    }
+
+    internal static void ClearYj(NativeLayouts.ScalarBase* self)
+    {
+        gjt((NativeLayouts.ScalarCore*)(ulong)(long)self);
+    }
+
+    internal static NativeLayouts.ScalarBase* AssignYj(NativeLayouts.ScalarBase* self, NativeLayouts.ScalarBase* _Right)
+    {
+        gef((NativeLayouts.ScalarCore*)(ulong)(long)self);
+        hgf((NativeLayouts.ScalarCore*)(ulong)(long)self, (NativeLayouts.ScalarCore*)(ulong)(long)ForwardYj(_Right));
+        return self;
+    }
+
+    internal static sbyte* ReleaseZiPointer(msclr.interop.details.InteropHandle8A* self)
     {
         sbyte* result;
         // Ownership passes to the caller: the slot is zeroed after the pointer is read, so FreeZi
         // on this holder afterwards frees zero rather than the returned buffer.
-        sbyte* value = (sbyte*)(ulong)(long)(*(long*)(ulong)(long)a);
-        *(long*)(ulong)(long)a = 0L;
+        sbyte* value = (sbyte*)(ulong)(long)(*(long*)(ulong)(long)self);
+        *(long*)(ulong)(long)self = 0L;
         result = value;
         return result;
     }
 
-    internal static sbyte* GetZiPointer(msclr.interop.details.InteropHandle8A* a)
+    internal static sbyte* GetZiPointer(msclr.interop.details.InteropHandle8A* self)
     {
-        return (sbyte*)(ulong)(long)(*(long*)(ulong)(long)a);
+        return (sbyte*)(ulong)(long)(*(long*)(ulong)(long)self);
     }
 
-    internal static void FreeZi(msclr.interop.details.InteropHandle8A* a)
+    internal static void FreeZi(msclr.interop.details.InteropHandle8A* self)
     {
         // Frees whatever pointer the slot holds and leaves it unchanged, so the holder must not be
         // freed twice or read afterwards.
-        kie((void*)(*(long*)(ulong)(long)a));
+        kie((void*)(*(long*)(ulong)(long)self));
     }
 
-    internal static msclr.interop.details.InteropHandle8A* AllocZi(msclr.interop.details.InteropHandle8A* a, ulong _size)
+    internal static msclr.interop.details.InteropHandle8A* AllocZi(msclr.interop.details.InteropHandle8A* self, ulong _size)
     {
         // The size is in bytes, one per sbyte, so unlike AllocZj no scaling is applied.
         sbyte* value = (sbyte*)(void*)jaw(_size);
-        *(long*)(ulong)(long)a = (long)(ulong)(long)value;
-        return a;
+        *(long*)(ulong)(long)self = (long)(ulong)(long)value;
+        return self;
     }
 
-    internal static char* GetZjPointer(msclr.interop.details.InteropHandle8B* a)
+    internal static char* GetZjPointer(msclr.interop.details.InteropHandle8B* self)
     {
-        return (char*)(ulong)(long)(*(long*)(ulong)(long)a);
+        return (char*)(ulong)(long)(*(long*)(ulong)(long)self);
     }
 
-    internal static void FreeZj(msclr.interop.details.InteropHandle8B* a)
+    internal static void FreeZj(msclr.interop.details.InteropHandle8B* self)
     {
-        kie((void*)(*(long*)(ulong)(long)a));
+        kie((void*)(*(long*)(ulong)(long)self));
     }
 
-    internal static msclr.interop.details.InteropHandle8B* AllocZj(msclr.interop.details.InteropHandle8B* a, ulong _size)
+    internal static msclr.interop.details.InteropHandle8B* AllocZj(msclr.interop.details.InteropHandle8B* self, ulong _size)
     {
         ulong num;
         ulong num2;
@@ -682,8 +682,8 @@ internal unsafe partial class Module1
             num = num2;
         }
         char* value = (char*)(void*)jaw(num);
-        *(long*)(ulong)(long)a = (long)(ulong)(long)value;
-        return a;
+        *(long*)(ulong)(long)self = (long)(ulong)(long)value;
+        return self;
     }
 
     internal static ulong* MaxPointer(ulong* _Left, ulong* _Right)
@@ -696,509 +696,509 @@ internal unsafe partial class Module1
         return _Right;
     }
 
-    internal static void ResizeString(NativeLayouts.SignedByteString* a, ulong _Newsize, sbyte _Ch)
+    internal static void ResizeString(NativeLayouts.SignedByteString* self, ulong _Newsize, sbyte _Ch)
     {
-        ulong num = gdl((NativeLayouts.SignedByteString*)(ulong)(long)a);
+        ulong num = gdl((NativeLayouts.SignedByteString*)(ulong)(long)self);
         // Shrinks by truncating when the new size is no larger than the current one. Otherwise the
         // string grows by appending (newsize - size) copies of _Ch; for example, size 3 to 7
         // appends four chars.
         if (_Newsize <= num)
         {
-            gkh((NativeLayouts.SignedByteString*)(ulong)(long)a, _Newsize);
+            gkh((NativeLayouts.SignedByteString*)(ulong)(long)self, _Newsize);
         }
         else
         {
-            gdp((NativeLayouts.SignedByteString*)(ulong)(long)a, _Newsize - num, _Ch);
+            gdp((NativeLayouts.SignedByteString*)(ulong)(long)self, _Newsize - num, _Ch);
         }
     }
 
-    internal static sbyte* GetStringData(NativeLayouts.SignedByteString* a)
+    internal static sbyte* GetStringData(NativeLayouts.SignedByteString* self)
     {
-        return gkr((NativeLayouts.PairBase*)(ulong)(long)a);
+        return gkr((NativeLayouts.PairBase*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.SignedByteString* AppendCString(NativeLayouts.SignedByteString* a, sbyte* _Ptr)
+    internal static NativeLayouts.SignedByteString* AppendCString(NativeLayouts.SignedByteString* self, sbyte* _Ptr)
     {
         // The length comes from gkx on _Ptr, so _Ptr must be non-null and NUL-terminated.
-        return gdp((NativeLayouts.SignedByteString*)(ulong)(long)a, (sbyte*)(ulong)(long)_Ptr, ForwardLength(gkx((sbyte*)(ulong)(long)_Ptr)));
+        return gdp((NativeLayouts.SignedByteString*)(ulong)(long)self, (sbyte*)(ulong)(long)_Ptr, ForwardLength(gkx((sbyte*)(ulong)(long)_Ptr)));
     }
 
-    internal static NativeLayouts.ElementBase* IdentityZn(NativeLayouts.ElementBase* a)
+    internal static NativeLayouts.ElementBase* IdentityZn(NativeLayouts.ElementBase* self)
     {
-        return a;
+        return self;
     }
 
-    internal static void* ReleaseFq(Galberio.fq* a, uint A_0)
+    internal static void* ReleaseFq(Galberio.fq* self, uint A_0)
     {
-        DestroyFq(a);
+        DestroyFq(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)a, 32u);
+            delete((void*)(ulong)(long)self, 32u);
         }
-        return (void*)(ulong)(long)a;
+        return (void*)(ulong)(long)self;
     }
 
-    internal static void* ReleaseFp(Galberio.fp* a, uint A_0)
+    internal static void* ReleaseFp(Galberio.fp* self, uint A_0)
     {
-        DestroyFp(a);
+        DestroyFp(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)a, 32u);
+            delete((void*)(ulong)(long)self, 32u);
         }
-        return (void*)(ulong)(long)a;
+        return (void*)(ulong)(long)self;
     }
 
-    internal static void* ReleaseFo(Galberio.fo* a, uint A_0)
+    internal static void* ReleaseFo(Galberio.fo* self, uint A_0)
     {
-        DestroyFo(a);
+        DestroyFo(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)a, 32u);
+            delete((void*)(ulong)(long)self, 32u);
         }
-        return (void*)(ulong)(long)a;
+        return (void*)(ulong)(long)self;
     }
 
-    internal static void* ReleaseFn(Galberio.fn* a, uint A_0)
+    internal static void* ReleaseFn(Galberio.fn* self, uint A_0)
     {
-        DestroyFn(a);
+        DestroyFn(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)a, 32u);
+            delete((void*)(ulong)(long)self, 32u);
         }
-        return (void*)(ulong)(long)a;
+        return (void*)(ulong)(long)self;
     }
 
-    internal static void ClearAad(NativeLayouts.StdRecord_99* a)
+    internal static void ClearAad(NativeLayouts.StdRecord_99* self)
     {
-        gei((NativeLayouts.aah*)(ulong)(long)a);
+        gei((NativeLayouts.aah*)(ulong)(long)self);
     }
 
-    internal static void ClearAae(NativeLayouts.StdRecord_61* a)
+    internal static void ClearAae(NativeLayouts.StdRecord_61* self)
     {
-        gej((NativeLayouts.PairBase*)(ulong)(long)a);
+        gej((NativeLayouts.PairBase*)(ulong)(long)self);
     }
 
-    internal static void ReleaseAak(NativeLayouts.aak* a)
+    internal static void ReleaseAak(NativeLayouts.aak* self)
     {
         // A zero slot means nothing is owned, so the release call is skipped and empty holders are
         // allowed.
-        if (*(long*)(ulong)(long)a != 0L)
+        if (*(long*)(ulong)(long)self != 0L)
         {
-            gjq((void*)(*(long*)(ulong)(long)a));
+            gjq((void*)(*(long*)(ulong)(long)self));
         }
     }
 
-    internal static void ReleaseAam(NativeLayouts.aam* a)
+    internal static void ReleaseAam(NativeLayouts.aam* self)
     {
-        if (*(long*)(ulong)(long)a != 0L)
+        if (*(long*)(ulong)(long)self != 0L)
         {
-            gjh((void*)(*(long*)(ulong)(long)a));
+            gjh((void*)(*(long*)(ulong)(long)self));
         }
     }
 
-    internal static void ReleaseAao(NativeLayouts.aao* a)
+    internal static void ReleaseAao(NativeLayouts.aao* self)
     {
-        if (*(long*)(ulong)(long)a != 0L)
+        if (*(long*)(ulong)(long)self != 0L)
         {
-            gjb((void*)(*(long*)(ulong)(long)a));
+            gjb((void*)(*(long*)(ulong)(long)self));
         }
     }
 
-    internal static void ReleaseAap(NativeLayouts.aap* a)
+    internal static void ReleaseAap(NativeLayouts.aap* self)
     {
-        if (*(long*)(ulong)(long)a != 0L)
+        if (*(long*)(ulong)(long)self != 0L)
         {
-            ghd((void*)(*(long*)(ulong)(long)a));
+            ghd((void*)(*(long*)(ulong)(long)self));
         }
     }
 
-    internal static void ReleaseAaq(NativeLayouts.aaq* a)
+    internal static void ReleaseAaq(NativeLayouts.aaq* self)
     {
-        if (*(long*)(ulong)(long)a != 0L)
+        if (*(long*)(ulong)(long)self != 0L)
         {
-            ggz((void*)(*(long*)(ulong)(long)a));
+            ggz((void*)(*(long*)(ulong)(long)self));
         }
     }
 
-    internal static void ReleaseAar(NativeLayouts.aar* a)
+    internal static void ReleaseAar(NativeLayouts.aar* self)
     {
-        if (*(long*)(ulong)(long)a != 0L)
+        if (*(long*)(ulong)(long)self != 0L)
         {
-            ggv((void*)(*(long*)(ulong)(long)a));
+            ggv((void*)(*(long*)(ulong)(long)self));
         }
     }
 
-    internal static void ReleaseAas(NativeLayouts.aas* a)
+    internal static void ReleaseAas(NativeLayouts.aas* self)
     {
-        if (*(long*)(ulong)(long)a != 0L)
+        if (*(long*)(ulong)(long)self != 0L)
         {
-            ggr((void*)(*(long*)(ulong)(long)a));
+            ggr((void*)(*(long*)(ulong)(long)self));
         }
     }
 
-    internal static void ReleaseAat(NativeLayouts.aat* a)
+    internal static void ReleaseAat(NativeLayouts.aat* self)
     {
-        if (*(long*)(ulong)(long)a != 0L)
+        if (*(long*)(ulong)(long)self != 0L)
         {
-            gfz((void*)(*(long*)(ulong)(long)a));
+            gfz((void*)(*(long*)(ulong)(long)self));
         }
     }
 
-    internal static void ReleaseAau(NativeLayouts.aau* a)
+    internal static void ReleaseAau(NativeLayouts.aau* self)
     {
-        if (*(long*)(ulong)(long)a != 0L)
+        if (*(long*)(ulong)(long)self != 0L)
         {
-            gfv((void*)(*(long*)(ulong)(long)a));
+            gfv((void*)(*(long*)(ulong)(long)self));
         }
     }
 
-    internal static NativeLayouts._Basic_container_proxy_ptr12* ResetBasicContainerProxy(NativeLayouts._Basic_container_proxy_ptr12* a)
+    internal static NativeLayouts._Basic_container_proxy_ptr12* ResetBasicContainerProxy(NativeLayouts._Basic_container_proxy_ptr12* self)
     {
-        *(long*)(ulong)(long)a = 0L;
-        return a;
+        *(long*)(ulong)(long)self = 0L;
+        return self;
     }
 
-    internal static NativeLayouts.aax* GetTnRange(NativeLayouts.tn* a)
+    internal static NativeLayouts.aax* GetTnRange(NativeLayouts.tn* self)
     {
-        return glj((NativeLayouts.StdRecord_51*)(ulong)(long)a);
+        return glj((NativeLayouts.StdRecord_51*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.to* ToStdAay(NativeLayouts.StdRecord_52* a)
+    internal static NativeLayouts.to* ToStdAay(NativeLayouts.StdRecord_52* self)
     {
-        return (NativeLayouts.to*)(ulong)(long)a;
+        return (NativeLayouts.to*)(ulong)(long)self;
     }
 
-    internal static NativeLayouts.AllocatorSetting* GetTkAllocator(NativeLayouts.tk* a)
+    internal static NativeLayouts.AllocatorSetting* GetTkAllocator(NativeLayouts.tk* self)
     {
-        return glt((NativeLayouts.StdRecord_53*)(ulong)(long)a);
+        return glt((NativeLayouts.StdRecord_53*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.AllocatorProfile* GetTjAllocator(NativeLayouts.tj* a)
+    internal static NativeLayouts.AllocatorProfile* GetTjAllocator(NativeLayouts.tj* self)
     {
-        return glw((NativeLayouts.StdRecord_54*)(ulong)(long)a);
+        return glw((NativeLayouts.StdRecord_54*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.AllocatorBundle* GetTiAllocator(NativeLayouts.ti* a)
+    internal static NativeLayouts.AllocatorBundle* GetTiAllocator(NativeLayouts.ti* self)
     {
-        return glz((NativeLayouts.StdRecord_55*)(ulong)(long)a);
+        return glz((NativeLayouts.StdRecord_55*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.AllocatorBundle* GetTiAllocatorNew(NativeLayouts.ti* a)
+    internal static NativeLayouts.AllocatorBundle* GetTiAllocatorNew(NativeLayouts.ti* self)
     {
-        return nhi((NativeLayouts.StdRecord_55*)(ulong)(long)a);
+        return nhi((NativeLayouts.StdRecord_55*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.AllocatorBundle* AllocatorIdentity(NativeLayouts.AllocatorBundle* a, NativeLayouts.AllocatorBundle* _Al)
+    internal static NativeLayouts.AllocatorBundle* AllocatorIdentity(NativeLayouts.AllocatorBundle* self, NativeLayouts.AllocatorBundle* _Al)
     {
-        return a;
+        return self;
     }
 
-    internal static NativeLayouts.AllocatorCollection* GetThAllocator(NativeLayouts.th* a)
+    internal static NativeLayouts.AllocatorCollection* GetThAllocator(NativeLayouts.th* self)
     {
-        return gmd((NativeLayouts.StdRecord_56*)(ulong)(long)a);
+        return gmd((NativeLayouts.StdRecord_56*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.AllocatorCollection* GetThAllocatorNew(NativeLayouts.th* a)
+    internal static NativeLayouts.AllocatorCollection* GetThAllocatorNew(NativeLayouts.th* self)
     {
-        return nhj((NativeLayouts.StdRecord_56*)(ulong)(long)a);
+        return nhj((NativeLayouts.StdRecord_56*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.AllocatorCollection* AllocatorIdentityAbd(NativeLayouts.AllocatorCollection* a, NativeLayouts.AllocatorCollection* _Al)
+    internal static NativeLayouts.AllocatorCollection* AllocatorIdentityAbd(NativeLayouts.AllocatorCollection* self, NativeLayouts.AllocatorCollection* _Al)
     {
-        return a;
+        return self;
     }
 
-    internal static NativeLayouts.CallbackTable* ResetTrValue(NativeLayouts.CallbackTable* a)
+    internal static NativeLayouts.CallbackTable* ResetTrValue(NativeLayouts.CallbackTable* self)
     {
         // Resets the stored value to zero.
-        gmh((NativeLayouts.CallbackTable*)(ulong)(long)a, 0L);
-        return a;
+        gmh((NativeLayouts.CallbackTable*)(ulong)(long)self, 0L);
+        return self;
     }
 
-    internal static NativeLayouts.AllocatorFixedPlacement* GetSgAllocator(NativeLayouts.FiducialMarkerVector* a)
+    internal static NativeLayouts.AllocatorFixedPlacement* GetSgAllocator(NativeLayouts.FiducialMarkerVector* self)
     {
-        return gml((NativeLayouts.StdRecord_49*)(ulong)(long)a);
+        return gml((NativeLayouts.StdRecord_49*)(ulong)(long)self);
     }
 
-    internal static void AssignFixedPlacementRange(NativeLayouts.FiducialMarkerVector* a, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _First, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Last)
+    internal static void AssignFixedPlacementRange(NativeLayouts.FiducialMarkerVector* self, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _First, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Last)
     {
-        gmm((NativeLayouts.FiducialMarkerVector*)(ulong)(long)a, (Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker*)(ulong)(long)_First, (Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker*)(ulong)(long)_Last);
+        gmm((NativeLayouts.FiducialMarkerVector*)(ulong)(long)self, (Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker*)(ulong)(long)_First, (Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker*)(ulong)(long)_Last);
     }
 
-    internal static NativeLayouts.AllocatorInfield* GetUbAllocator(NativeLayouts.InfieldCorrectionInputVectorRef* a)
+    internal static NativeLayouts.AllocatorInfield* GetUbAllocator(NativeLayouts.InfieldCorrectionInputVectorRef* self)
     {
-        return gmp((NativeLayouts.StdRecord_43*)(ulong)(long)a);
+        return gmp((NativeLayouts.StdRecord_43*)(ulong)(long)self);
     }
 
-    internal static void AssignInfieldRange(NativeLayouts.InfieldCorrectionInputVectorRef* a, Galberio.Calibration.InfieldCorrectionInput* _First, Galberio.Calibration.InfieldCorrectionInput* _Last)
+    internal static void AssignInfieldRange(NativeLayouts.InfieldCorrectionInputVectorRef* self, Galberio.Calibration.InfieldCorrectionInput* _First, Galberio.Calibration.InfieldCorrectionInput* _Last)
     {
-        gmq((NativeLayouts.InfieldCorrectionInputVectorRef*)(ulong)(long)a, (Galberio.Calibration.InfieldCorrectionInput*)(ulong)(long)_First, (Galberio.Calibration.InfieldCorrectionInput*)(ulong)(long)_Last);
+        gmq((NativeLayouts.InfieldCorrectionInputVectorRef*)(ulong)(long)self, (Galberio.Calibration.InfieldCorrectionInput*)(ulong)(long)_First, (Galberio.Calibration.InfieldCorrectionInput*)(ulong)(long)_Last);
     }
 
-    internal static NativeLayouts.AllocatorDetection* GetScAllocator(NativeLayouts.DetectionResultVector* a)
+    internal static NativeLayouts.AllocatorDetection* GetScAllocator(NativeLayouts.DetectionResultVector* self)
     {
-        return gmt((NativeLayouts.StdRecord_40*)(ulong)(long)a);
+        return gmt((NativeLayouts.StdRecord_40*)(ulong)(long)self);
     }
 
-    internal static void AssignDetectionRange(NativeLayouts.DetectionResultVector* a, Galberio.Calibration.DetectionResult* _First, Galberio.Calibration.DetectionResult* _Last)
+    internal static void AssignDetectionRange(NativeLayouts.DetectionResultVector* self, Galberio.Calibration.DetectionResult* _First, Galberio.Calibration.DetectionResult* _Last)
     {
-        gmu((NativeLayouts.DetectionResultVector*)(ulong)(long)a, (Galberio.Calibration.DetectionResult*)(ulong)(long)_First, (Galberio.Calibration.DetectionResult*)(ulong)(long)_Last);
+        gmu((NativeLayouts.DetectionResultVector*)(ulong)(long)self, (Galberio.Calibration.DetectionResult*)(ulong)(long)_First, (Galberio.Calibration.DetectionResult*)(ulong)(long)_Last);
     }
 
-    internal static NativeLayouts.AllocatorHandEye* GetSaAllocator(NativeLayouts.HandEyeInputVector* a)
+    internal static NativeLayouts.AllocatorHandEye* GetSaAllocator(NativeLayouts.HandEyeInputVector* self)
     {
-        return gmx((NativeLayouts.StdRecord_41*)(ulong)(long)a);
+        return gmx((NativeLayouts.StdRecord_41*)(ulong)(long)self);
     }
 
-    internal static void AssignHandEyeRange(NativeLayouts.HandEyeInputVector* a, Galberio.Calibration.HandEyeInput* _First, Galberio.Calibration.HandEyeInput* _Last)
+    internal static void AssignHandEyeRange(NativeLayouts.HandEyeInputVector* self, Galberio.Calibration.HandEyeInput* _First, Galberio.Calibration.HandEyeInput* _Last)
     {
-        gmy((NativeLayouts.HandEyeInputVector*)(ulong)(long)a, (Galberio.Calibration.HandEyeInput*)(ulong)(long)_First, (Galberio.Calibration.HandEyeInput*)(ulong)(long)_Last);
+        gmy((NativeLayouts.HandEyeInputVector*)(ulong)(long)self, (Galberio.Calibration.HandEyeInput*)(ulong)(long)_First, (Galberio.Calibration.HandEyeInput*)(ulong)(long)_Last);
     }
 
-    internal static NativeLayouts.OpaqueSlotHandle* GetRyAllocator(NativeLayouts.ry* a)
+    internal static NativeLayouts.OpaqueSlotHandle* GetRyAllocator(NativeLayouts.ry* self)
     {
-        return gnb((NativeLayouts.StdRecord_45*)(ulong)(long)a);
+        return gnb((NativeLayouts.StdRecord_45*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.OpaqueSlotHandle* GetRyAllocatorNew(NativeLayouts.ry* a)
+    internal static NativeLayouts.OpaqueSlotHandle* GetRyAllocatorNew(NativeLayouts.ry* self)
     {
-        return nho((NativeLayouts.StdRecord_45*)(ulong)(long)a);
+        return nho((NativeLayouts.StdRecord_45*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.OpaqueSlotHandle* AllocatorIdentityAbs(NativeLayouts.OpaqueSlotHandle* a, NativeLayouts.OpaqueSlotHandle* _Al)
+    internal static NativeLayouts.OpaqueSlotHandle* AllocatorIdentityAbs(NativeLayouts.OpaqueSlotHandle* self, NativeLayouts.OpaqueSlotHandle* _Al)
     {
-        return a;
+        return self;
     }
 
-    internal static NativeLayouts.OpaqueCellHandle* GetUcAllocator(NativeLayouts.uc* a)
+    internal static NativeLayouts.OpaqueCellHandle* GetUcAllocator(NativeLayouts.uc* self)
     {
-        return gnf((NativeLayouts.StdRecord_50*)(ulong)(long)a);
+        return gnf((NativeLayouts.StdRecord_50*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.OpaqueCellHandle* GetUcAllocatorNew(NativeLayouts.uc* a)
+    internal static NativeLayouts.OpaqueCellHandle* GetUcAllocatorNew(NativeLayouts.uc* self)
     {
-        return nhp((NativeLayouts.StdRecord_50*)(ulong)(long)a);
+        return nhp((NativeLayouts.StdRecord_50*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.OpaqueCellHandle* AllocatorIdentityAbu(NativeLayouts.OpaqueCellHandle* a, NativeLayouts.OpaqueCellHandle* _Al)
+    internal static NativeLayouts.OpaqueCellHandle* AllocatorIdentityAbu(NativeLayouts.OpaqueCellHandle* self, NativeLayouts.OpaqueCellHandle* _Al)
     {
-        return a;
+        return self;
     }
 
-    internal static NativeLayouts.OpaqueTokenHandle* GetRwAllocator(NativeLayouts.rw* a)
+    internal static NativeLayouts.OpaqueTokenHandle* GetRwAllocator(NativeLayouts.rw* self)
     {
-        return gnj((NativeLayouts.StdRecord_42*)(ulong)(long)a);
+        return gnj((NativeLayouts.StdRecord_42*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.OpaqueTokenHandle* GetRwAllocatorNew(NativeLayouts.rw* a)
+    internal static NativeLayouts.OpaqueTokenHandle* GetRwAllocatorNew(NativeLayouts.rw* self)
     {
-        return nhq((NativeLayouts.StdRecord_42*)(ulong)(long)a);
+        return nhq((NativeLayouts.StdRecord_42*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.OpaqueTokenHandle* AllocatorIdentityAbw(NativeLayouts.OpaqueTokenHandle* a, NativeLayouts.OpaqueTokenHandle* _Al)
+    internal static NativeLayouts.OpaqueTokenHandle* AllocatorIdentityAbw(NativeLayouts.OpaqueTokenHandle* self, NativeLayouts.OpaqueTokenHandle* _Al)
     {
-        return a;
+        return self;
     }
 
-    internal static NativeLayouts.AllocatorMarkerShape* GetRtAllocator(NativeLayouts.rt* a)
+    internal static NativeLayouts.AllocatorMarkerShape* GetRtAllocator(NativeLayouts.rt* self)
     {
-        return gnn((NativeLayouts.StdRecord_44*)(ulong)(long)a);
+        return gnn((NativeLayouts.StdRecord_44*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.AllocatorMarkerShape* GetRtAllocatorNew(NativeLayouts.rt* a)
+    internal static NativeLayouts.AllocatorMarkerShape* GetRtAllocatorNew(NativeLayouts.rt* self)
     {
-        return nhr((NativeLayouts.StdRecord_44*)(ulong)(long)a);
+        return nhr((NativeLayouts.StdRecord_44*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.AllocatorMarkerShape* AllocatorIdentityAby(NativeLayouts.AllocatorMarkerShape* a, NativeLayouts.AllocatorMarkerShape* _Al)
+    internal static NativeLayouts.AllocatorMarkerShape* AllocatorIdentityAby(NativeLayouts.AllocatorMarkerShape* self, NativeLayouts.AllocatorMarkerShape* _Al)
     {
-        return a;
+        return self;
     }
 
-    internal static NativeLayouts.AllocatorCamera* GetUfAllocator(NativeLayouts.uf* a)
+    internal static NativeLayouts.AllocatorCamera* GetUfAllocator(NativeLayouts.uf* self)
     {
-        return gnt((NativeLayouts.StdRecord_46*)(ulong)(long)a);
+        return gnt((NativeLayouts.StdRecord_46*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.AllocatorByte* GetUgIterator(NativeLayouts.ByteVector* a)
+    internal static NativeLayouts.AllocatorByte* GetUgIterator(NativeLayouts.ByteVector* self)
     {
-        return gnx((NativeLayouts.StdRecord_98*)(ulong)(long)a);
+        return gnx((NativeLayouts.StdRecord_98*)(ulong)(long)self);
     }
 
-    internal static void AssignByteRange(NativeLayouts.ByteVector* a, byte* _First, byte* _Last)
+    internal static void AssignByteRange(NativeLayouts.ByteVector* self, byte* _First, byte* _Last)
     {
-        gny((NativeLayouts.ByteVector*)(ulong)(long)a, _First, _Last);
+        gny((NativeLayouts.ByteVector*)(ulong)(long)self, _First, _Last);
     }
 
-    internal static void SaveFqToFile(Galberio.fq* a, NativeLayouts.SignedByteString* fileName)
+    internal static void SaveFqToFile(Galberio.fq* self, NativeLayouts.SignedByteString* fileName)
     {
-        jtr((Galberio.rh*)(ulong)(long)a, fileName);
+        jtr((Galberio.rh*)(ulong)(long)self, fileName);
     }
 
-    internal static Galberio.Resolution* GetFqResolution(Galberio.fq* a, Galberio.Resolution* b)
+    internal static Galberio.Resolution* GetFqResolution(Galberio.fq* self, Galberio.Resolution* b)
     {
         // Width and height are read from the image and written into the caller's buffer b, which
         // is returned so calls can be chained.
-        ulong width = GetRhWidth((Galberio.rh*)(ulong)(long)a);
-        ulong height = ghx((Galberio.rh*)(ulong)(long)a);
+        ulong width = GetRhWidth((Galberio.rh*)(ulong)(long)self);
+        ulong height = ghx((Galberio.rh*)(ulong)(long)self);
         juy(b, width, height);
         return b;
     }
 
-    internal static Galberio.fq* AssignFqFromBytes(Galberio.fq* a, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static Galberio.fq* AssignFqFromBytes(Galberio.fq* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
         // Fills the image from the bytes in [begin, end) at the given resolution; the range is
         // expected to match that resolution.
-        hha((Galberio.rh*)(ulong)(long)a, resolution, begin, end);
-        return a;
+        hha((Galberio.rh*)(ulong)(long)self, resolution, begin, end);
+        return self;
     }
 
-    internal static ulong GetRhPixelCount(Galberio.rh* a)
+    internal static ulong GetRhPixelCount(Galberio.rh* self)
     {
         // Pixel count is the width read from the first 64-bit field times ghx; for example 1280 x
         // 720 gives 921600. The multiply is unchecked.
-        return GetRhWidth(a) * ghx(a);
+        return GetRhWidth(self) * ghx(self);
     }
 
-    internal static ulong GetRhWidth(Galberio.rh* a)
+    internal static ulong GetRhWidth(Galberio.rh* self)
     {
-        return (ulong)(*(long*)(ulong)(long)a);
+        return (ulong)(*(long*)(ulong)(long)self);
     }
 
-    internal static void SaveFpToFile(Galberio.fp* a, NativeLayouts.SignedByteString* fileName)
+    internal static void SaveFpToFile(Galberio.fp* self, NativeLayouts.SignedByteString* fileName)
     {
-        jtr((Galberio.rg*)(ulong)(long)a, fileName);
+        jtr((Galberio.rg*)(ulong)(long)self, fileName);
     }
 
-    internal static Galberio.Resolution* GetFpResolution(Galberio.fp* a, Galberio.Resolution* b)
+    internal static Galberio.Resolution* GetFpResolution(Galberio.fp* self, Galberio.Resolution* b)
     {
-        ulong width = GetRgWidth((Galberio.rg*)(ulong)(long)a);
-        ulong height = gif((Galberio.rg*)(ulong)(long)a);
+        ulong width = GetRgWidth((Galberio.rg*)(ulong)(long)self);
+        ulong height = gif((Galberio.rg*)(ulong)(long)self);
         juy(b, width, height);
         return b;
     }
 
-    internal static Galberio.fp* AssignFpFromBytes(Galberio.fp* a, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static Galberio.fp* AssignFpFromBytes(Galberio.fp* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
-        hhb((Galberio.rg*)(ulong)(long)a, resolution, begin, end);
-        return a;
+        hhb((Galberio.rg*)(ulong)(long)self, resolution, begin, end);
+        return self;
     }
 
-    internal static ulong GetRgPixelCount(Galberio.rg* a)
+    internal static ulong GetRgPixelCount(Galberio.rg* self)
     {
-        return GetRgWidth(a) * gif(a);
+        return GetRgWidth(self) * gif(self);
     }
 
-    internal static ulong GetRgWidth(Galberio.rg* a)
+    internal static ulong GetRgWidth(Galberio.rg* self)
     {
-        return (ulong)(*(long*)(ulong)(long)a);
+        return (ulong)(*(long*)(ulong)(long)self);
     }
 
-    internal static void SaveFoToFile(Galberio.fo* a, NativeLayouts.SignedByteString* fileName)
+    internal static void SaveFoToFile(Galberio.fo* self, NativeLayouts.SignedByteString* fileName)
     {
-        jtr((Galberio.rf*)(ulong)(long)a, fileName);
+        jtr((Galberio.rf*)(ulong)(long)self, fileName);
     }
 
-    internal static Galberio.Resolution* GetFoResolution(Galberio.fo* a, Galberio.Resolution* b)
+    internal static Galberio.Resolution* GetFoResolution(Galberio.fo* self, Galberio.Resolution* b)
     {
-        ulong width = GetRfWidth((Galberio.rf*)(ulong)(long)a);
-        ulong height = gin((Galberio.rf*)(ulong)(long)a);
+        ulong width = GetRfWidth((Galberio.rf*)(ulong)(long)self);
+        ulong height = gin((Galberio.rf*)(ulong)(long)self);
         juy(b, width, height);
         return b;
     }
 
-    internal static Galberio.fo* AssignFoFromBytes(Galberio.fo* a, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static Galberio.fo* AssignFoFromBytes(Galberio.fo* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
-        hhc((Galberio.rf*)(ulong)(long)a, resolution, begin, end);
-        return a;
+        hhc((Galberio.rf*)(ulong)(long)self, resolution, begin, end);
+        return self;
     }
 
-    internal static ulong GetRfPixelCount(Galberio.rf* a)
+    internal static ulong GetRfPixelCount(Galberio.rf* self)
     {
-        return GetRfWidth(a) * gin(a);
+        return GetRfWidth(self) * gin(self);
     }
 
-    internal static ulong GetRfWidth(Galberio.rf* a)
+    internal static ulong GetRfWidth(Galberio.rf* self)
     {
-        return (ulong)(*(long*)(ulong)(long)a);
+        return (ulong)(*(long*)(ulong)(long)self);
     }
 
-    internal static void SaveFnToFile(Galberio.fn* a, NativeLayouts.SignedByteString* fileName)
+    internal static void SaveFnToFile(Galberio.fn* self, NativeLayouts.SignedByteString* fileName)
     {
-        jtr((Galberio.re*)(ulong)(long)a, fileName);
+        jtr((Galberio.re*)(ulong)(long)self, fileName);
     }
 
-    internal static Galberio.Resolution* GetFnResolution(Galberio.fn* a, Galberio.Resolution* b)
+    internal static Galberio.Resolution* GetFnResolution(Galberio.fn* self, Galberio.Resolution* b)
     {
-        ulong width = GetReWidth((Galberio.re*)(ulong)(long)a);
-        ulong height = giv((Galberio.re*)(ulong)(long)a);
+        ulong width = GetReWidth((Galberio.re*)(ulong)(long)self);
+        ulong height = giv((Galberio.re*)(ulong)(long)self);
         juy(b, width, height);
         return b;
     }
 
-    internal static Galberio.fn* AssignFnFromBytes(Galberio.fn* a, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static Galberio.fn* AssignFnFromBytes(Galberio.fn* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
-        hhd((Galberio.re*)(ulong)(long)a, resolution, begin, end);
-        return a;
+        hhd((Galberio.re*)(ulong)(long)self, resolution, begin, end);
+        return self;
     }
 
-    internal static ulong GetRePixelCount(Galberio.re* a)
+    internal static ulong GetRePixelCount(Galberio.re* self)
     {
-        return GetReWidth(a) * giv(a);
+        return GetReWidth(self) * giv(self);
     }
 
-    internal static ulong GetReWidth(Galberio.re* a)
+    internal static ulong GetReWidth(Galberio.re* self)
     {
-        return (ulong)(*(long*)(ulong)(long)a);
+        return (ulong)(*(long*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.WideBuffer* GetQbAllocator(NativeLayouts.AcquisitionVector* a)
+    internal static NativeLayouts.WideBuffer* GetQbAllocator(NativeLayouts.AcquisitionVector* self)
     {
-        return gof((NativeLayouts.StdRecord_58*)(ulong)(long)a);
+        return gof((NativeLayouts.StdRecord_58*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.WideBuffer* GetQbAllocatorNew(NativeLayouts.AcquisitionVector* a)
+    internal static NativeLayouts.WideBuffer* GetQbAllocatorNew(NativeLayouts.AcquisitionVector* self)
     {
-        return nht((NativeLayouts.StdRecord_58*)(ulong)(long)a);
+        return nht((NativeLayouts.StdRecord_58*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.WideBuffer* AllocatorIdentityVz(NativeLayouts.WideBuffer* a, NativeLayouts.WideBuffer* _Al)
+    internal static NativeLayouts.WideBuffer* AllocatorIdentityVz(NativeLayouts.WideBuffer* self, NativeLayouts.WideBuffer* _Al)
     {
-        return a;
+        return self;
     }
 
-    internal static NativeLayouts.WideBufferAlt* GetPxAllocator(NativeLayouts.Acquisition2DVector* a)
+    internal static NativeLayouts.WideBufferAlt* GetPxAllocator(NativeLayouts.Acquisition2DVector* self)
     {
-        return goj((NativeLayouts.StdRecord_57*)(ulong)(long)a);
+        return goj((NativeLayouts.StdRecord_57*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.WideBufferAlt* GetPxAllocatorNew(NativeLayouts.Acquisition2DVector* a)
+    internal static NativeLayouts.WideBufferAlt* GetPxAllocatorNew(NativeLayouts.Acquisition2DVector* self)
     {
-        return nhu((NativeLayouts.StdRecord_57*)(ulong)(long)a);
+        return nhu((NativeLayouts.StdRecord_57*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.WideBufferAlt* AllocatorIdentityWm(NativeLayouts.WideBufferAlt* a, NativeLayouts.WideBufferAlt* _Al)
+    internal static NativeLayouts.WideBufferAlt* AllocatorIdentityWm(NativeLayouts.WideBufferAlt* self, NativeLayouts.WideBufferAlt* _Al)
     {
-        return a;
+        return self;
     }
 
-    internal static NativeLayouts.AllocatorLocalInterface* GetPqAllocator(NativeLayouts.LocalInterfaceVector* a)
+    internal static NativeLayouts.AllocatorLocalInterface* GetPqAllocator(NativeLayouts.LocalInterfaceVector* self)
     {
-        return gon((NativeLayouts.StdRecord_48*)(ulong)(long)a);
+        return gon((NativeLayouts.StdRecord_48*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.AllocatorSubnet* GetPpAllocator(NativeLayouts.SubnetVector* a)
+    internal static NativeLayouts.AllocatorSubnet* GetPpAllocator(NativeLayouts.SubnetVector* self)
     {
-        return goq((NativeLayouts.StdRecord_47*)(ulong)(long)a);
+        return goq((NativeLayouts.StdRecord_47*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.AllocatorInt* GetPdAllocator(NativeLayouts.IntVector* a)
+    internal static NativeLayouts.AllocatorInt* GetPdAllocator(NativeLayouts.IntVector* self)
     {
-        return got((NativeLayouts.StdRecord_62*)(ulong)(long)a);
+        return got((NativeLayouts.StdRecord_62*)(ulong)(long)self);
     }
 
-    internal static NativeLayouts.AllocatorInt* GetPdAllocatorNew(NativeLayouts.IntVector* a)
+    internal static NativeLayouts.AllocatorInt* GetPdAllocatorNew(NativeLayouts.IntVector* self)
     {
-        return nhx((NativeLayouts.StdRecord_62*)(ulong)(long)a);
+        return nhx((NativeLayouts.StdRecord_62*)(ulong)(long)self);
     }
 }

@@ -6,81 +6,81 @@ using System.Threading;
 internal unsafe partial class Module1
 {
     // Iterator copy construction: the debug base starts empty and adopts the source's container.
-    internal static void fvq(NativeLayouts.su* a, NativeLayouts.su* A_0)
+    internal static void fvq(NativeLayouts.su* self, NativeLayouts.su* A_0)
     {
-        CopyIteratorBase((std._Iterator_base12*)a, (std._Iterator_base12*)A_0);
+        CopyIteratorBase((std._Iterator_base12*)self, (std._Iterator_base12*)A_0);
     }
 
-    internal static void nfo(NativeLayouts.sr* a, NativeLayouts.sr* A_0)
+    internal static void nfo(NativeLayouts.sr* self, NativeLayouts.sr* A_0)
     {
-        CopyIteratorBase((std._Iterator_base12*)a, (std._Iterator_base12*)A_0);
+        CopyIteratorBase((std._Iterator_base12*)self, (std._Iterator_base12*)A_0);
     }
 
     // A vector iterator: the debug base (16 bytes), then the element pointer.
-    internal static bool ghm(NativeLayouts.Chunk24Item51* a, NativeLayouts.Chunk24Item51* _Right)
+    internal static bool ghm(NativeLayouts.Chunk24Item51* self, NativeLayouts.Chunk24Item51* _Right)
     {
-        return ((long*)a)[2] == ((long*)_Right)[2];
+        return ((long*)self)[2] == ((long*)_Right)[2];
     }
 
     // size() and operator[] of the preset lists (vectors of Preset, Preset2D, Category and
     // Category2D); the element layouts carry their sizes.
-    internal static ulong fxw(NativeLayouts.th* a)
+    internal static ulong fxw(NativeLayouts.th* self)
     {
-        Galberio.Presets.PresetBlock680** v = (Galberio.Presets.PresetBlock680**)((byte*)a + 8);
+        Galberio.Presets.PresetBlock680** v = (Galberio.Presets.PresetBlock680**)((byte*)self + 8);
         return (ulong)(v[1] - v[0]);
     }
 
-    internal static Galberio.Presets.PresetBlock680* fxv(NativeLayouts.th* a, ulong _Pos)
+    internal static Galberio.Presets.PresetBlock680* fxv(NativeLayouts.th* self, ulong _Pos)
     {
-        return *(Galberio.Presets.PresetBlock680**)((byte*)a + 8) + _Pos;
+        return *(Galberio.Presets.PresetBlock680**)((byte*)self + 8) + _Pos;
     }
 
-    internal static ulong fxs(NativeLayouts.ti* a)
+    internal static ulong fxs(NativeLayouts.ti* self)
     {
-        Galberio.Presets.PresetBlock200** v = (Galberio.Presets.PresetBlock200**)((byte*)a + 8);
+        Galberio.Presets.PresetBlock200** v = (Galberio.Presets.PresetBlock200**)((byte*)self + 8);
         return (ulong)(v[1] - v[0]);
     }
 
-    internal static Galberio.Presets.PresetBlock200* fxr(NativeLayouts.ti* a, ulong _Pos)
+    internal static Galberio.Presets.PresetBlock200* fxr(NativeLayouts.ti* self, ulong _Pos)
     {
-        return *(Galberio.Presets.PresetBlock200**)((byte*)a + 8) + _Pos;
+        return *(Galberio.Presets.PresetBlock200**)((byte*)self + 8) + _Pos;
     }
 
-    internal static ulong fxp(NativeLayouts.tj* a)
+    internal static ulong fxp(NativeLayouts.tj* self)
     {
-        Galberio.Presets.PresetBlock72B** v = (Galberio.Presets.PresetBlock72B**)((byte*)a + 8);
+        Galberio.Presets.PresetBlock72B** v = (Galberio.Presets.PresetBlock72B**)((byte*)self + 8);
         return (ulong)(v[1] - v[0]);
     }
 
-    internal static Galberio.Presets.PresetBlock72B* fxo(NativeLayouts.tj* a, ulong _Pos)
+    internal static Galberio.Presets.PresetBlock72B* fxo(NativeLayouts.tj* self, ulong _Pos)
     {
-        return *(Galberio.Presets.PresetBlock72B**)((byte*)a + 8) + _Pos;
+        return *(Galberio.Presets.PresetBlock72B**)((byte*)self + 8) + _Pos;
     }
 
-    internal static ulong fxm(NativeLayouts.tk* a)
+    internal static ulong fxm(NativeLayouts.tk* self)
     {
-        Galberio.Presets.PresetBlock72A** v = (Galberio.Presets.PresetBlock72A**)((byte*)a + 8);
+        Galberio.Presets.PresetBlock72A** v = (Galberio.Presets.PresetBlock72A**)((byte*)self + 8);
         return (ulong)(v[1] - v[0]);
     }
 
-    internal static Galberio.Presets.PresetBlock72A* fxl(NativeLayouts.tk* a, ulong _Pos)
+    internal static Galberio.Presets.PresetBlock72A* fxl(NativeLayouts.tk* self, ulong _Pos)
     {
-        return *(Galberio.Presets.PresetBlock72A**)((byte*)a + 8) + _Pos;
+        return *(Galberio.Presets.PresetBlock72A**)((byte*)self + 8) + _Pos;
     }
 
     // vector<PointXYZ>: assign, capacity, max_size, the length error and the exact reallocation.
-    internal static void gfk(NativeLayouts.tl* a, Galberio.PointXYZ* _First, Galberio.PointXYZ* _Last)
+    internal static void gfk(NativeLayouts.tl* self, Galberio.PointXYZ* _First, Galberio.PointXYZ* _Last)
     {
-        VectorStorageAssign(a, (byte*)_First, (byte*)_Last, 12uL, null, null);
+        VectorStorageAssign(self, (byte*)_First, (byte*)_Last, 12uL, null, null);
     }
 
-    internal static ulong gfn(NativeLayouts.tl* a)
+    internal static ulong gfn(NativeLayouts.tl* self)
     {
-        byte** v = (byte**)((byte*)a + 8);
+        byte** v = (byte**)((byte*)self + 8);
         return (ulong)(v[2] - v[0]) / 12uL;
     }
 
-    internal static ulong gfo(NativeLayouts.tl* a)
+    internal static ulong gfo(NativeLayouts.tl* self)
     {
         return VectorStorageMaxSize(12uL);
     }
@@ -90,51 +90,51 @@ internal unsafe partial class Module1
         throw new System.Runtime.InteropServices.SEHException("vector too long");
     }
 
-    internal static void gfp(NativeLayouts.tl* a, ulong _Newcapacity)
+    internal static void gfp(NativeLayouts.tl* self, ulong _Newcapacity)
     {
-        VectorStorageReallocate(a, _Newcapacity, 12uL, null, null, null);
+        VectorStorageReallocate(self, _Newcapacity, 12uL, null, null, null);
     }
 
     // push_back and assign(first, last) of the vectors of SDK values, which are copied and
     // destroyed through the SDK's own copy and destructor.
-    internal static void fyf(NativeLayouts.FiducialMarkerVector* a, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Val)
+    internal static void fyf(NativeLayouts.FiducialMarkerVector* self, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Val)
     {
-        VectorStoragePushBack(a, _Val, 8uL, &CopyFixedPlacementElement, &DestroyFixedPlacementElement);
+        VectorStoragePushBack(self, _Val, 8uL, &CopyFixedPlacementElement, &DestroyFixedPlacementElement);
     }
 
-    internal static void gmm(NativeLayouts.FiducialMarkerVector* a, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _First, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Last)
+    internal static void gmm(NativeLayouts.FiducialMarkerVector* self, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _First, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Last)
     {
-        VectorStorageAssign(a, (byte*)_First, (byte*)_Last, 8uL, &CopyFixedPlacementElement, &DestroyFixedPlacementElement);
+        VectorStorageAssign(self, (byte*)_First, (byte*)_Last, 8uL, &CopyFixedPlacementElement, &DestroyFixedPlacementElement);
     }
 
-    internal static void fyk(NativeLayouts.InfieldCorrectionInputVectorRef* a, Galberio.Calibration.InfieldCorrectionInput* _Val)
+    internal static void fyk(NativeLayouts.InfieldCorrectionInputVectorRef* self, Galberio.Calibration.InfieldCorrectionInput* _Val)
     {
-        VectorStoragePushBack(a, _Val, 16uL, &CopyInfieldElement, &DestroyInfieldElement);
+        VectorStoragePushBack(self, _Val, 16uL, &CopyInfieldElement, &DestroyInfieldElement);
     }
 
-    internal static void gmq(NativeLayouts.InfieldCorrectionInputVectorRef* a, Galberio.Calibration.InfieldCorrectionInput* _First, Galberio.Calibration.InfieldCorrectionInput* _Last)
+    internal static void gmq(NativeLayouts.InfieldCorrectionInputVectorRef* self, Galberio.Calibration.InfieldCorrectionInput* _First, Galberio.Calibration.InfieldCorrectionInput* _Last)
     {
-        VectorStorageAssign(a, (byte*)_First, (byte*)_Last, 16uL, &CopyInfieldElement, &DestroyInfieldElement);
+        VectorStorageAssign(self, (byte*)_First, (byte*)_Last, 16uL, &CopyInfieldElement, &DestroyInfieldElement);
     }
 
-    internal static void fyp(NativeLayouts.DetectionResultVector* a, Galberio.Calibration.DetectionResult* _Val)
+    internal static void fyp(NativeLayouts.DetectionResultVector* self, Galberio.Calibration.DetectionResult* _Val)
     {
-        VectorStoragePushBack(a, _Val, 8uL, &CopyDetectionElement, &DestroyDetectionElement);
+        VectorStoragePushBack(self, _Val, 8uL, &CopyDetectionElement, &DestroyDetectionElement);
     }
 
-    internal static void gmu(NativeLayouts.DetectionResultVector* a, Galberio.Calibration.DetectionResult* _First, Galberio.Calibration.DetectionResult* _Last)
+    internal static void gmu(NativeLayouts.DetectionResultVector* self, Galberio.Calibration.DetectionResult* _First, Galberio.Calibration.DetectionResult* _Last)
     {
-        VectorStorageAssign(a, (byte*)_First, (byte*)_Last, 8uL, &CopyDetectionElement, &DestroyDetectionElement);
+        VectorStorageAssign(self, (byte*)_First, (byte*)_Last, 8uL, &CopyDetectionElement, &DestroyDetectionElement);
     }
 
-    internal static void fyu(NativeLayouts.HandEyeInputVector* a, Galberio.Calibration.HandEyeInput* _Val)
+    internal static void fyu(NativeLayouts.HandEyeInputVector* self, Galberio.Calibration.HandEyeInput* _Val)
     {
-        VectorStoragePushBack(a, _Val, 8uL, &CopyHandEyeElement, &DestroyHandEyeElement);
+        VectorStoragePushBack(self, _Val, 8uL, &CopyHandEyeElement, &DestroyHandEyeElement);
     }
 
-    internal static void gmy(NativeLayouts.HandEyeInputVector* a, Galberio.Calibration.HandEyeInput* _First, Galberio.Calibration.HandEyeInput* _Last)
+    internal static void gmy(NativeLayouts.HandEyeInputVector* self, Galberio.Calibration.HandEyeInput* _First, Galberio.Calibration.HandEyeInput* _Last)
     {
-        VectorStorageAssign(a, (byte*)_First, (byte*)_Last, 8uL, &CopyHandEyeElement, &DestroyHandEyeElement);
+        VectorStorageAssign(self, (byte*)_First, (byte*)_Last, 8uL, &CopyHandEyeElement, &DestroyHandEyeElement);
     }
 
     private static void CopyFixedPlacementElement(void* target, void* source)
@@ -178,206 +178,206 @@ internal unsafe partial class Module1
     }
 
     // push_back of vector<unsigned char> and vector<int>.
-    internal static void gam(NativeLayouts.ByteVector* a, byte* _Val)
+    internal static void gam(NativeLayouts.ByteVector* self, byte* _Val)
     {
-        VectorStoragePushBack(a, _Val, 1uL, null, null);
+        VectorStoragePushBack(self, _Val, 1uL, null, null);
     }
 
-    internal static void gcr(NativeLayouts.IntVector* a, int* _Val)
+    internal static void gcr(NativeLayouts.IntVector* self, int* _Val)
     {
-        VectorStoragePushBack(a, _Val, 4uL, null, null);
+        VectorStoragePushBack(self, _Val, 4uL, null, null);
     }
 
     // Destructors of vector<PointXY> and vector<PointXYZ>.
-    internal static void ghg(NativeLayouts.aca* a)
+    internal static void ghg(NativeLayouts.aca* self)
     {
-        VectorStorageDestroy(a, 8uL, null);
+        VectorStorageDestroy(self, 8uL, null);
     }
 
-    internal static void ghi(NativeLayouts.acb* a)
+    internal static void ghi(NativeLayouts.acb* self)
     {
-        VectorStorageDestroy(a, 12uL, null);
+        VectorStorageDestroy(self, 12uL, null);
     }
 
     // Array2D<PointXY> and Array2D<PointXYZ>: +0 width, +8 height, +16 the points, row after row.
-    internal static ulong fzv(Galberio.rr* a)
+    internal static ulong fzv(Galberio.rr* self)
     {
-        return *(ulong*)((byte*)a + 8);
+        return *(ulong*)((byte*)self + 8);
     }
 
-    internal static Galberio.PointXY* ghh(Galberio.rr* a)
+    internal static Galberio.PointXY* ghh(Galberio.rr* self)
     {
-        return *(Galberio.PointXY**)((byte*)a + 16);
+        return *(Galberio.PointXY**)((byte*)self + 16);
     }
 
-    internal static ulong gaa(Galberio.rq* a)
+    internal static ulong gaa(Galberio.rq* self)
     {
-        return *(ulong*)((byte*)a + 8);
+        return *(ulong*)((byte*)self + 8);
     }
 
-    internal static Galberio.PointXYZ* ghj(Galberio.rq* a)
+    internal static Galberio.PointXYZ* ghj(Galberio.rq* self)
     {
-        return *(Galberio.PointXYZ**)((byte*)a + 16);
+        return *(Galberio.PointXYZ**)((byte*)self + 16);
     }
 
     // Shared pointers (point clouds, handles and the like): the empty state the constructors start
     // from, the destructor, the copy and move constructors and the copy assignment.
-    internal static void gdt(NativeLayouts.VectorSettingBase* a)
+    internal static void gdt(NativeLayouts.VectorSettingBase* self)
     {
-        SharedPtrZero(a);
+        SharedPtrZero(self);
     }
 
-    internal static void gdu(NativeLayouts.VectorProfileBase* a)
+    internal static void gdu(NativeLayouts.VectorProfileBase* self)
     {
-        SharedPtrZero(a);
+        SharedPtrZero(self);
     }
 
-    internal static void gdv(NativeLayouts.VectorBundleBase* a)
+    internal static void gdv(NativeLayouts.VectorBundleBase* self)
     {
-        SharedPtrZero(a);
+        SharedPtrZero(self);
     }
 
-    internal static void gdw(NativeLayouts.VectorCollectionBase* a)
+    internal static void gdw(NativeLayouts.VectorCollectionBase* self)
     {
-        SharedPtrZero(a);
+        SharedPtrZero(self);
     }
 
-    internal static void geb(NativeLayouts.zw* a)
+    internal static void geb(NativeLayouts.zw* self)
     {
-        SharedPtrZero(a);
+        SharedPtrZero(self);
     }
 
-    internal static void gec(NativeLayouts.zx* a)
+    internal static void gec(NativeLayouts.zx* self)
     {
-        SharedPtrZero(a);
+        SharedPtrZero(self);
     }
 
-    internal static void gee(NativeLayouts.zz* a)
+    internal static void gee(NativeLayouts.zz* self)
     {
-        SharedPtrZero(a);
+        SharedPtrZero(self);
     }
 
-    internal static void gef(NativeLayouts.ScalarCore* a)
+    internal static void gef(NativeLayouts.ScalarCore* self)
     {
-        SharedPtrZero(a);
+        SharedPtrZero(self);
     }
 
-    internal static void giz(NativeLayouts.vx* a)
+    internal static void giz(NativeLayouts.vx* self)
     {
-        SharedPtrZero(a);
+        SharedPtrZero(self);
     }
 
-    internal static void ght(NativeLayouts.VectorSettingBase* a)
+    internal static void ght(NativeLayouts.VectorSettingBase* self)
     {
-        SharedPtrRelease(a);
+        SharedPtrRelease(self);
     }
 
-    internal static void gib(NativeLayouts.VectorProfileBase* a)
+    internal static void gib(NativeLayouts.VectorProfileBase* self)
     {
-        SharedPtrRelease(a);
+        SharedPtrRelease(self);
     }
 
-    internal static void gij(NativeLayouts.VectorBundleBase* a)
+    internal static void gij(NativeLayouts.VectorBundleBase* self)
     {
-        SharedPtrRelease(a);
+        SharedPtrRelease(self);
     }
 
-    internal static void gir(NativeLayouts.VectorCollectionBase* a)
+    internal static void gir(NativeLayouts.VectorCollectionBase* self)
     {
-        SharedPtrRelease(a);
+        SharedPtrRelease(self);
     }
 
-    internal static void gix(NativeLayouts.zw* a)
+    internal static void gix(NativeLayouts.zw* self)
     {
-        SharedPtrRelease(a);
+        SharedPtrRelease(self);
     }
 
-    internal static void giy(NativeLayouts.zx* a)
+    internal static void giy(NativeLayouts.zx* self)
     {
-        SharedPtrRelease(a);
+        SharedPtrRelease(self);
     }
 
-    internal static void gjf(NativeLayouts.zz* a)
+    internal static void gjf(NativeLayouts.zz* self)
     {
-        SharedPtrRelease(a);
+        SharedPtrRelease(self);
     }
 
-    internal static void gjt(NativeLayouts.ScalarCore* a)
+    internal static void gjt(NativeLayouts.ScalarCore* self)
     {
-        SharedPtrRelease(a);
+        SharedPtrRelease(self);
     }
 
-    internal static void hdu(NativeLayouts.VectorSettingBase* a, NativeLayouts.VectorSettingBase* _Other)
+    internal static void hdu(NativeLayouts.VectorSettingBase* self, NativeLayouts.VectorSettingBase* _Other)
     {
-        SharedPtrCopy(a, _Other);
+        SharedPtrCopy(self, _Other);
     }
 
-    internal static void hdx(NativeLayouts.VectorProfileBase* a, NativeLayouts.VectorProfileBase* _Other)
+    internal static void hdx(NativeLayouts.VectorProfileBase* self, NativeLayouts.VectorProfileBase* _Other)
     {
-        SharedPtrCopy(a, _Other);
+        SharedPtrCopy(self, _Other);
     }
 
-    internal static void hea(NativeLayouts.VectorBundleBase* a, NativeLayouts.VectorBundleBase* _Other)
+    internal static void hea(NativeLayouts.VectorBundleBase* self, NativeLayouts.VectorBundleBase* _Other)
     {
-        SharedPtrCopy(a, _Other);
+        SharedPtrCopy(self, _Other);
     }
 
-    internal static void hed(NativeLayouts.VectorCollectionBase* a, NativeLayouts.VectorCollectionBase* _Other)
+    internal static void hed(NativeLayouts.VectorCollectionBase* self, NativeLayouts.VectorCollectionBase* _Other)
     {
-        SharedPtrCopy(a, _Other);
+        SharedPtrCopy(self, _Other);
     }
 
-    internal static void hem(NativeLayouts.zw* a, NativeLayouts.zw* _Other)
+    internal static void hem(NativeLayouts.zw* self, NativeLayouts.zw* _Other)
     {
-        SharedPtrCopy(a, _Other);
+        SharedPtrCopy(self, _Other);
     }
 
-    internal static void hep(NativeLayouts.zx* a, NativeLayouts.zx* _Other)
+    internal static void hep(NativeLayouts.zx* self, NativeLayouts.zx* _Other)
     {
-        SharedPtrCopy(a, _Other);
+        SharedPtrCopy(self, _Other);
     }
 
-    internal static void hfc(NativeLayouts.zz* a, NativeLayouts.zz* _Other)
+    internal static void hfc(NativeLayouts.zz* self, NativeLayouts.zz* _Other)
     {
-        SharedPtrCopy(a, _Other);
+        SharedPtrCopy(self, _Other);
     }
 
-    internal static void hgf(NativeLayouts.ScalarCore* a, NativeLayouts.ScalarCore* _Other)
+    internal static void hgf(NativeLayouts.ScalarCore* self, NativeLayouts.ScalarCore* _Other)
     {
-        SharedPtrCopy(a, _Other);
+        SharedPtrCopy(self, _Other);
     }
 
-    internal static void hdv(NativeLayouts.VectorSettingBase* a, NativeLayouts.VectorSetting* _Right)
+    internal static void hdv(NativeLayouts.VectorSettingBase* self, NativeLayouts.VectorSetting* _Right)
     {
-        SharedPtrMove(a, _Right);
+        SharedPtrMove(self, _Right);
     }
 
-    internal static void hdy(NativeLayouts.VectorProfileBase* a, NativeLayouts.VectorProfile* _Right)
+    internal static void hdy(NativeLayouts.VectorProfileBase* self, NativeLayouts.VectorProfile* _Right)
     {
-        SharedPtrMove(a, _Right);
+        SharedPtrMove(self, _Right);
     }
 
-    internal static void heb(NativeLayouts.VectorBundleBase* a, NativeLayouts.VectorBundle* _Right)
+    internal static void heb(NativeLayouts.VectorBundleBase* self, NativeLayouts.VectorBundle* _Right)
     {
-        SharedPtrMove(a, _Right);
+        SharedPtrMove(self, _Right);
     }
 
-    internal static void hee(NativeLayouts.VectorCollectionBase* a, NativeLayouts.VectorCollection* _Right)
+    internal static void hee(NativeLayouts.VectorCollectionBase* self, NativeLayouts.VectorCollection* _Right)
     {
-        SharedPtrMove(a, _Right);
+        SharedPtrMove(self, _Right);
     }
 
-    internal static void hen(NativeLayouts.zw* a, NativeLayouts.uw* _Right)
+    internal static void hen(NativeLayouts.zw* self, NativeLayouts.uw* _Right)
     {
-        SharedPtrMove(a, _Right);
+        SharedPtrMove(self, _Right);
     }
 
-    internal static void heq(NativeLayouts.zx* a, NativeLayouts.ux* _Right)
+    internal static void heq(NativeLayouts.zx* self, NativeLayouts.ux* _Right)
     {
-        SharedPtrMove(a, _Right);
+        SharedPtrMove(self, _Right);
     }
 
-    internal static void gbi(NativeLayouts.qo* a, NativeLayouts.qo* _Right)
+    internal static void gbi(NativeLayouts.qo* self, NativeLayouts.qo* _Right)
     {
         // The source's owner is counted before the target lets go, so self-assignment keeps it.
         long pointer = ((long*)_Right)[0];
@@ -386,21 +386,21 @@ internal unsafe partial class Module1
         {
             Interlocked.Increment(ref *(int*)(block + 8));
         }
-        SharedPtrRelease(a);
-        ((long*)a)[0] = pointer;
-        ((long*)a)[1] = block;
+        SharedPtrRelease(self);
+        ((long*)self)[0] = pointer;
+        ((long*)self)[1] = block;
     }
 
     // unique_ptr<ProgressCallbackProxy>: the stored pointer, and the destructor that deletes the
     // proxy (releasing its GCHandle) when one is held.
-    internal static void gmh(NativeLayouts.CallbackTable* a, long _Val)
+    internal static void gmh(NativeLayouts.CallbackTable* self, long _Val)
     {
-        *(long*)a = _Val;
+        *(long*)self = _Val;
     }
 
-    internal static void ggc(NativeLayouts.CallbackTable* a)
+    internal static void ggc(NativeLayouts.CallbackTable* self)
     {
-        Galberio.NET.Firmware.ProgressCallbackProxy* proxy = *(Galberio.NET.Firmware.ProgressCallbackProxy**)a;
+        Galberio.NET.Firmware.ProgressCallbackProxy* proxy = *(Galberio.NET.Firmware.ProgressCallbackProxy**)self;
         if (proxy != null)
         {
             FreeProgressProxy(proxy);
@@ -466,44 +466,44 @@ internal unsafe partial class Module1
     }
 
     // Destructors of the string values (wide and narrow): their buffer unions own nothing.
-    internal static void gei(NativeLayouts.aah* a)
+    internal static void gei(NativeLayouts.aah* self)
     {
-        DestroyWideBuffer((std.db._Bxty*)((byte*)a + 8));
+        DestroyWideBuffer((std.db._Bxty*)((byte*)self + 8));
     }
 
-    internal static void gej(NativeLayouts.PairBase* a)
+    internal static void gej(NativeLayouts.PairBase* self)
     {
-        DestroyNarrowBuffer((std.dc._Bxty*)((byte*)a + 8));
+        DestroyNarrowBuffer((std.dc._Bxty*)((byte*)self + 8));
     }
 
     // std::string: size(), data(), _Eos(), append(count, ch), append(ptr, count), and
     // char_traits<char>::length.
-    internal static ulong gdl(NativeLayouts.SignedByteString* a)
+    internal static ulong gdl(NativeLayouts.SignedByteString* self)
     {
-        return *(ulong*)((byte*)a + 24);
+        return *(ulong*)((byte*)self + 24);
     }
 
-    internal static sbyte* gkr(NativeLayouts.PairBase* a)
+    internal static sbyte* gkr(NativeLayouts.PairBase* self)
     {
-        return cff((std.dc*)a) ? *(sbyte**)((byte*)a + 8) : (sbyte*)a + 8;
+        return cff((std.dc*)self) ? *(sbyte**)((byte*)self + 8) : (sbyte*)self + 8;
     }
 
-    internal static void gkh(NativeLayouts.SignedByteString* a, ulong _Newsize)
+    internal static void gkh(NativeLayouts.SignedByteString* self, ulong _Newsize)
     {
-        *(ulong*)((byte*)a + 24) = _Newsize;
-        gkr((NativeLayouts.PairBase*)a)[_Newsize] = 0;
+        *(ulong*)((byte*)self + 24) = _Newsize;
+        gkr((NativeLayouts.PairBase*)self)[_Newsize] = 0;
     }
 
-    internal static NativeLayouts.SignedByteString* gdp(NativeLayouts.SignedByteString* a, ulong _Count, sbyte _Ch)
+    internal static NativeLayouts.SignedByteString* gdp(NativeLayouts.SignedByteString* self, ulong _Count, sbyte _Ch)
     {
-        NarrowStringAppend(a, null, _Count, _Ch);
-        return a;
+        NarrowStringAppend(self, null, _Count, _Ch);
+        return self;
     }
 
-    internal static NativeLayouts.SignedByteString* gdp(NativeLayouts.SignedByteString* a, sbyte* _Ptr, ulong _Count)
+    internal static NativeLayouts.SignedByteString* gdp(NativeLayouts.SignedByteString* self, sbyte* _Ptr, ulong _Count)
     {
-        NarrowStringAppend(a, _Ptr, _Count, 0);
-        return a;
+        NarrowStringAppend(self, _Ptr, _Count, 0);
+        return self;
     }
 
     internal static ulong gkx(sbyte* _First)
@@ -514,12 +514,12 @@ internal unsafe partial class Module1
     // Appends _Count characters from chars, or copies of fill when chars is null. A string that
     // outgrows its capacity moves to a block of the grown capacity + 1 (capacity | 15, at least
     // 1.5 times the old one), the new characters written before the old block is freed.
-    private static void NarrowStringAppend(NativeLayouts.SignedByteString* a, sbyte* chars, ulong _Count, sbyte fill)
+    private static void NarrowStringAppend(NativeLayouts.SignedByteString* self, sbyte* chars, ulong _Count, sbyte fill)
     {
-        byte* value = (byte*)a;
+        byte* value = (byte*)self;
         ulong size = *(ulong*)(value + 24);
         ulong capacity = *(ulong*)(value + 32);
-        sbyte* data = gkr((NativeLayouts.PairBase*)a);
+        sbyte* data = gkr((NativeLayouts.PairBase*)self);
         sbyte* target = data;
         ulong newCapacity = capacity;
         if (_Count > capacity - size)
@@ -544,8 +544,8 @@ internal unsafe partial class Module1
         target[size + _Count] = 0;
         if (target != data)
         {
-            OrphanAllContainer((std._Container_base12*)a);
-            if (cff((std.dc*)a))
+            OrphanAllContainer((std._Container_base12*)self);
+            if (cff((std.dc*)self))
             {
                 DeallocateNarrowChars(null, data, capacity + 1uL);
             }
@@ -556,109 +556,109 @@ internal unsafe partial class Module1
     }
 
     // _Getal(): each allocator is the empty first member of its vector's compressed pair.
-    internal static NativeLayouts.aax* glj(NativeLayouts.StdRecord_51* a)
+    internal static NativeLayouts.aax* glj(NativeLayouts.StdRecord_51* self)
     {
-        return (NativeLayouts.aax*)a;
+        return (NativeLayouts.aax*)self;
     }
 
-    internal static NativeLayouts.AllocatorSetting* glt(NativeLayouts.StdRecord_53* a)
+    internal static NativeLayouts.AllocatorSetting* glt(NativeLayouts.StdRecord_53* self)
     {
-        return (NativeLayouts.AllocatorSetting*)a;
+        return (NativeLayouts.AllocatorSetting*)self;
     }
 
-    internal static NativeLayouts.AllocatorProfile* glw(NativeLayouts.StdRecord_54* a)
+    internal static NativeLayouts.AllocatorProfile* glw(NativeLayouts.StdRecord_54* self)
     {
-        return (NativeLayouts.AllocatorProfile*)a;
+        return (NativeLayouts.AllocatorProfile*)self;
     }
 
-    internal static NativeLayouts.AllocatorBundle* glz(NativeLayouts.StdRecord_55* a)
+    internal static NativeLayouts.AllocatorBundle* glz(NativeLayouts.StdRecord_55* self)
     {
-        return (NativeLayouts.AllocatorBundle*)a;
+        return (NativeLayouts.AllocatorBundle*)self;
     }
 
-    internal static NativeLayouts.AllocatorBundle* nhi(NativeLayouts.StdRecord_55* a)
+    internal static NativeLayouts.AllocatorBundle* nhi(NativeLayouts.StdRecord_55* self)
     {
-        return (NativeLayouts.AllocatorBundle*)a;
+        return (NativeLayouts.AllocatorBundle*)self;
     }
 
-    internal static NativeLayouts.AllocatorCollection* gmd(NativeLayouts.StdRecord_56* a)
+    internal static NativeLayouts.AllocatorCollection* gmd(NativeLayouts.StdRecord_56* self)
     {
-        return (NativeLayouts.AllocatorCollection*)a;
+        return (NativeLayouts.AllocatorCollection*)self;
     }
 
-    internal static NativeLayouts.AllocatorCollection* nhj(NativeLayouts.StdRecord_56* a)
+    internal static NativeLayouts.AllocatorCollection* nhj(NativeLayouts.StdRecord_56* self)
     {
-        return (NativeLayouts.AllocatorCollection*)a;
+        return (NativeLayouts.AllocatorCollection*)self;
     }
 
-    internal static NativeLayouts.AllocatorFixedPlacement* gml(NativeLayouts.StdRecord_49* a)
+    internal static NativeLayouts.AllocatorFixedPlacement* gml(NativeLayouts.StdRecord_49* self)
     {
-        return (NativeLayouts.AllocatorFixedPlacement*)a;
+        return (NativeLayouts.AllocatorFixedPlacement*)self;
     }
 
-    internal static NativeLayouts.AllocatorInfield* gmp(NativeLayouts.StdRecord_43* a)
+    internal static NativeLayouts.AllocatorInfield* gmp(NativeLayouts.StdRecord_43* self)
     {
-        return (NativeLayouts.AllocatorInfield*)a;
+        return (NativeLayouts.AllocatorInfield*)self;
     }
 
-    internal static NativeLayouts.AllocatorDetection* gmt(NativeLayouts.StdRecord_40* a)
+    internal static NativeLayouts.AllocatorDetection* gmt(NativeLayouts.StdRecord_40* self)
     {
-        return (NativeLayouts.AllocatorDetection*)a;
+        return (NativeLayouts.AllocatorDetection*)self;
     }
 
-    internal static NativeLayouts.AllocatorHandEye* gmx(NativeLayouts.StdRecord_41* a)
+    internal static NativeLayouts.AllocatorHandEye* gmx(NativeLayouts.StdRecord_41* self)
     {
-        return (NativeLayouts.AllocatorHandEye*)a;
+        return (NativeLayouts.AllocatorHandEye*)self;
     }
 
-    internal static NativeLayouts.OpaqueSlotHandle* gnb(NativeLayouts.StdRecord_45* a)
+    internal static NativeLayouts.OpaqueSlotHandle* gnb(NativeLayouts.StdRecord_45* self)
     {
-        return (NativeLayouts.OpaqueSlotHandle*)a;
+        return (NativeLayouts.OpaqueSlotHandle*)self;
     }
 
-    internal static NativeLayouts.OpaqueSlotHandle* nho(NativeLayouts.StdRecord_45* a)
+    internal static NativeLayouts.OpaqueSlotHandle* nho(NativeLayouts.StdRecord_45* self)
     {
-        return (NativeLayouts.OpaqueSlotHandle*)a;
+        return (NativeLayouts.OpaqueSlotHandle*)self;
     }
 
-    internal static NativeLayouts.OpaqueCellHandle* gnf(NativeLayouts.StdRecord_50* a)
+    internal static NativeLayouts.OpaqueCellHandle* gnf(NativeLayouts.StdRecord_50* self)
     {
-        return (NativeLayouts.OpaqueCellHandle*)a;
+        return (NativeLayouts.OpaqueCellHandle*)self;
     }
 
-    internal static NativeLayouts.OpaqueCellHandle* nhp(NativeLayouts.StdRecord_50* a)
+    internal static NativeLayouts.OpaqueCellHandle* nhp(NativeLayouts.StdRecord_50* self)
     {
-        return (NativeLayouts.OpaqueCellHandle*)a;
+        return (NativeLayouts.OpaqueCellHandle*)self;
     }
 
-    internal static NativeLayouts.OpaqueTokenHandle* gnj(NativeLayouts.StdRecord_42* a)
+    internal static NativeLayouts.OpaqueTokenHandle* gnj(NativeLayouts.StdRecord_42* self)
     {
-        return (NativeLayouts.OpaqueTokenHandle*)a;
+        return (NativeLayouts.OpaqueTokenHandle*)self;
     }
 
-    internal static NativeLayouts.OpaqueTokenHandle* nhq(NativeLayouts.StdRecord_42* a)
+    internal static NativeLayouts.OpaqueTokenHandle* nhq(NativeLayouts.StdRecord_42* self)
     {
-        return (NativeLayouts.OpaqueTokenHandle*)a;
+        return (NativeLayouts.OpaqueTokenHandle*)self;
     }
 
-    internal static NativeLayouts.AllocatorMarkerShape* gnn(NativeLayouts.StdRecord_44* a)
+    internal static NativeLayouts.AllocatorMarkerShape* gnn(NativeLayouts.StdRecord_44* self)
     {
-        return (NativeLayouts.AllocatorMarkerShape*)a;
+        return (NativeLayouts.AllocatorMarkerShape*)self;
     }
 
-    internal static NativeLayouts.AllocatorMarkerShape* nhr(NativeLayouts.StdRecord_44* a)
+    internal static NativeLayouts.AllocatorMarkerShape* nhr(NativeLayouts.StdRecord_44* self)
     {
-        return (NativeLayouts.AllocatorMarkerShape*)a;
+        return (NativeLayouts.AllocatorMarkerShape*)self;
     }
 
-    internal static NativeLayouts.AllocatorCamera* gnt(NativeLayouts.StdRecord_46* a)
+    internal static NativeLayouts.AllocatorCamera* gnt(NativeLayouts.StdRecord_46* self)
     {
-        return (NativeLayouts.AllocatorCamera*)a;
+        return (NativeLayouts.AllocatorCamera*)self;
     }
 
-    internal static NativeLayouts.AllocatorByte* gnx(NativeLayouts.StdRecord_98* a)
+    internal static NativeLayouts.AllocatorByte* gnx(NativeLayouts.StdRecord_98* self)
     {
-        return (NativeLayouts.AllocatorByte*)a;
+        return (NativeLayouts.AllocatorByte*)self;
     }
 
     // std::shared_ptr: +0 the object, +8 its control block (std::_Ref_count_base: +0 its virtual

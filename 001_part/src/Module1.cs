@@ -262,8 +262,7 @@ internal partial class Module1
 
     internal static unsafe void* @new(ulong size, void* _Where, k.__clr_placement_new_t tag)
     {
-        void* ptr = _Where;
-        return ptr;
+        return _Where;
     }
 
     [SpecialName]
@@ -297,8 +296,7 @@ internal partial class Module1
     internal static unsafe std._Iterator_base12* CopyIteratorBase(std._Iterator_base12* self, std._Iterator_base12* other)
     {
         byj(self, other);
-        std._Iterator_base12* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe void DestroyBadVariantAccess(std.bad_variant_access* self)
@@ -322,8 +320,7 @@ internal partial class Module1
         }
 
         *(sbyte*)GetVisualizerExistsFlag() = 1;
-        Galberio.NET.Visualization.Detail.SingleVisualizerPerThreadCheck* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe void DestroySingleVisualizerCheck(Galberio.NET.Visualization.Detail.SingleVisualizerPerThreadCheck* self)
@@ -341,34 +338,29 @@ internal partial class Module1
             delete(self, 1uL);
         }
 
-        void* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe void* @new(ulong size, void* _Where, f.__clr_placement_new_t tag)
     {
-        void* ptr = _Where;
-        return ptr;
+        return _Where;
     }
 
     internal static unsafe void* @new(ulong _Size, void* _Where)
     {
-        void* ptr = _Where;
-        return ptr;
+        return _Where;
     }
 
     internal static unsafe char* wmemcpy(char* _S1, char* _S2, ulong _N)
     {
         // The count is in characters; it is doubled to give bytes for the 2-byte char type, so 5
         // characters copy 10 bytes.
-        char* result = (char*)memcpy(_S1, _S2, _N * 2uL);
-        return result;
+        return (char*)memcpy(_S1, _S2, _N * 2uL);
     }
 
     internal static long MaxLongValue()
     {
-        long result = long.MaxValue;
-        return result;
+        return long.MaxValue;
     }
 
     internal static unsafe std._Nontrivial_dummy_type* ConstructNontrivialDummy(std._Nontrivial_dummy_type* self)
@@ -378,8 +370,7 @@ internal partial class Module1
 
     internal static unsafe void* AllocateBytes(ulong _Bytes)
     {
-        void* result = @new(_Bytes);
-        return result;
+        return @new(_Bytes);
     }
 
     internal static unsafe void DestroyIteratorBase(std._Iterator_base12* self)
@@ -520,8 +511,7 @@ internal partial class Module1
 
     internal static int CurrentThreadId()
     {
-        int result = Thread.CurrentThread.ManagedThreadId;
-        return result;
+        return Thread.CurrentThread.ManagedThreadId;
     }
 
     internal static unsafe void* DeleteRenderGLProxy(Galberio.NET.Visualization.RenderGLProxy* self, uint flags)
@@ -534,8 +524,7 @@ internal partial class Module1
             delete(self, 496uL);
         }
 
-        void* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe std.nl* ConstructFacetLevel1(std.nl* self)
@@ -609,8 +598,7 @@ internal partial class Module1
 
     internal static unsafe Eigen.@internal.gl* SelectSecond(Eigen.@internal.gl* self, Eigen.@internal.gl* other)
     {
-        Eigen.@internal.gl* result = other;
-        return result;
+        return other;
     }
 
     internal static unsafe Eigen.symbolic.pp* ConstructSymbol(Eigen.symbolic.pp* self)
@@ -636,26 +624,22 @@ internal partial class Module1
 
     internal static unsafe std.og* GetAcquisitionAllocator(std.ms* self)
     {
-        std.og* result = AsAcquisitionAllocator((std.ue*)self);
-        return result;
+        return AsAcquisitionAllocator((std.ue*)self);
     }
 
     internal static unsafe std.ol* GetAcquisition2DAllocator(std.mn* self)
     {
-        std.ol* result = AsAcquisition2DAllocator((std.ui*)self);
-        return result;
+        return AsAcquisition2DAllocator((std.ui*)self);
     }
 
     internal static unsafe std.ou* GetLocalInterfaceAllocator(std.me* self)
     {
-        std.ou* result = AsLocalInterfaceAllocator((std.uo*)self);
-        return result;
+        return AsLocalInterfaceAllocator((std.uo*)self);
     }
 
     internal static unsafe std.ov* GetSubnetAllocator(std.md* self)
     {
-        std.ov* result = AsSubnetAllocator((std.up*)self);
-        return result;
+        return AsSubnetAllocator((std.up*)self);
     }
 
     internal static void NoOpCheck()
@@ -664,8 +648,7 @@ internal partial class Module1
 
     internal static unsafe std.dh* GetWideStringAllocator(std.cj* self)
     {
-        std.dh* result = AsWideAllocator((std.cx*)self);
-        return result;
+        return AsWideAllocator((std.cx*)self);
     }
 
     internal static unsafe void TakeWideStringContents(std.cj* self, std.cj* other)
@@ -694,14 +677,12 @@ internal partial class Module1
 
     internal static unsafe std.di* GetNarrowStringAllocator(std.ck* self)
     {
-        std.di* result = AsNarrowAllocator((std.cy*)self);
-        return result;
+        return AsNarrowAllocator((std.cy*)self);
     }
 
     internal static unsafe std.di* GetNarrowStringAllocatorConst(std.ck* self)
     {
-        std.di* result = AsNarrowAllocatorConst((std.cy*)self);
-        return result;
+        return AsNarrowAllocatorConst((std.cy*)self);
     }
 
     internal static unsafe void TakeNarrowStringContents(std.ck* self, std.ck* other)
@@ -729,22 +710,19 @@ internal partial class Module1
 
     internal static unsafe std.di* CopyNarrowAllocator(std.di* self, std.di* other)
     {
-        std.di* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe sbyte* CopyNarrowChars(sbyte* _First1, sbyte* _First2, ulong _Count)
     {
         memcpy(_First1, _First2, _Count);
-        sbyte* result = _First1;
-        return result;
+        return _First1;
     }
 
     internal static unsafe char* CopyWideChars(char* _First1, char* _First2, ulong _Count)
     {
         memcpy(_First1, _First2, _Count * 2uL);
-        char* result = _First1;
-        return result;
+        return _First1;
     }
 
     internal static unsafe Eigen.ti* ConstructEigenExpression(Eigen.ti* self)
@@ -771,8 +749,7 @@ internal partial class Module1
 
     internal static unsafe std._Container_proxy* AllocateContainerProxies(std.de* self, ulong _Count)
     {
-        std._Container_proxy* result = (std._Container_proxy*)AllocateStorage(GetProxyByteCount(_Count));
-        return result;
+        return (std._Container_proxy*)AllocateStorage(GetProxyByteCount(_Count));
     }
 
     internal static unsafe ulong* MaxOf(ulong* _Left, ulong* _Right)
@@ -787,8 +764,7 @@ internal partial class Module1
             result = _Left;
         }
 
-        ulong* result2 = result;
-        return result2;
+        return result;
     }
 
     internal static unsafe Eigen.ts* ConstructEigenExpressionBase(Eigen.ts* self)
@@ -798,8 +774,7 @@ internal partial class Module1
 
     internal static unsafe std.og* AsAcquisitionAllocator(std.ue* self)
     {
-        std.og* result = (std.og*)self;
-        return result;
+        return (std.og*)self;
     }
 
     internal static unsafe void DestroyAcquisitionRange(std.ms* self,
@@ -817,14 +792,12 @@ internal partial class Module1
 
     internal static unsafe std.ol* AsAcquisition2DAllocator(std.ui* self)
     {
-        std.ol* result = (std.ol*)self;
-        return result;
+        return (std.ol*)self;
     }
 
     internal static unsafe std.ol* GetAcquisition2DAllocatorConst(std.mn* self)
     {
-        std.ol* result = AsAcquisition2DAllocatorConst((std.ui*)self);
-        return result;
+        return AsAcquisition2DAllocatorConst((std.ui*)self);
     }
 
     internal static unsafe void DestroyAcquisition2DRange(std.mn* self,
@@ -841,8 +814,7 @@ internal partial class Module1
 
     internal static unsafe std.ou* AsLocalInterfaceAllocator(std.uo* self)
     {
-        std.ou* result = (std.ou*)self;
-        return result;
+        return (std.ou*)self;
     }
 
     internal static unsafe void DestroyLocalInterfaceRange(std.me* self,
@@ -860,14 +832,12 @@ internal partial class Module1
 
     internal static unsafe std.ov* AsSubnetAllocator(std.up* self)
     {
-        std.ov* result = (std.ov*)self;
-        return result;
+        return (std.ov*)self;
     }
 
     internal static unsafe std.ov* GetSubnetAllocatorConst(std.md* self)
     {
-        std.ov* result = AsSubnetAllocatorConst((std.up*)self);
-        return result;
+        return AsSubnetAllocatorConst((std.up*)self);
     }
 
     internal static unsafe void DestroySubnetRange(std.md* self,
@@ -890,14 +860,12 @@ internal partial class Module1
 
     internal static unsafe std.dh* AsWideAllocator(std.cx* self)
     {
-        std.dh* result = (std.dh*)self;
-        return result;
+        return (std.dh*)self;
     }
 
     internal static unsafe std.dh* GetWideStringAllocatorConst(std.cj* self)
     {
-        std.dh* result = AsWideAllocatorConst((std.cx*)self);
-        return result;
+        return AsWideAllocatorConst((std.cx*)self);
     }
 
     internal static unsafe void SwapWideStringProxy(std.cj* self, std.cj* other)
@@ -907,8 +875,7 @@ internal partial class Module1
 
     internal static unsafe std.dh* CopyWideAllocator(std.dh* self, std.dh* other)
     {
-        std.dh* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe void DeallocateWideChars(std.dh* self, char* _Ptr, ulong _Count)
@@ -918,14 +885,12 @@ internal partial class Module1
 
     internal static unsafe std.di* AsNarrowAllocator(std.cy* self)
     {
-        std.di* result = (std.di*)self;
-        return result;
+        return (std.di*)self;
     }
 
     internal static unsafe std.di* AsNarrowAllocatorConst(std.cy* self)
     {
-        std.di* result = (std.di*)self;
-        return result;
+        return (std.di*)self;
     }
 
     internal static unsafe void SwapNarrowStringProxy(std.ck* self, std.ck* other)
@@ -935,8 +900,7 @@ internal partial class Module1
 
     internal static unsafe sbyte* AllocateNarrowChars(std.di* self, ulong _Count)
     {
-        sbyte* result = (sbyte*)AllocateStorage(GetNarrowByteCount(_Count));
-        return result;
+        return (sbyte*)AllocateStorage(GetNarrowByteCount(_Count));
     }
 
     internal static unsafe void DeallocateNarrowChars(std.di* self, sbyte* _Ptr, ulong _Count)
@@ -970,26 +934,22 @@ internal partial class Module1
 
     internal static unsafe std.ol* AsAcquisition2DAllocatorConst(std.ui* self)
     {
-        std.ol* result = (std.ol*)self;
-        return result;
+        return (std.ol*)self;
     }
 
     internal static unsafe std.ov* AsSubnetAllocatorConst(std.up* self)
     {
-        std.ov* result = (std.ov*)self;
-        return result;
+        return (std.ov*)self;
     }
 
     internal static unsafe std.dh* AsWideAllocatorConst(std.cx* self)
     {
-        std.dh* result = (std.dh*)self;
-        return result;
+        return (std.dh*)self;
     }
 
     internal static unsafe char* AllocateWideChars(std.dh* self, ulong _Count)
     {
-        char* result = (char*)AllocateStorage(GetWideByteCount(_Count));
-        return result;
+        return (char*)AllocateStorage(GetWideByteCount(_Count));
     }
 
     internal static unsafe ulong MaxNarrowSize(std.di* self)
@@ -1002,20 +962,17 @@ internal partial class Module1
 
     internal static unsafe ulong MaxWideSize(std.dh* self)
     {
-        ulong result = 9223372036854775807uL;
-        return result;
+        return 9223372036854775807uL;
     }
 
     internal static unsafe std.nh* PassOutputStream(std.nh* _Arg)
     {
-        std.nh* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.nj* PassInputStream(std.nj* _Arg)
     {
-        std.nj* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe void DestroyOwnedObject(std.wk* _Obj)
@@ -1045,8 +1002,7 @@ internal partial class Module1
 
     internal static unsafe std.og* PassAcquisitionAllocator(std.og* _Arg)
     {
-        std.og* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Galberio.Settings.Acquisition* ExchangeAcquisition(
@@ -1081,8 +1037,7 @@ internal partial class Module1
 
     internal static unsafe std.ol* PassAcquisition2DAllocator(std.ol* _Arg)
     {
-        std.ol* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Galberio.Settings2D.Acquisition* ExchangeAcquisition2D(
@@ -1116,8 +1071,7 @@ internal partial class Module1
 
     internal static unsafe std.ou* PassLocalInterfaceAllocator(std.ou* _Arg)
     {
-        std.ou* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Galberio.CameraState.Network.LocalInterface* ExchangeLocalInterface(
@@ -1152,8 +1106,7 @@ internal partial class Module1
 
     internal static unsafe std.ov* PassSubnetAllocator(std.ov* _Arg)
     {
-        std.ov* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* ExchangeSubnet(
@@ -1184,8 +1137,7 @@ internal partial class Module1
 
     internal static unsafe Eigen.pm* PassMatrix(Eigen.pm* _Arg)
     {
-        Eigen.pm* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe ulong* MinOf(ulong* _Left, ulong* _Right)
@@ -1200,8 +1152,7 @@ internal partial class Module1
             result = _Left;
         }
 
-        ulong* result2 = result;
-        return result2;
+        return result;
     }
 
     internal static unsafe std.de* RebindFromWideAllocator(std.de* self, std.dh* other)
@@ -1211,8 +1162,7 @@ internal partial class Module1
 
     internal static unsafe std.dh* PassWideAllocator(std.dh* _Arg)
     {
-        std.dh* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.cx* ConstructWideStringPair(std.cx* self, std._One_then_variadic_args_t tag, std.dh* allocator)
@@ -1229,8 +1179,7 @@ internal partial class Module1
 
     internal static unsafe std.di* PassNarrowAllocator(std.di* _Arg)
     {
-        std.di* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.cy* ConstructNarrowStringPair(std.cy* self, std._One_then_variadic_args_t tag, std.di* allocator)
@@ -1242,14 +1191,12 @@ internal partial class Module1
 
     internal static unsafe std._Container_proxy* PassContainerProxy(std._Container_proxy* _Ptr)
     {
-        std._Container_proxy* result = _Ptr;
-        return result;
+        return _Ptr;
     }
 
     internal static unsafe std._Container_base12* PassContainerBase(std._Container_base12* _Val)
     {
-        std._Container_base12* result = _Val;
-        return result;
+        return _Val;
     }
 
     internal static unsafe void ConstructContainerProxyAt(std._Container_proxy* _Obj, std._Container_base12** container)
@@ -1261,8 +1208,7 @@ internal partial class Module1
 
     internal static unsafe Eigen.xc* PassEigenXc(Eigen.xc* _Arg)
     {
-        Eigen.xc* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe void DestroyWideCharPointer(char** _Obj)
@@ -1276,8 +1222,7 @@ internal partial class Module1
 
     internal static unsafe char* PassWideChars(char* _Ptr)
     {
-        char* result = _Ptr;
-        return result;
+        return _Ptr;
     }
 
     internal static unsafe void DestroyNarrowCharPointer(sbyte** _Obj)
@@ -1291,8 +1236,7 @@ internal partial class Module1
 
     internal static unsafe sbyte* PassNarrowChars(sbyte* _Ptr)
     {
-        sbyte* result = _Ptr;
-        return result;
+        return _Ptr;
     }
 
     internal static unsafe void ConstructNarrowCharPointerFrom(sbyte** _Obj, sbyte** value)
@@ -1347,8 +1291,7 @@ internal partial class Module1
 
     internal static unsafe std.db* PassWideStringValue(std.db* _Val)
     {
-        std.db* result = _Val;
-        return result;
+        return _Val;
     }
 
     internal static unsafe void ConstructWideCharPointerFrom(char** _Obj, char** value)
@@ -1358,20 +1301,17 @@ internal partial class Module1
 
     internal static unsafe std.db* PassWideStringValue2(std.db* _Val)
     {
-        std.db* result = _Val;
-        return result;
+        return _Val;
     }
 
     internal static unsafe std.dc* PassNarrowStringValue(std.dc* _Val)
     {
-        std.dc* result = _Val;
-        return result;
+        return _Val;
     }
 
     internal static unsafe std.dc* PassNarrowStringValue2(std.dc* _Val)
     {
-        std.dc* result = _Val;
-        return result;
+        return _Val;
     }
 
     internal static ulong GetNarrowByteCount(ulong _Count)
@@ -1409,8 +1349,7 @@ internal partial class Module1
             delete(self, 40uL);
         }
 
-        void* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe void DestroyOwnedLevel1(std.wk* self)
@@ -1463,8 +1402,7 @@ internal partial class Module1
 
     internal static unsafe Eigen.symbolic.pp* AsSymbol(Eigen.symbolic.vn* self)
     {
-        Eigen.symbolic.pp* result = (Eigen.symbolic.pp*)self;
-        return result;
+        return (Eigen.symbolic.pp*)self;
     }
 
     internal static unsafe void DestroyVariantStorage(std.yv* self)
@@ -1480,14 +1418,12 @@ internal partial class Module1
 
     internal static unsafe Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* GetOrganizedData(std.zc* _Obj)
     {
-        Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* result = AsOrganizedData(_Obj);
-        return result;
+        return AsOrganizedData(_Obj);
     }
 
     internal static unsafe Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* GetUnorganizedData(std.zc* _Obj)
     {
-        Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* result = AsUnorganizedData((std.zj*)_Obj);
-        return result;
+        return AsUnorganizedData((std.zj*)_Obj);
     }
 
     internal static unsafe void VisitorNoOp(std.l.__l3.ze* self, std.kp _Ref)
@@ -1512,36 +1448,29 @@ internal partial class Module1
 
     internal static unsafe std.zc* AsVariantAlternative(std.yv* self)
     {
-        std.zc* result = (std.zc*)self;
-        return result;
+        return (std.zc*)self;
     }
 
     internal static unsafe Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* AsOrganizedData(std.zc* self)
     {
-        Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* result = (Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData*)self;
-        return result;
+        return (Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData*)self;
     }
 
     internal static unsafe Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* AsUnorganizedData(std.zj* self)
     {
-        Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* result = (Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData*)self;
-        return result;
+        return (Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData*)self;
     }
 
     internal static unsafe Galberio.Settings2D.Acquisition* AllocateAcquisitions2D(
         std.ol* self, ulong _Count)
     {
-        Galberio.Settings2D.Acquisition* result =
-            (Galberio.Settings2D.Acquisition*)AllocateStorage(GetAcquisition2DByteCount(_Count));
-        return result;
+        return (Galberio.Settings2D.Acquisition*)AllocateStorage(GetAcquisition2DByteCount(_Count));
     }
 
     internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* AllocateSubnets(
         std.ov* self, ulong _Count)
     {
-        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* result =
-            (Galberio.CameraState.Network.LocalInterface.IPV4.Subnet*)AllocateStorage(GetSubnetByteCount(_Count));
-        return result;
+        return (Galberio.CameraState.Network.LocalInterface.IPV4.Subnet*)AllocateStorage(GetSubnetByteCount(_Count));
     }
 
     internal static unsafe void DeallocateOneContainerProxy(std.de* _Al, std._Container_proxy* _Ptr)
@@ -1551,130 +1480,109 @@ internal partial class Module1
 
     internal static unsafe std.og* ForwardAcquisitionAllocatorArg(std.og* _Arg)
     {
-        std.og* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Galberio.Settings.Acquisition** ForwardAcquisitionPointer(Galberio.Settings.Acquisition** _Arg)
     {
-        Galberio.Settings.Acquisition** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.ol* ForwardAcquisition2DAllocatorArg(std.ol* _Arg)
     {
-        std.ol* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Galberio.Settings2D.Acquisition** ForwardAcquisition2DPointer(Galberio.Settings2D.Acquisition** _Arg)
     {
-        Galberio.Settings2D.Acquisition** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.ou* ForwardLocalInterfaceAllocatorArg(std.ou* _Arg)
     {
-        std.ou* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Galberio.CameraState.Network.LocalInterface** ForwardLocalInterfacePointer(
         Galberio.CameraState.Network.LocalInterface** _Arg)
     {
-        Galberio.CameraState.Network.LocalInterface** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.ov* ForwardSubnetAllocatorArg(std.ov* _Arg)
     {
-        std.ov* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** ForwardSubnetPointer(
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** _Arg)
     {
-        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.dh* ForwardWideAllocatorArg(std.dh* _Arg)
     {
-        std.dh* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std.di* ForwardNarrowAllocatorArg(std.di* _Arg)
     {
-        std.di* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe std._Container_proxy* ForwardContainerProxy(std._Container_proxy* _Val)
     {
-        std._Container_proxy* result = _Val;
-        return result;
+        return _Val;
     }
 
     internal static unsafe void* ContainerProxyAddress(std._Container_proxy* _It)
     {
-        void* result = _It;
-        return result;
+        return _It;
     }
 
     internal static unsafe std._Container_base12** ForwardContainerBasePointer(std._Container_base12** _Arg)
     {
-        std._Container_base12** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe char** ForwardWideCharPointer(char** _Val)
     {
-        char** result = _Val;
-        return result;
+        return _Val;
     }
 
     internal static unsafe void* WideCharPointerAddress(char** _It)
     {
-        void* result = _It;
-        return result;
+        return _It;
     }
 
     internal static unsafe char** ForwardWideCharPointerArg(char** _Arg)
     {
-        char** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe sbyte** ForwardNarrowCharPointer(sbyte** _Val)
     {
-        sbyte** result = _Val;
-        return result;
+        return _Val;
     }
 
     internal static unsafe void* NarrowCharPointerAddress(sbyte** _It)
     {
-        void* result = _It;
-        return result;
+        return _It;
     }
 
     internal static unsafe sbyte** ForwardNarrowCharPointerArg(sbyte** _Arg)
     {
-        sbyte** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe sbyte** ForwardNarrowCharPointerArg2(sbyte** _Arg)
     {
-        sbyte** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Galberio.CameraState.Network.LocalInterface* PassLocalInterface(Galberio.CameraState.Network.LocalInterface* _Ptr)
     {
-        Galberio.CameraState.Network.LocalInterface* result = _Ptr;
-        return result;
+        return _Ptr;
     }
 
     internal static unsafe void DestroyLocalInterfaceAt(std.ou* allocator,
@@ -1686,8 +1594,7 @@ internal partial class Module1
 
     internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* PassSubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Ptr)
     {
-        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* result = _Ptr;
-        return result;
+        return _Ptr;
     }
 
     internal static unsafe void DestroySubnetAt(std.ov* allocator, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Ptr)
@@ -1697,8 +1604,7 @@ internal partial class Module1
 
     internal static unsafe char** ForwardWideCharPointerArg2(char** _Arg)
     {
-        char** result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe void DestroyOrganizedData(Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* _Obj)
@@ -1753,8 +1659,7 @@ internal partial class Module1
             delete(self, 80uL);
         }
 
-        void* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe void* DeleteSubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* self, uint flags)
@@ -1765,8 +1670,7 @@ internal partial class Module1
             delete(self, 80uL);
         }
 
-        void* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe void* DeleteOrganizedData(Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* self, uint flags)
@@ -1777,8 +1681,7 @@ internal partial class Module1
             delete(self, 32uL);
         }
 
-        void* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe void* DeleteUnorganizedData(Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* self, uint flags)
@@ -1789,8 +1692,7 @@ internal partial class Module1
             delete(self, 32uL);
         }
 
-        void* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe void DeallocateContainerProxies(std.de* _Al,
@@ -1849,14 +1751,12 @@ internal partial class Module1
 
     internal static unsafe std.afb* AsDeleterA(std.afa* self)
     {
-        std.afb* result = (std.afb*)self;
-        return result;
+        return (std.afb*)self;
     }
 
     internal static unsafe std.afd* AsUnorganizedBuffersDeleter(std.afc* self)
     {
-        std.afd* result = (std.afd*)self;
-        return result;
+        return (std.afd*)self;
     }
 
     internal static unsafe void DeleteUnorganizedBuffersWith(std.afd* self,
@@ -1873,14 +1773,12 @@ internal partial class Module1
 
     internal static unsafe std.aff* AsDeleterC(std.afe* self)
     {
-        std.aff* result = (std.aff*)self;
-        return result;
+        return (std.aff*)self;
     }
 
     internal static unsafe std.afh* AsTexturesDeleter(std.afg* self)
     {
-        std.afh* result = (std.afh*)self;
-        return result;
+        return (std.afh*)self;
     }
 
     internal static unsafe void DeleteTexturesWith(std.afh* self,
@@ -1903,8 +1801,7 @@ internal partial class Module1
             delete(self, 40uL);
         }
 
-        void* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe void* DeleteTextures(Galberio.RenderGL.PointCloudTextures* self, uint flags)
@@ -1915,8 +1812,7 @@ internal partial class Module1
             delete(self, 120uL);
         }
 
-        void* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe void DestroyBuffer(Galberio.RenderGL.Buffer* self)
@@ -1965,16 +1861,14 @@ internal partial class Module1
 
     internal static unsafe Galberio.Settings2D.Acquisition* PassAcquisition2D(Galberio.Settings2D.Acquisition* _Ptr)
     {
-        Galberio.Settings2D.Acquisition* result = _Ptr;
-        return result;
+        return _Ptr;
     }
 
     internal static unsafe Galberio.Settings2D.Acquisition* CopyAcquisitions2D(
         std.mn* self, Galberio.Settings2D.Acquisition* _First,
         Galberio.Settings2D.Acquisition* _Last, Galberio.Settings2D.Acquisition* _Dest)
     {
-        Galberio.Settings2D.Acquisition* result = cmj(_First, _Last, _Dest, GetAcquisition2DAllocator(self));
-        return result;
+        return cmj(_First, _Last, _Dest, GetAcquisition2DAllocator(self));
     }
 
     internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* CopySubnets(
@@ -1983,28 +1877,24 @@ internal partial class Module1
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Last,
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Dest)
     {
-        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* result = cml(_First, _Last, _Dest, GetSubnetAllocator(self));
-        return result;
+        return cml(_First, _Last, _Dest, GetSubnetAllocator(self));
     }
 
     internal static unsafe Galberio.Settings2D.Acquisition* UnwrapAcquisition2DIterator(
         Galberio.Settings2D.Acquisition** _It)
     {
-        Galberio.Settings2D.Acquisition* result = *_It;
-        return result;
+        return *_It;
     }
 
     internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* UnwrapSubnetIterator(
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** _It)
     {
-        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* result = *_It;
-        return result;
+        return *_It;
     }
 
     internal static unsafe std.ol* CopyAcquisition2DAllocator(std.ol* self, std.ol* _Al)
     {
-        std.ol* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe std.ui* ConstructAcquisition2DStorageEmpty(std.ui* self,
@@ -2018,33 +1908,28 @@ internal partial class Module1
 
     internal static unsafe std.ov* CopySubnetAllocator(std.ov* self, std.ov* _Al)
     {
-        std.ov* result = self;
-        return result;
+        return self;
     }
 
     internal static unsafe void* Acquisition2DAddress(Galberio.Settings2D.Acquisition* _It)
     {
-        void* result = _It;
-        return result;
+        return _It;
     }
 
     internal static unsafe void* SubnetAddress(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _It)
     {
-        void* result = _It;
-        return result;
+        return _It;
     }
 
     internal static unsafe Galberio.Settings2D.Acquisition* PassAcquisition2DArg(Galberio.Settings2D.Acquisition* _Arg)
     {
-        Galberio.Settings2D.Acquisition* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* PassSubnetArg(
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Arg)
     {
-        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* result = _Arg;
-        return result;
+        return _Arg;
     }
 
     internal static unsafe void ConstructSubnetAt(std.ov* allocator,
@@ -2120,8 +2005,7 @@ internal partial class Module1
     {
         // Keeps the call from being optimised to nothing; the value passed has no meaning.
         GC.KeepAlive(int.MaxValue);
-        int result = 0;
-        return result;
+        return 0;
     }
 
     [SecuritySafeCritical]
@@ -2149,8 +2033,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool ReadInitializedFlag()
     {
-        bool result = buj;
-        return result;
+        return buj;
     }
 
     internal static void ResetDomainInitialized()
@@ -2463,8 +2346,7 @@ internal partial class Module1
             result = 0;
         }
 
-        bool result2 = result != 0;
-        return result2;
+        return result != 0;
     }
 
     [DebuggerStepThrough]
@@ -2540,8 +2422,7 @@ internal partial class Module1
             result = true;
         }
 
-        bool result2 = result;
-        return result2;
+        return result;
     }
 
     [DebuggerStepThrough]
@@ -2556,8 +2437,7 @@ internal partial class Module1
             result = true;
         }
 
-        bool result2 = result;
-        return result2;
+        return result;
     }
 
     [SecurityCritical]
@@ -2566,8 +2446,7 @@ internal partial class Module1
     internal static bool AddLockReference()
     {
         AcquireLockReference();
-        bool result = IsLockInitialized();
-        return result;
+        return IsLockInitialized();
     }
 
     [DebuggerStepThrough]
@@ -2629,8 +2508,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static ModuleHandle GetThisModuleHandle()
     {
-        ModuleHandle result = typeof(b.ThisModule).Module.ModuleHandle;
-        return result;
+        return typeof(b.ThisModule).Module.ModuleHandle;
     }
 
     [DebuggerStepThrough]

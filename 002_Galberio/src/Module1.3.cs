@@ -10,16 +10,13 @@ internal unsafe partial class Module1
 {
 // The cast keeps the address unchanged. A null owner gives a null member, and nothing is checked
 // here.
-var member = (global::Galberio.CameraState.Temperature.DMD*)(owner);
-return member;
+return (global::Galberio.CameraState.Temperature.DMD*)(owner);
 }internal static global::Galberio.CameraState.Available* CastToCameraStateAvailable(global::Galberio.CameraState* owner)
 {
-var member = (global::Galberio.CameraState.Available*)(owner);
-return member;
+return (global::Galberio.CameraState.Available*)(owner);
 }internal static global::Galberio.FrameInfo.Diagnostics.PacketLoss* CastToDiagnosticsPacketLoss(global::Galberio.FrameInfo.Diagnostics* owner)
 {
-var member = (global::Galberio.FrameInfo.Diagnostics.PacketLoss*)(owner);
-return member;
+return (global::Galberio.FrameInfo.Diagnostics.PacketLoss*)(owner);
 }internal static global::NativeLayouts.chrono.ChronoTime* CopyLongIntoChronoTime(global::NativeLayouts.chrono.ChronoTime* target, long* _Val)
 {
 *(long*)(target) = *_Val;
@@ -27,36 +24,28 @@ return member;
 return target;
 }internal static global::Galberio.FrameInfo.Metrics.AcquisitionTime* CastToMetricsAcquisitionTime(global::Galberio.FrameInfo.Metrics* owner)
 {
-var member = (global::Galberio.FrameInfo.Metrics.AcquisitionTime*)(owner);
-return member;
+return (global::Galberio.FrameInfo.Metrics.AcquisitionTime*)(owner);
 }internal static global::Galberio.FrameInfo.SoftwareVersion.Core* CastToSoftwareVersionCore(global::Galberio.FrameInfo.SoftwareVersion* owner)
 {
-var member = (global::Galberio.FrameInfo.SoftwareVersion.Core*)(owner);
-return member;
+return (global::Galberio.FrameInfo.SoftwareVersion.Core*)(owner);
 }internal static global::Galberio.FrameInfo.SystemInfo.CPU.Model* CastToCpuModel(global::Galberio.FrameInfo.SystemInfo.CPU* owner)
 {
-var member = (global::Galberio.FrameInfo.SystemInfo.CPU.Model*)(owner);
-return member;
+return (global::Galberio.FrameInfo.SystemInfo.CPU.Model*)(owner);
 }internal static global::Galberio.FrameInfo.SystemInfo.ComputeDevice.Model* CastToComputeDeviceModel(global::Galberio.FrameInfo.SystemInfo.ComputeDevice* owner)
 {
-var member = (global::Galberio.FrameInfo.SystemInfo.ComputeDevice.Model*)(owner);
-return member;
+return (global::Galberio.FrameInfo.SystemInfo.ComputeDevice.Model*)(owner);
 }internal static global::Galberio.FrameInfo.SystemInfo.CPU* CastToSystemInfoCpu(global::Galberio.FrameInfo.SystemInfo* owner)
 {
-var member = (global::Galberio.FrameInfo.SystemInfo.CPU*)(owner);
-return member;
+return (global::Galberio.FrameInfo.SystemInfo.CPU*)(owner);
 }internal static global::Galberio.FrameInfo.Diagnostics* CastToFrameInfoDiagnostics(global::Galberio.FrameInfo* owner)
 {
-var member = (global::Galberio.FrameInfo.Diagnostics*)(owner);
-return member;
+return (global::Galberio.FrameInfo.Diagnostics*)(owner);
 }internal static global::Galberio.Resolution* ForwardResolutionPointer(global::Galberio.Resolution* _Arg)
 {
-var result = _Arg;
-return result;
+return _Arg;
 }internal static global::Galberio.Settings2D.Acquisition.Aperture* CastToAcquisitionAperture(global::Galberio.Settings2D.Acquisition* owner)
 {
-var member = (global::Galberio.Settings2D.Acquisition.Aperture*)(owner);
-return member;
+return (global::Galberio.Settings2D.Acquisition.Aperture*)(owner);
 }internal static void AppendSettings2DAcquisition(global::Galberio.Settings2D.Acquisitions* acquisitions, global::Galberio.Settings2D.Acquisition* acquisition)
 {
 // The cast treats the Acquisitions member as the native vector itself, so the member must begin at
@@ -65,180 +54,137 @@ return member;
 PushBackSettings2DAcquisition((global::NativeLayouts.Acquisition2DVector*)acquisitions, ForwardSettings2DAcquisitionPointer(acquisition));
 }internal static global::Galberio.Settings2D.Diagnostics.Enabled* CastToSettings2DDiagnosticsEnabled(global::Galberio.Settings2D.Diagnostics* owner)
 {
-var member = (global::Galberio.Settings2D.Diagnostics.Enabled*)(owner);
-return member;
+return (global::Galberio.Settings2D.Diagnostics.Enabled*)(owner);
 }internal static global::Galberio.Settings2D.Processing.Color.Balance.Blue* CastToColorBalanceBlue(global::Galberio.Settings2D.Processing.Color.Balance* owner)
 {
-var member = (global::Galberio.Settings2D.Processing.Color.Balance.Blue*)(owner);
-return member;
+return (global::Galberio.Settings2D.Processing.Color.Balance.Blue*)(owner);
 }internal static global::Galberio.Settings2D.Processing.Color.Experimental.HighlightSuppression.Enabled* CastToHighlightSuppressionEnabled(global::Galberio.Settings2D.Processing.Color.Experimental.HighlightSuppression* owner)
 {
-var member = (global::Galberio.Settings2D.Processing.Color.Experimental.HighlightSuppression.Enabled*)(owner);
-return member;
+return (global::Galberio.Settings2D.Processing.Color.Experimental.HighlightSuppression.Enabled*)(owner);
 }internal static global::Galberio.Settings2D.Processing.Color.Experimental.HighlightSuppression* CastToExperimentalHighlightSuppression(global::Galberio.Settings2D.Processing.Color.Experimental* owner)
 {
-var member = (global::Galberio.Settings2D.Processing.Color.Experimental.HighlightSuppression*)(owner);
-return member;
+return (global::Galberio.Settings2D.Processing.Color.Experimental.HighlightSuppression*)(owner);
 }internal static global::Galberio.Settings2D.Processing.Color.Balance* CastToColorBalance(global::Galberio.Settings2D.Processing.Color* owner)
 {
-var member = (global::Galberio.Settings2D.Processing.Color.Balance*)(owner);
-return member;
+return (global::Galberio.Settings2D.Processing.Color.Balance*)(owner);
 }internal static global::Galberio.Settings2D.Processing.Color* CastToProcessingColor(global::Galberio.Settings2D.Processing* owner)
 {
-var member = (global::Galberio.Settings2D.Processing.Color*)(owner);
-return member;
+return (global::Galberio.Settings2D.Processing.Color*)(owner);
 }internal static global::Galberio.Settings2D.Sampling.Interval.Duration* CastToIntervalDuration(global::Galberio.Settings2D.Sampling.Interval* owner)
 {
-var member = (global::Galberio.Settings2D.Sampling.Interval.Duration*)(owner);
-return member;
+return (global::Galberio.Settings2D.Sampling.Interval.Duration*)(owner);
 }internal static global::Galberio.Settings2D.Sampling.Color* CastToSamplingColor(global::Galberio.Settings2D.Sampling* owner)
 {
-var member = (global::Galberio.Settings2D.Sampling.Color*)(owner);
-return member;
+return (global::Galberio.Settings2D.Sampling.Color*)(owner);
 }internal static global::Galberio.Settings2D.Acquisitions* CastToSettings2DAcquisitions(global::Galberio.Settings2D* owner)
 {
-var member = (global::Galberio.Settings2D.Acquisitions*)(owner);
-return member;
+return (global::Galberio.Settings2D.Acquisitions*)(owner);
 }internal static global::Galberio.Frame2D* ForwardFrame2DPointer(global::Galberio.Frame2D* _Arg)
 {
-var result = _Arg;
-return result;
+return _Arg;
 }internal static global::Galberio.Mask* ForwardMaskPointer(global::Galberio.Mask* _Arg)
 {
-var result = _Arg;
-return result;
+return _Arg;
 }internal static global::Galberio.Settings.Acquisition.Aperture* CastToSettingsAcquisitionAperture(global::Galberio.Settings.Acquisition* owner)
 {
-var member = (global::Galberio.Settings.Acquisition.Aperture*)(owner);
-return member;
+return (global::Galberio.Settings.Acquisition.Aperture*)(owner);
 }internal static void AppendSettingsAcquisition(global::Galberio.Settings.Acquisitions* acquisitions, global::Galberio.Settings.Acquisition* acquisition)
 {
 // The same offset-zero rule applies to the 3D Acquisitions member, viewed as an AcquisitionVector.
 PushBackSettingsAcquisition((global::NativeLayouts.AcquisitionVector*)acquisitions, ForwardSettingsAcquisitionPointer(acquisition));
 }internal static global::Galberio.Settings.Diagnostics.Enabled* CastToSettingsDiagnosticsEnabled(global::Galberio.Settings.Diagnostics* owner)
 {
-var member = (global::Galberio.Settings.Diagnostics.Enabled*)(owner);
-return member;
+return (global::Galberio.Settings.Diagnostics.Enabled*)(owner);
 }internal static global::Galberio.Settings.Processing.Color.Balance.Blue* CastToSettingsColorBalanceBlue(global::Galberio.Settings.Processing.Color.Balance* owner)
 {
-var member = (global::Galberio.Settings.Processing.Color.Balance.Blue*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Color.Balance.Blue*)(owner);
 }internal static global::Galberio.Settings.Processing.Color.Experimental.Mode* CastToSettingsExperimentalMode(global::Galberio.Settings.Processing.Color.Experimental* owner)
 {
-var member = (global::Galberio.Settings.Processing.Color.Experimental.Mode*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Color.Experimental.Mode*)(owner);
 }internal static global::Galberio.Settings.Processing.Color.Balance* CastToSettingsColorBalance(global::Galberio.Settings.Processing.Color* owner)
 {
-var member = (global::Galberio.Settings.Processing.Color.Balance*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Color.Balance*)(owner);
 }internal static global::Galberio.Settings.Processing.Filters.Cluster.Removal.Enabled* CastToClusterRemovalEnabled(global::Galberio.Settings.Processing.Filters.Cluster.Removal* owner)
 {
-var member = (global::Galberio.Settings.Processing.Filters.Cluster.Removal.Enabled*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Filters.Cluster.Removal.Enabled*)(owner);
 }internal static global::Galberio.Settings.Processing.Filters.Cluster.Removal* CastToFiltersClusterRemoval(global::Galberio.Settings.Processing.Filters.Cluster* owner)
 {
-var member = (global::Galberio.Settings.Processing.Filters.Cluster.Removal*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Filters.Cluster.Removal*)(owner);
 }internal static global::Galberio.Settings.Processing.Filters.Experimental.ContrastDistortion.Correction.Enabled* CastToContrastCorrectionEnabled(global::Galberio.Settings.Processing.Filters.Experimental.ContrastDistortion.Correction* owner)
 {
-var member = (global::Galberio.Settings.Processing.Filters.Experimental.ContrastDistortion.Correction.Enabled*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Filters.Experimental.ContrastDistortion.Correction.Enabled*)(owner);
 }internal static global::Galberio.Settings.Processing.Filters.Experimental.ContrastDistortion.Removal.Enabled* CastToContrastRemovalEnabled(global::Galberio.Settings.Processing.Filters.Experimental.ContrastDistortion.Removal* owner)
 {
-var member = (global::Galberio.Settings.Processing.Filters.Experimental.ContrastDistortion.Removal.Enabled*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Filters.Experimental.ContrastDistortion.Removal.Enabled*)(owner);
 }internal static global::Galberio.Settings.Processing.Filters.Experimental.ContrastDistortion.Correction* CastToContrastDistortionCorrection(global::Galberio.Settings.Processing.Filters.Experimental.ContrastDistortion* owner)
 {
-var member = (global::Galberio.Settings.Processing.Filters.Experimental.ContrastDistortion.Correction*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Filters.Experimental.ContrastDistortion.Correction*)(owner);
 }internal static global::Galberio.Settings.Processing.Filters.Experimental.ContrastDistortion* CastToExperimentalContrastDistortion(global::Galberio.Settings.Processing.Filters.Experimental* owner)
 {
-var member = (global::Galberio.Settings.Processing.Filters.Experimental.ContrastDistortion*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Filters.Experimental.ContrastDistortion*)(owner);
 }internal static global::Galberio.Settings.Processing.Filters.Hole.Repair.Enabled* CastToHoleRepairEnabled(global::Galberio.Settings.Processing.Filters.Hole.Repair* owner)
 {
-var member = (global::Galberio.Settings.Processing.Filters.Hole.Repair.Enabled*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Filters.Hole.Repair.Enabled*)(owner);
 }internal static global::Galberio.Settings.Processing.Filters.Hole.Repair* CastToFiltersHoleRepair(global::Galberio.Settings.Processing.Filters.Hole* owner)
 {
-var member = (global::Galberio.Settings.Processing.Filters.Hole.Repair*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Filters.Hole.Repair*)(owner);
 }internal static global::Galberio.Settings.Processing.Filters.Noise.Removal.Enabled* CastToNoiseRemovalEnabled(global::Galberio.Settings.Processing.Filters.Noise.Removal* owner)
 {
-var member = (global::Galberio.Settings.Processing.Filters.Noise.Removal.Enabled*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Filters.Noise.Removal.Enabled*)(owner);
 }internal static global::Galberio.Settings.Processing.Filters.Noise.Repair.Enabled* CastToNoiseRepairEnabled(global::Galberio.Settings.Processing.Filters.Noise.Repair* owner)
 {
-var member = (global::Galberio.Settings.Processing.Filters.Noise.Repair.Enabled*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Filters.Noise.Repair.Enabled*)(owner);
 }internal static global::Galberio.Settings.Processing.Filters.Noise.Suppression.Enabled* CastToNoiseSuppressionEnabled(global::Galberio.Settings.Processing.Filters.Noise.Suppression* owner)
 {
-var member = (global::Galberio.Settings.Processing.Filters.Noise.Suppression.Enabled*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Filters.Noise.Suppression.Enabled*)(owner);
 }internal static global::Galberio.Settings.Processing.Filters.Noise.Removal* CastToFiltersNoiseRemoval(global::Galberio.Settings.Processing.Filters.Noise* owner)
 {
-var member = (global::Galberio.Settings.Processing.Filters.Noise.Removal*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Filters.Noise.Removal*)(owner);
 }internal static global::Galberio.Settings.Processing.Filters.Outlier.Removal.Enabled* CastToOutlierRemovalEnabled(global::Galberio.Settings.Processing.Filters.Outlier.Removal* owner)
 {
-var member = (global::Galberio.Settings.Processing.Filters.Outlier.Removal.Enabled*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Filters.Outlier.Removal.Enabled*)(owner);
 }internal static global::Galberio.Settings.Processing.Filters.Outlier.Removal* CastToFiltersOutlierRemoval(global::Galberio.Settings.Processing.Filters.Outlier* owner)
 {
-var member = (global::Galberio.Settings.Processing.Filters.Outlier.Removal*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Filters.Outlier.Removal*)(owner);
 }internal static global::Galberio.Settings.Processing.Filters.Reflection.Removal.Enabled* CastToReflectionRemovalEnabled(global::Galberio.Settings.Processing.Filters.Reflection.Removal* owner)
 {
-var member = (global::Galberio.Settings.Processing.Filters.Reflection.Removal.Enabled*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Filters.Reflection.Removal.Enabled*)(owner);
 }internal static global::Galberio.Settings.Processing.Filters.Reflection.Removal* CastToFiltersReflectionRemoval(global::Galberio.Settings.Processing.Filters.Reflection* owner)
 {
-var member = (global::Galberio.Settings.Processing.Filters.Reflection.Removal*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Filters.Reflection.Removal*)(owner);
 }internal static global::Galberio.Settings.Processing.Filters.Smoothing.Gaussian.Enabled* CastToGaussianEnabled(global::Galberio.Settings.Processing.Filters.Smoothing.Gaussian* owner)
 {
-var member = (global::Galberio.Settings.Processing.Filters.Smoothing.Gaussian.Enabled*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Filters.Smoothing.Gaussian.Enabled*)(owner);
 }internal static global::Galberio.Settings.Processing.Filters.Smoothing.Gaussian* CastToFiltersGaussianSmoothing(global::Galberio.Settings.Processing.Filters.Smoothing* owner)
 {
-var member = (global::Galberio.Settings.Processing.Filters.Smoothing.Gaussian*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Filters.Smoothing.Gaussian*)(owner);
 }internal static global::Galberio.Settings.Processing.Filters.Cluster* CastToFiltersCluster(global::Galberio.Settings.Processing.Filters* owner)
 {
-var member = (global::Galberio.Settings.Processing.Filters.Cluster*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Filters.Cluster*)(owner);
 }internal static global::Galberio.Settings.Processing.Resampling.Mode* CastToResamplingMode(global::Galberio.Settings.Processing.Resampling* owner)
 {
-var member = (global::Galberio.Settings.Processing.Resampling.Mode*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Resampling.Mode*)(owner);
 }internal static global::Galberio.Settings.Processing.Color* CastToSettingsProcessingColor(global::Galberio.Settings.Processing* owner)
 {
-var member = (global::Galberio.Settings.Processing.Color*)(owner);
-return member;
+return (global::Galberio.Settings.Processing.Color*)(owner);
 }internal static global::Galberio.Settings.RegionOfInterest.Box.Enabled* CastToBoxEnabled(global::Galberio.Settings.RegionOfInterest.Box* owner)
 {
-var member = (global::Galberio.Settings.RegionOfInterest.Box.Enabled*)(owner);
-return member;
+return (global::Galberio.Settings.RegionOfInterest.Box.Enabled*)(owner);
 }internal static global::Galberio.Settings.RegionOfInterest.Depth.Enabled* CastToDepthEnabled(global::Galberio.Settings.RegionOfInterest.Depth* owner)
 {
-var member = (global::Galberio.Settings.RegionOfInterest.Depth.Enabled*)(owner);
-return member;
+return (global::Galberio.Settings.RegionOfInterest.Depth.Enabled*)(owner);
 }internal static global::Galberio.Settings.RegionOfInterest.Box* CastToRegionOfInterestBox(global::Galberio.Settings.RegionOfInterest* owner)
 {
-var member = (global::Galberio.Settings.RegionOfInterest.Box*)(owner);
-return member;
+return (global::Galberio.Settings.RegionOfInterest.Box*)(owner);
 }internal static global::Galberio.Settings.Sampling.Color* CastToSettingsSamplingColor(global::Galberio.Settings.Sampling* owner)
 {
-var member = (global::Galberio.Settings.Sampling.Color*)(owner);
-return member;
+return (global::Galberio.Settings.Sampling.Color*)(owner);
 }internal static global::Galberio.Settings.Acquisitions* CastToSettingsAcquisitions(global::Galberio.Settings* owner)
 {
-var member = (global::Galberio.Settings.Acquisitions*)(owner);
-return member;
+return (global::Galberio.Settings.Acquisitions*)(owner);
 }internal static global::Galberio.UnorganizedPointCloud* ForwardUnorganizedPointCloudPointer(global::Galberio.UnorganizedPointCloud* _Arg)
 {
-var result = _Arg;
-return result;
+return _Arg;
 }internal static void CopyUnorganizedPointsToXYZ(global::Galberio.UnorganizedPointCloud* pointCloud, global::Galberio.PointXYZ* destination)
 {
 // The same helper is used for every element type. The destination pointer type selects which
@@ -261,8 +207,7 @@ CopyUnorganizedData(pointCloud, destination);
 CopyUnorganizedData(pointCloud, destination);
 }internal static global::Galberio.PointCloud* ForwardPointCloudPointer(global::Galberio.PointCloud* _Arg)
 {
-var result = _Arg;
-return result;
+return _Arg;
 }internal static void CopyPointCloudToXYZ(global::Galberio.PointCloud* pointCloud, global::Galberio.PointXYZ* destination)
 {
 CopyPointCloudData(pointCloud, destination);
@@ -286,80 +231,62 @@ CopyPointCloudData(pointCloud, destination);
 CopyPointCloudData(pointCloud, destination);
 }internal static global::Galberio.Frame* ForwardFramePointer(global::Galberio.Frame* _Arg)
 {
-var result = _Arg;
-return result;
+return _Arg;
 }internal static global::Galberio.NetworkConfiguration.IPV4.Address* CastToIpv4Address(global::Galberio.NetworkConfiguration.IPV4* owner)
 {
-var member = (global::Galberio.NetworkConfiguration.IPV4.Address*)(owner);
-return member;
+return (global::Galberio.NetworkConfiguration.IPV4.Address*)(owner);
 }internal static global::Galberio.NetworkConfiguration.Hostname* CastToNetworkHostname(global::Galberio.NetworkConfiguration* owner)
 {
-var member = (global::Galberio.NetworkConfiguration.Hostname*)(owner);
-return member;
+return (global::Galberio.NetworkConfiguration.Hostname*)(owner);
 }internal static global::Galberio.SceneConditions.AmbientLight.FlickerClassification* CastToAmbientLightFlicker(global::Galberio.SceneConditions.AmbientLight* owner)
 {
-var member = (global::Galberio.SceneConditions.AmbientLight.FlickerClassification*)(owner);
-return member;
+return (global::Galberio.SceneConditions.AmbientLight.FlickerClassification*)(owner);
 }internal static global::Galberio.SceneConditions.AmbientLight* CastToSceneAmbientLight(global::Galberio.SceneConditions* owner)
 {
-var member = (global::Galberio.SceneConditions.AmbientLight*)(owner);
-return member;
+return (global::Galberio.SceneConditions.AmbientLight*)(owner);
 }internal static global::Galberio.Camera* ForwardCameraPointer(global::Galberio.Camera* _Arg)
 {
-var result = _Arg;
-return result;
+return _Arg;
 }internal static global::Galberio.CameraAddress* ForwardCameraAddressPointer(global::Galberio.CameraAddress* _Arg)
 {
-var result = _Arg;
-return result;
+return _Arg;
 }internal static global::Galberio.ComputeDevice* ForwardComputeDevicePointer(global::Galberio.ComputeDevice* _Arg)
 {
-var result = _Arg;
-return result;
+return _Arg;
 }internal static global::Galberio.Calibration.DetectionResultFiducialMarkers* ForwardFiducialMarkersPointer(global::Galberio.Calibration.DetectionResultFiducialMarkers* _Arg)
 {
-var result = _Arg;
-return result;
+return _Arg;
 }internal static global::Galberio.Calibration.HandEyeOutput* ForwardHandEyeOutputPointer(global::Galberio.Calibration.HandEyeOutput* _Arg)
 {
-var result = _Arg;
-return result;
+return _Arg;
 }internal static global::Galberio.Calibration.MultiCameraOutput* ForwardMultiCameraOutputPointer(global::Galberio.Calibration.MultiCameraOutput* _Arg)
 {
-var result = _Arg;
-return result;
+return _Arg;
 }internal static global::NativeLayouts.chrono.TimeValue* CopyLongIntoTimeValue(global::NativeLayouts.chrono.TimeValue* target, long* _Val)
 {
 *(long*)(target) = *_Val;
 return target;
 }internal static global::Galberio.CaptureAssistant.SuggestSettingsParameters.AmbientLightFrequency* CastToSuggestAmbientLightFrequency(global::Galberio.CaptureAssistant.SuggestSettingsParameters* owner)
 {
-var member = (global::Galberio.CaptureAssistant.SuggestSettingsParameters.AmbientLightFrequency*)(owner);
-return member;
+return (global::Galberio.CaptureAssistant.SuggestSettingsParameters.AmbientLightFrequency*)(owner);
 }internal static global::Galberio.Settings* ForwardSettingsPointer(global::Galberio.Settings* _Arg)
 {
-var result = _Arg;
-return result;
+return _Arg;
 }internal static global::Galberio.Experimental.LocalPointCloudRegistrationParameters.ConvergenceCriteria.RMSEDiffThreshold* CastToRmseDiffThreshold(global::Galberio.Experimental.LocalPointCloudRegistrationParameters.ConvergenceCriteria* owner)
 {
-var member = (global::Galberio.Experimental.LocalPointCloudRegistrationParameters.ConvergenceCriteria.RMSEDiffThreshold*)(owner);
-return member;
+return (global::Galberio.Experimental.LocalPointCloudRegistrationParameters.ConvergenceCriteria.RMSEDiffThreshold*)(owner);
 }internal static global::Galberio.Experimental.LocalPointCloudRegistrationParameters.ConvergenceCriteria* CastToRegistrationConvergenceCriteria(global::Galberio.Experimental.LocalPointCloudRegistrationParameters* owner)
 {
-var member = (global::Galberio.Experimental.LocalPointCloudRegistrationParameters.ConvergenceCriteria*)(owner);
-return member;
+return (global::Galberio.Experimental.LocalPointCloudRegistrationParameters.ConvergenceCriteria*)(owner);
 }internal static global::Galberio.Projection.ProjectedImage* ForwardProjectedImagePointer(global::Galberio.Projection.ProjectedImage* _Arg)
 {
-var result = _Arg;
-return result;
+return _Arg;
 }internal static float* ForwardFloatPointer(float* _Arg)
 {
-var result = _Arg;
-return result;
+return _Arg;
 }internal static global::Galberio.PointXYZ* ForwardPointXYZPointer(global::Galberio.PointXYZ* _Ptr)
 {
-var result = _Ptr;
-return result;
+return _Ptr;
 }internal static void EmplacePointXYZFromFloats(global::NativeLayouts.PointXYZAllocator* allocator, global::Galberio.PointXYZ* _Ptr, float* x, float* y, float* z)
 {
 // The storage is reserved before the coordinates are read. The floats are copied into locals so
@@ -407,8 +334,7 @@ InitializeFrame32Item16((global::NativeLayouts.Frame32Item16*)(pair));
 return pair;
 }internal static global::Galberio.Presets.PresetBlock200* CopyPresetRange(global::NativeLayouts.ti* allocator, global::Galberio.Presets.PresetBlock200* _First, global::Galberio.Presets.PresetBlock200* _Last, global::Galberio.Presets.PresetBlock200* _Dest)
 {
-var result =  UninitializedCopyPresetBlock200(_First, _Last, _Dest, GetTiAllocatorNew((allocator)));
-return result;
+return UninitializedCopyPresetBlock200(_First, _Last, _Dest, GetTiAllocatorNew((allocator)));
 }internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorWithAbd(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorCollection* other)
 {
 return allocator;
@@ -419,16 +345,13 @@ InitializeFrame32Item17((global::NativeLayouts.Frame32Item17*)(pair));
 return pair;
 }internal static global::Galberio.Presets.PresetBlock680* CopyPresetRangeIo(global::NativeLayouts.th* allocator, global::Galberio.Presets.PresetBlock680* _First, global::Galberio.Presets.PresetBlock680* _Last, global::Galberio.Presets.PresetBlock680* _Dest)
 {
-var result =  UninitializedCopyPresetBlock680(_First, _Last, _Dest, GetThAllocatorNew((allocator)));
-return result;
+return UninitializedCopyPresetBlock680(_First, _Last, _Dest, GetThAllocatorNew((allocator)));
 }internal static global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* ForwardFixedPlacementPointer(global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Arg)
 {
-var result = _Arg;
-return result;
+return _Arg;
 }internal static global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* ForwardFixedPlacementSource(global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Ptr)
 {
-var result = _Ptr;
-return result;
+return _Ptr;
 }internal static void AppendFixedPlacement(global::NativeLayouts.AllocatorFixedPlacement* allocator, global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Ptr, global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* source)
 {
 ConstructFixedPlacementCopy((global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker*)(PlacementNew(8, (FiducialMarkerIteratorToVoid(_Ptr)))), ForwardFixedPlacementPointer(source));
@@ -437,8 +360,7 @@ ConstructFixedPlacementCopy((global::Galberio.Experimental.Calibration.HandEyeLo
 return allocator;
 }internal static global::NativeLayouts.AllocatorFixedPlacement* ForwardAblPointer(global::NativeLayouts.AllocatorFixedPlacement* _Arg)
 {
-var result = _Arg;
-return result;
+return _Arg;
 }internal static global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* ExchangeFixedPlacementPointer(global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker** _Val, void** _New_val)
 {
 var result = (global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker*)(*(sbyte **)(_Val));
@@ -461,12 +383,10 @@ InitializeFrame32Item10((global::NativeLayouts.Frame32Item10*)(pair));
 return pair;
 }internal static global::Galberio.Calibration.InfieldCorrectionInput* ForwardInfieldCorrectionInputPointer(global::Galberio.Calibration.InfieldCorrectionInput* _Arg)
 {
-var result = _Arg;
-return result;
+return _Arg;
 }internal static global::Galberio.Calibration.InfieldCorrectionInput* ForwardInfieldCorrectionInputSource(global::Galberio.Calibration.InfieldCorrectionInput* _Ptr)
 {
-var result = _Ptr;
-return result;
+return _Ptr;
 }internal static void AppendInfieldCorrectionInput(global::NativeLayouts.AllocatorInfield* allocator, global::Galberio.Calibration.InfieldCorrectionInput* _Ptr, global::Galberio.Calibration.InfieldCorrectionInput* source)
 {
 ConstructInfieldCorrectionInputCopy((global::Galberio.Calibration.InfieldCorrectionInput*)(PlacementNew(16, (InfieldIteratorToVoid(_Ptr)))), ForwardInfieldCorrectionInputPointer(source));
@@ -480,12 +400,10 @@ InitializeFrame32Item04((global::NativeLayouts.Frame32Item04*)(pair));
 return pair;
 }internal static global::Galberio.Calibration.DetectionResult* ForwardDetectionResultPointer(global::Galberio.Calibration.DetectionResult* _Arg)
 {
-var result = _Arg;
-return result;
+return _Arg;
 }internal static global::Galberio.Calibration.DetectionResult* ForwardDetectionResultSource(global::Galberio.Calibration.DetectionResult* _Ptr)
 {
-var result = _Ptr;
-return result;
+return _Ptr;
 }internal static void AppendDetectionResult(global::NativeLayouts.AllocatorDetection* allocator, global::Galberio.Calibration.DetectionResult* _Ptr, global::Galberio.Calibration.DetectionResult* source)
 {
 ConstructDetectionResultCopy((global::Galberio.Calibration.DetectionResult*)(PlacementNew(8, (DetectionIteratorToVoid(_Ptr)))), ForwardDetectionResultPointer(source));
@@ -494,8 +412,7 @@ ConstructDetectionResultCopy((global::Galberio.Calibration.DetectionResult*)(Pla
 return allocator;
 }internal static global::NativeLayouts.AllocatorDetection* ForwardAbqPointer(global::NativeLayouts.AllocatorDetection* _Arg)
 {
-var result = _Arg;
-return result;
+return _Arg;
 }internal static global::Galberio.Calibration.DetectionResult* ExchangeDetectionResultPointer(global::Galberio.Calibration.DetectionResult** _Val, void** _New_val)
 {
 var result = (global::Galberio.Calibration.DetectionResult*)(*(sbyte **)(_Val));

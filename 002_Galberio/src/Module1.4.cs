@@ -121,8 +121,7 @@ internal partial class Module1
     {
         // Copies [first, last) into uninitialized storage at destination and returns the position
         // just past the last element written.
-        Galberio.Calibration.MultiCameraResidual* result = UninitializedCopyMultiCameraResiduals(first, last, destination, GetRyAllocatorNew(vector));
-        return result;
+        return UninitializedCopyMultiCameraResiduals(first, last, destination, GetRyAllocatorNew(vector));
     }
 
     internal static unsafe AllocatorBase* ReturnAllocatorRefAbu(AllocatorBase* allocator, OpaqueCellHandle* source)
@@ -161,8 +160,7 @@ internal partial class Module1
 
     internal static unsafe Galberio.FloatMatrix4* CopyFs(FloatMatrixVector* vector, Galberio.FloatMatrix4* first, Galberio.FloatMatrix4* last, Galberio.FloatMatrix4* destination)
     {
-        Galberio.FloatMatrix4* result = UninitializedCopyFloatMatrices(first, last, destination, GetUcAllocatorNew(vector));
-        return result;
+        return UninitializedCopyFloatMatrices(first, last, destination, GetUcAllocatorNew(vector));
     }
 
     internal static unsafe AllocatorBase* ReturnAllocatorRefAbw(AllocatorBase* allocator, OpaqueTokenHandle* source)
@@ -179,8 +177,7 @@ internal partial class Module1
 
     internal static unsafe Galberio.Calibration.HandEyeResidual* CopyHandEyeResiduals(HandEyeResidualVector* vector, Galberio.Calibration.HandEyeResidual* first, Galberio.Calibration.HandEyeResidual* last, Galberio.Calibration.HandEyeResidual* destination)
     {
-        Galberio.Calibration.HandEyeResidual* result = UninitializedCopyHandEyeResiduals(first, last, destination, GetRwAllocatorNew(vector));
-        return result;
+        return UninitializedCopyHandEyeResiduals(first, last, destination, GetRwAllocatorNew(vector));
     }
 
     internal static unsafe AllocatorBase* ReturnAllocatorRefAby(AllocatorBase* allocator, AllocatorMarkerShape* source)
@@ -197,8 +194,7 @@ internal partial class Module1
 
     internal static unsafe Galberio.Calibration.MarkerShape* CopyMarkerShapes(MarkerShapeVector* vector, Galberio.Calibration.MarkerShape* first, Galberio.Calibration.MarkerShape* last, Galberio.Calibration.MarkerShape* destination)
     {
-        Galberio.Calibration.MarkerShape* result = UninitializedCopyMarkerShapes(first, last, destination, GetRtAllocatorNew(vector));
-        return result;
+        return UninitializedCopyMarkerShapes(first, last, destination, GetRtAllocatorNew(vector));
     }
 
     internal static unsafe AllocatorBase* ReturnAllocatorRefAcc(AllocatorBase* allocator, AllocatorCamera* source)
@@ -380,8 +376,7 @@ internal partial class Module1
 
     internal static unsafe Galberio.Settings.Acquisition* CopyAcquisitions(AcquisitionVector* vector, Galberio.Settings.Acquisition* first, Galberio.Settings.Acquisition* last, Galberio.Settings.Acquisition* destination)
     {
-        Galberio.Settings.Acquisition* result = UninitializedCopyAcquisitions(first, last, destination, GetQbAllocatorNew(vector));
-        return result;
+        return UninitializedCopyAcquisitions(first, last, destination, GetQbAllocatorNew(vector));
     }
 
     internal static unsafe OpaqueValueC* ForwardWa(OpaqueValueC* argument)
@@ -418,8 +413,7 @@ internal partial class Module1
 
     internal static unsafe Galberio.Settings2D.Acquisition* CopyAcquisitions2D(Acquisition2DVector* vector, Galberio.Settings2D.Acquisition* first, Galberio.Settings2D.Acquisition* last, Galberio.Settings2D.Acquisition* destination)
     {
-        Galberio.Settings2D.Acquisition* result = UninitializedCopyAcquisitions2D(first, last, destination, GetPxAllocatorNew(vector));
-        return result;
+        return UninitializedCopyAcquisitions2D(first, last, destination, GetPxAllocatorNew(vector));
     }
 
     internal static unsafe AllocatorBase* ReturnAllocatorRefWu(AllocatorBase* allocator, AllocatorLocalInterface* source)
@@ -526,8 +520,7 @@ internal partial class Module1
 
     internal static unsafe int* CopyInts(IntVector* vector, int* first, int* last, int* destination)
     {
-        int* result = UninitializedCopyInts(first, last, destination, GetPdAllocatorNew(vector));
-        return result;
+        return UninitializedCopyInts(first, last, destination, GetPdAllocatorNew(vector));
     }
 
     internal static unsafe StdRecord_62* ResetIntContainer(StdRecord_62* record, _Zero_then_variadic_args_t tag)
@@ -1029,8 +1022,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe Galberio.PointXYZ* CopyPointXyz(PointXyzVector* vector, Galberio.PointXYZ* first, Galberio.PointXYZ* last, Galberio.PointXYZ* destination)
     {
-        Galberio.PointXYZ* result = UninitializedCopyPointXyz(first, last, destination, GetPointBegin(vector));
-        return result;
+        return UninitializedCopyPointXyz(first, last, destination, GetPointBegin(vector));
     }
 
     internal static unsafe AllocatorPointXyz* ForwardTo(AllocatorPointXyz* allocator)
@@ -1068,8 +1060,7 @@ internal partial class Module1
 
     internal static unsafe Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* CopyFixedPlacementMarkers(FiducialMarkerVector* vector, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* first, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* last, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* destination)
     {
-        Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* result = UninitializedCopyFixedPlacementMarkers(first, last, destination, GetSgAllocator(vector));
-        return result;
+        return UninitializedCopyFixedPlacementMarkers(first, last, destination, GetSgAllocator(vector));
     }
 
     internal static unsafe Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* AllocateFixedPlacementMarkers(AllocatorFixedPlacement* allocator, ulong count)
@@ -1114,7 +1105,6 @@ internal partial class Module1
 
     internal static unsafe Galberio.Calibration.InfieldCorrectionInput* CopyInfieldCorrectionInputs(InfieldCorrectionInputVectorRef* vector, Galberio.Calibration.InfieldCorrectionInput* first, Galberio.Calibration.InfieldCorrectionInput* last, Galberio.Calibration.InfieldCorrectionInput* destination)
     {
-        Galberio.Calibration.InfieldCorrectionInput* result = UninitializedCopyInfieldCorrectionInputs(first, last, destination, GetUbAllocator(vector));
-        return result;
+        return UninitializedCopyInfieldCorrectionInputs(first, last, destination, GetUbAllocator(vector));
     }
 }

@@ -9,8 +9,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* PlacementNewWithTag(ulong size, void* _Where, i.__clr_placement_new_t tag)
 	{
-		void* result = _Where;
-		return result;
+		return _Where;
 	}
 
 	/// <summary>
@@ -88,8 +87,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* PlacementNew(ulong _Size, void* _Where)
 	{
-		void* result = _Where;
-		return result;
+		return _Where;
 	}
 
 	/// <summary>
@@ -172,14 +170,12 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe char* WideMemcpy(char* _S1, char* _S2, ulong _N)
 	{
-		char* result = (char*)((void*)Module1.memcpy((void*)_S1, (void*)_S2, _N * 2UL));
-		return result;
+		return (char*)((void*)Module1.memcpy((void*)_S1, (void*)_S2, _N * 2UL));
 	}
 
 	internal static long GetLongMaxValue()
 	{
-		long max = long.MaxValue;
-		return max;
+		return long.MaxValue;
 	}
 
 	/// <summary>
@@ -188,8 +184,7 @@ internal partial class Module1
 	/// </summary>
 	internal static float GetQuietNaN()
 	{
-		float nan = BitConverter.ToSingle(BitConverter.GetBytes(2143289344), 0);
-		return nan;
+		return BitConverter.ToSingle(BitConverter.GetBytes(2143289344), 0);
 	}
 
 	/// <summary>
@@ -236,8 +231,7 @@ internal partial class Module1
 	internal static unsafe NativeLayouts._Iterator_base12* AssignIteratorBase(NativeLayouts._Iterator_base12* self, NativeLayouts._Iterator_base12* _Right)
 	{
 		Module1.fnb(self, _Right);
-		NativeLayouts._Iterator_base12* result = self;
-		return result;
+		return self;
 	}
 
 	internal static unsafe void DestroyIteratorBase(NativeLayouts._Iterator_base12* self)
@@ -330,8 +324,7 @@ internal partial class Module1
 	internal static unsafe string ReadOsString(NativeLayouts.SignedByteString* _from_obj)
 	{
 		ulong count = Module1.gdm(_from_obj);
-		string result = Module1.fof(Module1.GetStringData(_from_obj), count);
-		return result;
+		return Module1.fof(Module1.GetStringData(_from_obj), count);
 	}
 
 	internal static unsafe void DisposeLogicError(NativeLayouts.logic_error* self)
@@ -361,14 +354,12 @@ internal partial class Module1
 
 	internal static unsafe tm* ConvertToGmTime(long* _Time)
 	{
-		tm* result = Module1._gmtime64(_Time);
-		return result;
+		return Module1._gmtime64(_Time);
 	}
 
 	internal static unsafe long ConvertFromGmTime(tm* _Tm)
 	{
-		long result = Module1._mkgmtime64(_Tm);
-		return result;
+		return Module1._mkgmtime64(_Tm);
 	}
 
 	internal static unsafe void DisposeSystemErrorBase(NativeLayouts._System_error* self)
@@ -454,8 +445,7 @@ internal partial class Module1
 				// passes its own size (8, 16, 32, 40, 48 or 64).
 				Module1.delete(self, 40UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -468,8 +458,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 40UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -482,8 +471,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 40UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -496,8 +484,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 40UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -510,8 +497,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 40UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -524,8 +510,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 40UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -538,8 +523,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 40UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -552,8 +536,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 40UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -566,8 +549,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 40UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -580,8 +562,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 40UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -594,8 +575,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 40UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -608,8 +588,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 40UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -622,8 +601,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 40UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -636,8 +614,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 40UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -722,8 +699,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 16UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -796,8 +772,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 32UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -821,8 +796,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 16UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -894,8 +868,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 16UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -950,8 +923,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 16UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -997,8 +969,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 48UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1011,8 +982,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 40UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1025,8 +995,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 40UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1039,8 +1008,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 16UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1058,8 +1026,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 40UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1087,8 +1054,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 16UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1112,8 +1078,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 8UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1126,8 +1091,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 8UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1140,8 +1104,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 8UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1177,8 +1140,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 8UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1191,8 +1153,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 8UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1205,8 +1166,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 8UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1240,8 +1200,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 8UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1275,8 +1234,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 64UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1289,8 +1247,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 16UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1312,8 +1269,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 8UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1326,8 +1282,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 8UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1340,8 +1295,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 8UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1354,8 +1308,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 8UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1368,8 +1321,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 8UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1382,8 +1334,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 8UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 
@@ -1396,8 +1347,7 @@ internal partial class Module1
 			{
 				Module1.delete(self, 8UL);
 			}
-			void* result = self;
-			return result;
+			return self;
 		}
 	}
 

@@ -94,8 +94,7 @@ namespace Galberio.NET
                 unsafe public Galberio.Settings2D.Acquisition.Aperture* GetNativePtr()
                 {
                     {
-                        var __tmp1 = m_pClass;
-                        return __tmp1;
+                        return m_pClass;
                     }
                 }
 
@@ -105,8 +104,7 @@ namespace Galberio.NET
                     get
                     {
                         {
-                            var __tmp1 = m_isDisposed;
-                            return __tmp1;
+                            return m_isDisposed;
                         }
                     }
                 }
@@ -178,8 +176,7 @@ namespace Galberio.NET
                 unsafe public Galberio.Settings2D.Acquisition.Brightness* GetNativePtr()
                 {
                     {
-                        var __tmp1 = m_pClass;
-                        return __tmp1;
+                        return m_pClass;
                     }
                 }
 
@@ -189,8 +186,7 @@ namespace Galberio.NET
                     get
                     {
                         {
-                            var __tmp1 = m_isDisposed;
-                            return __tmp1;
+                            return m_isDisposed;
                         }
                     }
                 }
@@ -251,8 +247,7 @@ namespace Galberio.NET
                 unsafe public Galberio.Settings2D.Acquisition.ExposureTime* GetNativePtr()
                 {
                     {
-                        var __tmp1 = m_pClass;
-                        return __tmp1;
+                        return m_pClass;
                     }
                 }
 
@@ -262,8 +257,7 @@ namespace Galberio.NET
                     get
                     {
                         {
-                            var __tmp1 = m_isDisposed;
-                            return __tmp1;
+                            return m_isDisposed;
                         }
                     }
                 }
@@ -323,8 +317,7 @@ namespace Galberio.NET
                 unsafe public Galberio.Settings2D.Acquisition.Gain* GetNativePtr()
                 {
                     {
-                        var __tmp1 = m_pClass;
-                        return __tmp1;
+                        return m_pClass;
                     }
                 }
 
@@ -334,8 +327,7 @@ namespace Galberio.NET
                     get
                     {
                         {
-                            var __tmp1 = m_isDisposed;
-                            return __tmp1;
+                            return m_isDisposed;
                         }
                     }
                 }

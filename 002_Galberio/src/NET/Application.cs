@@ -23,9 +23,7 @@ namespace Galberio.NET
             [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
             get
             {
-                var temp18_ = m_isDisposed;
-
-                return temp18_;
+                return m_isDisposed;
             }
         }
 

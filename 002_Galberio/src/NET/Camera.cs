@@ -17,9 +17,7 @@ namespace Galberio.NET
             [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
             get
             {
-                var temp0_ = m_isDisposed;
-
-                return temp0_;
+                return m_isDisposed;
             }
         }
 
@@ -81,9 +79,7 @@ namespace Galberio.NET
 
         unsafe public Galberio.Camera* GetNativePtr()
         {
-            var temp0_ = m_pClass;
-
-            return temp0_;
+            return m_pClass;
         }
     }
 }

@@ -670,8 +670,7 @@ namespace Galberio.NET
         {
             get
             {
-                CameraInfo.RevisionGroup tmp = revision;
-                return tmp;
+                return revision;
             }
             
             set
@@ -688,8 +687,7 @@ namespace Galberio.NET
         {
             get
             {
-                CameraInfo.UserDataGroup tmp = userData;
-                return tmp;
+                return userData;
             }
             
             set

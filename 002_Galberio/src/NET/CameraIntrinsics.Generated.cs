@@ -36,8 +36,7 @@ namespace Galberio.NET
         {
             get
             {
-                CameraIntrinsics.CameraMatrixGroup tmp = cameraMatrix;
-                return tmp;
+                return cameraMatrix;
             }
             
             set
@@ -54,8 +53,7 @@ namespace Galberio.NET
         {
             get
             {
-                CameraIntrinsics.DistortionGroup tmp = distortion;
-                return tmp;
+                return distortion;
             }
             
             set

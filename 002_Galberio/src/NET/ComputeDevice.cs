@@ -11,9 +11,7 @@ namespace Galberio.NET
             [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
             get
             {
-                var temp0_ = m_isDisposed;
-
-                return temp0_;
+                return m_isDisposed;
             }
         }
 
@@ -76,9 +74,7 @@ namespace Galberio.NET
 
         unsafe public Galberio.ComputeDevice* GetNativePtr()
         {
-            var temp0_ = m_pClass;
-
-            return temp0_;
+            return m_pClass;
         }
     }
 }

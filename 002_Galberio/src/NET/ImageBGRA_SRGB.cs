@@ -23,8 +23,7 @@ namespace Galberio.NET
 
         public override byte[,,] ToByteArray()
         {
-            var byteArray = m_pClass.ToByteArray();
-            return byteArray;
+            return m_pClass.ToByteArray();
         }
 
         public unsafe NativeBgraSrgbImage* GetNativePtr()
@@ -32,8 +31,7 @@ namespace Galberio.NET
             // The cast holds because every constructor here stores a BgraSrgbImageWrapper.
             var dataContainer = (BgraSrgbImageWrapper)m_pClass;
             // The pointer belongs to the wrapper and is null once it has been released.
-            var pDataContainer = dataContainer.GetNativePtr();
-            return pDataContainer;
+            return dataContainer.GetNativePtr();
         }
     }
 }

@@ -23,8 +23,7 @@ namespace Galberio.NET
 
         public override byte[,,] ToByteArray()
         {
-            var byteArray = m_pClass.ToByteArray();
-            return byteArray;
+            return m_pClass.ToByteArray();
         }
 
         public unsafe NativeSrgbImage* GetNativePtr()
@@ -33,8 +32,7 @@ namespace Galberio.NET
             var dataContainer = (RgbaSrgbImageWrapper)m_pClass;
             // Returns NativeSrgbImage, the same pointer type ImageSRGB returns; it is null once
             // released.
-            var pDataContainer = dataContainer.GetNativePtr();
-            return pDataContainer;
+            return dataContainer.GetNativePtr();
         }
     }
 }

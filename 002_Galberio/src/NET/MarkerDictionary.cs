@@ -11,9 +11,7 @@ namespace Galberio.NET
 
         unsafe public Galberio.Calibration.MarkerDictionary* GetNativePtr()
         {
-            Galberio.Calibration.MarkerDictionary* temp0_ = m_pClass;
-
-            return temp0_;
+            return m_pClass;
         }
 
         private void DisposeManagedState()
@@ -56,9 +54,7 @@ namespace Galberio.NET
             [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
             get
             {
-                var temp0_ = m_isDisposed;
-
-                return temp0_;
+                return m_isDisposed;
             }
         }
 

@@ -17,9 +17,7 @@ namespace Galberio.NET
                 [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
                 get
                 {
-                    var temp0_ = m_isDisposed;
-        
-                    return temp0_;
+                    return m_isDisposed;
                 }
             }
         
@@ -81,9 +79,7 @@ namespace Galberio.NET
         
             unsafe public Galberio.NetworkConfiguration.Hostname* GetNativePtr()
             {
-                var temp0_ = m_pClass;
-        
-                return temp0_;
+                return m_pClass;
             }
         }
 
@@ -99,9 +95,7 @@ namespace Galberio.NET
                     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
                     get
                     {
-                        var temp0_ = m_isDisposed;
-            
-                        return temp0_;
+                        return m_isDisposed;
                     }
                 }
             
@@ -163,9 +157,7 @@ namespace Galberio.NET
             
                 unsafe public Galberio.NetworkConfiguration.IPV4.Address* GetNativePtr()
                 {
-                    var temp0_ = m_pClass;
-            
-                    return temp0_;
+                    return m_pClass;
                 }
             }
 
@@ -179,9 +171,7 @@ namespace Galberio.NET
                     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
                     get
                     {
-                        var temp0_ = m_isDisposed;
-            
-                        return temp0_;
+                        return m_isDisposed;
                     }
                 }
             
@@ -234,9 +224,7 @@ namespace Galberio.NET
             
                 unsafe public Galberio.NetworkConfiguration.IPV4.Mode* GetNativePtr()
                 {
-                    var temp0_ = m_pClass;
-            
-                    return temp0_;
+                    return m_pClass;
                 }
             }
 
@@ -250,9 +238,7 @@ namespace Galberio.NET
                     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
                     get
                     {
-                        var temp0_ = m_isDisposed;
-            
-                        return temp0_;
+                        return m_isDisposed;
                     }
                 }
             
@@ -314,9 +300,7 @@ namespace Galberio.NET
             
                 unsafe public Galberio.NetworkConfiguration.IPV4.SubnetMask* GetNativePtr()
                 {
-                    var temp0_ = m_pClass;
-            
-                    return temp0_;
+                    return m_pClass;
                 }
             }
 
@@ -360,9 +344,7 @@ namespace Galberio.NET
         {
             get
             {
-                var temp0_ = m_iPV4;
-
-                return temp0_;
+                return m_iPV4;
             }
             set
             {

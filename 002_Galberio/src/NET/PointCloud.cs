@@ -21,9 +21,7 @@ namespace Galberio.NET
             [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
             get
             {
-                var temp0_ = m_isDisposed;
-
-                return temp0_;
+                return m_isDisposed;
             }
         }
 
@@ -85,9 +83,7 @@ namespace Galberio.NET
 
         unsafe public Galberio.PointCloud* GetNativePtr()
         {
-            var temp0_ = m_pClass;
-
-            return temp0_;
+            return m_pClass;
         }
     }
 }

@@ -18,9 +18,7 @@ namespace Galberio.NET
                     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
                     get
                     {
-                        var temp0_ = m_isDisposed;
-                
-                        return temp0_;
+                        return m_isDisposed;
                     }
                 }
                 
@@ -73,9 +71,7 @@ namespace Galberio.NET
                         
                 unsafe public Galberio.SceneConditions.AmbientLight.FlickerClassification* GetNativePtr()
                 {
-                    var temp0_ = m_pClass;
-                
-                    return temp0_;
+                    return m_pClass;
                 }
             }
 
@@ -89,9 +85,7 @@ namespace Galberio.NET
                     [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
                     get
                     {
-                        var temp0_ = m_isDisposed;
-                
-                        return temp0_;
+                        return m_isDisposed;
                     }
                 }
                 
@@ -144,9 +138,7 @@ namespace Galberio.NET
                         
                 unsafe public Galberio.SceneConditions.AmbientLight.FlickerFrequency* GetNativePtr()
                 {
-                    var temp0_ = m_pClass;
-                
-                    return temp0_;
+                    return m_pClass;
                 }
             }
             
@@ -184,9 +176,7 @@ namespace Galberio.NET
         {
             get
             {
-                AmbientLightGroup temp0_ = m_ambientLight;
-                
-                return temp0_;
+                return m_ambientLight;
             }
             set
             {

@@ -73,8 +73,7 @@ namespace Galberio.NET
                 unsafe public Galberio.Settings2D.Diagnostics.Enabled* GetNativePtr()
                 {
                     {
-                        var __tmp1 = m_pClass;
-                        return __tmp1;
+                        return m_pClass;
                     }
                 }
 
@@ -84,8 +83,7 @@ namespace Galberio.NET
                     get
                     {
                         {
-                            var __tmp1 = m_isDisposed;
-                            return __tmp1;
+                            return m_isDisposed;
                         }
                     }
                 }

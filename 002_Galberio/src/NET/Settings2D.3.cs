@@ -30,8 +30,7 @@ namespace Galberio.NET
                 get
                 {
                     {
-                        var __tmp1 = color_;
-                        return __tmp1;
+                        return color_;
                     }
                 }
 
@@ -91,8 +90,7 @@ namespace Galberio.NET
                     get
                     {
                         {
-                            var __tmp1 = balance_;
-                            return __tmp1;
+                            return balance_;
                         }
                     }
 
@@ -111,8 +109,7 @@ namespace Galberio.NET
                     get
                     {
                         {
-                            var __tmp1 = experimental_;
-                            return __tmp1;
+                            return experimental_;
                         }
                     }
 
@@ -197,8 +194,7 @@ namespace Galberio.NET
                         unsafe public Galberio.Settings2D.Processing.Color.Balance.Blue* GetNativePtr()
                         {
                             {
-                                var __tmp1 = m_pClass;
-                                return __tmp1;
+                                return m_pClass;
                             }
                         }
 
@@ -208,8 +204,7 @@ namespace Galberio.NET
                             get
                             {
                                 {
-                                    var __tmp1 = m_isDisposed;
-                                    return __tmp1;
+                                    return m_isDisposed;
                                 }
                             }
                         }
@@ -272,8 +267,7 @@ namespace Galberio.NET
                         unsafe public Galberio.Settings2D.Processing.Color.Balance.Green* GetNativePtr()
                         {
                             {
-                                var __tmp1 = m_pClass;
-                                return __tmp1;
+                                return m_pClass;
                             }
                         }
 
@@ -283,8 +277,7 @@ namespace Galberio.NET
                             get
                             {
                                 {
-                                    var __tmp1 = m_isDisposed;
-                                    return __tmp1;
+                                    return m_isDisposed;
                                 }
                             }
                         }
@@ -345,8 +338,7 @@ namespace Galberio.NET
                         unsafe public Galberio.Settings2D.Processing.Color.Balance.Red* GetNativePtr()
                         {
                             {
-                                var __tmp1 = m_pClass;
-                                return __tmp1;
+                                return m_pClass;
                             }
                         }
 
@@ -356,8 +348,7 @@ namespace Galberio.NET
                             get
                             {
                                 {
-                                    var __tmp1 = m_isDisposed;
-                                    return __tmp1;
+                                    return m_isDisposed;
                                 }
                             }
                         }
@@ -430,8 +421,7 @@ namespace Galberio.NET
                         get
                         {
                             {
-                                var __tmp1 = highlightSuppression_;
-                                return __tmp1;
+                                return highlightSuppression_;
                             }
                         }
 
@@ -503,8 +493,7 @@ namespace Galberio.NET
                             unsafe public Galberio.Settings2D.Processing.Color.Experimental.HighlightSuppression.Enabled* GetNativePtr()
                             {
                                 {
-                                    var __tmp1 = m_pClass;
-                                    return __tmp1;
+                                    return m_pClass;
                                 }
                             }
 
@@ -514,8 +503,7 @@ namespace Galberio.NET
                                 get
                                 {
                                     {
-                                        var __tmp1 = m_isDisposed;
-                                        return __tmp1;
+                                        return m_isDisposed;
                                     }
                                 }
                             }
@@ -584,8 +572,7 @@ namespace Galberio.NET
                         unsafe public Galberio.Settings2D.Processing.Color.Experimental.Mode* GetNativePtr()
                         {
                             {
-                                var __tmp1 = m_pClass;
-                                return __tmp1;
+                                return m_pClass;
                             }
                         }
 
@@ -595,8 +582,7 @@ namespace Galberio.NET
                             get
                             {
                                 {
-                                    var __tmp1 = m_isDisposed;
-                                    return __tmp1;
+                                    return m_isDisposed;
                                 }
                             }
                         }
@@ -667,8 +653,7 @@ namespace Galberio.NET
                     unsafe public Galberio.Settings2D.Processing.Color.Gamma* GetNativePtr()
                     {
                         {
-                            var __tmp1 = m_pClass;
-                            return __tmp1;
+                            return m_pClass;
                         }
                     }
 
@@ -678,8 +663,7 @@ namespace Galberio.NET
                         get
                         {
                             {
-                                var __tmp1 = m_isDisposed;
-                                return __tmp1;
+                                return m_isDisposed;
                             }
                         }
                     }

@@ -70,8 +70,7 @@ namespace Galberio.NET
                 get
                 {
                     {
-                        var __tmp1 = interval_;
-                        return __tmp1;
+                        return interval_;
                     }
                 }
 
@@ -123,8 +122,7 @@ namespace Galberio.NET
                 unsafe public Galberio.Settings2D.Sampling.Color* GetNativePtr()
                 {
                     {
-                        var __tmp1 = m_pClass;
-                        return __tmp1;
+                        return m_pClass;
                     }
                 }
 
@@ -134,8 +132,7 @@ namespace Galberio.NET
                     get
                     {
                         {
-                            var __tmp1 = m_isDisposed;
-                            return __tmp1;
+                            return m_isDisposed;
                         }
                     }
                 }
@@ -230,8 +227,7 @@ namespace Galberio.NET
                     unsafe public Galberio.Settings2D.Sampling.Interval.Duration* GetNativePtr()
                     {
                         {
-                            var __tmp1 = m_pClass;
-                            return __tmp1;
+                            return m_pClass;
                         }
                     }
 
@@ -241,8 +237,7 @@ namespace Galberio.NET
                         get
                         {
                             {
-                                var __tmp1 = m_isDisposed;
-                                return __tmp1;
+                                return m_isDisposed;
                             }
                         }
                     }
@@ -305,8 +300,7 @@ namespace Galberio.NET
                     unsafe public Galberio.Settings2D.Sampling.Interval.Enabled* GetNativePtr()
                     {
                         {
-                            var __tmp1 = m_pClass;
-                            return __tmp1;
+                            return m_pClass;
                         }
                     }
 
@@ -316,8 +310,7 @@ namespace Galberio.NET
                         get
                         {
                             {
-                                var __tmp1 = m_isDisposed;
-                                return __tmp1;
+                                return m_isDisposed;
                             }
                         }
                     }
@@ -384,8 +377,7 @@ namespace Galberio.NET
                 unsafe public Galberio.Settings2D.Sampling.Pixel* GetNativePtr()
                 {
                     {
-                        var __tmp1 = m_pClass;
-                        return __tmp1;
+                        return m_pClass;
                     }
                 }
 
@@ -395,8 +387,7 @@ namespace Galberio.NET
                     get
                     {
                         {
-                            var __tmp1 = m_isDisposed;
-                            return __tmp1;
+                            return m_isDisposed;
                         }
                     }
                 }

@@ -37,8 +37,7 @@ namespace Galberio.NET
             get
             {
                 {
-                    var __tmp1 = acquisitions_;
-                    return __tmp1;
+                    return acquisitions_;
                 }
             }
 
@@ -57,8 +56,7 @@ namespace Galberio.NET
             get
             {
                 {
-                    var __tmp1 = diagnostics_;
-                    return __tmp1;
+                    return diagnostics_;
                 }
             }
 
@@ -75,8 +73,7 @@ namespace Galberio.NET
             get
             {
                 {
-                    var __tmp1 = processing_;
-                    return __tmp1;
+                    return processing_;
                 }
             }
 
@@ -93,8 +90,7 @@ namespace Galberio.NET
             get
             {
                 {
-                    var __tmp1 = sampling_;
-                    return __tmp1;
+                    return sampling_;
                 }
             }
 

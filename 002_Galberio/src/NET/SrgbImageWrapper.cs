@@ -90,8 +90,7 @@ namespace Galberio.NET
 
         public unsafe NativeSrgbImage* GetNativePtr()
         {
-            NativeSrgbImage* __ptr = m_pClass;
-            return __ptr;
+            return m_pClass;
         }
 
         public virtual unsafe ulong Width
@@ -167,8 +166,7 @@ namespace Galberio.NET
             [return:MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool checkIsDisposed = m_isDisposed;
-                return checkIsDisposed;
+                return m_isDisposed;
             }
         }
 

@@ -14,9 +14,7 @@ namespace Galberio.NET.Calibration
             [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
             get
             {
-                var temp0_ = m_isDisposed;
-
-                return temp0_;
+                return m_isDisposed;
             }
         }
 
@@ -76,9 +74,7 @@ namespace Galberio.NET.Calibration
 
         unsafe public Galberio.Calibration.MarkerShape* GetNativePtr()
         {
-            var temp0_ = m_pClass;
-
-            return temp0_;
+            return m_pClass;
         }
     }
 }

@@ -41,9 +41,7 @@ namespace Galberio.NET.Calibration
             [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
             get
             {
-                var temp0_ = m_isDisposed;
-
-                return temp0_;
+                return m_isDisposed;
             }
         }
 
@@ -92,9 +90,7 @@ namespace Galberio.NET.Calibration
 
         unsafe public Galberio.Calibration.Pose* GetNativePtr()
         {
-            var temp0_ = m_pClass;
-
-            return temp0_;
+            return m_pClass;
         }
     }
 }

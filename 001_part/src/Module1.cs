@@ -283,13 +283,13 @@ internal partial class Module1
 
     internal static unsafe void DestroyExceptionPtr(std.exception_ptr* self)
     {
-        __ExceptionPtrDestroy((void*)self);
+        __ExceptionPtrDestroy(self);
     }
 
     [SpecialName]
     internal static unsafe std.exception_ptr* AssignExceptionPtr(std.exception_ptr* self, std.exception_ptr* other)
     {
-        __ExceptionPtrCopy((void*)self, (void*)other);
+        __ExceptionPtrCopy(self, other);
         return self;
     }
 
@@ -1203,7 +1203,7 @@ internal partial class Module1
     {
         // Builds a 16-byte container proxy in place at the given address and links it to the
         // container.
-        bzc((std._Container_proxy*)@new(16uL, ContainerProxyAddress(ForwardContainerProxy(_Obj))), *(std._Container_base12**)ForwardContainerBasePointer(container));
+        bzc((std._Container_proxy*)@new(16uL, ContainerProxyAddress(ForwardContainerProxy(_Obj))), *ForwardContainerBasePointer(container));
     }
 
     internal static unsafe Eigen.xc* PassEigenXc(Eigen.xc* _Arg)
@@ -2311,7 +2311,7 @@ internal partial class Module1
         if (Module1.s_lockHandle != (void*)null)
         {
             nint ptr = new IntPtr(Module1.s_lockHandle);
-            result = (System.ValueType)GCHandle.FromIntPtr(ptr);
+            result = GCHandle.FromIntPtr(ptr);
         }
         else
         {

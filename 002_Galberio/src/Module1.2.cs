@@ -4,24 +4,24 @@ internal unsafe partial class Module1
 {
     internal static NativeLayouts.so* AssignSo(NativeLayouts.so* self, NativeLayouts.so* A_0)
     {
-        fvq((NativeLayouts.su*)(ulong)(long)self, (NativeLayouts.su*)(ulong)(long)A_0);
+        fvq((NativeLayouts.su*)self, (NativeLayouts.su*)A_0);
         return self;
     }
 
     internal static void DestroyIteratorBase(NativeLayouts.sr* self)
     {
-        DestroyIteratorBase((NativeLayouts._Iterator_base12*)(ulong)(long)self);
+        DestroyIteratorBase((NativeLayouts._Iterator_base12*)self);
     }
 
     internal static NativeLayouts.sq* AssignSq2(NativeLayouts.sq* self, NativeLayouts.sq* A_0)
     {
-        nfo((NativeLayouts.sr*)(ulong)(long)self, (NativeLayouts.sr*)(ulong)(long)A_0);
+        nfo((NativeLayouts.sr*)self, (NativeLayouts.sr*)A_0);
         return self;
     }
 
     internal static NativeLayouts.sp* AssignSp2(NativeLayouts.sp* self, NativeLayouts.sp* A_0)
     {
-        AssignSq2((NativeLayouts.sq*)(ulong)(long)self, (NativeLayouts.sq*)(ulong)(long)A_0);
+        AssignSq2((NativeLayouts.sq*)self, (NativeLayouts.sq*)A_0);
         return self;
     }
 
@@ -34,9 +34,9 @@ internal unsafe partial class Module1
         // size.
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)self, 40u);
+            delete(self, 40u);
         }
-        return (void*)(ulong)(long)self;
+        return self;
     }
 
     internal static void* ReleasePlyFormat(Galberio.Experimental.PointCloudExport.FileFormat.PLY* self, uint A_0)
@@ -46,9 +46,9 @@ internal unsafe partial class Module1
         ResetPlyPath(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)self, 56u);
+            delete(self, 56u);
         }
-        return (void*)(ulong)(long)self;
+        return self;
     }
 
     internal static void* ReleaseXyzFormat(Galberio.Experimental.PointCloudExport.FileFormat.XYZ* self, uint A_0)
@@ -56,9 +56,9 @@ internal unsafe partial class Module1
         ResetXyzPath(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)self, 48u);
+            delete(self, 48u);
         }
-        return (void*)(ulong)(long)self;
+        return self;
     }
 
     internal static void* ReleasePcdFormat(Galberio.Experimental.PointCloudExport.FileFormat.PCD* self, uint A_0)
@@ -66,29 +66,29 @@ internal unsafe partial class Module1
         ResetPcdPath(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)self, 56u);
+            delete(self, 56u);
         }
-        return (void*)(ulong)(long)self;
+        return self;
     }
 
     internal static void ResetZdfPath(Galberio.Experimental.PointCloudExport.FileFormat.ZDF* self)
     {
-        DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)(ulong)(long)self);
+        DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)self);
     }
 
     internal static void ResetPlyPath(Galberio.Experimental.PointCloudExport.FileFormat.PLY* self)
     {
-        DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)(ulong)(long)self);
+        DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)self);
     }
 
     internal static void ResetXyzPath(Galberio.Experimental.PointCloudExport.FileFormat.XYZ* self)
     {
-        DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)(ulong)(long)self);
+        DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)self);
     }
 
     internal static void ResetPcdPath(Galberio.Experimental.PointCloudExport.FileFormat.PCD* self)
     {
-        DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)(ulong)(long)self);
+        DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)self);
     }
 
     internal static void* ReleaseRegistrationResult(Galberio.Experimental.Toolbox.LocalPointCloudRegistrationResult* self, uint A_0)
@@ -96,60 +96,60 @@ internal unsafe partial class Module1
         kbj(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)self, 8u);
+            delete(self, 8u);
         }
-        return (void*)(ulong)(long)self;
+        return self;
     }
 
     internal static void DestroyTg(NativeLayouts.tg* self)
     {
-        ResetTrBuffer((NativeLayouts.CallbackTable*)(ulong)(long)self);
+        ResetTrBuffer((NativeLayouts.CallbackTable*)self);
     }
 
     internal static Galberio.NET.Firmware.ProgressCallbackProxy* InitProgressProxy(Galberio.NET.Firmware.ProgressCallbackProxy* self, Galberio.NET.Firmware.ProgressCallback progressCallback)
     {
         // The proxy's first eight bytes become the GCHandle slot; release it with
         // FreeProgressProxy, or the callback delegate is never collected.
-        AllocGcHandle((tq*)(ulong)(long)self, progressCallback);
+        AllocGcHandle((tq*)self, progressCallback);
         return self;
     }
 
     internal static void FreeProgressProxy(Galberio.NET.Firmware.ProgressCallbackProxy* self)
     {
-        FreeGcHandle((tq*)(ulong)(long)self);
+        FreeGcHandle((tq*)self);
     }
 
     internal static Galberio.NET.Firmware.ProgressCallbackProxy* CopyProgressProxy(Galberio.NET.Firmware.ProgressCallbackProxy* self, Galberio.NET.Firmware.ProgressCallbackProxy* A_0)
     {
-        CopyGcHandle((tq*)(ulong)(long)self, (tq*)(ulong)(long)A_0);
+        CopyGcHandle((tq*)self, (tq*)A_0);
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     internal static NativeLayouts.qd* AssignQd(NativeLayouts.qd* self, NativeLayouts.qd* A_0)
     {
-        AssignQl((NativeLayouts.ql*)(ulong)(long)self, (NativeLayouts.ql*)(ulong)(long)A_0);
+        AssignQl((NativeLayouts.ql*)self, (NativeLayouts.ql*)A_0);
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     internal static NativeLayouts.ql* AssignQl(NativeLayouts.ql* self, NativeLayouts.ql* A_0)
     {
-        AssignQm((NativeLayouts.qm*)(ulong)(long)self, (NativeLayouts.qm*)(ulong)(long)A_0);
+        AssignQm((NativeLayouts.qm*)self, (NativeLayouts.qm*)A_0);
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     internal static NativeLayouts.qm* AssignQm(NativeLayouts.qm* self, NativeLayouts.qm* A_0)
     {
-        AssignQn((NativeLayouts.qn*)(ulong)(long)self, (NativeLayouts.qn*)(ulong)(long)A_0);
+        AssignQn((NativeLayouts.qn*)self, (NativeLayouts.qn*)A_0);
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     internal static NativeLayouts.qn* AssignQn(NativeLayouts.qn* self, NativeLayouts.qn* A_0)
     {
-        gbi((NativeLayouts.qo*)(ulong)(long)self, (NativeLayouts.qo*)(ulong)(long)A_0);
+        gbi((NativeLayouts.qo*)self, (NativeLayouts.qo*)A_0);
         return self;
     }
 
@@ -160,9 +160,9 @@ internal unsafe partial class Module1
         izo(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)self, 680u);
+            delete(self, 680u);
         }
-        return (void*)(ulong)(long)self;
+        return self;
     }
 
     internal static Galberio.NET.Presets.Preset[] ToPresetArray(NativeLayouts.th* native)
@@ -188,9 +188,9 @@ internal unsafe partial class Module1
         izq(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)self, 72u);
+            delete(self, 72u);
         }
-        return (void*)(ulong)(long)self;
+        return self;
     }
 
     internal static void* ReleasePresetIq(Galberio.Presets.PresetBlock200* self, uint A_0)
@@ -198,9 +198,9 @@ internal unsafe partial class Module1
         izs(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)self, 200u);
+            delete(self, 200u);
         }
-        return (void*)(ulong)(long)self;
+        return self;
     }
 
     internal static Galberio.NET.Presets.Preset2D[] ToPreset2DArray(NativeLayouts.ti* native)
@@ -224,9 +224,9 @@ internal unsafe partial class Module1
         izu(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)self, 72u);
+            delete(self, 72u);
         }
-        return (void*)(ulong)(long)self;
+        return self;
     }
 
     internal static Galberio.NET.Presets.Category[] ToCategoryArray(NativeLayouts.tj* native)
@@ -266,32 +266,32 @@ internal unsafe partial class Module1
         jtb(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)self, 8u);
+            delete(self, 8u);
         }
-        return (void*)(ulong)(long)self;
+        return self;
     }
 
     internal static NativeLayouts.to* GetPointBegin(NativeLayouts.tl* self)
     {
-        return ToStdAay((NativeLayouts.StdRecord_52*)(ulong)(long)self);
+        return ToStdAay((NativeLayouts.StdRecord_52*)self);
     }
 
     internal static void AssignPointRange(NativeLayouts.tl* self, Galberio.PointXYZ* _First, Galberio.PointXYZ* _Last)
     {
-        gfk((NativeLayouts.tl*)(ulong)(long)self, (Galberio.PointXYZ*)(ulong)(long)_First, (Galberio.PointXYZ*)(ulong)(long)_Last);
+        gfk(self, _First, _Last);
     }
 
     internal static void ReserveCapacity(NativeLayouts.tl* self, ulong _Newcapacity)
     {
         // Grows only when the request exceeds the current capacity. gfl is reached only when the
         // request also exceeds gfo, so the grow call gfp assumes that limit holds.
-        if (_Newcapacity > gfn((NativeLayouts.tl*)(ulong)(long)self))
+        if (_Newcapacity > gfn(self))
         {
-            if (_Newcapacity > gfo((NativeLayouts.tl*)(ulong)(long)self))
+            if (_Newcapacity > gfo(self))
             {
                 gfl();
             }
-            gfp((NativeLayouts.tl*)(ulong)(long)self, _Newcapacity);
+            gfp(self, _Newcapacity);
         }
     }
 
@@ -300,7 +300,7 @@ internal unsafe partial class Module1
     {
         // The slot holds the GCHandle written by AllocGcHandle or CopyGcHandle; the delegate is
         // recovered through the handle, so the slot must not be zero or already freed.
-        System.IntPtr handle = new System.IntPtr((void*)(*(long*)(ulong)(long)self));
+        System.IntPtr handle = new System.IntPtr((void*)(*(long*)self));
         return (Galberio.NET.Firmware.ProgressCallback)System.Runtime.InteropServices.GCHandle.FromIntPtr(handle).Target;
     }
 
@@ -311,9 +311,9 @@ internal unsafe partial class Module1
         // The slot holds a GCHandle stored as a 64-bit integer; it is freed and then zeroed so a
         // later read sees zero rather than a handle that no longer exists. Calling this twice on
         // the same slot passes zero to FromIntPtr, which throws.
-        System.IntPtr handle = new System.IntPtr((void*)(*(long*)(ulong)(long)self));
+        System.IntPtr handle = new System.IntPtr((void*)(*(long*)self));
         System.Runtime.InteropServices.GCHandle.FromIntPtr(handle).Free();
-        *(long*)(ulong)(long)self = 0L;
+        *(long*)self = 0L;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
@@ -322,9 +322,9 @@ internal unsafe partial class Module1
         // Copying allocates a second, independent GCHandle to the same delegate rather than
         // sharing the source's handle, so each slot can be freed on its own without affecting the
         // other. Both must be freed, or the delegate stays rooted.
-        System.IntPtr source = new System.IntPtr((void*)(*(long*)(ulong)(long)r));
+        System.IntPtr source = new System.IntPtr((void*)(*(long*)r));
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(System.Runtime.InteropServices.GCHandle.FromIntPtr(source).Target);
-        *(long*)(ulong)(long)self = (long)intPtr.ToPointer();
+        *(long*)self = (long)intPtr.ToPointer();
         return self;
     }
 
@@ -334,39 +334,39 @@ internal unsafe partial class Module1
         // integer, even when no managed reference remains. The handle stays live until
         // FreeGcHandle runs on this slot.
         System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
-        *(long*)(ulong)(long)self = (long)intPtr.ToPointer();
+        *(long*)self = (long)intPtr.ToPointer();
         return self;
     }
 
     internal static NativeLayouts.tg* ResetTgBuffer(NativeLayouts.tg* self)
     {
-        ResetTrValue((NativeLayouts.CallbackTable*)(ulong)(long)self);
+        ResetTrValue((NativeLayouts.CallbackTable*)self);
         return self;
     }
 
     internal static void ResetTrBuffer(NativeLayouts.CallbackTable* self)
     {
-        ggc((NativeLayouts.CallbackTable*)(ulong)(long)self);
+        ggc(self);
     }
 
     internal static void InsertFixedPlacement(NativeLayouts.FiducialMarkerVector* self, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Val)
     {
-        fyf((NativeLayouts.FiducialMarkerVector*)(ulong)(long)self, (Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker*)(ulong)(long)_Val);
+        fyf(self, _Val);
     }
 
     internal static void InsertInfieldInput(NativeLayouts.InfieldCorrectionInputVectorRef* self, Galberio.Calibration.InfieldCorrectionInput* _Val)
     {
-        fyk((NativeLayouts.InfieldCorrectionInputVectorRef*)(ulong)(long)self, (Galberio.Calibration.InfieldCorrectionInput*)(ulong)(long)_Val);
+        fyk(self, _Val);
     }
 
     internal static void InsertDetectionResult(NativeLayouts.DetectionResultVector* self, Galberio.Calibration.DetectionResult* _Val)
     {
-        fyp((NativeLayouts.DetectionResultVector*)(ulong)(long)self, (Galberio.Calibration.DetectionResult*)(ulong)(long)_Val);
+        fyp(self, _Val);
     }
 
     internal static void InsertHandEyeInput(NativeLayouts.HandEyeInputVector* self, Galberio.Calibration.HandEyeInput* _Val)
     {
-        fyu((NativeLayouts.HandEyeInputVector*)(ulong)(long)self, (Galberio.Calibration.HandEyeInput*)(ulong)(long)_Val);
+        fyu(self, _Val);
     }
 
     internal static ulong GetHoElementSize(NativeLayouts.ho* self)
@@ -382,7 +382,7 @@ internal unsafe partial class Module1
 
     internal static void ClearUd(NativeLayouts.ud* self)
     {
-        ghg((NativeLayouts.aca*)(ulong)(long)self);
+        ghg((NativeLayouts.aca*)self);
     }
 
     internal static Galberio.PointXY* GetPointXYData(Galberio.rr* self)
@@ -399,12 +399,12 @@ internal unsafe partial class Module1
 
     internal static ulong GetPointXYWidth(Galberio.rr* self)
     {
-        return (ulong)(*(long*)(ulong)(long)self);
+        return (ulong)(*(long*)self);
     }
 
     internal static void ClearUe(NativeLayouts.ue* self)
     {
-        ghi((NativeLayouts.acb*)(ulong)(long)self);
+        ghi((NativeLayouts.acb*)self);
     }
 
     internal static Galberio.PointXYZ* GetPointXYZData(Galberio.rq* self)
@@ -420,7 +420,7 @@ internal unsafe partial class Module1
 
     internal static ulong GetPointXYZWidth(Galberio.rq* self)
     {
-        return (ulong)(*(long*)(ulong)(long)self);
+        return (ulong)(*(long*)self);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -433,20 +433,20 @@ internal unsafe partial class Module1
 
     internal static void AssignBytes(NativeLayouts.ByteVector* self, byte* _Val)
     {
-        gam((NativeLayouts.ByteVector*)(ulong)(long)self, _Val);
+        gam(self, _Val);
     }
 
     internal static void ClearUj(NativeLayouts.VectorSetting* self)
     {
-        ght((NativeLayouts.VectorSettingBase*)(ulong)(long)self);
+        ght((NativeLayouts.VectorSettingBase*)self);
     }
 
     internal static NativeLayouts.VectorSetting* AssignUj(NativeLayouts.VectorSetting* self, NativeLayouts.VectorSetting* _Right)
     {
         // The target is cleared before the copy, so a and _Right must not be the same object or
         // the source is emptied first.
-        gdt((NativeLayouts.VectorSettingBase*)(ulong)(long)self);
-        hdu((NativeLayouts.VectorSettingBase*)(ulong)(long)self, (NativeLayouts.VectorSettingBase*)(ulong)(long)ForwardUj(_Right));
+        gdt((NativeLayouts.VectorSettingBase*)self);
+        hdu((NativeLayouts.VectorSettingBase*)self, (NativeLayouts.VectorSettingBase*)ForwardUj(_Right));
         return self;
     }
 
@@ -454,173 +454,173 @@ internal unsafe partial class Module1
     internal static NativeLayouts.VectorSetting* MoveAssignUj(NativeLayouts.VectorSetting* self, NativeLayouts.VectorSetting* _Other)
     {
         // The target is released before ownership is moved from _Other.
-        gdt((NativeLayouts.VectorSettingBase*)(ulong)(long)self);
-        hdv((NativeLayouts.VectorSettingBase*)(ulong)(long)self, _Other);
+        gdt((NativeLayouts.VectorSettingBase*)self);
+        hdv((NativeLayouts.VectorSettingBase*)self, _Other);
         return self;
     }
 
     internal static void ClearUk(NativeLayouts.VectorProfile* self)
     {
-        gib((NativeLayouts.VectorProfileBase*)(ulong)(long)self);
+        gib((NativeLayouts.VectorProfileBase*)self);
     }
 
     internal static NativeLayouts.VectorProfile* AssignUk(NativeLayouts.VectorProfile* self, NativeLayouts.VectorProfile* _Right)
     {
-        gdu((NativeLayouts.VectorProfileBase*)(ulong)(long)self);
-        hdx((NativeLayouts.VectorProfileBase*)(ulong)(long)self, (NativeLayouts.VectorProfileBase*)(ulong)(long)ForwardUk(_Right));
+        gdu((NativeLayouts.VectorProfileBase*)self);
+        hdx((NativeLayouts.VectorProfileBase*)self, (NativeLayouts.VectorProfileBase*)ForwardUk(_Right));
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     internal static NativeLayouts.VectorProfile* MoveAssignUk(NativeLayouts.VectorProfile* self, NativeLayouts.VectorProfile* _Other)
     {
-        gdu((NativeLayouts.VectorProfileBase*)(ulong)(long)self);
-        hdy((NativeLayouts.VectorProfileBase*)(ulong)(long)self, _Other);
+        gdu((NativeLayouts.VectorProfileBase*)self);
+        hdy((NativeLayouts.VectorProfileBase*)self, _Other);
         return self;
     }
 
     internal static void ClearUl(NativeLayouts.VectorBundle* self)
     {
-        gij((NativeLayouts.VectorBundleBase*)(ulong)(long)self);
+        gij((NativeLayouts.VectorBundleBase*)self);
     }
 
     internal static NativeLayouts.VectorBundle* AssignUl(NativeLayouts.VectorBundle* self, NativeLayouts.VectorBundle* _Right)
     {
-        gdv((NativeLayouts.VectorBundleBase*)(ulong)(long)self);
-        hea((NativeLayouts.VectorBundleBase*)(ulong)(long)self, (NativeLayouts.VectorBundleBase*)(ulong)(long)ForwardUl(_Right));
+        gdv((NativeLayouts.VectorBundleBase*)self);
+        hea((NativeLayouts.VectorBundleBase*)self, (NativeLayouts.VectorBundleBase*)ForwardUl(_Right));
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     internal static NativeLayouts.VectorBundle* MoveAssignUl(NativeLayouts.VectorBundle* self, NativeLayouts.VectorBundle* _Other)
     {
-        gdv((NativeLayouts.VectorBundleBase*)(ulong)(long)self);
-        heb((NativeLayouts.VectorBundleBase*)(ulong)(long)self, _Other);
+        gdv((NativeLayouts.VectorBundleBase*)self);
+        heb((NativeLayouts.VectorBundleBase*)self, _Other);
         return self;
     }
 
     internal static void ClearUm(NativeLayouts.VectorCollection* self)
     {
-        gir((NativeLayouts.VectorCollectionBase*)(ulong)(long)self);
+        gir((NativeLayouts.VectorCollectionBase*)self);
     }
 
     internal static NativeLayouts.VectorCollection* AssignUm(NativeLayouts.VectorCollection* self, NativeLayouts.VectorCollection* _Right)
     {
-        gdw((NativeLayouts.VectorCollectionBase*)(ulong)(long)self);
-        hed((NativeLayouts.VectorCollectionBase*)(ulong)(long)self, (NativeLayouts.VectorCollectionBase*)(ulong)(long)ForwardUm(_Right));
+        gdw((NativeLayouts.VectorCollectionBase*)self);
+        hed((NativeLayouts.VectorCollectionBase*)self, (NativeLayouts.VectorCollectionBase*)ForwardUm(_Right));
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     internal static NativeLayouts.VectorCollection* MoveAssignUm(NativeLayouts.VectorCollection* self, NativeLayouts.VectorCollection* _Other)
     {
-        gdw((NativeLayouts.VectorCollectionBase*)(ulong)(long)self);
-        hee((NativeLayouts.VectorCollectionBase*)(ulong)(long)self, _Other);
+        gdw((NativeLayouts.VectorCollectionBase*)self);
+        hee((NativeLayouts.VectorCollectionBase*)self, _Other);
         return self;
     }
 
     internal static void ClearUw(NativeLayouts.uw* self)
     {
-        gix((NativeLayouts.zw*)(ulong)(long)self);
+        gix((NativeLayouts.zw*)self);
     }
 
     internal static NativeLayouts.uw* AssignUw(NativeLayouts.uw* self, NativeLayouts.uw* _Right)
     {
-        geb((NativeLayouts.zw*)(ulong)(long)self);
-        hem((NativeLayouts.zw*)(ulong)(long)self, (NativeLayouts.zw*)(ulong)(long)ForwardUw((NativeLayouts.OpaqueValueA*)_Right));
+        geb((NativeLayouts.zw*)self);
+        hem((NativeLayouts.zw*)self, (NativeLayouts.zw*)ForwardUw((NativeLayouts.OpaqueValueA*)_Right));
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     internal static NativeLayouts.uw* MoveAssignUw(NativeLayouts.uw* self, NativeLayouts.uw* _Other)
     {
-        geb((NativeLayouts.zw*)(ulong)(long)self);
-        hen((NativeLayouts.zw*)(ulong)(long)self, _Other);
+        geb((NativeLayouts.zw*)self);
+        hen((NativeLayouts.zw*)self, _Other);
         return self;
     }
 
     internal static void ClearUx(NativeLayouts.ux* self)
     {
-        giy((NativeLayouts.zx*)(ulong)(long)self);
+        giy((NativeLayouts.zx*)self);
     }
 
     internal static NativeLayouts.ux* AssignUx(NativeLayouts.ux* self, NativeLayouts.ux* _Right)
     {
-        gec((NativeLayouts.zx*)(ulong)(long)self);
-        hep((NativeLayouts.zx*)(ulong)(long)self, (NativeLayouts.zx*)(ulong)(long)ForwardUx((NativeLayouts.OpaqueValueB*)_Right));
+        gec((NativeLayouts.zx*)self);
+        hep((NativeLayouts.zx*)self, (NativeLayouts.zx*)ForwardUx((NativeLayouts.OpaqueValueB*)_Right));
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
     internal static NativeLayouts.ux* MoveAssignUx(NativeLayouts.ux* self, NativeLayouts.ux* _Other)
     {
-        gec((NativeLayouts.zx*)(ulong)(long)self);
-        heq((NativeLayouts.zx*)(ulong)(long)self, _Other);
+        gec((NativeLayouts.zx*)self);
+        heq((NativeLayouts.zx*)self, _Other);
         return self;
     }
 
     internal static NativeLayouts.PointerHolder* ResetQp(NativeLayouts.PointerHolder* self)
     {
-        giz((NativeLayouts.vx*)(ulong)(long)self);
+        giz((NativeLayouts.vx*)self);
         return self;
     }
 
     internal static void ClearWa(NativeLayouts.wa* self)
     {
-        gjf((NativeLayouts.zz*)(ulong)(long)self);
+        gjf((NativeLayouts.zz*)self);
     }
 
     internal static NativeLayouts.wa* AssignWa(NativeLayouts.wa* self, NativeLayouts.wa* _Right)
     {
-        gee((NativeLayouts.zz*)(ulong)(long)self);
-        hfc((NativeLayouts.zz*)(ulong)(long)self, (NativeLayouts.zz*)(ulong)(long)ForwardWa((NativeLayouts.OpaqueValueC*)_Right));
+        gee((NativeLayouts.zz*)self);
+        hfc((NativeLayouts.zz*)self, (NativeLayouts.zz*)ForwardWa((NativeLayouts.OpaqueValueC*)_Right));
         return self;
     }
 
     internal static ulong GetRiValue(Galberio.ri* self)
     {
-        return (ulong)(*(long*)(ulong)(long)self);
+        return (ulong)(*(long*)self);
     }
 
     internal static double* GetEtPointer(Galberio.et* self)
     {
-        return (double*)(ulong)(long)self;
+        return (double*)self;
     }
 
     internal static long GetEhTicks(NativeLayouts.chrono.eh* self)
     {
-        return *(long*)(ulong)(long)self;
+        return *(long*)self;
     }
 
     internal static long GetHrTicks(NativeLayouts.chrono.hr* self)
     {
-        return *(long*)(ulong)(long)self;
+        return *(long*)self;
     }
 
     internal static long GetYiTicks(NativeLayouts.chrono.yi* self)
     {
-        return *(long*)(ulong)(long)self;
+        return *(long*)self;
     }
 
     internal static long GetTfTicks(NativeLayouts.chrono.tf* self)
     {
-        return *(long*)(ulong)(long)self;
+        return *(long*)self;
     }
 
     internal static void AssignPdInt(NativeLayouts.IntVector* self, int* _Val)
     {
-        gcr((NativeLayouts.IntVector*)(ulong)(long)self, _Val);
+        gcr(self, _Val);
     }
 
     internal static void ClearYj(NativeLayouts.ScalarBase* self)
     {
-        gjt((NativeLayouts.ScalarCore*)(ulong)(long)self);
+        gjt((NativeLayouts.ScalarCore*)self);
     }
 
     internal static NativeLayouts.ScalarBase* AssignYj(NativeLayouts.ScalarBase* self, NativeLayouts.ScalarBase* _Right)
     {
-        gef((NativeLayouts.ScalarCore*)(ulong)(long)self);
-        hgf((NativeLayouts.ScalarCore*)(ulong)(long)self, (NativeLayouts.ScalarCore*)(ulong)(long)ForwardYj(_Right));
+        gef((NativeLayouts.ScalarCore*)self);
+        hgf((NativeLayouts.ScalarCore*)self, (NativeLayouts.ScalarCore*)ForwardYj(_Right));
         return self;
     }
 
@@ -629,40 +629,40 @@ internal unsafe partial class Module1
         sbyte* result;
         // Ownership passes to the caller: the slot is zeroed after the pointer is read, so FreeZi
         // on this holder afterwards frees zero rather than the returned buffer.
-        sbyte* value = (sbyte*)(ulong)(long)(*(long*)(ulong)(long)self);
-        *(long*)(ulong)(long)self = 0L;
+        sbyte* value = (sbyte*)(*(long*)self);
+        *(long*)self = 0L;
         result = value;
         return result;
     }
 
     internal static sbyte* GetZiPointer(msclr.interop.details.InteropHandle8A* self)
     {
-        return (sbyte*)(ulong)(long)(*(long*)(ulong)(long)self);
+        return (sbyte*)(*(long*)self);
     }
 
     internal static void FreeZi(msclr.interop.details.InteropHandle8A* self)
     {
         // Frees whatever pointer the slot holds and leaves it unchanged, so the holder must not be
         // freed twice or read afterwards.
-        kie((void*)(*(long*)(ulong)(long)self));
+        kie((void*)(*(long*)self));
     }
 
     internal static msclr.interop.details.InteropHandle8A* AllocZi(msclr.interop.details.InteropHandle8A* self, ulong _size)
     {
         // The size is in bytes, one per sbyte, so unlike AllocZj no scaling is applied.
-        sbyte* value = (sbyte*)(void*)jaw(_size);
-        *(long*)(ulong)(long)self = (long)(ulong)(long)value;
+        sbyte* value = (sbyte*)jaw(_size);
+        *(long*)self = (long)value;
         return self;
     }
 
     internal static char* GetZjPointer(msclr.interop.details.InteropHandle8B* self)
     {
-        return (char*)(ulong)(long)(*(long*)(ulong)(long)self);
+        return (char*)(*(long*)self);
     }
 
     internal static void FreeZj(msclr.interop.details.InteropHandle8B* self)
     {
-        kie((void*)(*(long*)(ulong)(long)self));
+        kie((void*)(*(long*)self));
     }
 
     internal static msclr.interop.details.InteropHandle8B* AllocZj(msclr.interop.details.InteropHandle8B* self, ulong _size)
@@ -681,8 +681,8 @@ internal unsafe partial class Module1
             num2 = _size * 2;
             num = num2;
         }
-        char* value = (char*)(void*)jaw(num);
-        *(long*)(ulong)(long)self = (long)(ulong)(long)value;
+        char* value = (char*)jaw(num);
+        *(long*)self = (long)value;
         return self;
     }
 
@@ -698,29 +698,29 @@ internal unsafe partial class Module1
 
     internal static void ResizeString(NativeLayouts.SignedByteString* self, ulong _Newsize, sbyte _Ch)
     {
-        ulong num = gdl((NativeLayouts.SignedByteString*)(ulong)(long)self);
+        ulong num = gdl(self);
         // Shrinks by truncating when the new size is no larger than the current one. Otherwise the
         // string grows by appending (newsize - size) copies of _Ch; for example, size 3 to 7
         // appends four chars.
         if (_Newsize <= num)
         {
-            gkh((NativeLayouts.SignedByteString*)(ulong)(long)self, _Newsize);
+            gkh(self, _Newsize);
         }
         else
         {
-            gdp((NativeLayouts.SignedByteString*)(ulong)(long)self, _Newsize - num, _Ch);
+            gdp(self, _Newsize - num, _Ch);
         }
     }
 
     internal static sbyte* GetStringData(NativeLayouts.SignedByteString* self)
     {
-        return gkr((NativeLayouts.PairBase*)(ulong)(long)self);
+        return gkr((NativeLayouts.PairBase*)self);
     }
 
     internal static NativeLayouts.SignedByteString* AppendCString(NativeLayouts.SignedByteString* self, sbyte* _Ptr)
     {
         // The length comes from gkx on _Ptr, so _Ptr must be non-null and NUL-terminated.
-        return gdp((NativeLayouts.SignedByteString*)(ulong)(long)self, (sbyte*)(ulong)(long)_Ptr, ForwardLength(gkx((sbyte*)(ulong)(long)_Ptr)));
+        return gdp(self, _Ptr, ForwardLength(gkx(_Ptr)));
     }
 
     internal static NativeLayouts.ElementBase* IdentityZn(NativeLayouts.ElementBase* self)
@@ -733,9 +733,9 @@ internal unsafe partial class Module1
         DestroyFq(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)self, 32u);
+            delete(self, 32u);
         }
-        return (void*)(ulong)(long)self;
+        return self;
     }
 
     internal static void* ReleaseFp(Galberio.fp* self, uint A_0)
@@ -743,9 +743,9 @@ internal unsafe partial class Module1
         DestroyFp(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)self, 32u);
+            delete(self, 32u);
         }
-        return (void*)(ulong)(long)self;
+        return self;
     }
 
     internal static void* ReleaseFo(Galberio.fo* self, uint A_0)
@@ -753,9 +753,9 @@ internal unsafe partial class Module1
         DestroyFo(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)self, 32u);
+            delete(self, 32u);
         }
-        return (void*)(ulong)(long)self;
+        return self;
     }
 
     internal static void* ReleaseFn(Galberio.fn* self, uint A_0)
@@ -763,129 +763,129 @@ internal unsafe partial class Module1
         DestroyFn(self);
         if ((A_0 & 1) != 0)
         {
-            delete((void*)(ulong)(long)self, 32u);
+            delete(self, 32u);
         }
-        return (void*)(ulong)(long)self;
+        return self;
     }
 
     internal static void ClearAad(NativeLayouts.StdRecord_99* self)
     {
-        gei((NativeLayouts.aah*)(ulong)(long)self);
+        gei((NativeLayouts.aah*)self);
     }
 
     internal static void ClearAae(NativeLayouts.StdRecord_61* self)
     {
-        gej((NativeLayouts.PairBase*)(ulong)(long)self);
+        gej((NativeLayouts.PairBase*)self);
     }
 
     internal static void ReleaseAak(NativeLayouts.aak* self)
     {
         // A zero slot means nothing is owned, so the release call is skipped and empty holders are
         // allowed.
-        if (*(long*)(ulong)(long)self != 0L)
+        if (*(long*)self != 0L)
         {
-            gjq((void*)(*(long*)(ulong)(long)self));
+            gjq((void*)(*(long*)self));
         }
     }
 
     internal static void ReleaseAam(NativeLayouts.aam* self)
     {
-        if (*(long*)(ulong)(long)self != 0L)
+        if (*(long*)self != 0L)
         {
-            gjh((void*)(*(long*)(ulong)(long)self));
+            gjh((void*)(*(long*)self));
         }
     }
 
     internal static void ReleaseAao(NativeLayouts.aao* self)
     {
-        if (*(long*)(ulong)(long)self != 0L)
+        if (*(long*)self != 0L)
         {
-            gjb((void*)(*(long*)(ulong)(long)self));
+            gjb((void*)(*(long*)self));
         }
     }
 
     internal static void ReleaseAap(NativeLayouts.aap* self)
     {
-        if (*(long*)(ulong)(long)self != 0L)
+        if (*(long*)self != 0L)
         {
-            ghd((void*)(*(long*)(ulong)(long)self));
+            ghd((void*)(*(long*)self));
         }
     }
 
     internal static void ReleaseAaq(NativeLayouts.aaq* self)
     {
-        if (*(long*)(ulong)(long)self != 0L)
+        if (*(long*)self != 0L)
         {
-            ggz((void*)(*(long*)(ulong)(long)self));
+            ggz((void*)(*(long*)self));
         }
     }
 
     internal static void ReleaseAar(NativeLayouts.aar* self)
     {
-        if (*(long*)(ulong)(long)self != 0L)
+        if (*(long*)self != 0L)
         {
-            ggv((void*)(*(long*)(ulong)(long)self));
+            ggv((void*)(*(long*)self));
         }
     }
 
     internal static void ReleaseAas(NativeLayouts.aas* self)
     {
-        if (*(long*)(ulong)(long)self != 0L)
+        if (*(long*)self != 0L)
         {
-            ggr((void*)(*(long*)(ulong)(long)self));
+            ggr((void*)(*(long*)self));
         }
     }
 
     internal static void ReleaseAat(NativeLayouts.aat* self)
     {
-        if (*(long*)(ulong)(long)self != 0L)
+        if (*(long*)self != 0L)
         {
-            gfz((void*)(*(long*)(ulong)(long)self));
+            gfz((void*)(*(long*)self));
         }
     }
 
     internal static void ReleaseAau(NativeLayouts.aau* self)
     {
-        if (*(long*)(ulong)(long)self != 0L)
+        if (*(long*)self != 0L)
         {
-            gfv((void*)(*(long*)(ulong)(long)self));
+            gfv((void*)(*(long*)self));
         }
     }
 
     internal static NativeLayouts._Basic_container_proxy_ptr12* ResetBasicContainerProxy(NativeLayouts._Basic_container_proxy_ptr12* self)
     {
-        *(long*)(ulong)(long)self = 0L;
+        *(long*)self = 0L;
         return self;
     }
 
     internal static NativeLayouts.aax* GetTnRange(NativeLayouts.tn* self)
     {
-        return glj((NativeLayouts.StdRecord_51*)(ulong)(long)self);
+        return glj((NativeLayouts.StdRecord_51*)self);
     }
 
     internal static NativeLayouts.to* ToStdAay(NativeLayouts.StdRecord_52* self)
     {
-        return (NativeLayouts.to*)(ulong)(long)self;
+        return (NativeLayouts.to*)self;
     }
 
     internal static NativeLayouts.AllocatorSetting* GetTkAllocator(NativeLayouts.tk* self)
     {
-        return glt((NativeLayouts.StdRecord_53*)(ulong)(long)self);
+        return glt((NativeLayouts.StdRecord_53*)self);
     }
 
     internal static NativeLayouts.AllocatorProfile* GetTjAllocator(NativeLayouts.tj* self)
     {
-        return glw((NativeLayouts.StdRecord_54*)(ulong)(long)self);
+        return glw((NativeLayouts.StdRecord_54*)self);
     }
 
     internal static NativeLayouts.AllocatorBundle* GetTiAllocator(NativeLayouts.ti* self)
     {
-        return glz((NativeLayouts.StdRecord_55*)(ulong)(long)self);
+        return glz((NativeLayouts.StdRecord_55*)self);
     }
 
     internal static NativeLayouts.AllocatorBundle* GetTiAllocatorNew(NativeLayouts.ti* self)
     {
-        return nhi((NativeLayouts.StdRecord_55*)(ulong)(long)self);
+        return nhi((NativeLayouts.StdRecord_55*)self);
     }
 
     internal static NativeLayouts.AllocatorBundle* AllocatorIdentity(NativeLayouts.AllocatorBundle* self, NativeLayouts.AllocatorBundle* _Al)
@@ -895,12 +895,12 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.AllocatorCollection* GetThAllocator(NativeLayouts.th* self)
     {
-        return gmd((NativeLayouts.StdRecord_56*)(ulong)(long)self);
+        return gmd((NativeLayouts.StdRecord_56*)self);
     }
 
     internal static NativeLayouts.AllocatorCollection* GetThAllocatorNew(NativeLayouts.th* self)
     {
-        return nhj((NativeLayouts.StdRecord_56*)(ulong)(long)self);
+        return nhj((NativeLayouts.StdRecord_56*)self);
     }
 
     internal static NativeLayouts.AllocatorCollection* AllocatorIdentityAbd(NativeLayouts.AllocatorCollection* self, NativeLayouts.AllocatorCollection* _Al)
@@ -911,58 +911,58 @@ internal unsafe partial class Module1
     internal static NativeLayouts.CallbackTable* ResetTrValue(NativeLayouts.CallbackTable* self)
     {
         // Resets the stored value to zero.
-        gmh((NativeLayouts.CallbackTable*)(ulong)(long)self, 0L);
+        gmh(self, 0L);
         return self;
     }
 
     internal static NativeLayouts.AllocatorFixedPlacement* GetSgAllocator(NativeLayouts.FiducialMarkerVector* self)
     {
-        return gml((NativeLayouts.StdRecord_49*)(ulong)(long)self);
+        return gml((NativeLayouts.StdRecord_49*)self);
     }
 
     internal static void AssignFixedPlacementRange(NativeLayouts.FiducialMarkerVector* self, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _First, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Last)
     {
-        gmm((NativeLayouts.FiducialMarkerVector*)(ulong)(long)self, (Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker*)(ulong)(long)_First, (Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker*)(ulong)(long)_Last);
+        gmm(self, _First, _Last);
     }
 
     internal static NativeLayouts.AllocatorInfield* GetUbAllocator(NativeLayouts.InfieldCorrectionInputVectorRef* self)
     {
-        return gmp((NativeLayouts.StdRecord_43*)(ulong)(long)self);
+        return gmp((NativeLayouts.StdRecord_43*)self);
     }
 
     internal static void AssignInfieldRange(NativeLayouts.InfieldCorrectionInputVectorRef* self, Galberio.Calibration.InfieldCorrectionInput* _First, Galberio.Calibration.InfieldCorrectionInput* _Last)
     {
-        gmq((NativeLayouts.InfieldCorrectionInputVectorRef*)(ulong)(long)self, (Galberio.Calibration.InfieldCorrectionInput*)(ulong)(long)_First, (Galberio.Calibration.InfieldCorrectionInput*)(ulong)(long)_Last);
+        gmq(self, _First, _Last);
     }
 
     internal static NativeLayouts.AllocatorDetection* GetScAllocator(NativeLayouts.DetectionResultVector* self)
     {
-        return gmt((NativeLayouts.StdRecord_40*)(ulong)(long)self);
+        return gmt((NativeLayouts.StdRecord_40*)self);
     }
 
     internal static void AssignDetectionRange(NativeLayouts.DetectionResultVector* self, Galberio.Calibration.DetectionResult* _First, Galberio.Calibration.DetectionResult* _Last)
     {
-        gmu((NativeLayouts.DetectionResultVector*)(ulong)(long)self, (Galberio.Calibration.DetectionResult*)(ulong)(long)_First, (Galberio.Calibration.DetectionResult*)(ulong)(long)_Last);
+        gmu(self, _First, _Last);
     }
 
     internal static NativeLayouts.AllocatorHandEye* GetSaAllocator(NativeLayouts.HandEyeInputVector* self)
     {
-        return gmx((NativeLayouts.StdRecord_41*)(ulong)(long)self);
+        return gmx((NativeLayouts.StdRecord_41*)self);
     }
 
     internal static void AssignHandEyeRange(NativeLayouts.HandEyeInputVector* self, Galberio.Calibration.HandEyeInput* _First, Galberio.Calibration.HandEyeInput* _Last)
     {
-        gmy((NativeLayouts.HandEyeInputVector*)(ulong)(long)self, (Galberio.Calibration.HandEyeInput*)(ulong)(long)_First, (Galberio.Calibration.HandEyeInput*)(ulong)(long)_Last);
+        gmy(self, _First, _Last);
     }
 
     internal static NativeLayouts.OpaqueSlotHandle* GetRyAllocator(NativeLayouts.ry* self)
     {
-        return gnb((NativeLayouts.StdRecord_45*)(ulong)(long)self);
+        return gnb((NativeLayouts.StdRecord_45*)self);
     }
 
     internal static NativeLayouts.OpaqueSlotHandle* GetRyAllocatorNew(NativeLayouts.ry* self)
     {
-        return nho((NativeLayouts.StdRecord_45*)(ulong)(long)self);
+        return nho((NativeLayouts.StdRecord_45*)self);
     }
 
     internal static NativeLayouts.OpaqueSlotHandle* AllocatorIdentityAbs(NativeLayouts.OpaqueSlotHandle* self, NativeLayouts.OpaqueSlotHandle* _Al)
@@ -972,12 +972,12 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.OpaqueCellHandle* GetUcAllocator(NativeLayouts.uc* self)
     {
-        return gnf((NativeLayouts.StdRecord_50*)(ulong)(long)self);
+        return gnf((NativeLayouts.StdRecord_50*)self);
     }
 
     internal static NativeLayouts.OpaqueCellHandle* GetUcAllocatorNew(NativeLayouts.uc* self)
     {
-        return nhp((NativeLayouts.StdRecord_50*)(ulong)(long)self);
+        return nhp((NativeLayouts.StdRecord_50*)self);
     }
 
     internal static NativeLayouts.OpaqueCellHandle* AllocatorIdentityAbu(NativeLayouts.OpaqueCellHandle* self, NativeLayouts.OpaqueCellHandle* _Al)
@@ -987,12 +987,12 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.OpaqueTokenHandle* GetRwAllocator(NativeLayouts.rw* self)
     {
-        return gnj((NativeLayouts.StdRecord_42*)(ulong)(long)self);
+        return gnj((NativeLayouts.StdRecord_42*)self);
     }
 
     internal static NativeLayouts.OpaqueTokenHandle* GetRwAllocatorNew(NativeLayouts.rw* self)
     {
-        return nhq((NativeLayouts.StdRecord_42*)(ulong)(long)self);
+        return nhq((NativeLayouts.StdRecord_42*)self);
     }
 
     internal static NativeLayouts.OpaqueTokenHandle* AllocatorIdentityAbw(NativeLayouts.OpaqueTokenHandle* self, NativeLayouts.OpaqueTokenHandle* _Al)
@@ -1002,12 +1002,12 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.AllocatorMarkerShape* GetRtAllocator(NativeLayouts.rt* self)
     {
-        return gnn((NativeLayouts.StdRecord_44*)(ulong)(long)self);
+        return gnn((NativeLayouts.StdRecord_44*)self);
     }
 
     internal static NativeLayouts.AllocatorMarkerShape* GetRtAllocatorNew(NativeLayouts.rt* self)
     {
-        return nhr((NativeLayouts.StdRecord_44*)(ulong)(long)self);
+        return nhr((NativeLayouts.StdRecord_44*)self);
     }
 
     internal static NativeLayouts.AllocatorMarkerShape* AllocatorIdentityAby(NativeLayouts.AllocatorMarkerShape* self, NativeLayouts.AllocatorMarkerShape* _Al)
@@ -1017,30 +1017,30 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.AllocatorCamera* GetUfAllocator(NativeLayouts.uf* self)
     {
-        return gnt((NativeLayouts.StdRecord_46*)(ulong)(long)self);
+        return gnt((NativeLayouts.StdRecord_46*)self);
     }
 
     internal static NativeLayouts.AllocatorByte* GetUgIterator(NativeLayouts.ByteVector* self)
     {
-        return gnx((NativeLayouts.StdRecord_98*)(ulong)(long)self);
+        return gnx((NativeLayouts.StdRecord_98*)self);
     }
 
     internal static void AssignByteRange(NativeLayouts.ByteVector* self, byte* _First, byte* _Last)
     {
-        gny((NativeLayouts.ByteVector*)(ulong)(long)self, _First, _Last);
+        gny(self, _First, _Last);
     }
 
     internal static void SaveFqToFile(Galberio.fq* self, NativeLayouts.SignedByteString* fileName)
     {
-        jtr((Galberio.rh*)(ulong)(long)self, fileName);
+        jtr((Galberio.rh*)self, fileName);
     }
 
     internal static Galberio.Resolution* GetFqResolution(Galberio.fq* self, Galberio.Resolution* b)
     {
         // Width and height are read from the image and written into the caller's buffer b, which
         // is returned so calls can be chained.
-        ulong width = GetRhWidth((Galberio.rh*)(ulong)(long)self);
-        ulong height = ghx((Galberio.rh*)(ulong)(long)self);
+        ulong width = GetRhWidth((Galberio.rh*)self);
+        ulong height = ghx((Galberio.rh*)self);
         juy(b, width, height);
         return b;
     }
@@ -1049,7 +1049,7 @@ internal unsafe partial class Module1
     {
         // Fills the image from the bytes in [begin, end) at the given resolution; the range is
         // expected to match that resolution.
-        hha((Galberio.rh*)(ulong)(long)self, resolution, begin, end);
+        hha((Galberio.rh*)self, resolution, begin, end);
         return self;
     }
 
@@ -1062,25 +1062,25 @@ internal unsafe partial class Module1
 
     internal static ulong GetRhWidth(Galberio.rh* self)
     {
-        return (ulong)(*(long*)(ulong)(long)self);
+        return (ulong)(*(long*)self);
     }
 
     internal static void SaveFpToFile(Galberio.fp* self, NativeLayouts.SignedByteString* fileName)
     {
-        jtr((Galberio.rg*)(ulong)(long)self, fileName);
+        jtr((Galberio.rg*)self, fileName);
     }
 
     internal static Galberio.Resolution* GetFpResolution(Galberio.fp* self, Galberio.Resolution* b)
     {
-        ulong width = GetRgWidth((Galberio.rg*)(ulong)(long)self);
-        ulong height = gif((Galberio.rg*)(ulong)(long)self);
+        ulong width = GetRgWidth((Galberio.rg*)self);
+        ulong height = gif((Galberio.rg*)self);
         juy(b, width, height);
         return b;
     }
 
     internal static Galberio.fp* AssignFpFromBytes(Galberio.fp* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
-        hhb((Galberio.rg*)(ulong)(long)self, resolution, begin, end);
+        hhb((Galberio.rg*)self, resolution, begin, end);
         return self;
     }
 
@@ -1091,25 +1091,25 @@ internal unsafe partial class Module1
 
     internal static ulong GetRgWidth(Galberio.rg* self)
     {
-        return (ulong)(*(long*)(ulong)(long)self);
+        return (ulong)(*(long*)self);
     }
 
     internal static void SaveFoToFile(Galberio.fo* self, NativeLayouts.SignedByteString* fileName)
     {
-        jtr((Galberio.rf*)(ulong)(long)self, fileName);
+        jtr((Galberio.rf*)self, fileName);
     }
 
     internal static Galberio.Resolution* GetFoResolution(Galberio.fo* self, Galberio.Resolution* b)
     {
-        ulong width = GetRfWidth((Galberio.rf*)(ulong)(long)self);
-        ulong height = gin((Galberio.rf*)(ulong)(long)self);
+        ulong width = GetRfWidth((Galberio.rf*)self);
+        ulong height = gin((Galberio.rf*)self);
         juy(b, width, height);
         return b;
     }
 
     internal static Galberio.fo* AssignFoFromBytes(Galberio.fo* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
-        hhc((Galberio.rf*)(ulong)(long)self, resolution, begin, end);
+        hhc((Galberio.rf*)self, resolution, begin, end);
         return self;
     }
 
@@ -1120,25 +1120,25 @@ internal unsafe partial class Module1
 
     internal static ulong GetRfWidth(Galberio.rf* self)
     {
-        return (ulong)(*(long*)(ulong)(long)self);
+        return (ulong)(*(long*)self);
     }
 
     internal static void SaveFnToFile(Galberio.fn* self, NativeLayouts.SignedByteString* fileName)
     {
-        jtr((Galberio.re*)(ulong)(long)self, fileName);
+        jtr((Galberio.re*)self, fileName);
     }
 
     internal static Galberio.Resolution* GetFnResolution(Galberio.fn* self, Galberio.Resolution* b)
     {
-        ulong width = GetReWidth((Galberio.re*)(ulong)(long)self);
-        ulong height = giv((Galberio.re*)(ulong)(long)self);
+        ulong width = GetReWidth((Galberio.re*)self);
+        ulong height = giv((Galberio.re*)self);
         juy(b, width, height);
         return b;
     }
 
     internal static Galberio.fn* AssignFnFromBytes(Galberio.fn* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
-        hhd((Galberio.re*)(ulong)(long)self, resolution, begin, end);
+        hhd((Galberio.re*)self, resolution, begin, end);
         return self;
     }
 
@@ -1149,17 +1149,17 @@ internal unsafe partial class Module1
 
     internal static ulong GetReWidth(Galberio.re* self)
     {
-        return (ulong)(*(long*)(ulong)(long)self);
+        return (ulong)(*(long*)self);
     }
 
     internal static NativeLayouts.WideBuffer* GetQbAllocator(NativeLayouts.AcquisitionVector* self)
     {
-        return gof((NativeLayouts.StdRecord_58*)(ulong)(long)self);
+        return gof((NativeLayouts.StdRecord_58*)self);
     }
 
     internal static NativeLayouts.WideBuffer* GetQbAllocatorNew(NativeLayouts.AcquisitionVector* self)
     {
-        return nht((NativeLayouts.StdRecord_58*)(ulong)(long)self);
+        return nht((NativeLayouts.StdRecord_58*)self);
     }
 
     internal static NativeLayouts.WideBuffer* AllocatorIdentityVz(NativeLayouts.WideBuffer* self, NativeLayouts.WideBuffer* _Al)
@@ -1169,12 +1169,12 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.WideBufferAlt* GetPxAllocator(NativeLayouts.Acquisition2DVector* self)
     {
-        return goj((NativeLayouts.StdRecord_57*)(ulong)(long)self);
+        return goj((NativeLayouts.StdRecord_57*)self);
     }
 
     internal static NativeLayouts.WideBufferAlt* GetPxAllocatorNew(NativeLayouts.Acquisition2DVector* self)
     {
-        return nhu((NativeLayouts.StdRecord_57*)(ulong)(long)self);
+        return nhu((NativeLayouts.StdRecord_57*)self);
     }
 
     internal static NativeLayouts.WideBufferAlt* AllocatorIdentityWm(NativeLayouts.WideBufferAlt* self, NativeLayouts.WideBufferAlt* _Al)
@@ -1184,21 +1184,21 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.AllocatorLocalInterface* GetPqAllocator(NativeLayouts.LocalInterfaceVector* self)
     {
-        return gon((NativeLayouts.StdRecord_48*)(ulong)(long)self);
+        return gon((NativeLayouts.StdRecord_48*)self);
     }
 
     internal static NativeLayouts.AllocatorSubnet* GetPpAllocator(NativeLayouts.SubnetVector* self)
     {
-        return goq((NativeLayouts.StdRecord_47*)(ulong)(long)self);
+        return goq((NativeLayouts.StdRecord_47*)self);
     }
 
     internal static NativeLayouts.AllocatorInt* GetPdAllocator(NativeLayouts.IntVector* self)
     {
-        return got((NativeLayouts.StdRecord_62*)(ulong)(long)self);
+        return got((NativeLayouts.StdRecord_62*)self);
     }
 
     internal static NativeLayouts.AllocatorInt* GetPdAllocatorNew(NativeLayouts.IntVector* self)
     {
-        return nhx((NativeLayouts.StdRecord_62*)(ulong)(long)self);
+        return nhx((NativeLayouts.StdRecord_62*)self);
     }
 }

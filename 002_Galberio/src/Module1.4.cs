@@ -901,9 +901,9 @@ internal partial class Module1
         DestructSettings2D(settings);
         if ((flags & 1u) != 0u)
         {
-            DeleteSized((void*)settings, 160ul);
+            DeleteSized(settings, 160ul);
         }
-        return (void*)settings;
+        return settings;
     }
 
     internal static unsafe VectorSetting* DestroyUj(VectorSetting* vector)

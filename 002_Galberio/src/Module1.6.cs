@@ -524,7 +524,7 @@ internal unsafe partial class Module1
         ulong newCapacity = capacity;
         if (_Count > capacity - size)
         {
-            ulong max = (ulong)long.MaxValue;
+            ulong max = long.MaxValue;
             newCapacity = (size + _Count) | 15uL;
             if (newCapacity > max || capacity > max - capacity / 2uL)
             {
@@ -706,7 +706,7 @@ internal unsafe partial class Module1
     // with construct (bytewise when null) and destroyed with destroy (nothing to do when null).
     private static ulong VectorStorageMaxSize(ulong elementSize)
     {
-        return Math.Min((ulong)long.MaxValue, ulong.MaxValue / elementSize);
+        return Math.Min(long.MaxValue, ulong.MaxValue / elementSize);
     }
 
     // _Calculate_growth: half as much again as the old capacity, at least newSize, at most max_size.

@@ -170,7 +170,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe char* WideMemcpy(char* _S1, char* _S2, ulong _N)
 	{
-		return (char*)((void*)Module1.memcpy((void*)_S1, (void*)_S2, _N * 2UL));
+		return (char*)Module1.memcpy(_S1, _S2, _N * 2UL);
 	}
 
 	internal static long GetLongMaxValue()
@@ -207,19 +207,19 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe NativeLayouts.exception_ptr* CreateExceptionPtr(NativeLayouts.exception_ptr* self)
 	{
-		Module1.__ExceptionPtrCreate((void*)self);
+		Module1.__ExceptionPtrCreate(self);
 		return self;
 	}
 
 	internal static unsafe void DestroyExceptionPtr(NativeLayouts.exception_ptr* self)
 	{
-		Module1.__ExceptionPtrDestroy((void*)self);
+		Module1.__ExceptionPtrDestroy(self);
 	}
 
 	[SpecialName]
 	internal static unsafe NativeLayouts.exception_ptr* AssignExceptionPtr(NativeLayouts.exception_ptr* self, NativeLayouts.exception_ptr* _Rhs)
 	{
-		Module1.__ExceptionPtrCopy((void*)self, (void*)_Rhs);
+		Module1.__ExceptionPtrCopy(self, _Rhs);
 		return self;
 	}
 

@@ -121,7 +121,7 @@ namespace Galberio.NET
                         // The second argument is fixed per native type: 1 here, 8 or 16 for the
                         // other wrappers that use this call. If the native type changes, update it
                         // together with that type.
-                        Module1.delete((void*)m_pClass, 1);
+                        Module1.delete(m_pClass, 1);
                         m_pClass = (Galberio.FrameInfo.Diagnostics.PacketLoss*)0;
                         // Keeps this wrapper reachable until the native call above has returned.
                         // Without it, the collector could treat the object as dead partway through
@@ -239,7 +239,7 @@ namespace Galberio.NET
                     {
                         // The second argument is 8 for this type. Keep it in step with the native
                         // acquisition-time type.
-                        Module1.delete((void*)m_pClass, 8);
+                        Module1.delete(m_pClass, 8);
                         m_pClass = (Galberio.FrameInfo.Metrics.AcquisitionTime*)0;
                         // Keeps this wrapper alive until the native delete has returned.
                         GC.KeepAlive(this);
@@ -310,7 +310,7 @@ namespace Galberio.NET
                     unsafe
                     {
                         // The second argument is 8 for this type.
-                        Module1.delete((void*)m_pClass, 8);
+                        Module1.delete(m_pClass, 8);
                         m_pClass = (Galberio.FrameInfo.Metrics.CaptureTime*)0;
                         GC.KeepAlive(this);
                     }
@@ -378,7 +378,7 @@ namespace Galberio.NET
                     unsafe
                     {
                         // The second argument is 8 for this type.
-                        Module1.delete((void*)m_pClass, 8);
+                        Module1.delete(m_pClass, 8);
                         m_pClass = (Galberio.FrameInfo.Metrics.KernelComputeTime*)0;
                         GC.KeepAlive(this);
                     }
@@ -444,7 +444,7 @@ namespace Galberio.NET
                     {
                         // Unlike most timing types, this one passes 16. Check this value if the
                         // native layout changes.
-                        Module1.delete((void*)m_pClass, 16);
+                        Module1.delete(m_pClass, 16);
                         m_pClass = (Galberio.FrameInfo.Metrics.ReprocessingTime*)0;
                         GC.KeepAlive(this);
                     }
@@ -509,7 +509,7 @@ namespace Galberio.NET
                     unsafe
                     {
                         // The second argument is 8 for this type.
-                        Module1.delete((void*)m_pClass, 8);
+                        Module1.delete(m_pClass, 8);
                         m_pClass = (Galberio.FrameInfo.Metrics.ThrottlingTime*)0;
                         GC.KeepAlive(this);
                     }
@@ -574,7 +574,7 @@ namespace Galberio.NET
                     unsafe
                     {
                         // This type passes 16, like the reprocessing time.
-                        Module1.delete((void*)m_pClass, 16);
+                        Module1.delete(m_pClass, 16);
                         m_pClass = (Galberio.FrameInfo.Metrics.TransferTime*)0;
                         GC.KeepAlive(this);
                     }
@@ -1142,7 +1142,7 @@ namespace Galberio.NET
                 unsafe
                 {
                     // The second argument is 8 for the timestamp type.
-                    Module1.delete((void*)m_pClass, 8);
+                    Module1.delete(m_pClass, 8);
                     m_pClass = (Galberio.FrameInfo.TimeStamp*)0;
                     GC.KeepAlive(this);
                 }

@@ -27,7 +27,7 @@ namespace Galberio.NET
         {
             // Deletes 64 bytes, the size of sixteen 4-byte floats, with no null check before the
             // call.
-            Module1.delete((void*)m_pClass, 64ul);
+            Module1.delete(m_pClass, 64ul);
             // Nulling the pointer stops a stale pointer being passed on later.
             m_pClass = null;
             // Keeps this object reachable until the native delete has finished.

@@ -200,7 +200,7 @@ namespace Galberio.NET
                     {
                         var temp0_ = m_pClass;
             
-                        Module1.delete((void*)temp0_, (ulong)4U);
+                        Module1.delete(temp0_, 4U);
 
                         m_pClass = (Galberio.NetworkConfiguration.IPV4.Mode*)0L;
                     

@@ -42,7 +42,7 @@ namespace Galberio.NET
             {
                 // The second argument is 16 for the resolution type, and this call has no null
                 // check before it.
-                Module1.delete((void*)m_pClass, 16);
+                Module1.delete(m_pClass, 16);
                 m_pClass = (Galberio.Resolution*)0;
                 // Keeps this wrapper reachable until the native delete has returned.
                 GC.KeepAlive(this);

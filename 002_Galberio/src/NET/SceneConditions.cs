@@ -47,7 +47,7 @@ namespace Galberio.NET
                     {
                         var temp0_ = m_pClass;
                 
-                        Module1.delete((void*)temp0_, (ulong)4U);
+                        Module1.delete(temp0_, 4U);
                         
                         m_pClass = (Galberio.SceneConditions.AmbientLight.FlickerClassification*)0L;
                             
@@ -114,7 +114,7 @@ namespace Galberio.NET
                     {
                         var temp0_ = m_pClass;
                 
-                        Module1.delete((void*)temp0_, (ulong)16U);
+                        Module1.delete(temp0_, 16U);
                         
                         m_pClass = (Galberio.SceneConditions.AmbientLight.FlickerFrequency*)0L;
                             

@@ -45,7 +45,7 @@ namespace Galberio.NET
             private unsafe void FreeNative()
             {
                 // The byte size here is 8.
-                Module1.delete((void*)m_pClass, 8UL);
+                Module1.delete(m_pClass, 8UL);
                 // Clearing the pointer keeps GetNativePtr from returning an address that has
                 // already been freed.
                 m_pClass = null;
@@ -325,7 +325,7 @@ namespace Galberio.NET
                 private unsafe void FreeNative()
                 {
                     // The aperture native object is 16 bytes.
-                    Module1.delete((void*)m_pClass, 16UL);
+                    Module1.delete(m_pClass, 16UL);
                     m_pClass = null;
                     System.GC.KeepAlive(this);
                 }
@@ -399,7 +399,7 @@ namespace Galberio.NET
                 private unsafe void FreeNative()
                 {
                     // The brightness native object is 16 bytes.
-                    Module1.delete((void*)m_pClass, 16UL);
+                    Module1.delete(m_pClass, 16UL);
                     m_pClass = null;
                     System.GC.KeepAlive(this);
                 }
@@ -467,7 +467,7 @@ namespace Galberio.NET
                 private unsafe void FreeNative()
                 {
                     // The exposure-time native object is 16 bytes.
-                    Module1.delete((void*)m_pClass, 16UL);
+                    Module1.delete(m_pClass, 16UL);
                     m_pClass = null;
                     System.GC.KeepAlive(this);
                 }
@@ -535,7 +535,7 @@ namespace Galberio.NET
                 private unsafe void FreeNative()
                 {
                     // The gain native object is 16 bytes.
-                    Module1.delete((void*)m_pClass, 16UL);
+                    Module1.delete(m_pClass, 16UL);
                     m_pClass = null;
                     System.GC.KeepAlive(this);
                 }
@@ -623,7 +623,7 @@ namespace Galberio.NET
                 {
                     // The enabled native object is 2 bytes. The same size is used by every Enabled
                     // wrapper in this file.
-                    Module1.delete((void*)m_pClass, 2UL);
+                    Module1.delete(m_pClass, 2UL);
                     m_pClass = null;
                     System.GC.KeepAlive(this);
                 }
@@ -841,7 +841,7 @@ namespace Galberio.NET
                         private unsafe void FreeNative()
                         {
                             // The blue balance native object is 16 bytes.
-                            Module1.delete((void*)m_pClass, 16UL);
+                            Module1.delete(m_pClass, 16UL);
                             m_pClass = null;
                             System.GC.KeepAlive(this);
                         }
@@ -909,7 +909,7 @@ namespace Galberio.NET
                         private unsafe void FreeNative()
                         {
                             // The green balance native object is 16 bytes.
-                            Module1.delete((void*)m_pClass, 16UL);
+                            Module1.delete(m_pClass, 16UL);
                             m_pClass = null;
                             System.GC.KeepAlive(this);
                         }
@@ -977,7 +977,7 @@ namespace Galberio.NET
                         private unsafe void FreeNative()
                         {
                             // The red balance native object is 16 bytes.
-                            Module1.delete((void*)m_pClass, 16UL);
+                            Module1.delete(m_pClass, 16UL);
                             m_pClass = null;
                             System.GC.KeepAlive(this);
                         }
@@ -1071,7 +1071,7 @@ namespace Galberio.NET
                         {
                             // The mode native object is 8 bytes. Every Mode and Option wrapper in
                             // this file uses this size.
-                            Module1.delete((void*)m_pClass, 8UL);
+                            Module1.delete(m_pClass, 8UL);
                             m_pClass = null;
                             System.GC.KeepAlive(this);
                         }
@@ -1151,7 +1151,7 @@ namespace Galberio.NET
                     private unsafe void FreeNative()
                     {
                         // The gamma native object is 16 bytes.
-                        Module1.delete((void*)m_pClass, 16UL);
+                        Module1.delete(m_pClass, 16UL);
                         m_pClass = null;
                         System.GC.KeepAlive(this);
                     }
@@ -1419,7 +1419,7 @@ namespace Galberio.NET
                             private unsafe void FreeNative()
                             {
                                 // The enabled native object is 2 bytes.
-                                Module1.delete((void*)m_pClass, 2UL);
+                                Module1.delete(m_pClass, 2UL);
                                 m_pClass = null;
                                 System.GC.KeepAlive(this);
                             }
@@ -1488,7 +1488,7 @@ namespace Galberio.NET
                             private unsafe void FreeNative()
                             {
                                 // The max-neighbor-distance native object is 16 bytes.
-                                Module1.delete((void*)m_pClass, 16UL);
+                                Module1.delete(m_pClass, 16UL);
                                 m_pClass = null;
                                 System.GC.KeepAlive(this);
                             }
@@ -1556,7 +1556,7 @@ namespace Galberio.NET
                             private unsafe void FreeNative()
                             {
                                 // The min-area native object is 16 bytes.
-                                Module1.delete((void*)m_pClass, 16UL);
+                                Module1.delete(m_pClass, 16UL);
                                 m_pClass = null;
                                 System.GC.KeepAlive(this);
                             }
@@ -1733,7 +1733,7 @@ namespace Galberio.NET
                                 private unsafe void FreeNative()
                                 {
                                     // The enabled native object is 2 bytes.
-                                    Module1.delete((void*)m_pClass, 2UL);
+                                    Module1.delete(m_pClass, 2UL);
                                     m_pClass = null;
                                     System.GC.KeepAlive(this);
                                 }
@@ -1801,7 +1801,7 @@ namespace Galberio.NET
                                 private unsafe void FreeNative()
                                 {
                                     // The strength native object is 16 bytes.
-                                    Module1.delete((void*)m_pClass, 16UL);
+                                    Module1.delete(m_pClass, 16UL);
                                     m_pClass = null;
                                     System.GC.KeepAlive(this);
                                 }
@@ -1895,7 +1895,7 @@ namespace Galberio.NET
                                 private unsafe void FreeNative()
                                 {
                                     // The enabled native object is 2 bytes.
-                                    Module1.delete((void*)m_pClass, 2UL);
+                                    Module1.delete(m_pClass, 2UL);
                                     m_pClass = null;
                                     System.GC.KeepAlive(this);
                                 }
@@ -1963,7 +1963,7 @@ namespace Galberio.NET
                                 private unsafe void FreeNative()
                                 {
                                     // The threshold native object is 16 bytes.
-                                    Module1.delete((void*)m_pClass, 16UL);
+                                    Module1.delete(m_pClass, 16UL);
                                     m_pClass = null;
                                     System.GC.KeepAlive(this);
                                 }
@@ -2107,7 +2107,7 @@ namespace Galberio.NET
                             private unsafe void FreeNative()
                             {
                                 // The enabled native object is 2 bytes.
-                                Module1.delete((void*)m_pClass, 2UL);
+                                Module1.delete(m_pClass, 2UL);
                                 m_pClass = null;
                                 System.GC.KeepAlive(this);
                             }
@@ -2175,7 +2175,7 @@ namespace Galberio.NET
                             private unsafe void FreeNative()
                             {
                                 // The hole-size native object is 16 bytes.
-                                Module1.delete((void*)m_pClass, 16UL);
+                                Module1.delete(m_pClass, 16UL);
                                 m_pClass = null;
                                 System.GC.KeepAlive(this);
                             }
@@ -2244,7 +2244,7 @@ namespace Galberio.NET
                             private unsafe void FreeNative()
                             {
                                 // The strictness native object is 8 bytes.
-                                Module1.delete((void*)m_pClass, 8UL);
+                                Module1.delete(m_pClass, 8UL);
                                 m_pClass = null;
                                 System.GC.KeepAlive(this);
                             }
@@ -2406,7 +2406,7 @@ namespace Galberio.NET
                             private unsafe void FreeNative()
                             {
                                 // The enabled native object is 2 bytes.
-                                Module1.delete((void*)m_pClass, 2UL);
+                                Module1.delete(m_pClass, 2UL);
                                 m_pClass = null;
                                 System.GC.KeepAlive(this);
                             }
@@ -2474,7 +2474,7 @@ namespace Galberio.NET
                             private unsafe void FreeNative()
                             {
                                 // The threshold native object is 16 bytes.
-                                Module1.delete((void*)m_pClass, 16UL);
+                                Module1.delete(m_pClass, 16UL);
                                 m_pClass = null;
                                 System.GC.KeepAlive(this);
                             }
@@ -2565,7 +2565,7 @@ namespace Galberio.NET
                             private unsafe void FreeNative()
                             {
                                 // The enabled native object is 2 bytes.
-                                Module1.delete((void*)m_pClass, 2UL);
+                                Module1.delete(m_pClass, 2UL);
                                 m_pClass = null;
                                 System.GC.KeepAlive(this);
                             }
@@ -2656,7 +2656,7 @@ namespace Galberio.NET
                             private unsafe void FreeNative()
                             {
                                 // The enabled native object is 2 bytes.
-                                Module1.delete((void*)m_pClass, 2UL);
+                                Module1.delete(m_pClass, 2UL);
                                 m_pClass = null;
                                 System.GC.KeepAlive(this);
                             }
@@ -2787,7 +2787,7 @@ namespace Galberio.NET
                             private unsafe void FreeNative()
                             {
                                 // The enabled native object is 2 bytes.
-                                Module1.delete((void*)m_pClass, 2UL);
+                                Module1.delete(m_pClass, 2UL);
                                 m_pClass = null;
                                 System.GC.KeepAlive(this);
                             }
@@ -2855,7 +2855,7 @@ namespace Galberio.NET
                             private unsafe void FreeNative()
                             {
                                 // The threshold native object is 16 bytes.
-                                Module1.delete((void*)m_pClass, 16UL);
+                                Module1.delete(m_pClass, 16UL);
                                 m_pClass = null;
                                 System.GC.KeepAlive(this);
                             }
@@ -2994,7 +2994,7 @@ namespace Galberio.NET
                             private unsafe void FreeNative()
                             {
                                 // The enabled native object is 2 bytes.
-                                Module1.delete((void*)m_pClass, 2UL);
+                                Module1.delete(m_pClass, 2UL);
                                 m_pClass = null;
                                 System.GC.KeepAlive(this);
                             }
@@ -3062,7 +3062,7 @@ namespace Galberio.NET
                             private unsafe void FreeNative()
                             {
                                 // The mode native object is 8 bytes.
-                                Module1.delete((void*)m_pClass, 8UL);
+                                Module1.delete(m_pClass, 8UL);
                                 m_pClass = null;
                                 System.GC.KeepAlive(this);
                             }
@@ -3197,7 +3197,7 @@ namespace Galberio.NET
                             private unsafe void FreeNative()
                             {
                                 // The enabled native object is 2 bytes.
-                                Module1.delete((void*)m_pClass, 2UL);
+                                Module1.delete(m_pClass, 2UL);
                                 m_pClass = null;
                                 System.GC.KeepAlive(this);
                             }
@@ -3265,7 +3265,7 @@ namespace Galberio.NET
                             private unsafe void FreeNative()
                             {
                                 // The sigma native object is 16 bytes.
-                                Module1.delete((void*)m_pClass, 16UL);
+                                Module1.delete(m_pClass, 16UL);
                                 m_pClass = null;
                                 System.GC.KeepAlive(this);
                             }
@@ -3372,7 +3372,7 @@ namespace Galberio.NET
                     private unsafe void FreeNative()
                     {
                         // The mode native object is 8 bytes.
-                        Module1.delete((void*)m_pClass, 8UL);
+                        Module1.delete(m_pClass, 8UL);
                         m_pClass = null;
                         System.GC.KeepAlive(this);
                     }
@@ -3546,7 +3546,7 @@ namespace Galberio.NET
                     private unsafe void FreeNative()
                     {
                         // The enabled native object is 2 bytes.
-                        Module1.delete((void*)m_pClass, 2UL);
+                        Module1.delete(m_pClass, 2UL);
                         m_pClass = null;
                         System.GC.KeepAlive(this);
                     }
@@ -3615,7 +3615,7 @@ namespace Galberio.NET
                     private unsafe void FreeNative()
                     {
                         // The extents native object is 24 bytes.
-                        Module1.delete((void*)m_pClass, 24UL);
+                        Module1.delete(m_pClass, 24UL);
                         m_pClass = null;
                         System.GC.KeepAlive(this);
                     }
@@ -3683,7 +3683,7 @@ namespace Galberio.NET
                     private unsafe void FreeNative()
                     {
                         // The point native object is 16 bytes.
-                        Module1.delete((void*)m_pClass, 16UL);
+                        Module1.delete(m_pClass, 16UL);
                         m_pClass = null;
                         System.GC.KeepAlive(this);
                     }
@@ -3751,7 +3751,7 @@ namespace Galberio.NET
                     private unsafe void FreeNative()
                     {
                         // The point native object is 16 bytes.
-                        Module1.delete((void*)m_pClass, 16UL);
+                        Module1.delete(m_pClass, 16UL);
                         m_pClass = null;
                         System.GC.KeepAlive(this);
                     }
@@ -3819,7 +3819,7 @@ namespace Galberio.NET
                     private unsafe void FreeNative()
                     {
                         // The point native object is 16 bytes.
-                        Module1.delete((void*)m_pClass, 16UL);
+                        Module1.delete(m_pClass, 16UL);
                         m_pClass = null;
                         System.GC.KeepAlive(this);
                     }
@@ -3935,7 +3935,7 @@ namespace Galberio.NET
                     private unsafe void FreeNative()
                     {
                         // The enabled native object is 2 bytes.
-                        Module1.delete((void*)m_pClass, 2UL);
+                        Module1.delete(m_pClass, 2UL);
                         m_pClass = null;
                         System.GC.KeepAlive(this);
                     }
@@ -4003,7 +4003,7 @@ namespace Galberio.NET
                     private unsafe void FreeNative()
                     {
                         // The range native object is 24 bytes.
-                        Module1.delete((void*)m_pClass, 24UL);
+                        Module1.delete(m_pClass, 24UL);
                         m_pClass = null;
                         System.GC.KeepAlive(this);
                     }
@@ -4128,7 +4128,7 @@ namespace Galberio.NET
                 private unsafe void FreeNative()
                 {
                     // The color option native object is 8 bytes.
-                    Module1.delete((void*)m_pClass, 8UL);
+                    Module1.delete(m_pClass, 8UL);
                     m_pClass = null;
                     System.GC.KeepAlive(this);
                 }
@@ -4196,7 +4196,7 @@ namespace Galberio.NET
                 private unsafe void FreeNative()
                 {
                     // The pixel option native object is 8 bytes.
-                    Module1.delete((void*)m_pClass, 8UL);
+                    Module1.delete(m_pClass, 8UL);
                     m_pClass = null;
                     System.GC.KeepAlive(this);
                 }

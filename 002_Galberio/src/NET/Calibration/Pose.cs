@@ -80,7 +80,7 @@ namespace Galberio.NET.Calibration
         {
             unsafe
             {
-                Module1.delete((void*)m_pClass, (ulong)64U);
+                Module1.delete(m_pClass, 64U);
             
                 m_pClass = (Galberio.Calibration.Pose*)0L;
             

@@ -65,7 +65,7 @@ namespace Galberio.NET.Experimental.Calibration
             Galberio.Experimental.Calibration.CameraCorrection* return_;
 
             return_ = m_pClass;
-            return (Galberio.Experimental.Calibration.CameraCorrection*)return_;
+            return return_;
         }
 
         /// <summary>

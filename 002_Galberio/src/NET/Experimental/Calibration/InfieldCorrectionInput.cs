@@ -80,7 +80,7 @@ namespace Galberio.NET.Experimental.Calibration
             Galberio.Experimental.Calibration.InfieldCorrectionInput* return_;
 
             return_ = m_pClass;
-            return (Galberio.Experimental.Calibration.InfieldCorrectionInput*)return_;
+            return return_;
         }
 
         /// <summary>

@@ -65,7 +65,7 @@ namespace Galberio.NET.Experimental.Calibration
             Galberio.Experimental.Calibration.AccuracyEstimate* return_;
 
             return_ = m_pClass;
-            return (Galberio.Experimental.Calibration.AccuracyEstimate*)return_;
+            return return_;
         }
 
         /// <summary>
@@ -152,7 +152,7 @@ namespace Galberio.NET.Experimental.Calibration
             Galberio.Experimental.Calibration.CameraVerification* return_;
 
             return_ = m_pClass;
-            return (Galberio.Experimental.Calibration.CameraVerification*)return_;
+            return return_;
         }
 
         /// <summary>

@@ -26,9 +26,9 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe partial void* @new(ulong p0)
+    internal static unsafe partial void* @new(ulong _Size)
     {
-        IntPtr block = Marshal.AllocHGlobal((IntPtr)(long)Math.Max(p0, 1uL));
+        IntPtr block = Marshal.AllocHGlobal((IntPtr)(long)Math.Max(_Size, 1uL));
         lock (s_liveBlocks)
         {
             s_liveBlocks.Add(block);
@@ -37,9 +37,9 @@ internal partial class Module1
         return block.ToPointer();
     }
 
-    internal static unsafe partial void delete(void* p0, ulong p1)
+    internal static unsafe partial void delete(void* _Block, ulong _Size)
     {
-        if (p0 == null)
+        if (_Block == null)
         {
             return;
         }
@@ -47,23 +47,23 @@ internal partial class Module1
         lock (s_liveBlocks)
         {
             // A block that new did not hand out, or one freed already, would corrupt the heap.
-            if (!s_liveBlocks.Remove((IntPtr)p0))
+            if (!s_liveBlocks.Remove((IntPtr)_Block))
             {
                 throw new InvalidOperationException("delete of a block that is not allocated");
             }
         }
 
-        Marshal.FreeHGlobal((IntPtr)p0);
+        Marshal.FreeHGlobal((IntPtr)_Block);
     }
 
-    internal static unsafe partial void DeleteBytes(void* p0, ulong p1)
+    internal static unsafe partial void DeleteBytes(void* _Block, ulong _Size)
     {
-        delete(p0, p1);
+        delete(_Block, _Size);
     }
 
-    internal static unsafe partial void* _calloc_dbg(ulong p0, ulong p1, int p2, sbyte* p3, int p4)
+    internal static unsafe partial void* _calloc_dbg(ulong _Count, ulong _Size, int _BlockUse, sbyte* _FileName, int _LineNumber)
     {
-        ulong bytes = p0 * p1;
+        ulong bytes = _Count * _Size;
         byte* block = (byte*)@new(bytes);
         for (ulong i = 0uL; i < bytes; i++)
         {
@@ -73,16 +73,16 @@ internal partial class Module1
         return block;
     }
 
-    internal static unsafe partial void* memcpy(void* p0, void* p1, ulong p2)
+    internal static unsafe partial void* memcpy(void* _Dst, void* _Src, ulong _Size)
     {
-        Buffer.MemoryCopy(p1, p0, p2, p2);
-        return p0;
+        Buffer.MemoryCopy(_Src, _Dst, _Size, _Size);
+        return _Dst;
     }
 
-    internal static unsafe partial ulong strlen(sbyte* p0)
+    internal static unsafe partial ulong strlen(sbyte* _Str)
     {
         ulong length = 0uL;
-        while (p0[length] != 0)
+        while (_Str[length] != 0)
         {
             length++;
         }
@@ -90,10 +90,10 @@ internal partial class Module1
         return length;
     }
 
-    internal static unsafe partial ulong wcslen(char* p0)
+    internal static unsafe partial ulong wcslen(char* _String)
     {
         ulong length = 0uL;
-        while (p0[length] != '\0')
+        while (_String[length] != '\0')
         {
             length++;
         }
@@ -111,7 +111,7 @@ internal partial class Module1
         return (void*)((long)_Ptr ^ s_pointerCookie);
     }
 
-    internal static unsafe partial void _invalid_parameter(char* p0, char* p1, char* p2, uint p3, ulong p4)
+    internal static unsafe partial void _invalid_parameter(char* _Expression, char* _FunctionName, char* _FileName, uint _LineNo, ulong _Reserved)
     {
         throw new ArgumentException("Invalid parameter passed to a C runtime function.");
     }
@@ -139,8 +139,8 @@ internal partial class Module1
         return (void*)(long)Thread.CurrentThread.ManagedThreadId;
     }
 
-    internal static partial void Sleep(uint p0)
+    internal static partial void Sleep(uint dwMilliseconds)
     {
-        Thread.Sleep((int)p0);
+        Thread.Sleep((int)dwMilliseconds);
     }
 }

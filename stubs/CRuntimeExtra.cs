@@ -37,20 +37,20 @@ internal partial class Module1
         _invalid_parameter(null, null, null, 0u, 0uL);
     }
 
-    internal static unsafe void* memset(void* p0, int p1, ulong p2)
+    internal static unsafe void* memset(void* _Dst, int _Val, ulong _Size)
     {
-        byte* target = (byte*)p0;
-        for (ulong i = 0uL; i < p2; i++)
+        byte* target = (byte*)_Dst;
+        for (ulong i = 0uL; i < _Size; i++)
         {
-            target[i] = (byte)p1;
+            target[i] = (byte)_Val;
         }
 
-        return p0;
+        return _Dst;
     }
 
-    internal static unsafe tm* _gmtime64(long* p0)
+    internal static unsafe tm* _gmtime64(long* _Time)
     {
-        if (p0 == null || *p0 < 0L || *p0 > MaxTime64)
+        if (_Time == null || *_Time < 0L || *_Time > MaxTime64)
         {
             *_errno() = 22;
             return null;
@@ -62,21 +62,21 @@ internal partial class Module1
         }
 
         tm* result = (tm*)s_gmtime;
-        WriteTm(result, s_unixEpoch.AddSeconds(*p0));
+        WriteTm(result, s_unixEpoch.AddSeconds(*_Time));
         return result;
     }
 
     // Fields out of their range carry over (tm_mon 12 is January of the next year); the
     // structure is written back normalized, with its week day and year day.
-    internal static unsafe long _mkgmtime64(tm* p0)
+    internal static unsafe long _mkgmtime64(tm* _Tm)
     {
-        if (p0 == null)
+        if (_Tm == null)
         {
             *_errno() = 22;
             return -1L;
         }
 
-        int* field = (int*)p0;
+        int* field = (int*)_Tm;
         DateTime value;
         try
         {
@@ -94,7 +94,7 @@ internal partial class Module1
             return -1L;
         }
 
-        WriteTm(p0, value);
+        WriteTm(_Tm, value);
         return seconds;
     }
 
@@ -113,34 +113,34 @@ internal partial class Module1
     }
 
     // An exception_ptr is two pointers (see CxxExceptions.cs); the empty one holds no exception.
-    internal static unsafe void __ExceptionPtrCreate(void* p0)
+    internal static unsafe void __ExceptionPtrCreate(void* _Ptr)
     {
-        ((long*)p0)[0] = 0L;
-        ((long*)p0)[1] = 0L;
+        ((long*)_Ptr)[0] = 0L;
+        ((long*)_Ptr)[1] = 0L;
     }
 
-    // Converts p3 bytes (-1: up to and with the terminating zero) into p5 chars at p4, or only
-    // counts them when p5 is 0. Returns the chars written or needed, 0 on failure.
-    internal static unsafe int MultiByteToWideChar(uint p0, uint p1, sbyte* p2, int p3, long p4, int p5)
+    // Converts cbMultiByte bytes (-1: up to and with the terminating zero) into cchWideChar chars at
+    // lpWideCharStr, or only counts them when cchWideChar is 0. Returns the chars written or needed, 0 on failure.
+    internal static unsafe int MultiByteToWideChar(uint CodePage, uint dwFlags, sbyte* lpMultiByteStr, int cbMultiByte, long lpWideCharStr, int cchWideChar)
     {
-        if (p2 == null || p3 == 0 || p5 < 0)
+        if (lpMultiByteStr == null || cbMultiByte == 0 || cchWideChar < 0)
         {
             return 0;
         }
 
-        int byteCount = p3 < 0 ? (int)strlen(p2) + 1 : p3;
-        Encoding encoding = p0 <= 3u || p0 == 65001u ? Encoding.UTF8 : Encoding.GetEncoding((int)p0);
-        int charCount = encoding.GetCharCount((byte*)p2, byteCount);
-        if (p5 == 0)
+        int byteCount = cbMultiByte < 0 ? (int)strlen(lpMultiByteStr) + 1 : cbMultiByte;
+        Encoding encoding = CodePage <= 3u || CodePage == 65001u ? Encoding.UTF8 : Encoding.GetEncoding((int)CodePage);
+        int charCount = encoding.GetCharCount((byte*)lpMultiByteStr, byteCount);
+        if (cchWideChar == 0)
         {
             return charCount;
         }
 
-        if (charCount > p5)
+        if (charCount > cchWideChar)
         {
             return 0;
         }
 
-        return encoding.GetChars((byte*)p2, byteCount, (char*)p4, p5);
+        return encoding.GetChars((byte*)lpMultiByteStr, byteCount, (char*)lpWideCharStr, cchWideChar);
     }
 }

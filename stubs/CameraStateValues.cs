@@ -10,22 +10,22 @@ internal partial class Module1
     private const int LocalInterfaceNameOffset = 40;
     private const int LocalInterfaceSubnetsOffset = 8;
 
-    internal static unsafe partial void DestroySubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* p0)
+    internal static unsafe partial void DestroySubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* self)
     {
-        gdq((NativeLayouts.SignedByteString*)p0);
-        gdq((NativeLayouts.SignedByteString*)((byte*)p0 + 40));
+        gdq((NativeLayouts.SignedByteString*)self);
+        gdq((NativeLayouts.SignedByteString*)((byte*)self + 40));
     }
 
-    internal static unsafe partial Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* CopySubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* p0, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* p1)
+    internal static unsafe partial Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* CopySubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* self, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* other)
     {
-        ngm((NativeLayouts.SignedByteString*)p0, (NativeLayouts.SignedByteString*)p1);
-        ngm((NativeLayouts.SignedByteString*)((byte*)p0 + 40), (NativeLayouts.SignedByteString*)((byte*)p1 + 40));
-        return p0;
+        ngm((NativeLayouts.SignedByteString*)self, (NativeLayouts.SignedByteString*)other);
+        ngm((NativeLayouts.SignedByteString*)((byte*)self + 40), (NativeLayouts.SignedByteString*)((byte*)other + 40));
+        return self;
     }
 
-    internal static unsafe partial void DestroyLocalInterface(Galberio.CameraState.Network.LocalInterface* p0)
+    internal static unsafe partial void DestroyLocalInterface(Galberio.CameraState.Network.LocalInterface* self)
     {
-        byte* subnets = (byte*)p0 + LocalInterfaceSubnetsOffset;
+        byte* subnets = (byte*)self + LocalInterfaceSubnetsOffset;
         byte* first = *(byte**)(subnets + 8);
         byte* last = *(byte**)(subnets + 16);
         byte* end = *(byte**)(subnets + 24);
@@ -36,6 +36,6 @@ internal partial class Module1
 
         cho(first, (ulong)(end - first));
         delete(*(void**)subnets, 16uL);
-        gdq((NativeLayouts.SignedByteString*)((byte*)p0 + LocalInterfaceNameOffset));
+        gdq((NativeLayouts.SignedByteString*)((byte*)self + LocalInterfaceNameOffset));
     }
 }

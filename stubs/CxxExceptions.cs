@@ -16,10 +16,10 @@ internal partial class Module1
 
     // An exception_ptr is two pointers: the exception object and a shared block whose first eight
     // bytes count the owners. The last owner frees both.
-    internal static unsafe partial void __ExceptionPtrCopy(void* p0, void* p1)
+    internal static unsafe partial void __ExceptionPtrCopy(void* _Dst, void* _Src)
     {
-        long* target = (long*)p0;
-        long* source = (long*)p1;
+        long* target = (long*)_Dst;
+        long* source = (long*)_Src;
         if (source[1] != 0L)
         {
             ++*(long*)source[1];
@@ -29,9 +29,9 @@ internal partial class Module1
         target[1] = source[1];
     }
 
-    internal static unsafe partial void __ExceptionPtrDestroy(void* p0)
+    internal static unsafe partial void __ExceptionPtrDestroy(void* _Ptr)
     {
-        long* self = (long*)p0;
+        long* self = (long*)_Ptr;
         if (self[1] != 0L && --*(long*)self[1] == 0L)
         {
             delete((void*)self[0], 0uL);
@@ -43,10 +43,10 @@ internal partial class Module1
     }
 
     // __std_exception_data holds the message pointer and whether the exception owns it.
-    internal static unsafe partial void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1)
+    internal static unsafe partial void __std_exception_copy(__std_exception_data* _From, __std_exception_data* _To)
     {
-        sbyte* what = *(sbyte**)p0;
-        bool doFree = *((byte*)p0 + 8) != 0;
+        sbyte* what = *(sbyte**)_From;
+        bool doFree = *((byte*)_From + 8) != 0;
         if (doFree && what != null)
         {
             ulong bytes = strlen(what) + 1uL;
@@ -55,19 +55,19 @@ internal partial class Module1
             what = copy;
         }
 
-        *(sbyte**)p1 = what;
-        *((byte*)p1 + 8) = (byte)(doFree ? 1 : 0);
+        *(sbyte**)_To = what;
+        *((byte*)_To + 8) = (byte)(doFree ? 1 : 0);
     }
 
-    internal static unsafe partial void __std_exception_destroy(__std_exception_data* p0)
+    internal static unsafe partial void __std_exception_destroy(__std_exception_data* _Data)
     {
-        if (*((byte*)p0 + 8) != 0)
+        if (*((byte*)_Data + 8) != 0)
         {
-            delete(*(void**)p0, 0uL);
+            delete(*(void**)_Data, 0uL);
         }
 
-        *(void**)p0 = null;
-        *((byte*)p0 + 8) = 0;
+        *(void**)_Data = null;
+        *((byte*)_Data + 8) = 0;
     }
 
     internal static partial int __CxxQueryExceptionSize()
@@ -75,34 +75,34 @@ internal partial class Module1
         return 8;
     }
 
-    internal static unsafe partial void _CxxThrowException(void* p0, _s__ThrowInfo* p1)
+    internal static unsafe partial void _CxxThrowException(void* pExceptionObject, _s__ThrowInfo* pThrowInfo)
     {
         throw new SEHException("A native C++ exception was thrown.");
     }
 
-    internal static unsafe partial int __CxxDetectRethrow(void* p0)
+    internal static unsafe partial int __CxxDetectRethrow(void* ppExcept)
     {
         return 0;
     }
 
-    internal static unsafe partial int __CxxRegisterExceptionObject(void* p0, void* p1)
+    internal static unsafe partial int __CxxRegisterExceptionObject(void* ppExcept, void* pStorage)
     {
-        *__current_exception() = p0;
+        *__current_exception() = ppExcept;
         return 1;
     }
 
-    internal static unsafe partial void __CxxUnregisterExceptionObject(void* p0, int p1)
+    internal static unsafe partial void __CxxUnregisterExceptionObject(void* pStorage, int rethrow)
     {
         *__current_exception() = null;
     }
 
-    internal static unsafe partial int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3)
+    internal static unsafe partial int __CxxExceptionFilter(void* ppExcept, void* pType, int adjectives, void* pBuildObj)
     {
         // No native handler matches a managed exception: go on searching.
         return 0;
     }
 
-    internal static unsafe partial int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0)
+    internal static unsafe partial int __FrameUnwindFilter(_EXCEPTION_POINTERS* pExPtrs)
     {
         return 0;
     }

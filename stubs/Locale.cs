@@ -10,47 +10,47 @@ internal partial class Module1
 {
     private static readonly object[] s_lockits = { new object(), new object(), new object(), new object(), new object(), new object(), new object(), new object() };
 
-    internal static unsafe partial std._Lockit* ConstructLockit(std._Lockit* p0, int p1)
+    internal static unsafe partial std._Lockit* ConstructLockit(std._Lockit* self, int _Kind)
     {
-        *(int*)p0 = p1;
-        Monitor.Enter(s_lockits[p1 % s_lockits.Length]);
-        return p0;
+        *(int*)self = _Kind;
+        Monitor.Enter(s_lockits[_Kind % s_lockits.Length]);
+        return self;
     }
 
-    internal static unsafe partial void DestroyLockit(std._Lockit* p0)
+    internal static unsafe partial void DestroyLockit(std._Lockit* self)
     {
-        Monitor.Exit(s_lockits[*(int*)p0 % s_lockits.Length]);
+        Monitor.Exit(s_lockits[*(int*)self % s_lockits.Length]);
     }
 
-    internal static unsafe partial _Cvtvec* GetConversionInfo(std._Locinfo* p0, _Cvtvec* p1)
+    internal static unsafe partial _Cvtvec* GetConversionInfo(std._Locinfo* self, _Cvtvec* result)
     {
         // Code page 0 with one byte a character and no lead bytes: the "C" locale.
-        byte* cvt = (byte*)p1;
+        byte* cvt = (byte*)result;
         for (int i = 0; i < sizeof(_Cvtvec); i++)
         {
             cvt[i] = 0;
         }
 
         *(uint*)(cvt + 4) = 1u;
-        return p1;
+        return result;
     }
 
-    internal static unsafe partial sbyte* GetDayNames(std._Locinfo* p0)
+    internal static unsafe partial sbyte* GetDayNames(std._Locinfo* self)
     {
         return (sbyte*)NewLocaleText(":Sun:Sunday:Mon:Monday:Tue:Tuesday:Wed:Wednesday:Thu:Thursday:Fri:Friday:Sat:Saturday", false);
     }
 
-    internal static unsafe partial sbyte* GetMonthNames(std._Locinfo* p0)
+    internal static unsafe partial sbyte* GetMonthNames(std._Locinfo* self)
     {
         return (sbyte*)NewLocaleText(MonthNames, false);
     }
 
-    internal static unsafe partial ushort* GetWideDayNames(std._Locinfo* p0)
+    internal static unsafe partial ushort* GetWideDayNames(std._Locinfo* self)
     {
         return (ushort*)NewLocaleText(":Sun:Sunday:Mon:Monday:Tue:Tuesday:Wed:Wednesday:Thu:Thursday:Fri:Friday:Sat:Saturday", true);
     }
 
-    internal static unsafe partial ushort* GetWideMonthNames(std._Locinfo* p0)
+    internal static unsafe partial ushort* GetWideMonthNames(std._Locinfo* self)
     {
         return (ushort*)NewLocaleText(MonthNames, true);
     }
@@ -69,23 +69,23 @@ internal partial class Module1
         return block;
     }
 
-    internal static unsafe partial int _Mbrtowc(char* p0, sbyte* p1, ulong p2, _Mbstatet* p3, _Cvtvec* p4)
+    internal static unsafe partial int _Mbrtowc(char* _DstCh, sbyte* _SrcCh, ulong _SizeInBytes, _Mbstatet* _State, _Cvtvec* _Cvt)
     {
-        if (p1 == null)
+        if (_SrcCh == null)
         {
             return 0;
         }
 
-        if (p2 == 0uL)
+        if (_SizeInBytes == 0uL)
         {
             return -2;
         }
 
-        if (p0 != null)
+        if (_DstCh != null)
         {
-            *p0 = (char)(byte)*p1;
+            *_DstCh = (char)(byte)*_SrcCh;
         }
 
-        return *p1 == 0 ? 0 : 1;
+        return *_SrcCh == 0 ? 0 : 1;
     }
 }

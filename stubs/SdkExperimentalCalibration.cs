@@ -6,33 +6,33 @@ namespace Galberio.NET.Experimental.Calibration
 {
     public partial class CameraCorrection
     {
-        static unsafe partial void Calibration_Experimental_Galberio_CameraCorrection_delete_Galberio_Experimental_Calibration_CameraCorrection_P_(Galberio.Experimental.Calibration.CameraCorrection* A_0)
+        static unsafe partial void Calibration_Experimental_Galberio_CameraCorrection_delete_Galberio_Experimental_Calibration_CameraCorrection_P_(Galberio.Experimental.Calibration.CameraCorrection* nativeObject)
         {
-            Module1.delete(A_0, (ulong)sizeof(Galberio.Experimental.Calibration.CameraCorrection));
+            Module1.delete(nativeObject, (ulong)sizeof(Galberio.Experimental.Calibration.CameraCorrection));
         }
     }
 
     public partial class InfieldCorrectionInput
     {
-        static unsafe partial void Calibration_Experimental_Galberio_InfieldCorrectionInput_delete_Galberio_Experimental_Calibration_InfieldCorrectionInput_P_(Galberio.Experimental.Calibration.InfieldCorrectionInput* A_0)
+        static unsafe partial void Calibration_Experimental_Galberio_InfieldCorrectionInput_delete_Galberio_Experimental_Calibration_InfieldCorrectionInput_P_(Galberio.Experimental.Calibration.InfieldCorrectionInput* nativeObject)
         {
-            Module1.delete(A_0, (ulong)sizeof(Galberio.Experimental.Calibration.InfieldCorrectionInput));
+            Module1.delete(nativeObject, (ulong)sizeof(Galberio.Experimental.Calibration.InfieldCorrectionInput));
         }
     }
 
     public partial class AccuracyEstimate
     {
-        static unsafe partial void Calibration_Experimental_Galberio_AccuracyEstimate_delete_Galberio_Experimental_Calibration_AccuracyEstimate_P_(Galberio.Experimental.Calibration.AccuracyEstimate* A_0)
+        static unsafe partial void Calibration_Experimental_Galberio_AccuracyEstimate_delete_Galberio_Experimental_Calibration_AccuracyEstimate_P_(Galberio.Experimental.Calibration.AccuracyEstimate* nativeObject)
         {
-            Module1.delete(A_0, (ulong)sizeof(Galberio.Experimental.Calibration.AccuracyEstimate));
+            Module1.delete(nativeObject, (ulong)sizeof(Galberio.Experimental.Calibration.AccuracyEstimate));
         }
     }
 
     public partial class CameraVerification
     {
-        static unsafe partial void Calibration_Experimental_Galberio_CameraVerification_delete_Galberio_Experimental_Calibration_CameraVerification_P_(Galberio.Experimental.Calibration.CameraVerification* A_0)
+        static unsafe partial void Calibration_Experimental_Galberio_CameraVerification_delete_Galberio_Experimental_Calibration_CameraVerification_P_(Galberio.Experimental.Calibration.CameraVerification* nativeObject)
         {
-            Module1.delete(A_0, (ulong)sizeof(Galberio.Experimental.Calibration.CameraVerification));
+            Module1.delete(nativeObject, (ulong)sizeof(Galberio.Experimental.Calibration.CameraVerification));
         }
     }
 }

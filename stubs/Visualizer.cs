@@ -34,94 +34,94 @@ internal partial class Module1
         return (bool*)s_visualizerExistsFlag;
     }
 
-    internal static unsafe partial Galberio.NET.Visualization.RenderGLProxy* ConstructRenderGLProxy(Galberio.NET.Visualization.RenderGLProxy* p0)
+    internal static unsafe partial Galberio.NET.Visualization.RenderGLProxy* ConstructRenderGLProxy(Galberio.NET.Visualization.RenderGLProxy* self)
     {
-        byte* proxy = (byte*)p0;
+        byte* proxy = (byte*)self;
         for (int i = 0; i < sizeof(Galberio.NET.Visualization.RenderGLProxy); i++)
         {
             proxy[i] = 0;
         }
 
-        return p0;
+        return self;
     }
 
-    internal static unsafe partial void SetProxyPointCloud(Galberio.NET.Visualization.RenderGLProxy* p0, Galberio.UnorganizedPointCloud* p1)
+    internal static unsafe partial void SetProxyPointCloud(Galberio.NET.Visualization.RenderGLProxy* self, Galberio.UnorganizedPointCloud* pointCloud)
     {
-        *(void**)((byte*)p0 + ProxyPointCloudOffset) = p1;
+        *(void**)((byte*)self + ProxyPointCloudOffset) = pointCloud;
     }
 
-    internal static unsafe partial void SetProxyPointCloud(Galberio.NET.Visualization.RenderGLProxy* p0, Galberio.PointCloud* p1)
+    internal static unsafe partial void SetProxyPointCloud(Galberio.NET.Visualization.RenderGLProxy* self, Galberio.PointCloud* pointCloud)
     {
-        *(void**)((byte*)p0 + ProxyPointCloudOffset) = p1;
+        *(void**)((byte*)self + ProxyPointCloudOffset) = pointCloud;
     }
 
-    internal static unsafe partial void ResizeProxy(Galberio.NET.Visualization.RenderGLProxy* p0, int p1, int p2)
+    internal static unsafe partial void ResizeProxy(Galberio.NET.Visualization.RenderGLProxy* self, int width, int height)
     {
-        *(int*)((byte*)p0 + ProxyWidthOffset) = p1;
-        *(int*)((byte*)p0 + ProxyHeightOffset) = p2;
+        *(int*)((byte*)self + ProxyWidthOffset) = width;
+        *(int*)((byte*)self + ProxyHeightOffset) = height;
     }
 
-    internal static unsafe partial void RenderProxy(Galberio.NET.Visualization.RenderGLProxy* p0)
+    internal static unsafe partial void RenderProxy(Galberio.NET.Visualization.RenderGLProxy* self)
     {
-        ++*(long*)((byte*)p0 + ProxyFrameCountOffset);
+        ++*(long*)((byte*)self + ProxyFrameCountOffset);
     }
 
-    internal static unsafe partial Galberio.RenderGL.ArcballCameraManipulator* GetProxyManipulator(Galberio.NET.Visualization.RenderGLProxy* p0)
+    internal static unsafe partial Galberio.RenderGL.ArcballCameraManipulator* GetProxyManipulator(Galberio.NET.Visualization.RenderGLProxy* self)
     {
-        return (Galberio.RenderGL.ArcballCameraManipulator*)p0;
+        return (Galberio.RenderGL.ArcballCameraManipulator*)self;
     }
 
-    internal static unsafe partial void SetProxyColorMode(Galberio.NET.Visualization.RenderGLProxy* p0, Galberio.RenderGL.PointCloudRenderer.ColorMode p1)
+    internal static unsafe partial void SetProxyColorMode(Galberio.NET.Visualization.RenderGLProxy* self, Galberio.RenderGL.PointCloudRenderer.ColorMode colorMode)
     {
-        *(int*)((byte*)p0 + ProxyColorModeOffset) = (int)p1;
+        *(int*)((byte*)self + ProxyColorModeOffset) = (int)colorMode;
     }
 
-    internal static unsafe partial Galberio.RenderGL.PointCloudRenderer.ColorMode GetProxyColorMode(Galberio.NET.Visualization.RenderGLProxy* p0)
+    internal static unsafe partial Galberio.RenderGL.PointCloudRenderer.ColorMode GetProxyColorMode(Galberio.NET.Visualization.RenderGLProxy* self)
     {
-        return (Galberio.RenderGL.PointCloudRenderer.ColorMode)(*(int*)((byte*)p0 + ProxyColorModeOffset));
+        return (Galberio.RenderGL.PointCloudRenderer.ColorMode)(*(int*)((byte*)self + ProxyColorModeOffset));
     }
 
-    internal static unsafe partial void SetProxyFlag(Galberio.NET.Visualization.RenderGLProxy* p0, bool p1)
+    internal static unsafe partial void SetProxyFlag(Galberio.NET.Visualization.RenderGLProxy* self, bool value)
     {
-        *((byte*)p0 + ProxyFlagOffset) = (byte)(p1 ? 1 : 0);
+        *((byte*)self + ProxyFlagOffset) = (byte)(value ? 1 : 0);
     }
 
-    internal static unsafe partial bool GetProxyFlag(Galberio.NET.Visualization.RenderGLProxy* p0)
+    internal static unsafe partial bool GetProxyFlag(Galberio.NET.Visualization.RenderGLProxy* self)
     {
-        return *((byte*)p0 + ProxyFlagOffset) != 0;
+        return *((byte*)self + ProxyFlagOffset) != 0;
     }
 
-    internal static unsafe partial void SetProxySecondFlag(Galberio.NET.Visualization.RenderGLProxy* p0, bool p1)
+    internal static unsafe partial void SetProxySecondFlag(Galberio.NET.Visualization.RenderGLProxy* self, bool value)
     {
-        *((byte*)p0 + ProxySecondFlagOffset) = (byte)(p1 ? 1 : 0);
+        *((byte*)self + ProxySecondFlagOffset) = (byte)(value ? 1 : 0);
     }
 
-    internal static unsafe partial void ManipulatorPress(Galberio.RenderGL.ArcballCameraManipulator* p0, Galberio.RenderGL.ArcballCameraManipulator.Button p1, int p2, int p3, int p4, int p5, bool p6)
+    internal static unsafe partial void ManipulatorPress(Galberio.RenderGL.ArcballCameraManipulator* self, Galberio.RenderGL.ArcballCameraManipulator.Button button, int p2, int p3, int p4, int p5, bool p6)
     {
     }
 
-    internal static unsafe partial bool ManipulatorMove(Galberio.RenderGL.ArcballCameraManipulator* p0, Galberio.RenderGL.ArcballCameraManipulator.Button p1, int p2, int p3, int p4, int p5)
+    internal static unsafe partial bool ManipulatorMove(Galberio.RenderGL.ArcballCameraManipulator* self, Galberio.RenderGL.ArcballCameraManipulator.Button button, int p2, int p3, int p4, int p5)
     {
         return false;
     }
 
-    internal static unsafe partial void ManipulatorRelease(Galberio.RenderGL.ArcballCameraManipulator* p0, Galberio.RenderGL.ArcballCameraManipulator.Button p1)
+    internal static unsafe partial void ManipulatorRelease(Galberio.RenderGL.ArcballCameraManipulator* self, Galberio.RenderGL.ArcballCameraManipulator.Button button)
     {
     }
 
-    internal static unsafe partial void ManipulatorZoom(Galberio.RenderGL.ArcballCameraManipulator* p0, float p1)
+    internal static unsafe partial void ManipulatorZoom(Galberio.RenderGL.ArcballCameraManipulator* self, float p1)
     {
     }
 
-    internal static unsafe partial void UpdatePointCloudRenderer(Galberio.RenderGL.PointCloudRenderer* p0)
+    internal static unsafe partial void UpdatePointCloudRenderer(Galberio.RenderGL.PointCloudRenderer* self)
     {
     }
 
-    internal static partial void DeleteGLBuffer(uint p0)
+    internal static partial void DeleteGLBuffer(uint bufferName)
     {
     }
 
-    internal static partial void DeleteGLTexture(uint p0)
+    internal static partial void DeleteGLTexture(uint textureName)
     {
     }
 
@@ -129,50 +129,50 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe partial HDC__* GetDC(HWND__* p0)
+    internal static unsafe partial HDC__* GetDC(HWND__* hWnd)
     {
-        return (HDC__*)p0;
+        return (HDC__*)hWnd;
     }
 
-    internal static unsafe partial int ReleaseDC(HWND__* p0, HDC__* p1)
-    {
-        return 1;
-    }
-
-    internal static unsafe partial int ChoosePixelFormat(HDC__* p0, tagPIXELFORMATDESCRIPTOR* p1)
+    internal static unsafe partial int ReleaseDC(HWND__* hWnd, HDC__* hDC)
     {
         return 1;
     }
 
-    internal static unsafe partial int SetPixelFormat(HDC__* p0, int p1, tagPIXELFORMATDESCRIPTOR* p2)
+    internal static unsafe partial int ChoosePixelFormat(HDC__* hdc, tagPIXELFORMATDESCRIPTOR* ppfd)
     {
         return 1;
     }
 
-    internal static unsafe partial int SwapBuffers(HDC__* p0)
+    internal static unsafe partial int SetPixelFormat(HDC__* hdc, int format, tagPIXELFORMATDESCRIPTOR* ppfd)
     {
         return 1;
     }
 
-    internal static unsafe partial HGLRC__* wglCreateContext(HDC__* p0)
+    internal static unsafe partial int SwapBuffers(HDC__* hdc)
+    {
+        return 1;
+    }
+
+    internal static unsafe partial HGLRC__* wglCreateContext(HDC__* hdc)
     {
         return (HGLRC__*)Marshal.AllocHGlobal(8);
     }
 
-    internal static unsafe partial int wglDeleteContext(HGLRC__* p0)
+    internal static unsafe partial int wglDeleteContext(HGLRC__* hglrc)
     {
-        if (s_currentGLContext == (IntPtr)p0)
+        if (s_currentGLContext == (IntPtr)hglrc)
         {
             s_currentGLContext = IntPtr.Zero;
         }
 
-        Marshal.FreeHGlobal((IntPtr)p0);
+        Marshal.FreeHGlobal((IntPtr)hglrc);
         return 1;
     }
 
-    internal static unsafe partial int wglMakeCurrent(HDC__* p0, HGLRC__* p1)
+    internal static unsafe partial int wglMakeCurrent(HDC__* hdc, HGLRC__* hglrc)
     {
-        s_currentGLContext = (IntPtr)p1;
+        s_currentGLContext = (IntPtr)hglrc;
         return 1;
     }
 

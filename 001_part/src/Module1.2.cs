@@ -550,13 +550,13 @@ internal partial class Module1
 
     private static unsafe void SwapBytes(void* left, void* right, int count)
     {
-        byte* a = (byte*)left;
-        byte* b = (byte*)right;
+        byte* leftBytes = (byte*)left;
+        byte* rightBytes = (byte*)right;
         for (int i = 0; i < count; i++)
         {
-            byte value = a[i];
-            a[i] = b[i];
-            b[i] = value;
+            byte value = leftBytes[i];
+            leftBytes[i] = rightBytes[i];
+            rightBytes[i] = value;
         }
     }
 

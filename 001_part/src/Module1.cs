@@ -64,153 +64,153 @@ internal partial class Module1
     internal static partial int __CxxQueryExceptionSize();
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
+    internal static unsafe partial void _CxxThrowException(void* pExceptionObject, _s__ThrowInfo* pThrowInfo);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial int __CxxDetectRethrow(void* p0);
+    internal static unsafe partial int __CxxDetectRethrow(void* ppExcept);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void __CxxUnregisterExceptionObject(void* p0, int p1);
+    internal static unsafe partial void __CxxUnregisterExceptionObject(void* pStorage, int rethrow);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
+    internal static unsafe partial int __CxxExceptionFilter(void* ppExcept, void* pType, int adjectives, void* pBuildObj);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void __ExceptionPtrDestroy(void* p0);
+    internal static unsafe partial void __ExceptionPtrDestroy(void* _Ptr);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void delete(void* p0, ulong p1);
+    internal static unsafe partial void delete(void* _Block, ulong _Size);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void __std_exception_copy(__std_exception_data* p0, __std_exception_data* p1);
+    internal static unsafe partial void __std_exception_copy(__std_exception_data* _From, __std_exception_data* _To);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial std._Lockit* ConstructLockit(std._Lockit* p0, int p1);
+    internal static unsafe partial std._Lockit* ConstructLockit(std._Lockit* self, int _Kind);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void DestroyLockit(std._Lockit* p0);
+    internal static unsafe partial void DestroyLockit(std._Lockit* self);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void __ExceptionPtrCopy(void* p0, void* p1);
+    internal static unsafe partial void __ExceptionPtrCopy(void* _Dst, void* _Src);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void* @new(ulong p0);
+    internal static unsafe partial void* @new(ulong _Size);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial int __CxxRegisterExceptionObject(void* p0, void* p1);
+    internal static unsafe partial int __CxxRegisterExceptionObject(void* ppExcept, void* pStorage);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void _invalid_parameter(char* p0, char* p1, char* p2, uint p3, ulong p4);
+    internal static unsafe partial void _invalid_parameter(char* _Expression, char* _FunctionName, char* _FileName, uint _LineNo, ulong _Reserved);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void DeleteBytes(void* p0, ulong p1);
+    internal static unsafe partial void DeleteBytes(void* _Block, ulong _Size);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void __std_exception_destroy(__std_exception_data* p0);
+    internal static unsafe partial void __std_exception_destroy(__std_exception_data* _Data);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial _Cvtvec* GetConversionInfo(std._Locinfo* p0, _Cvtvec* p1);
+    internal static unsafe partial _Cvtvec* GetConversionInfo(std._Locinfo* self, _Cvtvec* result);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial sbyte* GetDayNames(std._Locinfo* p0);
+    internal static unsafe partial sbyte* GetDayNames(std._Locinfo* self);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial sbyte* GetMonthNames(std._Locinfo* p0);
+    internal static unsafe partial sbyte* GetMonthNames(std._Locinfo* self);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial ushort* GetWideDayNames(std._Locinfo* p0);
+    internal static unsafe partial ushort* GetWideDayNames(std._Locinfo* self);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial ushort* GetWideMonthNames(std._Locinfo* p0);
+    internal static unsafe partial ushort* GetWideMonthNames(std._Locinfo* self);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial Galberio.NET.Visualization.RenderGLProxy* ConstructRenderGLProxy(Galberio.NET.Visualization.RenderGLProxy* p0);
+    internal static unsafe partial Galberio.NET.Visualization.RenderGLProxy* ConstructRenderGLProxy(Galberio.NET.Visualization.RenderGLProxy* self);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void DestroyLocalInterface(Galberio.CameraState.Network.LocalInterface* p0);
+    internal static unsafe partial void DestroyLocalInterface(Galberio.CameraState.Network.LocalInterface* self);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void DestroySubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* p0);
+    internal static unsafe partial void DestroySubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* self);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* CopySubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* p0, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* p1);
+    internal static unsafe partial Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* CopySubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* self, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* other);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial int wglMakeCurrent(HDC__* p0, HGLRC__* p1);
+    internal static unsafe partial int wglMakeCurrent(HDC__* hdc, HGLRC__* hglrc);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial HDC__* GetDC(HWND__* p0);
+    internal static unsafe partial HDC__* GetDC(HWND__* hWnd);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial ulong wcslen(char* p0);
+    internal static unsafe partial ulong wcslen(char* _String);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial int wglDeleteContext(HGLRC__* p0);
+    internal static unsafe partial int wglDeleteContext(HGLRC__* hglrc);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial ulong strlen(sbyte* p0);
+    internal static unsafe partial ulong strlen(sbyte* _Str);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial HGLRC__* wglCreateContext(HDC__* p0);
+    internal static unsafe partial HGLRC__* wglCreateContext(HDC__* hdc);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial int ChoosePixelFormat(HDC__* p0, tagPIXELFORMATDESCRIPTOR* p1);
+    internal static unsafe partial int ChoosePixelFormat(HDC__* hdc, tagPIXELFORMATDESCRIPTOR* ppfd);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void* _calloc_dbg(ulong p0, ulong p1, int p2, sbyte* p3, int p4);
+    internal static unsafe partial void* _calloc_dbg(ulong _Count, ulong _Size, int _BlockUse, sbyte* _FileName, int _LineNumber);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void ManipulatorPress(Galberio.RenderGL.ArcballCameraManipulator* p0, Galberio.RenderGL.ArcballCameraManipulator.Button p1, int p2, int p3, int p4, int p5, [MarshalAs(UnmanagedType.U1)] bool p6);
-
-    [SuppressUnmanagedCodeSecurity]
-    [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe partial bool ManipulatorMove(Galberio.RenderGL.ArcballCameraManipulator* p0, Galberio.RenderGL.ArcballCameraManipulator.Button p1, int p2, int p3, int p4, int p5);
-
-    [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void ManipulatorRelease(Galberio.RenderGL.ArcballCameraManipulator* p0, Galberio.RenderGL.ArcballCameraManipulator.Button p1);
-
-    [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void ManipulatorZoom(Galberio.RenderGL.ArcballCameraManipulator* p0, float p1);
-
-    [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void UpdatePointCloudRenderer(Galberio.RenderGL.PointCloudRenderer* p0);
-
-    [SuppressUnmanagedCodeSecurity]
-    internal static partial void DeleteGLBuffer(uint p0);
-
-    [SuppressUnmanagedCodeSecurity]
-    internal static partial void DeleteGLTexture(uint p0);
-
-    [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void SetProxyPointCloud(Galberio.NET.Visualization.RenderGLProxy* p0, Galberio.UnorganizedPointCloud* p1);
-
-    [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void SetProxyPointCloud(Galberio.NET.Visualization.RenderGLProxy* p0, Galberio.PointCloud* p1);
-
-    [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void ResizeProxy(Galberio.NET.Visualization.RenderGLProxy* p0, int p1, int p2);
-
-    [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void RenderProxy(Galberio.NET.Visualization.RenderGLProxy* p0);
-
-    [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial Galberio.RenderGL.ArcballCameraManipulator* GetProxyManipulator(Galberio.NET.Visualization.RenderGLProxy* p0);
-
-    [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void SetProxyColorMode(Galberio.NET.Visualization.RenderGLProxy* p0, Galberio.RenderGL.PointCloudRenderer.ColorMode p1);
-
-    [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial Galberio.RenderGL.PointCloudRenderer.ColorMode GetProxyColorMode(Galberio.NET.Visualization.RenderGLProxy* p0);
-
-    [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void SetProxyFlag(Galberio.NET.Visualization.RenderGLProxy* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+    internal static unsafe partial void ManipulatorPress(Galberio.RenderGL.ArcballCameraManipulator* self, Galberio.RenderGL.ArcballCameraManipulator.Button button, int p2, int p3, int p4, int p5, [MarshalAs(UnmanagedType.U1)] bool p6);
 
     [SuppressUnmanagedCodeSecurity]
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe partial bool GetProxyFlag(Galberio.NET.Visualization.RenderGLProxy* p0);
+    internal static unsafe partial bool ManipulatorMove(Galberio.RenderGL.ArcballCameraManipulator* self, Galberio.RenderGL.ArcballCameraManipulator.Button button, int p2, int p3, int p4, int p5);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void SetProxySecondFlag(Galberio.NET.Visualization.RenderGLProxy* p0, [MarshalAs(UnmanagedType.U1)] bool p1);
+    internal static unsafe partial void ManipulatorRelease(Galberio.RenderGL.ArcballCameraManipulator* self, Galberio.RenderGL.ArcballCameraManipulator.Button button);
+
+    [SuppressUnmanagedCodeSecurity]
+    internal static unsafe partial void ManipulatorZoom(Galberio.RenderGL.ArcballCameraManipulator* self, float p1);
+
+    [SuppressUnmanagedCodeSecurity]
+    internal static unsafe partial void UpdatePointCloudRenderer(Galberio.RenderGL.PointCloudRenderer* self);
+
+    [SuppressUnmanagedCodeSecurity]
+    internal static partial void DeleteGLBuffer(uint bufferName);
+
+    [SuppressUnmanagedCodeSecurity]
+    internal static partial void DeleteGLTexture(uint textureName);
+
+    [SuppressUnmanagedCodeSecurity]
+    internal static unsafe partial void SetProxyPointCloud(Galberio.NET.Visualization.RenderGLProxy* self, Galberio.UnorganizedPointCloud* pointCloud);
+
+    [SuppressUnmanagedCodeSecurity]
+    internal static unsafe partial void SetProxyPointCloud(Galberio.NET.Visualization.RenderGLProxy* self, Galberio.PointCloud* pointCloud);
+
+    [SuppressUnmanagedCodeSecurity]
+    internal static unsafe partial void ResizeProxy(Galberio.NET.Visualization.RenderGLProxy* self, int width, int height);
+
+    [SuppressUnmanagedCodeSecurity]
+    internal static unsafe partial void RenderProxy(Galberio.NET.Visualization.RenderGLProxy* self);
+
+    [SuppressUnmanagedCodeSecurity]
+    internal static unsafe partial Galberio.RenderGL.ArcballCameraManipulator* GetProxyManipulator(Galberio.NET.Visualization.RenderGLProxy* self);
+
+    [SuppressUnmanagedCodeSecurity]
+    internal static unsafe partial void SetProxyColorMode(Galberio.NET.Visualization.RenderGLProxy* self, Galberio.RenderGL.PointCloudRenderer.ColorMode colorMode);
+
+    [SuppressUnmanagedCodeSecurity]
+    internal static unsafe partial Galberio.RenderGL.PointCloudRenderer.ColorMode GetProxyColorMode(Galberio.NET.Visualization.RenderGLProxy* self);
+
+    [SuppressUnmanagedCodeSecurity]
+    internal static unsafe partial void SetProxyFlag(Galberio.NET.Visualization.RenderGLProxy* self, [MarshalAs(UnmanagedType.U1)] bool value);
+
+    [SuppressUnmanagedCodeSecurity]
+    [return: MarshalAs(UnmanagedType.U1)]
+    internal static unsafe partial bool GetProxyFlag(Galberio.NET.Visualization.RenderGLProxy* self);
+
+    [SuppressUnmanagedCodeSecurity]
+    internal static unsafe partial void SetProxySecondFlag(Galberio.NET.Visualization.RenderGLProxy* self, [MarshalAs(UnmanagedType.U1)] bool value);
 
     [SuppressUnmanagedCodeSecurity]
     internal static partial void InvokeNativeRoutine();
@@ -219,22 +219,22 @@ internal partial class Module1
     internal static unsafe partial HGLRC__* wglGetCurrentContext();
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial void* memcpy(void* p0, void* p1, ulong p2);
+    internal static unsafe partial void* memcpy(void* _Dst, void* _Src, ulong _Size);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial int SwapBuffers(HDC__* p0);
+    internal static unsafe partial int SwapBuffers(HDC__* hdc);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial int _Mbrtowc(char* p0, sbyte* p1, ulong p2, _Mbstatet* p3, _Cvtvec* p4);
+    internal static unsafe partial int _Mbrtowc(char* _DstCh, sbyte* _SrcCh, ulong _SizeInBytes, _Mbstatet* _State, _Cvtvec* _Cvt);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial int ReleaseDC(HWND__* p0, HDC__* p1);
+    internal static unsafe partial int ReleaseDC(HWND__* hWnd, HDC__* hDC);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial int SetPixelFormat(HDC__* p0, int p1, tagPIXELFORMATDESCRIPTOR* p2);
+    internal static unsafe partial int SetPixelFormat(HDC__* hdc, int format, tagPIXELFORMATDESCRIPTOR* ppfd);
 
     [SuppressUnmanagedCodeSecurity]
-    internal static unsafe partial int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
+    internal static unsafe partial int __FrameUnwindFilter(_EXCEPTION_POINTERS* pExPtrs);
 
     [SuppressUnmanagedCodeSecurity]
     internal static unsafe partial void** __current_exception_context();
@@ -252,7 +252,7 @@ internal partial class Module1
     internal static partial void _cexit();
 
     [SuppressUnmanagedCodeSecurity]
-    internal static partial void Sleep(uint p0);
+    internal static partial void Sleep(uint dwMilliseconds);
 
     [SuppressUnmanagedCodeSecurity]
     internal static partial void abort();
@@ -994,9 +994,9 @@ internal partial class Module1
     internal static unsafe std._Container_proxy* ExchangeContainerProxy(std._Container_proxy** _Val, void** _New_val)
     {
         std._Container_proxy* result;
-        std._Container_proxy* ptr = *_Val;
+        std._Container_proxy* _Old_val = *_Val;
         *_Val = (std._Container_proxy*)*_New_val;
-        result = ptr;
+        result = _Old_val;
         return result;
     }
 
@@ -1009,9 +1009,9 @@ internal partial class Module1
         Galberio.Settings.Acquisition** _Val, void** _New_val)
     {
         Galberio.Settings.Acquisition* result;
-        Galberio.Settings.Acquisition* ptr = *_Val;
+        Galberio.Settings.Acquisition* _Old_val = *_Val;
         *_Val = (Galberio.Settings.Acquisition*)*_New_val;
-        result = ptr;
+        result = _Old_val;
         return result;
     }
 
@@ -1044,9 +1044,9 @@ internal partial class Module1
         Galberio.Settings2D.Acquisition** _Val, void** _New_val)
     {
         Galberio.Settings2D.Acquisition* result;
-        Galberio.Settings2D.Acquisition* ptr = *_Val;
+        Galberio.Settings2D.Acquisition* _Old_val = *_Val;
         *_Val = (Galberio.Settings2D.Acquisition*)*_New_val;
-        result = ptr;
+        result = _Old_val;
         return result;
     }
 
@@ -1078,9 +1078,9 @@ internal partial class Module1
         Galberio.CameraState.Network.LocalInterface** _Val, void** _New_val)
     {
         Galberio.CameraState.Network.LocalInterface* result;
-        Galberio.CameraState.Network.LocalInterface* ptr = *_Val;
+        Galberio.CameraState.Network.LocalInterface* _Old_val = *_Val;
         *_Val = (Galberio.CameraState.Network.LocalInterface*)*_New_val;
-        result = ptr;
+        result = _Old_val;
         return result;
     }
 
@@ -1113,9 +1113,9 @@ internal partial class Module1
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** _Val, void** _New_val)
     {
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* result;
-        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* ptr = *_Val;
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Old_val = *_Val;
         *_Val = (Galberio.CameraState.Network.LocalInterface.IPV4.Subnet*)*_New_val;
-        result = ptr;
+        result = _Old_val;
         return result;
     }
 
@@ -2085,11 +2085,11 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe void RegisterUnloadEvents(b.LanguageSupport* self)
     {
-        EventHandler value = null;
+        EventHandler handler = null;
         SetHandleTarget((awg*)self,
             "The C++ module failed to load during registration for the unload events.\n");
-        value = OnDomainUnload;
-        AddUninitializeHandler(value);
+        handler = OnDomainUnload;
+        AddUninitializeHandler(handler);
     }
 
     [SecurityCritical]
@@ -2143,11 +2143,11 @@ internal partial class Module1
                 num = 0;
             }
 
-            bool value = num != 0;
+            bool isLastDomain = num != 0;
             // Per-domain exit callbacks run before the process-wide teardown so they still see
             // native state alive.
             InvokeAppExitCallback();
-            if (value)
+            if (isLastDomain)
             {
                 coc();
             }
@@ -2159,7 +2159,7 @@ internal partial class Module1
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     internal static unsafe void CleanupAfterFailure(b.LanguageSupport* self, Exception innerException)
     {
-        bool flag;
+        bool isLastDomain;
         try
         {
             int num;
@@ -2172,9 +2172,9 @@ internal partial class Module1
                 num = 0;
             }
 
-            flag = num != 0;
+            isLastDomain = num != 0;
             InvokeAppExitCallback();
-            if (flag)
+            if (isLastDomain)
             {
                 coc();
             }
@@ -2209,8 +2209,8 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe void InitializeLanguageSupport(b.LanguageSupport* self)
     {
-        bool flag;
-        flag = false;
+        bool countIncremented;
+        countIncremented = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
@@ -2226,7 +2226,7 @@ internal partial class Module1
                 // torn by an asynchronous abort; the flag then records exactly whether a matching
                 // decrement is owed.
                 Interlocked.Increment(ref bum);
-                flag = true;
+                countIncremented = true;
             }
 
             cnz(self);
@@ -2235,7 +2235,7 @@ internal partial class Module1
         {
             // Cleanup runs only when the count was raised, so a failure before the increment does
             // not drop another domain's reference.
-            if (flag)
+            if (countIncremented)
             {
                 // If the cleanup itself throws, that call raises a nested load failure that
                 // carries both exceptions, and the plain failure below is never reached.
@@ -2248,7 +2248,7 @@ internal partial class Module1
         }
         catch
         {
-            if (flag)
+            if (countIncremented)
             {
                 CleanupAfterFailure(self, null);
             }
@@ -2298,8 +2298,8 @@ internal partial class Module1
     {
         // The handle is allocated with no target; the error text for each load stage is put into
         // it later through SetHandleTarget.
-        IntPtr intPtr = (IntPtr)GCHandle.Alloc(null);
-        *(long*)self = intPtr.ToInt64();
+        IntPtr handle = (IntPtr)GCHandle.Alloc(null);
+        *(long*)self = handle.ToInt64();
         return self;
     }
 
@@ -2369,27 +2369,27 @@ internal partial class Module1
     internal static void ReleaseLockReference()
     {
         string message = "Reference count must be greater than zero";
-        int expression;
+        int hasReferences;
         // Releasing with no references held is a caller error; it is asserted in debug builds, but
         // the count is still decremented.
         if (Module1.s_lockRefCount > 0)
         {
-            expression = 1;
+            hasReferences = 1;
         }
         else
         {
-            expression = 0;
+            hasReferences = 0;
         }
 
-        Debug.Assert((byte)expression != 0, message);
+        Debug.Assert((byte)hasReferences != 0, message);
         Module1.s_lockRefCount--;
         // Only the last release reaches the lock-teardown call, and by then the lock must still
         // exist.
         if (Module1.s_lockRefCount == 0)
         {
             string message2 = "Lock must be initialized";
-            int expression2 = IsLockInitialized() ? 1 : 0;
-            Debug.Assert((byte)expression2 != 0, message2);
+            int isInitialized = IsLockInitialized() ? 1 : 0;
+            Debug.Assert((byte)isInitialized != 0, message2);
             coq();
         }
     }
@@ -2471,10 +2471,10 @@ internal partial class Module1
         {
             // 256 bytes holds 32 pointer-sized slots on a 64-bit process, which is why the list
             // size below is 32.
-            IntPtr intPtr = Marshal.AllocHGlobal(256);
+            IntPtr list = Marshal.AllocHGlobal(256);
             // The list head is stored encoded, so it has to be decoded before use; the end starts
             // equal to the start, meaning the list is empty.
-            Module1.bwl = (void**)(long)EncodePointer(intPtr.ToPointer());
+            Module1.bwl = (void**)(long)EncodePointer(list.ToPointer());
             Module1.bwp = Module1.bwl;
             Module1.bwm = 32uL;
             num = 1;
@@ -2494,9 +2494,9 @@ internal partial class Module1
         // no list was allocated.
         if (AddLockReference() == value)
         {
-            IntPtr intPtr = Marshal.AllocHGlobal(256);
+            IntPtr list = Marshal.AllocHGlobal(256);
             // 256 bytes gives 32 eight-byte slots, which matches the size of 32 set below.
-            Module1.__onexitbegin_app_domain = (void**)(long)EncodePointer(intPtr.ToPointer());
+            Module1.__onexitbegin_app_domain = (void**)(long)EncodePointer(list.ToPointer());
             Module1.__onexitend_app_domain = Module1.__onexitbegin_app_domain;
             Module1.__exit_list_size_app_domain = 32uL;
         }

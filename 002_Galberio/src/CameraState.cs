@@ -221,20 +221,20 @@ namespace Galberio
                         {
                             // Reads the native Ethernet part first; the managed Ethernet group
                             // must already exist, which the constructor ensures.
-                            var source_Ethernet = Module1.GetLocalInterfaceEthernet(source);
-                            Ethernet.SetFromCpp(source_Ethernet);
+                            var sourceEthernet = Module1.GetLocalInterfaceEthernet(source);
+                            Ethernet.SetFromCpp(sourceEthernet);
                         }
 
                         {
-                            var source_IPV4 = Module1.GetLocalInterfaceIPV4(source);
-                            IPV4.SetFromCpp(source_IPV4);
+                            var sourceIPV4 = Module1.GetLocalInterfaceIPV4(source);
+                            IPV4.SetFromCpp(sourceIPV4);
                         }
 
                         {
                             // The name is copied into memory owned by this holder's wrapper, not
                             // referenced, so the native source may be released after this call.
-                            Galberio.CameraState.Network.LocalInterface.InterfaceName* source_InterfaceName = Module1.GetInterfaceName(source);
-                            Module1.InterfaceNameCopy(InterfaceNameCppWrapper.GetNativePtr(), source_InterfaceName);
+                            Galberio.CameraState.Network.LocalInterface.InterfaceName* sourceInterfaceName = Module1.GetInterfaceName(source);
+                            Module1.InterfaceNameCopy(InterfaceNameCppWrapper.GetNativePtr(), sourceInterfaceName);
                         }
 
                         // Keeps this holder and its wrappers alive until every copy into their
@@ -408,8 +408,8 @@ namespace Galberio
                         internal unsafe void SetFromCpp(Galberio.CameraState.Network.LocalInterface.IPV4* source)
                         {
                             {
-                                var source_Subnets = Module1.GetSubnets(source);
-                                Subnets.SetFromCpp(source_Subnets);
+                                var sourceSubnets = Module1.GetSubnets(source);
+                                Subnets.SetFromCpp(sourceSubnets);
                             }
 
                             // Keeps this group alive until the subnet copy into its members has
@@ -985,27 +985,27 @@ namespace Galberio
                 internal unsafe void SetFromCpp(Galberio.CameraState.Network* source)
                 {
                     {
-                        var source_Ethernet = Module1.GetEthernet(source);
-                        Ethernet.SetFromCpp(source_Ethernet);
+                        var sourceEthernet = Module1.GetEthernet(source);
+                        Ethernet.SetFromCpp(sourceEthernet);
                     }
 
                     {
                         // The hostname is copied into this group's own native memory, so it stays
                         // valid after the source record is gone.
-                        Galberio.CameraState.Network.Hostname* source_Hostname = Module1.GetHostname(source);
-                        Module1.HostnameCopy(HostnameCppWrapper.GetNativePtr(), source_Hostname);
+                        Galberio.CameraState.Network.Hostname* sourceHostname = Module1.GetHostname(source);
+                        Module1.HostnameCopy(HostnameCppWrapper.GetNativePtr(), sourceHostname);
                     }
 
                     {
-                        var source_IPV4 = Module1.GetIPV4(source);
-                        IPV4.SetFromCpp(source_IPV4);
+                        var sourceIPV4 = Module1.GetIPV4(source);
+                        IPV4.SetFromCpp(sourceIPV4);
                     }
 
                     {
-                        var source_LocalInterfaces = Module1.GetLocalInterfaces(source);
+                        var sourceLocalInterfaces = Module1.GetLocalInterfaces(source);
                         // The local-interface list is rebuilt from the native list, each entry
                         // copying its own Ethernet, IPv4 and name parts.
-                        LocalInterfaces.SetFromCpp(source_LocalInterfaces);
+                        LocalInterfaces.SetFromCpp(sourceLocalInterfaces);
                     }
 
                     // Keeps this group and its children alive until every native copy above has

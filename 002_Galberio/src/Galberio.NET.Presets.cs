@@ -96,9 +96,9 @@ namespace Galberio
 
                         // The string is read from the native block before KeepAlive, so the preset
                         // cannot be finalized while the read runs.
-                        var retVal = Module1.ReadOsString(Module1.jwt(m_pClass));
+                        var name = Module1.ReadOsString(Module1.jwt(m_pClass));
                         GC.KeepAlive(this);
-                        return retVal;
+                        return name;
                     }
                 }
 
@@ -117,9 +117,9 @@ namespace Galberio
 
                         // Module1.fqm converts the native settings, and the result is returned
                         // after this object has been kept alive past the call.
-                        Settings retVal = Module1.fqm(Module1.jwu(m_pClass));
+                        Settings settings = Module1.fqm(Module1.jwu(m_pClass));
                         GC.KeepAlive(this);
-                        return retVal;
+                        return settings;
                     }
                 }
 
@@ -192,9 +192,9 @@ namespace Galberio
                             throw new ObjectDisposedException(this.GetType().FullName);
                         }
 
-                        var retVal = Module1.ReadOsString(Module1.jxd(m_pClass));
+                        var name = Module1.ReadOsString(Module1.jxd(m_pClass));
                         GC.KeepAlive(this);
-                        return retVal;
+                        return name;
                     }
                 }
 
@@ -213,9 +213,9 @@ namespace Galberio
 
                         // The conversion finishes before KeepAlive, so the category's native block
                         // stays alive for the whole array build.
-                        var retVal = Module1.ToPresetArray(Module1.jxe(m_pClass));
+                        var presets = Module1.ToPresetArray(Module1.jxe(m_pClass));
                         GC.KeepAlive(this);
-                        return retVal;
+                        return presets;
                     }
                 }
 
@@ -285,9 +285,9 @@ namespace Galberio
                             throw new ObjectDisposedException(this.GetType().FullName);
                         }
 
-                        var retVal = Module1.ReadOsString(Module1.jwz(m_pClass));
+                        var name = Module1.ReadOsString(Module1.jwz(m_pClass));
                         GC.KeepAlive(this);
-                        return retVal;
+                        return name;
                     }
                 }
 
@@ -304,9 +304,9 @@ namespace Galberio
                             throw new ObjectDisposedException(this.GetType().FullName);
                         }
 
-                        Settings2D retVal = Module1.fqm(Module1.jxa(m_pClass));
+                        Settings2D settings = Module1.fqm(Module1.jxa(m_pClass));
                         GC.KeepAlive(this);
-                        return retVal;
+                        return settings;
                     }
                 }
 
@@ -375,9 +375,9 @@ namespace Galberio
                             throw new ObjectDisposedException(this.GetType().FullName);
                         }
 
-                        var retVal = Module1.ReadOsString(Module1.jww(m_pClass));
+                        var name = Module1.ReadOsString(Module1.jww(m_pClass));
                         GC.KeepAlive(this);
-                        return retVal;
+                        return name;
                     }
                 }
 
@@ -392,9 +392,9 @@ namespace Galberio
 
                         // Returns a new array on each get, and every call converts the native list
                         // again.
-                        var retVal = Module1.ToPreset2DArray(Module1.jwx(m_pClass));
+                        var presets = Module1.ToPreset2DArray(Module1.jwx(m_pClass));
                         GC.KeepAlive(this);
-                        return retVal;
+                        return presets;
                     }
                 }
 

@@ -224,19 +224,19 @@ internal unsafe partial class Module1
     // vector<unsigned char>::assign(first, last): +8 first, +16 last, +24 end of storage.
     internal static void gny(NativeLayouts.ByteVector* self, byte* _First, byte* _Last)
     {
-        byte** v = (byte**)((byte*)self + 8);
+        byte** pointers = (byte**)((byte*)self + 8);
         ulong count = (ulong)(_Last - _First);
-        if (count > (ulong)(v[2] - v[0]))
+        if (count > (ulong)(pointers[2] - pointers[0]))
         {
-            if (v[0] != null)
+            if (pointers[0] != null)
             {
-                cho(v[0], (ulong)(v[2] - v[0]));
+                cho(pointers[0], (ulong)(pointers[2] - pointers[0]));
             }
-            v[0] = (byte*)AllocateStorage(count);
-            v[2] = v[0] + count;
+            pointers[0] = (byte*)AllocateStorage(count);
+            pointers[2] = pointers[0] + count;
         }
-        memcpy(v[0], _First, count);
-        v[1] = v[0] + count;
+        memcpy(pointers[0], _First, count);
+        pointers[1] = pointers[0] + count;
     }
 
     // The allocators sit at the start of their vectors; 001_part holds the same casts for the std

@@ -2,9 +2,9 @@ using System;
 
 internal unsafe partial class Module1
 {
-    internal static NativeLayouts.so* AssignSo(NativeLayouts.so* self, NativeLayouts.so* A_0)
+    internal static NativeLayouts.so* AssignSo(NativeLayouts.so* self, NativeLayouts.so* other)
     {
-        fvq((NativeLayouts.su*)self, (NativeLayouts.su*)A_0);
+        fvq((NativeLayouts.su*)self, (NativeLayouts.su*)other);
         return self;
     }
 
@@ -13,58 +13,58 @@ internal unsafe partial class Module1
         DestroyIteratorBase((NativeLayouts._Iterator_base12*)self);
     }
 
-    internal static NativeLayouts.sq* AssignSq2(NativeLayouts.sq* self, NativeLayouts.sq* A_0)
+    internal static NativeLayouts.sq* AssignSq2(NativeLayouts.sq* self, NativeLayouts.sq* other)
     {
-        nfo((NativeLayouts.sr*)self, (NativeLayouts.sr*)A_0);
+        nfo((NativeLayouts.sr*)self, (NativeLayouts.sr*)other);
         return self;
     }
 
-    internal static NativeLayouts.sp* AssignSp2(NativeLayouts.sp* self, NativeLayouts.sp* A_0)
+    internal static NativeLayouts.sp* AssignSp2(NativeLayouts.sp* self, NativeLayouts.sp* other)
     {
-        AssignSq2((NativeLayouts.sq*)self, (NativeLayouts.sq*)A_0);
+        AssignSq2((NativeLayouts.sq*)self, (NativeLayouts.sq*)other);
         return self;
     }
 
-    internal static void* ReleaseZdfFormat(Galberio.Experimental.PointCloudExport.FileFormat.ZDF* self, uint A_0)
+    internal static void* ReleaseZdfFormat(Galberio.Experimental.PointCloudExport.FileFormat.ZDF* self, uint flags)
     {
         ResetZdfPath(self);
-        // Bit 0 of A_0 selects whether the storage is also released after the path is reset. With
+        // Bit 0 of flags selects whether the storage is also released after the path is reset. With
         // the bit clear only the contents are torn down, which suits objects that live inside
         // other storage. The size passed to delete, 40 bytes here, must match the allocated object
         // size.
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(self, 40u);
         }
         return self;
     }
 
-    internal static void* ReleasePlyFormat(Galberio.Experimental.PointCloudExport.FileFormat.PLY* self, uint A_0)
+    internal static void* ReleasePlyFormat(Galberio.Experimental.PointCloudExport.FileFormat.PLY* self, uint flags)
     {
         // The same pattern as ReleaseZdfFormat, but the PLY object is 56 bytes; the pointer is
         // returned even after it has been deleted, so callers must not dereference it.
         ResetPlyPath(self);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(self, 56u);
         }
         return self;
     }
 
-    internal static void* ReleaseXyzFormat(Galberio.Experimental.PointCloudExport.FileFormat.XYZ* self, uint A_0)
+    internal static void* ReleaseXyzFormat(Galberio.Experimental.PointCloudExport.FileFormat.XYZ* self, uint flags)
     {
         ResetXyzPath(self);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(self, 48u);
         }
         return self;
     }
 
-    internal static void* ReleasePcdFormat(Galberio.Experimental.PointCloudExport.FileFormat.PCD* self, uint A_0)
+    internal static void* ReleasePcdFormat(Galberio.Experimental.PointCloudExport.FileFormat.PCD* self, uint flags)
     {
         ResetPcdPath(self);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(self, 56u);
         }
@@ -91,10 +91,10 @@ internal unsafe partial class Module1
         DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)self);
     }
 
-    internal static void* ReleaseRegistrationResult(Galberio.Experimental.Toolbox.LocalPointCloudRegistrationResult* self, uint A_0)
+    internal static void* ReleaseRegistrationResult(Galberio.Experimental.Toolbox.LocalPointCloudRegistrationResult* self, uint flags)
     {
         kbj(self);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(self, 8u);
         }
@@ -119,46 +119,46 @@ internal unsafe partial class Module1
         FreeGcHandle((tq*)self);
     }
 
-    internal static Galberio.NET.Firmware.ProgressCallbackProxy* CopyProgressProxy(Galberio.NET.Firmware.ProgressCallbackProxy* self, Galberio.NET.Firmware.ProgressCallbackProxy* A_0)
+    internal static Galberio.NET.Firmware.ProgressCallbackProxy* CopyProgressProxy(Galberio.NET.Firmware.ProgressCallbackProxy* self, Galberio.NET.Firmware.ProgressCallbackProxy* other)
     {
-        CopyGcHandle((tq*)self, (tq*)A_0);
+        CopyGcHandle((tq*)self, (tq*)other);
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.qd* AssignQd(NativeLayouts.qd* self, NativeLayouts.qd* A_0)
+    internal static NativeLayouts.qd* AssignQd(NativeLayouts.qd* self, NativeLayouts.qd* other)
     {
-        AssignQl((NativeLayouts.ql*)self, (NativeLayouts.ql*)A_0);
+        AssignQl((NativeLayouts.ql*)self, (NativeLayouts.ql*)other);
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.ql* AssignQl(NativeLayouts.ql* self, NativeLayouts.ql* A_0)
+    internal static NativeLayouts.ql* AssignQl(NativeLayouts.ql* self, NativeLayouts.ql* other)
     {
-        AssignQm((NativeLayouts.qm*)self, (NativeLayouts.qm*)A_0);
+        AssignQm((NativeLayouts.qm*)self, (NativeLayouts.qm*)other);
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.qm* AssignQm(NativeLayouts.qm* self, NativeLayouts.qm* A_0)
+    internal static NativeLayouts.qm* AssignQm(NativeLayouts.qm* self, NativeLayouts.qm* other)
     {
-        AssignQn((NativeLayouts.qn*)self, (NativeLayouts.qn*)A_0);
+        AssignQn((NativeLayouts.qn*)self, (NativeLayouts.qn*)other);
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.qn* AssignQn(NativeLayouts.qn* self, NativeLayouts.qn* A_0)
+    internal static NativeLayouts.qn* AssignQn(NativeLayouts.qn* self, NativeLayouts.qn* other)
     {
-        gbi((NativeLayouts.qo*)self, (NativeLayouts.qo*)A_0);
+        gbi((NativeLayouts.qo*)self, (NativeLayouts.qo*)other);
         return self;
     }
 
-    internal static void* ReleasePresetsIo(Galberio.Presets.PresetBlock680* self, uint A_0)
+    internal static void* ReleasePresetsIo(Galberio.Presets.PresetBlock680* self, uint flags)
     {
-        // Contents are always destroyed first; the 680-byte block is freed only when bit 0 of A_0
+        // Contents are always destroyed first; the 680-byte block is freed only when bit 0 of flags
         // is set.
         izo(self);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(self, 680u);
         }
@@ -167,36 +167,36 @@ internal unsafe partial class Module1
 
     internal static Galberio.NET.Presets.Preset[] ToPresetArray(NativeLayouts.th* native)
     {
-        ulong num = 0uL;
-        Galberio.NET.Presets.Preset[] array = null;
+        ulong index = 0uL;
+        Galberio.NET.Presets.Preset[] presets = null;
         // The native count is read again on every pass. The array is sized from the first read, so
         // the count must not change during the loop or indexing goes out of range. Casting to int
         // limits the list to int.MaxValue elements, and an empty list gives an empty array, not
         // null.
-        array = new Galberio.NET.Presets.Preset[(int)fxw(native)];
-        while (num != fxw(native))
+        presets = new Galberio.NET.Presets.Preset[(int)fxw(native)];
+        while (index != fxw(native))
         {
-            Galberio.NET.Presets.Preset preset = new Galberio.NET.Presets.Preset(fxv(native, num));
-            array[(int)num] = preset;
-            num++;
+            Galberio.NET.Presets.Preset preset = new Galberio.NET.Presets.Preset(fxv(native, index));
+            presets[(int)index] = preset;
+            index++;
         }
-        return array;
+        return presets;
     }
 
-    internal static void* ReleasePresetIp(Galberio.Presets.PresetBlock72B* self, uint A_0)
+    internal static void* ReleasePresetIp(Galberio.Presets.PresetBlock72B* self, uint flags)
     {
         izq(self);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(self, 72u);
         }
         return self;
     }
 
-    internal static void* ReleasePresetIq(Galberio.Presets.PresetBlock200* self, uint A_0)
+    internal static void* ReleasePresetIq(Galberio.Presets.PresetBlock200* self, uint flags)
     {
         izs(self);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(self, 200u);
         }
@@ -205,24 +205,24 @@ internal unsafe partial class Module1
 
     internal static Galberio.NET.Presets.Preset2D[] ToPreset2DArray(NativeLayouts.ti* native)
     {
-        ulong num = 0uL;
-        Galberio.NET.Presets.Preset2D[] array = null;
+        ulong index = 0uL;
+        Galberio.NET.Presets.Preset2D[] presets = null;
         // The same contract as ToPresetArray: the size is taken once, the count is re-read each
         // pass, and each element is wrapped in a new managed object in native order.
-        array = new Galberio.NET.Presets.Preset2D[(int)fxs(native)];
-        while (num != fxs(native))
+        presets = new Galberio.NET.Presets.Preset2D[(int)fxs(native)];
+        while (index != fxs(native))
         {
-            Galberio.NET.Presets.Preset2D preset2D = new Galberio.NET.Presets.Preset2D(fxr(native, num));
-            array[(int)num] = preset2D;
-            num++;
+            Galberio.NET.Presets.Preset2D preset2D = new Galberio.NET.Presets.Preset2D(fxr(native, index));
+            presets[(int)index] = preset2D;
+            index++;
         }
-        return array;
+        return presets;
     }
 
-    internal static void* ReleasePresetIr(Galberio.Presets.PresetBlock72A* self, uint A_0)
+    internal static void* ReleasePresetIr(Galberio.Presets.PresetBlock72A* self, uint flags)
     {
         izu(self);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(self, 72u);
         }
@@ -231,40 +231,40 @@ internal unsafe partial class Module1
 
     internal static Galberio.NET.Presets.Category[] ToCategoryArray(NativeLayouts.tj* native)
     {
-        ulong num = 0uL;
-        Galberio.NET.Presets.Category[] array = null;
+        ulong index = 0uL;
+        Galberio.NET.Presets.Category[] categories = null;
         // Element i of the native list maps to index i, and zero elements yield a zero-length
         // array.
-        array = new Galberio.NET.Presets.Category[(int)fxp(native)];
-        while (num != fxp(native))
+        categories = new Galberio.NET.Presets.Category[(int)fxp(native)];
+        while (index != fxp(native))
         {
-            Galberio.NET.Presets.Category category = new Galberio.NET.Presets.Category(fxo(native, num));
-            array[(int)num] = category;
-            num++;
+            Galberio.NET.Presets.Category category = new Galberio.NET.Presets.Category(fxo(native, index));
+            categories[(int)index] = category;
+            index++;
         }
-        return array;
+        return categories;
     }
 
     internal static Galberio.NET.Presets.Category2D[] ToCategory2DArray(NativeLayouts.tk* native)
     {
-        ulong num = 0uL;
-        Galberio.NET.Presets.Category2D[] array = null;
+        ulong index = 0uL;
+        Galberio.NET.Presets.Category2D[] categories = null;
         // The array length and the loop bound both come from fxm, so they must agree throughout
         // the loop.
-        array = new Galberio.NET.Presets.Category2D[(int)fxm(native)];
-        while (num != fxm(native))
+        categories = new Galberio.NET.Presets.Category2D[(int)fxm(native)];
+        while (index != fxm(native))
         {
-            Galberio.NET.Presets.Category2D category2D = new Galberio.NET.Presets.Category2D(fxl(native, num));
-            array[(int)num] = category2D;
-            num++;
+            Galberio.NET.Presets.Category2D category2D = new Galberio.NET.Presets.Category2D(fxl(native, index));
+            categories[(int)index] = category2D;
+            index++;
         }
-        return array;
+        return categories;
     }
 
-    internal static void* ReleaseProjectedImage(Galberio.Projection.ProjectedImage* self, uint A_0)
+    internal static void* ReleaseProjectedImage(Galberio.Projection.ProjectedImage* self, uint flags)
     {
         jtb(self);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(self, 8u);
         }
@@ -317,24 +317,24 @@ internal unsafe partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static tq* CopyGcHandle(tq* self, tq* r)
+    internal static tq* CopyGcHandle(tq* self, tq* other)
     {
         // Copying allocates a second, independent GCHandle to the same delegate rather than
         // sharing the source's handle, so each slot can be freed on its own without affecting the
         // other. Both must be freed, or the delegate stays rooted.
-        System.IntPtr source = new System.IntPtr((void*)(*(long*)r));
-        System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(System.Runtime.InteropServices.GCHandle.FromIntPtr(source).Target);
-        *(long*)self = (long)intPtr.ToPointer();
+        System.IntPtr source = new System.IntPtr((void*)(*(long*)other));
+        System.IntPtr newHandle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(System.Runtime.InteropServices.GCHandle.FromIntPtr(source).Target);
+        *(long*)self = (long)newHandle.ToPointer();
         return self;
     }
 
-    internal static tq* AllocGcHandle(tq* self, Galberio.NET.Firmware.ProgressCallback t)
+    internal static tq* AllocGcHandle(tq* self, Galberio.NET.Firmware.ProgressCallback progressCallback)
     {
         // A normal GCHandle keeps the progress delegate alive while native code holds only the
         // integer, even when no managed reference remains. The handle stays live until
         // FreeGcHandle runs on this slot.
-        System.IntPtr intPtr = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(t);
-        *(long*)self = (long)intPtr.ToPointer();
+        System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(progressCallback);
+        *(long*)self = (long)handle.ToPointer();
         return self;
     }
 
@@ -443,7 +443,7 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.VectorSetting* AssignUj(NativeLayouts.VectorSetting* self, NativeLayouts.VectorSetting* _Right)
     {
-        // The target is cleared before the copy, so a and _Right must not be the same object or
+        // The target is cleared before the copy, so self and _Right must not be the same object or
         // the source is emptied first.
         gdt((NativeLayouts.VectorSettingBase*)self);
         hdu((NativeLayouts.VectorSettingBase*)self, (NativeLayouts.VectorSettingBase*)ForwardUj(_Right));
@@ -650,8 +650,8 @@ internal unsafe partial class Module1
     internal static msclr.interop.details.InteropHandle8A* AllocZi(msclr.interop.details.InteropHandle8A* self, ulong _size)
     {
         // The size is in bytes, one per sbyte, so unlike AllocZj no scaling is applied.
-        sbyte* value = (sbyte*)jaw(_size);
-        *(long*)self = (long)value;
+        sbyte* buffer = (sbyte*)jaw(_size);
+        *(long*)self = (long)buffer;
         return self;
     }
 
@@ -667,22 +667,22 @@ internal unsafe partial class Module1
 
     internal static msclr.interop.details.InteropHandle8B* AllocZj(msclr.interop.details.InteropHandle8B* self, ulong _size)
     {
-        ulong num;
-        ulong num2;
+        ulong byteCount;
+        ulong doubledCount;
         // Doubles the count to get a byte size for two-byte chars, saturating at UInt64.MaxValue
         // instead of wrapping. Any count above 2^63-1 would otherwise overflow; for example 5
         // chars become 10 bytes, while 2^63 chars request UInt64.MaxValue bytes.
         if (_size > 9223372036854775807u)
         {
-            num = System.UInt64.MaxValue;
+            byteCount = System.UInt64.MaxValue;
         }
         else
         {
-            num2 = _size * 2;
-            num = num2;
+            doubledCount = _size * 2;
+            byteCount = doubledCount;
         }
-        char* value = (char*)jaw(num);
-        *(long*)self = (long)value;
+        char* buffer = (char*)jaw(byteCount);
+        *(long*)self = (long)buffer;
         return self;
     }
 
@@ -698,17 +698,17 @@ internal unsafe partial class Module1
 
     internal static void ResizeString(NativeLayouts.SignedByteString* self, ulong _Newsize, sbyte _Ch)
     {
-        ulong num = gdl(self);
+        ulong currentSize = gdl(self);
         // Shrinks by truncating when the new size is no larger than the current one. Otherwise the
         // string grows by appending (newsize - size) copies of _Ch; for example, size 3 to 7
         // appends four chars.
-        if (_Newsize <= num)
+        if (_Newsize <= currentSize)
         {
             gkh(self, _Newsize);
         }
         else
         {
-            gdp(self, _Newsize - num, _Ch);
+            gdp(self, _Newsize - currentSize, _Ch);
         }
     }
 
@@ -728,40 +728,40 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void* ReleaseFq(Galberio.fq* self, uint A_0)
+    internal static void* ReleaseFq(Galberio.fq* self, uint flags)
     {
         DestroyFq(self);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(self, 32u);
         }
         return self;
     }
 
-    internal static void* ReleaseFp(Galberio.fp* self, uint A_0)
+    internal static void* ReleaseFp(Galberio.fp* self, uint flags)
     {
         DestroyFp(self);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(self, 32u);
         }
         return self;
     }
 
-    internal static void* ReleaseFo(Galberio.fo* self, uint A_0)
+    internal static void* ReleaseFo(Galberio.fo* self, uint flags)
     {
         DestroyFo(self);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(self, 32u);
         }
         return self;
     }
 
-    internal static void* ReleaseFn(Galberio.fn* self, uint A_0)
+    internal static void* ReleaseFn(Galberio.fn* self, uint flags)
     {
         DestroyFn(self);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             delete(self, 32u);
         }
@@ -1035,14 +1035,14 @@ internal unsafe partial class Module1
         jtr((Galberio.rh*)self, fileName);
     }
 
-    internal static Galberio.Resolution* GetFqResolution(Galberio.fq* self, Galberio.Resolution* b)
+    internal static Galberio.Resolution* GetFqResolution(Galberio.fq* self, Galberio.Resolution* resolution)
     {
         // Width and height are read from the image and written into the caller's buffer b, which
         // is returned so calls can be chained.
         ulong width = GetRhWidth((Galberio.rh*)self);
         ulong height = ghx((Galberio.rh*)self);
-        juy(b, width, height);
-        return b;
+        juy(resolution, width, height);
+        return resolution;
     }
 
     internal static Galberio.fq* AssignFqFromBytes(Galberio.fq* self, Galberio.Resolution* resolution, byte* begin, byte* end)
@@ -1070,12 +1070,12 @@ internal unsafe partial class Module1
         jtr((Galberio.rg*)self, fileName);
     }
 
-    internal static Galberio.Resolution* GetFpResolution(Galberio.fp* self, Galberio.Resolution* b)
+    internal static Galberio.Resolution* GetFpResolution(Galberio.fp* self, Galberio.Resolution* resolution)
     {
         ulong width = GetRgWidth((Galberio.rg*)self);
         ulong height = gif((Galberio.rg*)self);
-        juy(b, width, height);
-        return b;
+        juy(resolution, width, height);
+        return resolution;
     }
 
     internal static Galberio.fp* AssignFpFromBytes(Galberio.fp* self, Galberio.Resolution* resolution, byte* begin, byte* end)
@@ -1099,12 +1099,12 @@ internal unsafe partial class Module1
         jtr((Galberio.rf*)self, fileName);
     }
 
-    internal static Galberio.Resolution* GetFoResolution(Galberio.fo* self, Galberio.Resolution* b)
+    internal static Galberio.Resolution* GetFoResolution(Galberio.fo* self, Galberio.Resolution* resolution)
     {
         ulong width = GetRfWidth((Galberio.rf*)self);
         ulong height = gin((Galberio.rf*)self);
-        juy(b, width, height);
-        return b;
+        juy(resolution, width, height);
+        return resolution;
     }
 
     internal static Galberio.fo* AssignFoFromBytes(Galberio.fo* self, Galberio.Resolution* resolution, byte* begin, byte* end)
@@ -1128,12 +1128,12 @@ internal unsafe partial class Module1
         jtr((Galberio.re*)self, fileName);
     }
 
-    internal static Galberio.Resolution* GetFnResolution(Galberio.fn* self, Galberio.Resolution* b)
+    internal static Galberio.Resolution* GetFnResolution(Galberio.fn* self, Galberio.Resolution* resolution)
     {
         ulong width = GetReWidth((Galberio.re*)self);
         ulong height = giv((Galberio.re*)self);
-        juy(b, width, height);
-        return b;
+        juy(resolution, width, height);
+        return resolution;
     }
 
     internal static Galberio.fn* AssignFnFromBytes(Galberio.fn* self, Galberio.Resolution* resolution, byte* begin, byte* end)

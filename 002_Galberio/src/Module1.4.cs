@@ -272,9 +272,9 @@ internal partial class Module1
     /// </summary>
     internal static unsafe Galberio.Resolution* SetResolutionFromByteArray(Galberio.Resolution* resolution, byte[,,] array)
     {
-        ulong width = (ulong)array.GetLength(0);
-        ulong height = (ulong)array.GetLength(1);
-        ConstructResolution(resolution, height, width);
+        ulong rowCount = (ulong)array.GetLength(0);
+        ulong columnCount = (ulong)array.GetLength(1);
+        ConstructResolution(resolution, columnCount, rowCount);
         return resolution;
     }
 
@@ -284,41 +284,41 @@ internal partial class Module1
     /// </summary>
     internal static unsafe Galberio.Resolution* SetResolutionFromBgraSrgbArray(Galberio.Resolution* resolution, Galberio.NET.ColorBGRA_SRGB[,] array)
     {
-        ulong width = (ulong)array.GetLength(0);
-        ulong height = (ulong)array.GetLength(1);
-        ConstructResolution(resolution, height, width);
+        ulong rowCount = (ulong)array.GetLength(0);
+        ulong columnCount = (ulong)array.GetLength(1);
+        ConstructResolution(resolution, columnCount, rowCount);
         return resolution;
     }
 
     internal static unsafe Galberio.Resolution* SetResolutionFromRgbaSrgbArray(Galberio.Resolution* resolution, Galberio.NET.ColorRGBA_SRGB[,] array)
     {
-        ulong width = (ulong)array.GetLength(0);
-        ulong height = (ulong)array.GetLength(1);
-        ConstructResolution(resolution, height, width);
+        ulong rowCount = (ulong)array.GetLength(0);
+        ulong columnCount = (ulong)array.GetLength(1);
+        ConstructResolution(resolution, columnCount, rowCount);
         return resolution;
     }
 
     internal static unsafe Galberio.Resolution* SetResolutionFromSrgbArray(Galberio.Resolution* resolution, Galberio.NET.ColorSRGB[,] array)
     {
-        ulong width = (ulong)array.GetLength(0);
-        ulong height = (ulong)array.GetLength(1);
-        ConstructResolution(resolution, height, width);
+        ulong rowCount = (ulong)array.GetLength(0);
+        ulong columnCount = (ulong)array.GetLength(1);
+        ConstructResolution(resolution, columnCount, rowCount);
         return resolution;
     }
 
     internal static unsafe Galberio.Resolution* SetResolutionFromBgraArray(Galberio.Resolution* resolution, Galberio.NET.ColorBGRA[,] array)
     {
-        ulong width = (ulong)array.GetLength(0);
-        ulong height = (ulong)array.GetLength(1);
-        ConstructResolution(resolution, height, width);
+        ulong rowCount = (ulong)array.GetLength(0);
+        ulong columnCount = (ulong)array.GetLength(1);
+        ConstructResolution(resolution, columnCount, rowCount);
         return resolution;
     }
 
     internal static unsafe Galberio.Resolution* SetResolutionFromRgbaArray(Galberio.Resolution* resolution, Galberio.NET.ColorRGBA[,] array)
     {
-        ulong width = (ulong)array.GetLength(0);
-        ulong height = (ulong)array.GetLength(1);
-        ConstructResolution(resolution, height, width);
+        ulong rowCount = (ulong)array.GetLength(0);
+        ulong columnCount = (ulong)array.GetLength(1);
+        ConstructResolution(resolution, columnCount, rowCount);
         return resolution;
     }
 

@@ -6,14 +6,14 @@ using System.Threading;
 internal unsafe partial class Module1
 {
     // Iterator copy construction: the debug base starts empty and adopts the source's container.
-    internal static void fvq(NativeLayouts.su* self, NativeLayouts.su* A_0)
+    internal static void fvq(NativeLayouts.su* self, NativeLayouts.su* other)
     {
-        CopyIteratorBase((std._Iterator_base12*)self, (std._Iterator_base12*)A_0);
+        CopyIteratorBase((std._Iterator_base12*)self, (std._Iterator_base12*)other);
     }
 
-    internal static void nfo(NativeLayouts.sr* self, NativeLayouts.sr* A_0)
+    internal static void nfo(NativeLayouts.sr* self, NativeLayouts.sr* other)
     {
-        CopyIteratorBase((std._Iterator_base12*)self, (std._Iterator_base12*)A_0);
+        CopyIteratorBase((std._Iterator_base12*)self, (std._Iterator_base12*)other);
     }
 
     // A vector iterator: the debug base (16 bytes), then the element pointer.
@@ -26,8 +26,8 @@ internal unsafe partial class Module1
     // Category2D); the element layouts carry their sizes.
     internal static ulong fxw(NativeLayouts.th* self)
     {
-        Galberio.Presets.PresetBlock680** v = (Galberio.Presets.PresetBlock680**)((byte*)self + 8);
-        return (ulong)(v[1] - v[0]);
+        Galberio.Presets.PresetBlock680** storage = (Galberio.Presets.PresetBlock680**)((byte*)self + 8);
+        return (ulong)(storage[1] - storage[0]);
     }
 
     internal static Galberio.Presets.PresetBlock680* fxv(NativeLayouts.th* self, ulong _Pos)
@@ -37,8 +37,8 @@ internal unsafe partial class Module1
 
     internal static ulong fxs(NativeLayouts.ti* self)
     {
-        Galberio.Presets.PresetBlock200** v = (Galberio.Presets.PresetBlock200**)((byte*)self + 8);
-        return (ulong)(v[1] - v[0]);
+        Galberio.Presets.PresetBlock200** storage = (Galberio.Presets.PresetBlock200**)((byte*)self + 8);
+        return (ulong)(storage[1] - storage[0]);
     }
 
     internal static Galberio.Presets.PresetBlock200* fxr(NativeLayouts.ti* self, ulong _Pos)
@@ -48,8 +48,8 @@ internal unsafe partial class Module1
 
     internal static ulong fxp(NativeLayouts.tj* self)
     {
-        Galberio.Presets.PresetBlock72B** v = (Galberio.Presets.PresetBlock72B**)((byte*)self + 8);
-        return (ulong)(v[1] - v[0]);
+        Galberio.Presets.PresetBlock72B** storage = (Galberio.Presets.PresetBlock72B**)((byte*)self + 8);
+        return (ulong)(storage[1] - storage[0]);
     }
 
     internal static Galberio.Presets.PresetBlock72B* fxo(NativeLayouts.tj* self, ulong _Pos)
@@ -59,8 +59,8 @@ internal unsafe partial class Module1
 
     internal static ulong fxm(NativeLayouts.tk* self)
     {
-        Galberio.Presets.PresetBlock72A** v = (Galberio.Presets.PresetBlock72A**)((byte*)self + 8);
-        return (ulong)(v[1] - v[0]);
+        Galberio.Presets.PresetBlock72A** storage = (Galberio.Presets.PresetBlock72A**)((byte*)self + 8);
+        return (ulong)(storage[1] - storage[0]);
     }
 
     internal static Galberio.Presets.PresetBlock72A* fxl(NativeLayouts.tk* self, ulong _Pos)
@@ -76,8 +76,8 @@ internal unsafe partial class Module1
 
     internal static ulong gfn(NativeLayouts.tl* self)
     {
-        byte** v = (byte**)((byte*)self + 8);
-        return (ulong)(v[2] - v[0]) / 12uL;
+        byte** storage = (byte**)((byte*)self + 8);
+        return (ulong)(storage[2] - storage[0]) / 12uL;
     }
 
     internal static ulong gfo(NativeLayouts.tl* self)
@@ -524,11 +524,11 @@ internal unsafe partial class Module1
         ulong newCapacity = capacity;
         if (_Count > capacity - size)
         {
-            ulong max = long.MaxValue;
+            ulong maxSize = long.MaxValue;
             newCapacity = (size + _Count) | 15uL;
-            if (newCapacity > max || capacity > max - capacity / 2uL)
+            if (newCapacity > maxSize || capacity > maxSize - capacity / 2uL)
             {
-                newCapacity = max;
+                newCapacity = maxSize;
             }
             else if (newCapacity < capacity + capacity / 2uL)
             {

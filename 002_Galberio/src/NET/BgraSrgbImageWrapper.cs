@@ -55,10 +55,10 @@ namespace Galberio.NET
         private unsafe void ReleaseNative()
         {
             // Copy the field so the null test and the release both act on the same pointer.
-            NativeBgraSrgbImage* __ptr = m_pClass;
-            if (__ptr != null)
+            NativeBgraSrgbImage* ownerPtr = m_pClass;
+            if (ownerPtr != null)
             {
-                Module1.ReleaseFq((Galberio.fq*)__ptr, 1u);
+                Module1.ReleaseFq((Galberio.fq*)ownerPtr, 1u);
             }
             // Clearing the pointer stops a later call from releasing the same native image twice.
             m_pClass = null;

@@ -22,9 +22,9 @@ namespace Galberio.NET
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 DisposeManagedState();
             }
@@ -44,17 +44,17 @@ namespace Galberio.NET
         {
             unsafe
             {
-                var temp0_ = m_pClass;
+                var ownerPtr = m_pClass;
 
-                void* temp1_;
+                void* deletedPtr;
                 
-                if(temp0_ != null)
+                if(ownerPtr != null)
                 {
-                    temp1_ = Module1.DeleteCamera(temp0_, 1U);
+                    deletedPtr = Module1.DeleteCamera(ownerPtr, 1U);
                 }
                 else
                 {
-                    temp1_ = (void*)0L;
+                    deletedPtr = (void*)0L;
                 }
                 
                 m_pClass = (Galberio.Camera*)0L;

@@ -780,23 +780,23 @@ namespace Galberio.NET
             /// </summary>
             internal unsafe void SetFromCpp(global::Galberio.CameraHealth.Temperature* source)
             {
-                global::Galberio.CameraHealth.Temperature* p0 = source;
+                global::Galberio.CameraHealth.Temperature* sourceForDmd = source;
                 // The native accessor returns the DMD part of source; the DMD subgroup then copies
                 // its own data from that pointer.
-                global::Galberio.CameraHealth.Temperature.DMD* p1 = NativeMethods.Temperature_dmd(p0);
+                global::Galberio.CameraHealth.Temperature.DMD* sourceDmd = NativeMethods.Temperature_dmd(sourceForDmd);
                 // DMD, LED and Lens must be non-null here. The constructor sets all three, but the
                 // public setters accept null and would make this call throw.
-                DMD.SetFromCpp(p1);
-                global::Galberio.CameraHealth.Temperature* p2 = source;
+                DMD.SetFromCpp(sourceDmd);
+                global::Galberio.CameraHealth.Temperature* sourceForLed = source;
                 // Same step for the LED part, done after DMD. Each subgroup is read independently,
                 // so if one step throws, the subgroups before it are already updated and the rest
                 // are not.
-                global::Galberio.CameraHealth.Temperature.LED* p3 = NativeMethods.Temperature_led(p2);
-                LED.SetFromCpp(p3);
-                global::Galberio.CameraHealth.Temperature* p4 = source;
+                global::Galberio.CameraHealth.Temperature.LED* sourceLed = NativeMethods.Temperature_led(sourceForLed);
+                LED.SetFromCpp(sourceLed);
+                global::Galberio.CameraHealth.Temperature* sourceForLens = source;
                 // Same step for the Lens part, the last of the three.
-                global::Galberio.CameraHealth.Temperature.Lens* p5 = NativeMethods.Temperature_lens(p4);
-                Lens.SetFromCpp(p5);
+                global::Galberio.CameraHealth.Temperature.Lens* sourceLens = NativeMethods.Temperature_lens(sourceForLens);
+                Lens.SetFromCpp(sourceLens);
                 // Keeps this group alive until the last native read has finished.
                 GC.KeepAlive(this);
             }

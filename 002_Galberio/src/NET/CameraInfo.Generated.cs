@@ -75,7 +75,7 @@ namespace Galberio.NET
                     // destructor helper, so the object is both destroyed and freed in one call.
                     // The null check above means a wrapper that never received a native object
                     // makes no native call at all.
-                    void* tmp = Module1.DeleteFirmwareVersion(((global::Galberio.CameraInfo.FirmwareVersion*)(this.m_pClass)), 0x1);
+                    void* deletedPtr = Module1.DeleteFirmwareVersion(((global::Galberio.CameraInfo.FirmwareVersion*)(this.m_pClass)), 0x1);
                 }
                 // Clearing the pointer after the delete makes a second call a no-op for this
                 // wrapper, because the null check above then skips the delete. This matters since
@@ -164,7 +164,7 @@ namespace Galberio.NET
                 {
                     // Same deleting-destructor pattern as the firmware version wrapper: a null
                     // check first, then flag 0x1 to destroy and free the object together.
-                    void* tmp = Module1.DeleteHardwareRevision(((global::Galberio.CameraInfo.HardwareRevision*)(this.m_pClass)), 0x1);
+                    void* deletedPtr = Module1.DeleteHardwareRevision(((global::Galberio.CameraInfo.HardwareRevision*)(this.m_pClass)), 0x1);
                 }
                 this.m_pClass = null;
                 System.GC.KeepAlive(this);
@@ -300,7 +300,7 @@ namespace Galberio.NET
                 {
                     // The model name is released through its own deleting helper, not through the
                     // sized delete used for Model. The two wrappers must not share a release path.
-                    void* tmp = Module1.DeleteModelName(((global::Galberio.CameraInfo.ModelName*)(this.m_pClass)), 0x1);
+                    void* deletedPtr = Module1.DeleteModelName(((global::Galberio.CameraInfo.ModelName*)(this.m_pClass)), 0x1);
                 }
                 this.m_pClass = null;
                 System.GC.KeepAlive(this);
@@ -514,7 +514,7 @@ namespace Galberio.NET
                 {
                     // Same deleting-destructor release as the other identity strings. The pointer
                     // is nulled afterwards so that repeated release calls become no-ops.
-                    void* tmp = Module1.DeleteSerialNumber(((global::Galberio.CameraInfo.SerialNumber*)(this.m_pClass)), 0x1);
+                    void* deletedPtr = Module1.DeleteSerialNumber(((global::Galberio.CameraInfo.SerialNumber*)(this.m_pClass)), 0x1);
                 }
                 this.m_pClass = null;
                 System.GC.KeepAlive(this);

@@ -72,16 +72,16 @@ namespace Galberio.NET
         internal unsafe void SetFromCpp(global::Galberio.CameraIntrinsics* source)
         {
 
-            CameraIntrinsics.CameraMatrixGroup tmpCameraMatrix = (this.CameraMatrix);
+            CameraIntrinsics.CameraMatrixGroup cameraMatrixGroup = (this.CameraMatrix);
             // The returned pointer is used at once, while source is still alive. Its lifetime
             // depends on source, so it must not be stored beyond this call.
-            global::Galberio.CameraIntrinsics.CameraMatrix* _pCameraMatrixRaw = Module1.GetCameraMatrix(source);
+            global::Galberio.CameraIntrinsics.CameraMatrix* sourceCameraMatrix = Module1.GetCameraMatrix(source);
             // The camera matrix is copied before the distortion, so if the matrix copy throws, the
             // distortion keeps its old values. The two groups are not updated atomically.
-            tmpCameraMatrix.SetFromCpp(_pCameraMatrixRaw);
-            CameraIntrinsics.DistortionGroup tmpDistortion = (this.Distortion);
-            global::Galberio.CameraIntrinsics.Distortion* _pDistortionRaw = Module1.GetDistortion(source);
-            tmpDistortion.SetFromCpp(_pDistortionRaw);
+            cameraMatrixGroup.SetFromCpp(sourceCameraMatrix);
+            CameraIntrinsics.DistortionGroup distortionGroup = (this.Distortion);
+            global::Galberio.CameraIntrinsics.Distortion* sourceDistortion = Module1.GetDistortion(source);
+            distortionGroup.SetFromCpp(sourceDistortion);
             // Keeps this object reachable until both group copies have finished. Otherwise the GC
             // could collect it while native data is still being written into its groups.
             System.GC.KeepAlive(this);

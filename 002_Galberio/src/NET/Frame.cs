@@ -21,9 +21,9 @@ namespace Galberio.NET
         private Frame2D m_frame2D;
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 DisposeManagedState();
             }
@@ -40,29 +40,29 @@ namespace Galberio.NET
                 return;
             }
 
-            var temp9_ = m_pointCloud;
+            var existingPointCloud = m_pointCloud;
             
-            if(temp9_ != null)
+            if(existingPointCloud != null)
             {
-                var temp10_ = m_pointCloud;
+                var pointCloud = m_pointCloud;
                 
-                if(temp10_ != null)
+                if(pointCloud != null)
                 {
-                    temp10_.Dispose();
+                    pointCloud.Dispose();
                 }
                 
                 m_pointCloud = null;
             }
 
-            var temp13_ = m_frame2D;
+            var existingFrame2D = m_frame2D;
             
-            if(temp13_ != null)
+            if(existingFrame2D != null)
             {
-                var temp14_ = m_frame2D;
+                var frame2D = m_frame2D;
                 
-                if(temp14_ != null)
+                if(frame2D != null)
                 {
-                    ((IDisposable)temp14_).Dispose();
+                    ((IDisposable)frame2D).Dispose();
                 }
                 
                 m_frame2D = null;
@@ -77,17 +77,17 @@ namespace Galberio.NET
         {
             unsafe
             {
-                var temp0_ = m_pClass;
+                var ownerPtr = m_pClass;
 
-                void* temp1_;
+                void* deletedPtr;
                 
-                if(temp0_ != null)
+                if(ownerPtr != null)
                 {
-                    temp1_ = Module1.DeleteFrame(temp0_, 1U);
+                    deletedPtr = Module1.DeleteFrame(ownerPtr, 1U);
                 }
                 else
                 {
-                    temp1_ = (void*)0L;
+                    deletedPtr = (void*)0L;
                 }
                 
                 m_pClass = (Galberio.Frame*)0L;

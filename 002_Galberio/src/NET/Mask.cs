@@ -42,10 +42,10 @@ namespace Galberio.NET
             {
                 // Reads through the native element pointer; after disposal m_pClass is null and
                 // this dereferences whatever the native call returns for it.
-                byte __ret = *Module1.GetMaskElement(m_pClass, (UInt64)y, (UInt64)x);
+                byte element = *Module1.GetMaskElement(m_pClass, (UInt64)y, (UInt64)x);
                 // Keeps the wrapper alive until the read is done.
                 GC.KeepAlive(this);
-                return __ret;
+                return element;
             }
             set
             {

@@ -22,9 +22,9 @@ namespace Galberio.NET
             }
         
             [HandleProcessCorruptedStateExceptions]
-            protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+            protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
             {
-                if (A_0)
+                if (disposing)
                 {
                     DisposeManagedState();
                 }
@@ -44,17 +44,17 @@ namespace Galberio.NET
             {
                 unsafe
                 {
-                    var temp0_ = m_pClass;
+                    var ownerPtr = m_pClass;
         
-                    void* temp1_;
+                    void* deletedPtr;
                     
-                    if(temp0_ != null)
+                    if(ownerPtr != null)
                     {
-                        temp1_ = Module1.DeleteNetworkConfigurationHostname(temp0_, 1U);
+                        deletedPtr = Module1.DeleteNetworkConfigurationHostname(ownerPtr, 1U);
                     }
                     else
                     {
-                        temp1_ = (void*)0L;
+                        deletedPtr = (void*)0L;
                     }
                     
                     m_pClass = (Galberio.NetworkConfiguration.Hostname*)0L;
@@ -100,9 +100,9 @@ namespace Galberio.NET
                 }
             
                 [HandleProcessCorruptedStateExceptions]
-                protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+                protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
                 {
-                    if (A_0)
+                    if (disposing)
                     {
                         DisposeManagedState();
                     }
@@ -122,17 +122,17 @@ namespace Galberio.NET
                 {
                     unsafe
                     {
-                        var temp0_ = m_pClass;
+                        var ownerPtr = m_pClass;
             
-                        void* temp1_;
+                        void* deletedPtr;
                         
-                        if(temp0_ != null)
+                        if(ownerPtr != null)
                         {
-                            temp1_ = Module1.DeleteNetworkConfigurationIpv4Address(temp0_, 1U);
+                            deletedPtr = Module1.DeleteNetworkConfigurationIpv4Address(ownerPtr, 1U);
                         }
                         else
                         {
-                            temp1_ = (void*)0L;
+                            deletedPtr = (void*)0L;
                         }
                         
                         m_pClass = (Galberio.NetworkConfiguration.IPV4.Address*)0L;
@@ -176,9 +176,9 @@ namespace Galberio.NET
                 }
             
                 [HandleProcessCorruptedStateExceptions]
-                protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+                protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
                 {
-                    if (A_0)
+                    if (disposing)
                     {
                         DisposeManagedState();
                     }
@@ -198,9 +198,9 @@ namespace Galberio.NET
                 {
                     unsafe
                     {
-                        var temp0_ = m_pClass;
+                        var ownerPtr = m_pClass;
             
-                        Module1.delete(temp0_, 4U);
+                        Module1.delete(ownerPtr, 4U);
 
                         m_pClass = (Galberio.NetworkConfiguration.IPV4.Mode*)0L;
                     
@@ -243,9 +243,9 @@ namespace Galberio.NET
                 }
             
                 [HandleProcessCorruptedStateExceptions]
-                protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+                protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
                 {
-                    if (A_0)
+                    if (disposing)
                     {
                         DisposeManagedState();
                     }
@@ -265,17 +265,17 @@ namespace Galberio.NET
                 {
                     unsafe
                     {
-                        var temp0_ = m_pClass;
+                        var ownerPtr = m_pClass;
             
-                        void* temp1_;
+                        void* deletedPtr;
                         
-                        if(temp0_ != null)
+                        if(ownerPtr != null)
                         {
-                            temp1_ = Module1.DeleteNetworkConfigurationSubnetMask(temp0_, 1U);
+                            deletedPtr = Module1.DeleteNetworkConfigurationSubnetMask(ownerPtr, 1U);
                         }
                         else
                         {
-                            temp1_ = (void*)0L;
+                            deletedPtr = (void*)0L;
                         }
                         
                         m_pClass = (Galberio.NetworkConfiguration.IPV4.SubnetMask*)0L;
@@ -360,10 +360,10 @@ namespace Galberio.NET
 
         internal unsafe void SetFromCpp(Galberio.NetworkConfiguration* source)
         {
-            Galberio.NetworkConfiguration.IPV4* temp0_;
-            Galberio.NetworkConfiguration.Hostname* temp1_ = Module1.CastToNetworkHostname(source);
-            Module1.AssignNetworkConfigurationHostname(HostnameCppWrapper.GetNativePtr(), temp1_);
-            IPV4.SetFromCpp(temp0_ = Module1.CastToNetworkIpv4(source));
+            Galberio.NetworkConfiguration.IPV4* sourceIPV4;
+            Galberio.NetworkConfiguration.Hostname* sourceHostname = Module1.CastToNetworkHostname(source);
+            Module1.AssignNetworkConfigurationHostname(HostnameCppWrapper.GetNativePtr(), sourceHostname);
+            IPV4.SetFromCpp(sourceIPV4 = Module1.CastToNetworkIpv4(source));
             GC.KeepAlive(this);
         }
     }

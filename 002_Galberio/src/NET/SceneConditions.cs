@@ -23,9 +23,9 @@ namespace Galberio.NET
                 }
                 
                 [HandleProcessCorruptedStateExceptions]
-                protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+                protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
                 {
-                    if (A_0)
+                    if (disposing)
                     {
                         DisposeManagedState();
                     }
@@ -45,9 +45,9 @@ namespace Galberio.NET
                 {
                     unsafe
                     {
-                        var temp0_ = m_pClass;
+                        var ownerPtr = m_pClass;
                 
-                        Module1.delete(temp0_, 4U);
+                        Module1.delete(ownerPtr, 4U);
                         
                         m_pClass = (Galberio.SceneConditions.AmbientLight.FlickerClassification*)0L;
                             
@@ -90,9 +90,9 @@ namespace Galberio.NET
                 }
                 
                 [HandleProcessCorruptedStateExceptions]
-                protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+                protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
                 {
-                    if (A_0)
+                    if (disposing)
                     {
                         DisposeManagedState();
                     }
@@ -112,9 +112,9 @@ namespace Galberio.NET
                 {
                     unsafe
                     {
-                        var temp0_ = m_pClass;
+                        var ownerPtr = m_pClass;
                 
-                        Module1.delete(temp0_, 16U);
+                        Module1.delete(ownerPtr, 16U);
                         
                         m_pClass = (Galberio.SceneConditions.AmbientLight.FlickerFrequency*)0L;
                             

@@ -3429,7 +3429,7 @@ namespace Galberio.NET
             /// </summary>
             internal unsafe void SetFromCpp(Galberio.Settings.Processing* source)
             {
-                Settings.ProcessingGroup.ColorGroup @this;
+                Settings.ProcessingGroup.ColorGroup colorGroup;
                 Settings.ProcessingGroup.ResamplingGroup resamplingGroup;
                 Galberio.Settings.Processing.Resampling* galberioSettingsProcessingResamplingPtr;
                 Settings.ProcessingGroup.FiltersGroup filtersGroup;
@@ -3439,9 +3439,9 @@ namespace Galberio.NET
                 // The group is read through the property, so a group replaced or set to null
                 // through the setter is the one refreshed, or it fails with a
                 // NullReferenceException.
-                @this = this.Color;
+                colorGroup = this.Color;
                 galberioSettingsProcessingColorPtr = Module1.CastToSettingsProcessingColor(source);
-                @this.SetFromCpp(galberioSettingsProcessingColorPtr);
+                colorGroup.SetFromCpp(galberioSettingsProcessingColorPtr);
                 filtersGroup = this.Filters;
                 galberioSettingsProcessingFiltersPtr = Module1.CastToSettingsProcessingFilters(source);
                 filtersGroup.SetFromCpp(galberioSettingsProcessingFiltersPtr);
@@ -3876,16 +3876,16 @@ namespace Galberio.NET
             /// </summary>
             internal unsafe void SetFromCpp(Galberio.Settings.RegionOfInterest* source)
             {
-                Settings.RegionOfInterestGroup.BoxGroup @this;
+                Settings.RegionOfInterestGroup.BoxGroup boxGroup;
                 Settings.RegionOfInterestGroup.DepthGroup depthGroup;
                 Galberio.Settings.RegionOfInterest.Depth* galberioSettingsRegionOfInterestDepthPtr;
                 Galberio.Settings.RegionOfInterest.Box* galberioSettingsRegionOfInterestBoxPtr;
 
                 // Read through the property, so a null Box set through the setter makes this throw
                 // before the depth subgroup is refreshed.
-                @this = this.Box;
+                boxGroup = this.Box;
                 galberioSettingsRegionOfInterestBoxPtr = Module1.CastToRegionOfInterestBox(source);
-                @this.SetFromCpp(galberioSettingsRegionOfInterestBoxPtr);
+                boxGroup.SetFromCpp(galberioSettingsRegionOfInterestBoxPtr);
                 depthGroup = this.Depth;
                 galberioSettingsRegionOfInterestDepthPtr = Module1.CastToRegionOfInterestDepth(source);
                 depthGroup.SetFromCpp(galberioSettingsRegionOfInterestDepthPtr);

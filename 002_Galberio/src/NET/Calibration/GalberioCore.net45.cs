@@ -75,12 +75,12 @@ namespace Galberio.NET.Calibration
         /// can reach a catch block in the caller.
         /// </summary>
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Disposing)
+        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Disposing is true for an explicit Dispose call, which goes through the once-only
             // flag. The false path frees the native memory directly and leaves IsDisposed
             // unchanged.
-            if (Disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -162,10 +162,10 @@ namespace Galberio.NET.Calibration
         }
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Disposing)
+        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (Disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -229,10 +229,10 @@ namespace Galberio.NET.Calibration
         }
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Disposing)
+        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (Disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -330,10 +330,10 @@ namespace Galberio.NET.Calibration
         }
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Disposing)
+        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (Disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -397,10 +397,10 @@ namespace Galberio.NET.Calibration
         }
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Disposing)
+        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (Disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -473,10 +473,10 @@ namespace Galberio.NET.Calibration
         }
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Disposing)
+        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (Disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -568,10 +568,10 @@ namespace Galberio.NET.Calibration
         }
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Disposing)
+        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (Disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -644,10 +644,10 @@ namespace Galberio.NET.Calibration
         }
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Disposing)
+        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (Disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -720,10 +720,10 @@ namespace Galberio.NET.Calibration
         }
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Disposing)
+        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (Disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -807,10 +807,10 @@ namespace Galberio.NET.CaptureAssistant
             }
 
             [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-            protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Disposing)
+            protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
             {
                 // Only the true path records disposal in IsDisposed.
-                if (Disposing) { SafeRelease(); } else { ReleaseNative(); }
+                if (disposing) { SafeRelease(); } else { ReleaseNative(); }
             }
             public void Dispose()
             {
@@ -871,10 +871,10 @@ namespace Galberio.NET.CaptureAssistant
             }
 
             [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-            protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Disposing)
+            protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
             {
                 // Only the true path records disposal in IsDisposed.
-                if (Disposing) { SafeRelease(); } else { ReleaseNative(); }
+                if (disposing) { SafeRelease(); } else { ReleaseNative(); }
             }
             public void Dispose()
             {
@@ -972,10 +972,10 @@ namespace Galberio.NET.Experimental.Calibration.HandEyeLowDOF
         }
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Disposing)
+        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (Disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -1047,10 +1047,10 @@ namespace Galberio.NET.Experimental.Calibration.HandEyeLowDOF
         }
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Disposing)
+        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (Disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -1122,10 +1122,10 @@ namespace Galberio.NET.Experimental.Calibration.HandEyeLowDOF
         }
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Disposing)
+        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (Disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -1197,10 +1197,10 @@ namespace Galberio.NET.Experimental.Calibration.HandEyeLowDOF
         }
 
         [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Disposing)
+        protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (Disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -1264,10 +1264,10 @@ namespace Galberio.NET.Experimental
                     global::System.GC.KeepAlive(this);
                 }
                 [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-                protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Disposing)
+                protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
                 {
                     // Only the true path records disposal in IsDisposed.
-                    if (Disposing) { SafeRelease(); } else { ReleaseNative(); }
+                    if (disposing) { SafeRelease(); } else { ReleaseNative(); }
                 }
                 public void Dispose()
                 {
@@ -1311,10 +1311,10 @@ namespace Galberio.NET.Experimental
                     global::System.GC.KeepAlive(this);
                 }
                 [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-                protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Disposing)
+                protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
                 {
                     // Only the true path records disposal in IsDisposed.
-                    if (Disposing) { SafeRelease(); } else { ReleaseNative(); }
+                    if (disposing) { SafeRelease(); } else { ReleaseNative(); }
                 }
                 public void Dispose()
                 {
@@ -1374,10 +1374,10 @@ namespace Galberio.NET.Experimental
                     global::System.GC.KeepAlive(this);
                 }
                 [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-                protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Disposing)
+                protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
                 {
                     // Only the true path records disposal in IsDisposed.
-                    if (Disposing) { SafeRelease(); } else { ReleaseNative(); }
+                    if (disposing) { SafeRelease(); } else { ReleaseNative(); }
                 }
                 public void Dispose()
                 {
@@ -1421,10 +1421,10 @@ namespace Galberio.NET.Experimental
                     global::System.GC.KeepAlive(this);
                 }
                 [global::System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
-                protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool Disposing)
+                protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
                 {
                     // Only the true path records disposal in IsDisposed.
-                    if (Disposing) { SafeRelease(); } else { ReleaseNative(); }
+                    if (disposing) { SafeRelease(); } else { ReleaseNative(); }
                 }
                 public void Dispose()
                 {

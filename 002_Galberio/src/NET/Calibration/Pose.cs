@@ -9,30 +9,30 @@ namespace Galberio.NET.Calibration
         protected unsafe Galberio.Calibration.Pose* m_pClass;
         protected bool m_isDisposed;
 
-        private void CheckArrayHasCorrectSize(float[] t)
+        private void CheckArrayHasCorrectSize(float[] poseArray)
         {
-            if (t.Length != 16)
+            if (poseArray.Length != 16)
             {
-                int temp0_ = t.Length;
+                int elementCount = poseArray.Length;
                 
-                string temp2_ = ")";
+                string closingParenthesis = ")";
                 
-                string temp3_ = "Given pose array should have 16 elements (Got " + temp0_ + temp2_;
+                string message = "Given pose array should have 16 elements (Got " + elementCount + closingParenthesis;
                 
-                throw new System.ArgumentException(temp3_);
+                throw new System.ArgumentException(message);
             }
         }
         
-        private void CheckArrayHasCorrectSize(float[,] t)
+        private void CheckArrayHasCorrectSize(float[,] poseArray)
         {
-            if (t.Length != 16)
+            if (poseArray.Length != 16)
             {
-                string temp0_ = ")";
-                int temp1_ = t.Length;
+                string closingParenthesis = ")";
+                int elementCount = poseArray.Length;
                 
-                string temp3_ = "Given pose array should have 16 elements (Got " + temp1_ + temp0_;
+                string message = "Given pose array should have 16 elements (Got " + elementCount + closingParenthesis;
                 
-                throw new System.ArgumentException(temp3_);
+                throw new System.ArgumentException(message);
             }
         }
 
@@ -46,9 +46,9 @@ namespace Galberio.NET.Calibration
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 DisposeManagedState();
             }

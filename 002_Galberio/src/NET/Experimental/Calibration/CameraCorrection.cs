@@ -26,19 +26,19 @@ namespace Galberio.NET.Experimental.Calibration
             }
         }
 
-        static unsafe partial void Calibration_Experimental_Galberio_CameraCorrection_delete_Galberio_Experimental_Calibration_CameraCorrection_P_(Galberio.Experimental.Calibration.CameraCorrection* A_0);
+        static unsafe partial void Calibration_Experimental_Galberio_CameraCorrection_delete_Galberio_Experimental_Calibration_CameraCorrection_P_(Galberio.Experimental.Calibration.CameraCorrection* nativeObject);
 
         /// <summary>
         /// Frees the native object if any and nulls the pointer; does not touch m_isDisposed.
         /// </summary>
         unsafe void DoDisposeUnmanagedResources()
         {
-            Galberio.Experimental.Calibration.CameraCorrection* return_;
+            Galberio.Experimental.Calibration.CameraCorrection* ownerPtr;
 
-            return_ = m_pClass;
-            if (return_ != (Galberio.Experimental.Calibration.CameraCorrection*)0)
+            ownerPtr = m_pClass;
+            if (ownerPtr != (Galberio.Experimental.Calibration.CameraCorrection*)0)
             {
-                Calibration_Experimental_Galberio_CameraCorrection_delete_Galberio_Experimental_Calibration_CameraCorrection_P_(return_);
+                Calibration_Experimental_Galberio_CameraCorrection_delete_Galberio_Experimental_Calibration_CameraCorrection_P_(ownerPtr);
             }
             m_pClass = (Galberio.Experimental.Calibration.CameraCorrection*)0;
             // Prevents collection of the wrapper while the native delete is still running.
@@ -50,10 +50,10 @@ namespace Galberio.NET.Experimental.Calibration
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool return_;
+                bool isDisposed;
 
-                return_ = m_isDisposed;
-                return return_;
+                isDisposed = m_isDisposed;
+                return isDisposed;
             }
         }
 
@@ -62,19 +62,19 @@ namespace Galberio.NET.Experimental.Calibration
         /// </summary>
         public unsafe Galberio.Experimental.Calibration.CameraCorrection* GetNativePtr()
         {
-            Galberio.Experimental.Calibration.CameraCorrection* return_;
+            Galberio.Experimental.Calibration.CameraCorrection* nativePtr;
 
-            return_ = m_pClass;
-            return return_;
+            nativePtr = m_pClass;
+            return nativePtr;
         }
 
         /// <summary>
         /// Either branch frees native memory; only the true branch marks IsDisposed.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 DisposeUnmanagedResources();
             }

@@ -38,7 +38,7 @@ namespace Galberio.NET.Experimental.Calibration
             }
         }
 
-        static unsafe partial void Calibration_Experimental_Galberio_InfieldCorrectionInput_delete_Galberio_Experimental_Calibration_InfieldCorrectionInput_P_(Galberio.Experimental.Calibration.InfieldCorrectionInput* A_0);
+        static unsafe partial void Calibration_Experimental_Galberio_InfieldCorrectionInput_delete_Galberio_Experimental_Calibration_InfieldCorrectionInput_P_(Galberio.Experimental.Calibration.InfieldCorrectionInput* nativeObject);
 
         /// <summary>
         /// Deletes the native object if present and clears the pointer, but does not set
@@ -46,12 +46,12 @@ namespace Galberio.NET.Experimental.Calibration
         /// </summary>
         unsafe void DoDisposeUnmanagedResources()
         {
-            Galberio.Experimental.Calibration.InfieldCorrectionInput* return_;
+            Galberio.Experimental.Calibration.InfieldCorrectionInput* ownerPtr;
 
-            return_ = m_pClass;
-            if (return_ != (Galberio.Experimental.Calibration.InfieldCorrectionInput*)0)
+            ownerPtr = m_pClass;
+            if (ownerPtr != (Galberio.Experimental.Calibration.InfieldCorrectionInput*)0)
             {
-                Calibration_Experimental_Galberio_InfieldCorrectionInput_delete_Galberio_Experimental_Calibration_InfieldCorrectionInput_P_(return_);
+                Calibration_Experimental_Galberio_InfieldCorrectionInput_delete_Galberio_Experimental_Calibration_InfieldCorrectionInput_P_(ownerPtr);
             }
             m_pClass = (Galberio.Experimental.Calibration.InfieldCorrectionInput*)0;
             // Keeps this wrapper reachable until the native delete has returned, so a finalizer
@@ -64,10 +64,10 @@ namespace Galberio.NET.Experimental.Calibration
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool return_;
+                bool isDisposed;
 
-                return_ = m_isDisposed;
-                return return_;
+                isDisposed = m_isDisposed;
+                return isDisposed;
             }
         }
 
@@ -77,10 +77,10 @@ namespace Galberio.NET.Experimental.Calibration
         /// </summary>
         public unsafe Galberio.Experimental.Calibration.InfieldCorrectionInput* GetNativePtr()
         {
-            Galberio.Experimental.Calibration.InfieldCorrectionInput* return_;
+            Galberio.Experimental.Calibration.InfieldCorrectionInput* nativePtr;
 
-            return_ = m_pClass;
-            return return_;
+            nativePtr = m_pClass;
+            return nativePtr;
         }
 
         /// <summary>
@@ -88,9 +88,9 @@ namespace Galberio.NET.Experimental.Calibration
         /// m_isDisposed guard and relies on the pointer null check alone.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 DisposeUnmanagedResources();
             }

@@ -26,19 +26,19 @@ namespace Galberio.NET.Experimental.Calibration
             }
         }
 
-        static unsafe partial void Calibration_Experimental_Galberio_AccuracyEstimate_delete_Galberio_Experimental_Calibration_AccuracyEstimate_P_(Galberio.Experimental.Calibration.AccuracyEstimate* A_0);
+        static unsafe partial void Calibration_Experimental_Galberio_AccuracyEstimate_delete_Galberio_Experimental_Calibration_AccuracyEstimate_P_(Galberio.Experimental.Calibration.AccuracyEstimate* nativeObject);
 
         /// <summary>
         /// Clears m_pClass even when it was already null; m_isDisposed is left to the caller.
         /// </summary>
         unsafe void DoDisposeUnmanagedResources()
         {
-            Galberio.Experimental.Calibration.AccuracyEstimate* return_;
+            Galberio.Experimental.Calibration.AccuracyEstimate* ownerPtr;
 
-            return_ = m_pClass;
-            if (return_ != (Galberio.Experimental.Calibration.AccuracyEstimate*)0)
+            ownerPtr = m_pClass;
+            if (ownerPtr != (Galberio.Experimental.Calibration.AccuracyEstimate*)0)
             {
-                Calibration_Experimental_Galberio_AccuracyEstimate_delete_Galberio_Experimental_Calibration_AccuracyEstimate_P_(return_);
+                Calibration_Experimental_Galberio_AccuracyEstimate_delete_Galberio_Experimental_Calibration_AccuracyEstimate_P_(ownerPtr);
             }
             m_pClass = (Galberio.Experimental.Calibration.AccuracyEstimate*)0;
             // Stops the wrapper being collected before the native delete returns.
@@ -50,10 +50,10 @@ namespace Galberio.NET.Experimental.Calibration
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool return_;
+                bool isDisposed;
 
-                return_ = m_isDisposed;
-                return return_;
+                isDisposed = m_isDisposed;
+                return isDisposed;
             }
         }
 
@@ -62,10 +62,10 @@ namespace Galberio.NET.Experimental.Calibration
         /// </summary>
         public unsafe Galberio.Experimental.Calibration.AccuracyEstimate* GetNativePtr()
         {
-            Galberio.Experimental.Calibration.AccuracyEstimate* return_;
+            Galberio.Experimental.Calibration.AccuracyEstimate* nativePtr;
 
-            return_ = m_pClass;
-            return return_;
+            nativePtr = m_pClass;
+            return nativePtr;
         }
 
         /// <summary>
@@ -73,9 +73,9 @@ namespace Galberio.NET.Experimental.Calibration
         /// IsDisposed false.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 DisposeUnmanagedResources();
             }
@@ -112,7 +112,7 @@ namespace Galberio.NET.Experimental.Calibration
             }
         }
 
-        static unsafe partial void Calibration_Experimental_Galberio_CameraVerification_delete_Galberio_Experimental_Calibration_CameraVerification_P_(Galberio.Experimental.Calibration.CameraVerification* A_0);
+        static unsafe partial void Calibration_Experimental_Galberio_CameraVerification_delete_Galberio_Experimental_Calibration_CameraVerification_P_(Galberio.Experimental.Calibration.CameraVerification* nativeObject);
 
         /// <summary>
         /// Null check plus clearing the pointer keeps this path from double-deleting even without
@@ -120,12 +120,12 @@ namespace Galberio.NET.Experimental.Calibration
         /// </summary>
         unsafe void DoDisposeUnmanagedResources()
         {
-            Galberio.Experimental.Calibration.CameraVerification* return_;
+            Galberio.Experimental.Calibration.CameraVerification* ownerPtr;
 
-            return_ = m_pClass;
-            if (return_ != (Galberio.Experimental.Calibration.CameraVerification*)0)
+            ownerPtr = m_pClass;
+            if (ownerPtr != (Galberio.Experimental.Calibration.CameraVerification*)0)
             {
-                Calibration_Experimental_Galberio_CameraVerification_delete_Galberio_Experimental_Calibration_CameraVerification_P_(return_);
+                Calibration_Experimental_Galberio_CameraVerification_delete_Galberio_Experimental_Calibration_CameraVerification_P_(ownerPtr);
             }
             m_pClass = (Galberio.Experimental.Calibration.CameraVerification*)0;
             // Keeps this object alive across the native delete call.
@@ -137,10 +137,10 @@ namespace Galberio.NET.Experimental.Calibration
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool return_;
+                bool isDisposed;
 
-                return_ = m_isDisposed;
-                return return_;
+                isDisposed = m_isDisposed;
+                return isDisposed;
             }
         }
 
@@ -149,19 +149,19 @@ namespace Galberio.NET.Experimental.Calibration
         /// </summary>
         public unsafe Galberio.Experimental.Calibration.CameraVerification* GetNativePtr()
         {
-            Galberio.Experimental.Calibration.CameraVerification* return_;
+            Galberio.Experimental.Calibration.CameraVerification* nativePtr;
 
-            return_ = m_pClass;
-            return return_;
+            nativePtr = m_pClass;
+            return nativePtr;
         }
 
         /// <summary>
         /// Only the true branch records disposal in m_isDisposed.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            if (A_0)
+            if (disposing)
             {
                 DisposeUnmanagedResources();
             }

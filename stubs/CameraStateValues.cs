@@ -12,14 +12,14 @@ internal partial class Module1
 
     internal static unsafe partial void DestroySubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* self)
     {
-        gdq((NativeLayouts.SignedByteString*)self);
-        gdq((NativeLayouts.SignedByteString*)((byte*)self + 40));
+        DestroySignedByteString((NativeLayouts.SignedByteString*)self);
+        DestroySignedByteString((NativeLayouts.SignedByteString*)((byte*)self + 40));
     }
 
     internal static unsafe partial Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* CopySubnet(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* self, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* other)
     {
-        ngm((NativeLayouts.SignedByteString*)self, (NativeLayouts.SignedByteString*)other);
-        ngm((NativeLayouts.SignedByteString*)((byte*)self + 40), (NativeLayouts.SignedByteString*)((byte*)other + 40));
+        CopySignedByteString((NativeLayouts.SignedByteString*)self, (NativeLayouts.SignedByteString*)other);
+        CopySignedByteString((NativeLayouts.SignedByteString*)((byte*)self + 40), (NativeLayouts.SignedByteString*)((byte*)other + 40));
         return self;
     }
 
@@ -34,8 +34,8 @@ internal partial class Module1
             DestroySubnet((Galberio.CameraState.Network.LocalInterface.IPV4.Subnet*)subnet);
         }
 
-        cho(first, (ulong)(end - first));
+        DeallocateStorage(first, (ulong)(end - first));
         delete(*(void**)subnets, 16uL);
-        gdq((NativeLayouts.SignedByteString*)((byte*)self + LocalInterfaceNameOffset));
+        DestroySignedByteString((NativeLayouts.SignedByteString*)((byte*)self + LocalInterfaceNameOffset));
     }
 }

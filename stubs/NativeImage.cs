@@ -14,42 +14,42 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    internal static unsafe void hha(Galberio.rh* self, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static unsafe void ConstructImageFromBytes(Galberio.rh* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
         ConstructImage(self, resolution, begin, end);
     }
 
-    internal static unsafe void hhb(Galberio.rg* self, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static unsafe void ConstructImageFromBytes(Galberio.rg* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
         ConstructImage(self, resolution, begin, end);
     }
 
-    internal static unsafe void hhc(Galberio.rf* self, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static unsafe void ConstructImageFromBytes(Galberio.rf* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
         ConstructImage(self, resolution, begin, end);
     }
 
-    internal static unsafe void hhd(Galberio.re* self, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static unsafe void ConstructImageFromBytes(Galberio.re* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
         ConstructImage(self, resolution, begin, end);
     }
 
-    internal static unsafe void jtr(Galberio.re* self, NativeLayouts.SignedByteString* fileName)
+    internal static unsafe void SaveImageFile(Galberio.re* self, NativeLayouts.SignedByteString* fileName)
     {
         SaveImage(self, fileName, true);
     }
 
-    internal static unsafe void jtr(Galberio.rf* self, NativeLayouts.SignedByteString* fileName)
+    internal static unsafe void SaveImageFile(Galberio.rf* self, NativeLayouts.SignedByteString* fileName)
     {
         SaveImage(self, fileName, false);
     }
 
-    internal static unsafe void jtr(Galberio.rg* self, NativeLayouts.SignedByteString* fileName)
+    internal static unsafe void SaveImageFile(Galberio.rg* self, NativeLayouts.SignedByteString* fileName)
     {
         SaveImage(self, fileName, true);
     }
 
-    internal static unsafe void jtr(Galberio.rh* self, NativeLayouts.SignedByteString* fileName)
+    internal static unsafe void SaveImageFile(Galberio.rh* self, NativeLayouts.SignedByteString* fileName)
     {
         SaveImage(self, fileName, false);
     }

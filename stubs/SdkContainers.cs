@@ -61,16 +61,16 @@ internal partial class Module1
         *(byte**)self = state;
     }
 
-    internal static unsafe Galberio.Presets.PresetBlock200* ConstructPresetBlock200Copy(Galberio.Presets.PresetBlock200* self, Galberio.Presets.PresetBlock200* other)
+    internal static unsafe Galberio.Presets.PresetBlock200* ConstructPreset2DCopy(Galberio.Presets.PresetBlock200* self, Galberio.Presets.PresetBlock200* other)
     {
-        ngm((NativeLayouts.SignedByteString*)self, (NativeLayouts.SignedByteString*)other);
+        CopySignedByteString((NativeLayouts.SignedByteString*)self, (NativeLayouts.SignedByteString*)other);
         CopySettingsValue((byte*)self + 40, (byte*)other + 40, 160uL);
         return self;
     }
 
-    internal static unsafe Galberio.Presets.PresetBlock680* ConstructPresetBlock680Copy(Galberio.Presets.PresetBlock680* self, Galberio.Presets.PresetBlock680* other)
+    internal static unsafe Galberio.Presets.PresetBlock680* ConstructPresetCopy(Galberio.Presets.PresetBlock680* self, Galberio.Presets.PresetBlock680* other)
     {
-        ngm((NativeLayouts.SignedByteString*)self, (NativeLayouts.SignedByteString*)other);
+        CopySignedByteString((NativeLayouts.SignedByteString*)self, (NativeLayouts.SignedByteString*)other);
         CopySettingsValue((byte*)self + 40, (byte*)other + 40, 640uL);
         return self;
     }
@@ -82,7 +82,7 @@ internal partial class Module1
         byte* first = *(byte**)(source + 8);
         ulong bytes = (ulong)(*(byte**)(source + 16) - first);
         std._Container_proxy* proxy = AllocateContainerProxies(null, 1uL);
-        bzc(proxy, (std._Container_base12*)target);
+        ConstructContainerProxy(proxy, (std._Container_base12*)target);
         *(std._Container_proxy**)target = proxy;
         byte* copy = (byte*)AllocateStorage(bytes);
         memcpy(copy, first, bytes);

@@ -6,7 +6,7 @@ namespace Galberio.NET.Experimental.Calibration
 {
     public partial class CameraCorrection
     {
-        static unsafe partial void Calibration_Experimental_Galberio_CameraCorrection_delete_Galberio_Experimental_Calibration_CameraCorrection_P_(Galberio.Experimental.Calibration.CameraCorrection* nativeObject)
+        static unsafe partial void DeleteNative(Galberio.Experimental.Calibration.CameraCorrection* nativeObject)
         {
             Module1.delete(nativeObject, (ulong)sizeof(Galberio.Experimental.Calibration.CameraCorrection));
         }
@@ -14,7 +14,7 @@ namespace Galberio.NET.Experimental.Calibration
 
     public partial class InfieldCorrectionInput
     {
-        static unsafe partial void Calibration_Experimental_Galberio_InfieldCorrectionInput_delete_Galberio_Experimental_Calibration_InfieldCorrectionInput_P_(Galberio.Experimental.Calibration.InfieldCorrectionInput* nativeObject)
+        static unsafe partial void DeleteNative(Galberio.Experimental.Calibration.InfieldCorrectionInput* nativeObject)
         {
             Module1.delete(nativeObject, (ulong)sizeof(Galberio.Experimental.Calibration.InfieldCorrectionInput));
         }
@@ -22,7 +22,7 @@ namespace Galberio.NET.Experimental.Calibration
 
     public partial class AccuracyEstimate
     {
-        static unsafe partial void Calibration_Experimental_Galberio_AccuracyEstimate_delete_Galberio_Experimental_Calibration_AccuracyEstimate_P_(Galberio.Experimental.Calibration.AccuracyEstimate* nativeObject)
+        static unsafe partial void DeleteNative(Galberio.Experimental.Calibration.AccuracyEstimate* nativeObject)
         {
             Module1.delete(nativeObject, (ulong)sizeof(Galberio.Experimental.Calibration.AccuracyEstimate));
         }
@@ -30,7 +30,7 @@ namespace Galberio.NET.Experimental.Calibration
 
     public partial class CameraVerification
     {
-        static unsafe partial void Calibration_Experimental_Galberio_CameraVerification_delete_Galberio_Experimental_Calibration_CameraVerification_P_(Galberio.Experimental.Calibration.CameraVerification* nativeObject)
+        static unsafe partial void DeleteNative(Galberio.Experimental.Calibration.CameraVerification* nativeObject)
         {
             Module1.delete(nativeObject, (ulong)sizeof(Galberio.Experimental.Calibration.CameraVerification));
         }

@@ -9,9 +9,9 @@
 
 internal unsafe partial class Module1
 {
-    internal static void izo(Galberio.Presets.PresetBlock680* self)
+    internal static void DestroyPreset(Galberio.Presets.PresetBlock680* self)
     {
-        Galberio.Settings2D* color = CastToSettingsColor(jwu(self));
+        Galberio.Settings2D* color = CastToSettingsColor(GetPresetSettings(self));
         if (*((byte*)color + 160) != 0)
         {
             DestroySettings2D(color);
@@ -21,19 +21,19 @@ internal unsafe partial class Module1
         DestroyNarrowStringPair((std.cy*)self);
     }
 
-    internal static void izs(Galberio.Presets.PresetBlock200* self)
+    internal static void DestroyPreset2D(Galberio.Presets.PresetBlock200* self)
     {
         DestroySettings2D((Galberio.Settings2D*)((byte*)self + 40));
         DestroyNarrowStringPair((std.cy*)self);
     }
 
-    internal static void izq(Galberio.Presets.PresetBlock72B* self)
+    internal static void DestroyCategory(Galberio.Presets.PresetBlock72B* self)
     {
         VectorStorageDestroy((byte*)self + 40, 680uL, &DestroyPresetElement);
         DestroyNarrowStringPair((std.cy*)self);
     }
 
-    internal static void izu(Galberio.Presets.PresetBlock72A* self)
+    internal static void DestroyCategory2D(Galberio.Presets.PresetBlock72A* self)
     {
         VectorStorageDestroy((byte*)self + 40, 200uL, &DestroyPreset2DElement);
         DestroyNarrowStringPair((std.cy*)self);
@@ -41,20 +41,20 @@ internal unsafe partial class Module1
 
     private static void DestroyPresetElement(void* element)
     {
-        izo((Galberio.Presets.PresetBlock680*)element);
+        DestroyPreset((Galberio.Presets.PresetBlock680*)element);
     }
 
     private static void DestroyPreset2DElement(void* element)
     {
-        izs((Galberio.Presets.PresetBlock200*)element);
+        DestroyPreset2D((Galberio.Presets.PresetBlock200*)element);
     }
 
-    internal static void jtb(Galberio.Projection.ProjectedImage* self)
+    internal static void DestroyProjectedImage(Galberio.Projection.ProjectedImage* self)
     {
         delete(*(void**)self, 0uL);
     }
 
-    internal static void kbj(Galberio.Experimental.Toolbox.LocalPointCloudRegistrationResult* self)
+    internal static void DestroyRegistrationResult(Galberio.Experimental.Toolbox.LocalPointCloudRegistrationResult* self)
     {
         delete(*(void**)self, 0uL);
     }

@@ -15,157 +15,157 @@
 
 internal unsafe partial class Module1
 {
-    internal static void iws(Galberio.CameraInfo.FirmwareVersion* self)
+    internal static void DestroyFirmwareVersion(Galberio.CameraInfo.FirmwareVersion* self)
     {
-        gdq((NativeLayouts.SignedByteString*)self);
+        DestroySignedByteString((NativeLayouts.SignedByteString*)self);
     }
 
-    internal static void iwt(Galberio.CameraInfo.HardwareRevision* self)
+    internal static void DestroyHardwareRevision(Galberio.CameraInfo.HardwareRevision* self)
     {
-        gdq((NativeLayouts.SignedByteString*)self);
+        DestroySignedByteString((NativeLayouts.SignedByteString*)self);
     }
 
-    internal static void iwu(Galberio.CameraInfo.ModelName* self)
+    internal static void DestroyModelName(Galberio.CameraInfo.ModelName* self)
     {
-        gdq((NativeLayouts.SignedByteString*)self);
+        DestroySignedByteString((NativeLayouts.SignedByteString*)self);
     }
 
-    internal static void iwv(Galberio.CameraInfo.SerialNumber* self)
+    internal static void DestroySerialNumber(Galberio.CameraInfo.SerialNumber* self)
     {
-        gdq((NativeLayouts.SignedByteString*)self);
+        DestroySignedByteString((NativeLayouts.SignedByteString*)self);
     }
 
-    internal static void ixm(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet.Address* self)
+    internal static void DestroySubnetAddress(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet.Address* self)
     {
-        gdq((NativeLayouts.SignedByteString*)self);
+        DestroySignedByteString((NativeLayouts.SignedByteString*)self);
     }
 
-    internal static void ixn(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet.Mask* self)
+    internal static void DestroySubnetMask(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet.Mask* self)
     {
-        gdq((NativeLayouts.SignedByteString*)self);
+        DestroySignedByteString((NativeLayouts.SignedByteString*)self);
     }
 
-    internal static void ixs(Galberio.CameraState.Network.LocalInterface.InterfaceName* self)
+    internal static void DestroyInterfaceName(Galberio.CameraState.Network.LocalInterface.InterfaceName* self)
     {
-        gdq((NativeLayouts.SignedByteString*)self);
+        DestroySignedByteString((NativeLayouts.SignedByteString*)self);
     }
 
-    internal static void ixv(Galberio.CameraState.Network.Hostname* self)
+    internal static void DestroyHostname(Galberio.CameraState.Network.Hostname* self)
     {
-        gdq((NativeLayouts.SignedByteString*)self);
+        DestroySignedByteString((NativeLayouts.SignedByteString*)self);
     }
 
-    internal static void ixw(Galberio.CameraState.Network.IPV4.Address* self)
+    internal static void DestroyIpv4Address(Galberio.CameraState.Network.IPV4.Address* self)
     {
-        gdq((NativeLayouts.SignedByteString*)self);
+        DestroySignedByteString((NativeLayouts.SignedByteString*)self);
     }
 
-    internal static void iyd(Galberio.FrameInfo.SoftwareVersion.Core* self)
+    internal static void DestroySoftwareVersionCore(Galberio.FrameInfo.SoftwareVersion.Core* self)
     {
-        gdq((NativeLayouts.SignedByteString*)self);
+        DestroySignedByteString((NativeLayouts.SignedByteString*)self);
     }
 
-    internal static void iyg(Galberio.FrameInfo.SystemInfo.CPU.Model* self)
+    internal static void DestroyCpuModel(Galberio.FrameInfo.SystemInfo.CPU.Model* self)
     {
-        gdq((NativeLayouts.SignedByteString*)self);
+        DestroySignedByteString((NativeLayouts.SignedByteString*)self);
     }
 
-    internal static void iyj(Galberio.FrameInfo.SystemInfo.ComputeDevice.Model* self)
+    internal static void DestroyComputeDeviceModel(Galberio.FrameInfo.SystemInfo.ComputeDevice.Model* self)
     {
-        gdq((NativeLayouts.SignedByteString*)self);
+        DestroySignedByteString((NativeLayouts.SignedByteString*)self);
     }
 
-    internal static void iyk(Galberio.FrameInfo.SystemInfo.ComputeDevice.Vendor* self)
+    internal static void DestroyComputeDeviceVendor(Galberio.FrameInfo.SystemInfo.ComputeDevice.Vendor* self)
     {
-        gdq((NativeLayouts.SignedByteString*)self);
+        DestroySignedByteString((NativeLayouts.SignedByteString*)self);
     }
 
-    internal static void iyn(Galberio.FrameInfo.SystemInfo.OperatingSystem* self)
+    internal static void DestroyOperatingSystem(Galberio.FrameInfo.SystemInfo.OperatingSystem* self)
     {
-        gdq((NativeLayouts.SignedByteString*)self);
+        DestroySignedByteString((NativeLayouts.SignedByteString*)self);
     }
 
-    internal static void iyy(Galberio.NetworkConfiguration.Hostname* self)
+    internal static void DestroyNetworkConfigurationHostname(Galberio.NetworkConfiguration.Hostname* self)
     {
-        gdq((NativeLayouts.SignedByteString*)self);
+        DestroySignedByteString((NativeLayouts.SignedByteString*)self);
     }
 
-    internal static void iyz(Galberio.NetworkConfiguration.IPV4.Address* self)
+    internal static void DestroyNetworkConfigurationIpv4Address(Galberio.NetworkConfiguration.IPV4.Address* self)
     {
-        gdq((NativeLayouts.SignedByteString*)self);
+        DestroySignedByteString((NativeLayouts.SignedByteString*)self);
     }
 
-    internal static void iza(Galberio.NetworkConfiguration.IPV4.SubnetMask* self)
+    internal static void DestroyNetworkConfigurationSubnetMask(Galberio.NetworkConfiguration.IPV4.SubnetMask* self)
     {
-        gdq((NativeLayouts.SignedByteString*)self);
+        DestroySignedByteString((NativeLayouts.SignedByteString*)self);
     }
 
-    internal static void fre(Galberio.re* self)
-    {
-        DestroyArray2D(self, 4uL);
-    }
-
-    internal static void net(Galberio.re* self, Galberio.re* other)
-    {
-        CopyArray2D(self, other, 4uL);
-    }
-
-    internal static void frc(Galberio.re* self, Galberio.re* other)
-    {
-        AssignArray2D(self, other, 4uL);
-    }
-
-    internal static void fri(Galberio.rf* self)
+    internal static void DestroyColorRgbaArray2D(Galberio.re* self)
     {
         DestroyArray2D(self, 4uL);
     }
 
-    internal static void nev(Galberio.rf* self, Galberio.rf* other)
+    internal static void CopyColorRgbaArray2D(Galberio.re* self, Galberio.re* other)
     {
         CopyArray2D(self, other, 4uL);
     }
 
-    internal static void frg(Galberio.rf* self, Galberio.rf* other)
+    internal static void AssignColorRgbaArray2D(Galberio.re* self, Galberio.re* other)
     {
         AssignArray2D(self, other, 4uL);
     }
 
-    internal static void frm(Galberio.rg* self)
+    internal static void DestroyColorBgraArray2D(Galberio.rf* self)
     {
         DestroyArray2D(self, 4uL);
     }
 
-    internal static void ney(Galberio.rg* self, Galberio.rg* other)
+    internal static void CopyColorBgraArray2D(Galberio.rf* self, Galberio.rf* other)
     {
         CopyArray2D(self, other, 4uL);
     }
 
-    internal static void frk(Galberio.rg* self, Galberio.rg* other)
+    internal static void AssignColorBgraArray2D(Galberio.rf* self, Galberio.rf* other)
     {
         AssignArray2D(self, other, 4uL);
     }
 
-    internal static void frq(Galberio.rh* self)
+    internal static void DestroyColorSrgbArray2D(Galberio.rg* self)
     {
         DestroyArray2D(self, 4uL);
     }
 
-    internal static void nfa(Galberio.rh* self, Galberio.rh* other)
+    internal static void CopyColorSrgbArray2D(Galberio.rg* self, Galberio.rg* other)
     {
         CopyArray2D(self, other, 4uL);
     }
 
-    internal static void fro(Galberio.rh* self, Galberio.rh* other)
+    internal static void AssignColorSrgbArray2D(Galberio.rg* self, Galberio.rg* other)
     {
         AssignArray2D(self, other, 4uL);
     }
 
-    internal static void fsg(Galberio.ri* self)
+    internal static void DestroyColorBgraSrgbArray2D(Galberio.rh* self)
+    {
+        DestroyArray2D(self, 4uL);
+    }
+
+    internal static void CopyColorBgraSrgbArray2D(Galberio.rh* self, Galberio.rh* other)
+    {
+        CopyArray2D(self, other, 4uL);
+    }
+
+    internal static void AssignColorBgraSrgbArray2D(Galberio.rh* self, Galberio.rh* other)
+    {
+        AssignArray2D(self, other, 4uL);
+    }
+
+    internal static void DestroyMaskArray2D(Galberio.ri* self)
     {
         DestroyArray2D(self, 1uL);
     }
 
-    internal static void fse(Galberio.ri* self, Galberio.ri* other)
+    internal static void CopyMaskArray2D(Galberio.ri* self, Galberio.ri* other)
     {
         CopyArray2D(self, other, 1uL);
     }
@@ -203,97 +203,97 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void jcw(Galberio.Frame2D* self)
+    internal static void ReleaseFrame2D(Galberio.Frame2D* self)
     {
         SharedPtrRelease(self);
     }
 
-    internal static void jfm(Galberio.Frame* self)
+    internal static void ReleaseFrame(Galberio.Frame* self)
     {
         SharedPtrRelease(self);
     }
 
-    internal static void jru(Galberio.Camera* self)
+    internal static void ReleaseCamera(Galberio.Camera* self)
     {
         SharedPtrRelease(self);
     }
 
-    internal static void jvr(Galberio.ComputeDevice* self)
+    internal static void ReleaseComputeDevice(Galberio.ComputeDevice* self)
     {
         SharedPtrRelease(self);
     }
 
-    internal static void jfg(Galberio.Application* self)
+    internal static void DestroyApplication(Galberio.Application* self)
     {
         delete(*(void**)self, 0uL);
     }
 
-    internal static void kgi(Galberio.Calibration.DetectionResult* self)
+    internal static void DestroyDetectionResult(Galberio.Calibration.DetectionResult* self)
     {
         delete(*(void**)self, 0uL);
     }
 
-    internal static void kfi(Galberio.Calibration.MarkerShape* self)
+    internal static void DestroyMarkerShape(Galberio.Calibration.MarkerShape* self)
     {
         delete(*(void**)self, 0uL);
     }
 
-    internal static void kfr(Galberio.Calibration.DetectionResultFiducialMarkers* self)
+    internal static void DestroyDetectionResultFiducialMarkers(Galberio.Calibration.DetectionResultFiducialMarkers* self)
     {
         delete(*(void**)self, 0uL);
     }
 
-    internal static void kgd(Galberio.Calibration.MarkerDictionary* self)
+    internal static void DestroyMarkerDictionary(Galberio.Calibration.MarkerDictionary* self)
     {
         delete(*(void**)self, 0uL);
     }
 
-    internal static void kfy(Galberio.Calibration.HandEyeInput* self)
+    internal static void DestroyHandEyeInput(Galberio.Calibration.HandEyeInput* self)
     {
         delete(*(void**)self, 0uL);
     }
 
-    internal static void kev(Galberio.Calibration.HandEyeOutput* self)
+    internal static void DestroyHandEyeOutput(Galberio.Calibration.HandEyeOutput* self)
     {
         delete(*(void**)self, 0uL);
     }
 
-    internal static void kee(Galberio.Calibration.CameraVerification* self)
+    internal static void DestroyCameraVerification(Galberio.Calibration.CameraVerification* self)
     {
         delete(*(void**)self, 0uL);
     }
 
-    internal static void kej(Galberio.Calibration.AccuracyEstimate* self)
+    internal static void DestroyAccuracyEstimate(Galberio.Calibration.AccuracyEstimate* self)
     {
         delete(*(void**)self, 0uL);
     }
 
-    internal static void kdt(Galberio.Calibration.CameraCorrection* self)
+    internal static void DestroyCameraCorrection(Galberio.Calibration.CameraCorrection* self)
     {
         delete(*(void**)self, 0uL);
     }
 
-    internal static void kcs(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* self)
+    internal static void DestroyFixedPlacementOfFiducialMarker(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* self)
     {
         delete(*(void**)self, 0uL);
     }
 
-    internal static void kcp(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarkers* self)
+    internal static void DestroyFixedPlacementOfFiducialMarkers(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarkers* self)
     {
         delete(*(void**)self, 0uL);
     }
 
-    internal static void kda(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfCalibrationBoard* self)
+    internal static void DestroyFixedPlacementOfCalibrationBoard(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfCalibrationBoard* self)
     {
         delete(*(void**)self, 0uL);
     }
 
-    internal static void kcx(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfCalibrationObjects* self)
+    internal static void DestroyFixedPlacementOfCalibrationObjects(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfCalibrationObjects* self)
     {
         delete(*(void**)self, 0uL);
     }
 
-    internal static void fug(Galberio.Calibration.MultiCameraOutput* self)
+    internal static void DestroyMultiCameraOutput(Galberio.Calibration.MultiCameraOutput* self)
     {
         VectorStorageDestroy((byte*)self + 32, 4uL, null);
         VectorStorageDestroy(self, 64uL, null);

@@ -182,20 +182,20 @@ internal partial class Module1
     }
 
     // The proxy and the point cloud data it draws hold no renderer resources here.
-    internal static unsafe void cbm(Galberio.NET.Visualization.RenderGLProxy* self)
+    internal static unsafe void DestroyRenderGLProxy(Galberio.NET.Visualization.RenderGLProxy* self)
     {
     }
 
-    internal static unsafe void ckv(Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* self)
+    internal static unsafe void DestroyOrganizedData(Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* self)
     {
     }
 
-    internal static unsafe void ckw(Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* self)
+    internal static unsafe void DestroyUnorganizedData(Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* self)
     {
     }
 
     // The buffer and texture sets are arrays of GL objects, each released by name.
-    internal static unsafe void clo(Galberio.RenderGL.UnorganizedPointCloudBuffers* self)
+    internal static unsafe void DestroyUnorganizedBuffers(Galberio.RenderGL.UnorganizedPointCloudBuffers* self)
     {
         for (int offset = 0; offset < sizeof(Galberio.RenderGL.UnorganizedPointCloudBuffers); offset += sizeof(Galberio.RenderGL.Buffer))
         {
@@ -203,7 +203,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void clp(Galberio.RenderGL.PointCloudTextures* self)
+    internal static unsafe void DestroyTextures(Galberio.RenderGL.PointCloudTextures* self)
     {
         for (int offset = 0; offset < sizeof(Galberio.RenderGL.PointCloudTextures); offset += sizeof(Galberio.RenderGL.Texture))
         {
@@ -212,17 +212,17 @@ internal partial class Module1
     }
 
     // The renderer's other owned objects and its native wrapper are plain blocks here.
-    internal static unsafe void clf(std.afb* self, long pointer)
+    internal static unsafe void DeleteWithAfb(std.afb* self, long pointer)
     {
         delete((void*)pointer, 0uL);
     }
 
-    internal static unsafe void clj(std.aff* self, long pointer)
+    internal static unsafe void DeleteWithAff(std.aff* self, long pointer)
     {
         delete((void*)pointer, 0uL);
     }
 
-    internal static unsafe void clu(Galberio.afl* self)
+    internal static unsafe void DestroyAfl(Galberio.afl* self)
     {
     }
 }

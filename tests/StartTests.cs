@@ -24,12 +24,12 @@ namespace Galberio.NET.Tests
             Assert.Equal(b.Progress.Finished, Module1.s_perProcessProgress);
             Assert.Equal(b.Progress.Finished, Module1.s_perAppDomainProgress);
             Assert.Equal(1, Module1.s_domainInitialized);
-            Assert.Equal(1, Module1.bum);
-            Assert.True(Module1.bur && Module1.bul && Module1.buj);
+            Assert.Equal(1, Module1.s_loadedDomainCount);
+            Assert.True(Module1.s_nativeInitialized && Module1.s_perProcessInitialized && Module1.s_defaultDomainInitialized);
             Assert.Equal(Module1.__scrt_native_startup_state.__scrt_initialized, Module1.__scrt_current_native_startup_state);
             Assert.Contains(b.ModuleUninitializer._ModuleUninitializer.m_handlers,
                 handler => handler.Method.Name == nameof(Module1.OnDomainUnload));
-            Assert.Equal(32uL, Module1.bwm);
+            Assert.Equal(32uL, Module1.__exit_list_size);
             Assert.Equal(32uL, Module1.__exit_list_size_app_domain);
             Assert.True(Module1.IsLockInitialized());
         }
@@ -39,7 +39,7 @@ namespace Galberio.NET.Tests
         {
             RuntimeHelpers.RunClassConstructor(typeof(Module1).TypeHandle);
             int held = Module1.s_lockRefCount;
-            object oldLock = Module1.cop();
+            object oldLock = Module1.GetLockObject();
 
             for (int i = 0; i < held; i++)
             {
@@ -56,7 +56,7 @@ namespace Galberio.NET.Tests
             }
 
             Assert.Equal(held, Module1.s_lockRefCount);
-            Assert.NotSame(oldLock, Module1.cop());
+            Assert.NotSame(oldLock, Module1.GetLockObject());
             Assert.True(Module1.TryEnterLock());
             Assert.True(Module1.TryExitLock());
         }

@@ -18,26 +18,26 @@ internal partial class Module1
     internal static uint __scrt_native_dllmain_reason = uint.MaxValue;
 
     // Number of domains that have loaded the module and not yet unloaded it.
-    internal static int bum;
+    internal static int s_loadedDomainCount;
 
     // Default domain initialized, native initializers run, per-process initializers run, and the C
     // runtime started by this module.
-    internal static bool buj;
-    internal static bool bur;
-    internal static bool bul;
-    internal static bool buo;
+    internal static bool s_defaultDomainInitialized;
+    internal static bool s_nativeInitialized;
+    internal static bool s_perProcessInitialized;
+    internal static bool s_runtimeStartedByModule;
 
     // The default domain's atexit list: encoded begin and end, and its capacity.
-    internal static unsafe void** bwl;
-    internal static unsafe void** bwp;
-    internal static ulong bwm;
+    internal static unsafe void** __onexitbegin_m;
+    internal static unsafe void** __onexitend_m;
+    internal static ulong __exit_list_size;
 
     internal static long bbm;
     internal static long bbt;
 
     // Initializer lists, one function pointer an entry.
-    private static readonly unsafe IntPtr[] s_nativeInitializers = { (IntPtr)(delegate*<void>)&EmptyInit1 };
-    private static readonly unsafe IntPtr[] s_perProcessInitializers = { (IntPtr)(delegate*<void>)&EmptyInit2 };
+    private static readonly unsafe IntPtr[] s_nativeInitializers = { (IntPtr)(delegate*<void>)&NativeInitializerNoOp };
+    private static readonly unsafe IntPtr[] s_perProcessInitializers = { (IntPtr)(delegate*<void>)&PerProcessInitializerNoOp };
     private static readonly unsafe IntPtr[] s_perAppDomainInitializers = { (IntPtr)(delegate*<void>)&CopyInitialValue };
 
     // The module start-up: the first use of Module1 loads the C++ module once.
@@ -55,7 +55,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cnz(b.LanguageSupport* self)
+    internal static unsafe void RunInitializationStages(b.LanguageSupport* self)
     {
         s_isDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
         if (s_isDefaultDomain)
@@ -69,23 +69,23 @@ internal partial class Module1
 
         SetHandleTarget((awg*)self, "The C++ module failed to load during native initialization.\n");
         s_nativeProgress = b.Progress.Started;
-        if (cni() && !bur && __scrt_current_native_startup_state == __scrt_native_startup_state.__scrt_uninitialized)
+        if (HasNativeInitializers() && !s_nativeInitialized && __scrt_current_native_startup_state == __scrt_native_startup_state.__scrt_uninitialized)
         {
             __scrt_current_native_startup_state = __scrt_native_startup_state.__scrt_initializing;
             RunInitializerList(s_nativeInitializers);
             __scrt_current_native_startup_state = __scrt_native_startup_state.__scrt_initialized;
-            buo = true;
-            bur = true;
+            s_runtimeStartedByModule = true;
+            s_nativeInitialized = true;
         }
 
         s_nativeProgress = b.Progress.Finished;
 
         SetHandleTarget((awg*)self, "The C++ module failed to load during process initialization.\n");
         s_perProcessProgress = b.Progress.Started;
-        if (cnh() && !bul)
+        if (HasPerProcessInitializers() && !s_perProcessInitialized)
         {
             RunInitializerList(s_perProcessInitializers);
-            bul = true;
+            s_perProcessInitialized = true;
         }
 
         s_perProcessProgress = b.Progress.Finished;
@@ -112,30 +112,30 @@ internal partial class Module1
     }
 
     // Per-process and native initializers exist when their lists are not empty.
-    internal static bool cnh()
+    internal static bool HasPerProcessInitializers()
     {
         return s_perProcessInitializers.Length != 0;
     }
 
-    internal static bool cni()
+    internal static bool HasNativeInitializers()
     {
         return s_nativeInitializers.Length != 0;
     }
 
     // Default-domain initialization: the process exit list is set up while process-wide work is
     // still to be done.
-    internal static void cnl()
+    internal static void InitializeDefaultDomain()
     {
         if (IsModuleReady())
         {
             _initatexit_m();
         }
 
-        buj = true;
+        s_defaultDomainInitialized = true;
     }
 
     // Process-wide teardown, when the last domain unloads, where the default-domain stage ran.
-    internal static unsafe void coc()
+    internal static unsafe void UninitializeDefaultDomainIfInitialized()
     {
         if (ReadInitializedFlag())
         {
@@ -145,12 +145,12 @@ internal partial class Module1
 
     internal static unsafe void _exit_callback()
     {
-        if (bwl != null)
+        if (__onexitbegin_m != null)
         {
-            RunAtExitList((void**)DecodePointer(bwl), (void**)DecodePointer(bwp));
-            bwl = null;
-            bwp = null;
-            bwm = 0uL;
+            RunAtExitList((void**)DecodePointer(__onexitbegin_m), (void**)DecodePointer(__onexitend_m));
+            __onexitbegin_m = null;
+            __onexitend_m = null;
+            __exit_list_size = 0uL;
             RemoveLockReference();
         }
     }
@@ -183,7 +183,7 @@ internal partial class Module1
         Marshal.FreeHGlobal((IntPtr)begin);
     }
 
-    internal static void coo(object value)
+    internal static void AllocateLockHandle(object value)
     {
         unsafe
         {
@@ -191,13 +191,13 @@ internal partial class Module1
         }
     }
 
-    internal static object cop()
+    internal static object GetLockObject()
     {
         System.ValueType handle = GetLockObjectHandle();
         return handle == null ? null : ((GCHandle)handle).Target;
     }
 
-    internal static void coq()
+    internal static void FreeLockHandle()
     {
         System.ValueType handle = GetLockObjectHandle();
         if (handle != null)
@@ -223,19 +223,19 @@ internal partial class Module1
     }
 
     // std::exception: the vtable pointer, then the message data.
-    internal static unsafe void bxv(std.exception* self)
+    internal static unsafe void DestroyException(std.exception* self)
     {
         __std_exception_destroy((__std_exception_data*)((byte*)self + 8));
     }
 
-    internal static void byx()
+    internal static void RaiseBadArrayNewLength()
     {
         throw new SEHException("bad array new length");
     }
 
     // Iterators in a container's debug list: +0 the container proxy, +8 the next iterator. A
     // proxy holds the container at +0 and the first iterator at +8.
-    internal static unsafe void byj(std._Iterator_base12* self, std._Iterator_base12* other)
+    internal static unsafe void AdoptIteratorProxy(std._Iterator_base12* self, std._Iterator_base12* other)
     {
         long* iterator = (long*)self;
         long proxy = *(long*)other;
@@ -249,7 +249,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void bzg(std._Iterator_base12* self)
+    internal static unsafe void OrphanIterator(std._Iterator_base12* self)
     {
         long* iterator = (long*)self;
         if (iterator[0] != 0L)
@@ -269,7 +269,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void bzd(std._Container_base12* self)
+    internal static unsafe void OrphanAllIterators(std._Container_base12* self)
     {
         long proxy = *(long*)self;
         if (proxy != 0L)
@@ -283,7 +283,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void bze(std._Container_base12* self, std._Container_base12* other)
+    internal static unsafe void SwapAndRelinkContainerProxies(std._Container_base12* self, std._Container_base12* other)
     {
         long proxy = *(long*)self;
         *(long*)self = *(long*)other;
@@ -299,7 +299,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void bzc(std._Container_proxy* self, std._Container_base12* container)
+    internal static unsafe void ConstructContainerProxy(std._Container_proxy* self, std._Container_base12* container)
     {
         ((long*)self)[0] = (long)container;
         ((long*)self)[1] = 0L;
@@ -307,12 +307,12 @@ internal partial class Module1
 
     // Blocks of 4096 bytes or more are aligned to 32 bytes, with the address that new gave
     // kept in the eight bytes before the block.
-    internal static unsafe void* ckg(ulong _Bytes)
+    internal static unsafe void* AllocateAlignedLargeBlock(ulong _Bytes)
     {
         ulong blockSize = _Bytes + 39uL;
         if (blockSize <= _Bytes)
         {
-            byx();
+            RaiseBadArrayNewLength();
         }
 
         ulong raw = (ulong)AllocateBytes(blockSize);
@@ -321,7 +321,7 @@ internal partial class Module1
         return (void*)aligned;
     }
 
-    internal static unsafe void cho(void* _Ptr, ulong _Bytes)
+    internal static unsafe void DeallocateStorage(void* _Ptr, ulong _Bytes)
     {
         if (_Bytes >= 4096uL)
         {
@@ -333,7 +333,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void chq(Galberio.CameraState.Network.LocalInterface* _First,
+    internal static unsafe void DestroyLocalInterfaces(Galberio.CameraState.Network.LocalInterface* _First,
         Galberio.CameraState.Network.LocalInterface* _Last, std.ou* _Al)
     {
         for (; _First != _Last; _First++)
@@ -342,7 +342,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void chr(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _First,
+    internal static unsafe void DestroySubnets(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _First,
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Last, std.ov* _Al)
     {
         for (; _First != _Last; _First++)
@@ -352,32 +352,32 @@ internal partial class Module1
     }
 
     // Vector storage: the container proxy, then first, last and end.
-    internal static unsafe void cii(std.yo* self, long first, long last, long end)
+    internal static unsafe void ConstructAcquisitionVectorValue(std.yo* self, long first, long last, long end)
     {
         SetVectorStorage(self, first, last, end);
     }
 
-    internal static unsafe void cij(std.yp* self, long first, long last, long end)
+    internal static unsafe void ConstructAcquisition2DVectorValue(std.yp* self, long first, long last, long end)
     {
         SetVectorStorage(self, first, last, end);
     }
 
-    internal static unsafe void cij(std.yp* self)
+    internal static unsafe void ConstructAcquisition2DVectorValueEmpty(std.yp* self)
     {
         SetVectorStorage(self, 0L, 0L, 0L);
     }
 
-    internal static unsafe void cik(std.yq* self, long first, long last, long end)
+    internal static unsafe void ConstructLocalInterfaceVectorValue(std.yq* self, long first, long last, long end)
     {
         SetVectorStorage(self, first, last, end);
     }
 
-    internal static unsafe void cil(std.yr* self, long first, long last, long end)
+    internal static unsafe void ConstructSubnetVectorValue(std.yr* self, long first, long last, long end)
     {
         SetVectorStorage(self, first, last, end);
     }
 
-    internal static unsafe void cil(std.yr* self)
+    internal static unsafe void ConstructSubnetVectorValueEmpty(std.yr* self)
     {
         SetVectorStorage(self, 0L, 0L, 0L);
     }
@@ -391,7 +391,7 @@ internal partial class Module1
         storage[3] = end;
     }
 
-    internal static unsafe Galberio.Settings2D.Acquisition* cmj(Galberio.Settings2D.Acquisition* _First,
+    internal static unsafe Galberio.Settings2D.Acquisition* UninitializedCopyAcquisitions2D(Galberio.Settings2D.Acquisition* _First,
         Galberio.Settings2D.Acquisition* _Last, Galberio.Settings2D.Acquisition* _Dest, std.ol* _Al)
     {
         // Acquisitions hold plain values, so each is copied byte for byte.
@@ -403,7 +403,7 @@ internal partial class Module1
         return _Dest;
     }
 
-    internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* cml(
+    internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* UninitializedCopySubnets(
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _First,
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Last,
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Dest, std.ov* _Al)
@@ -418,22 +418,22 @@ internal partial class Module1
 
     // Strings: +0 the container proxy, +8 the buffer (characters in place below the small
     // capacity, else a pointer to them), +24 the size, +32 the capacity.
-    internal static unsafe void cip(std.db* self)
+    internal static unsafe void ConstructWideStringValue(std.db* self)
     {
         InitializeStringValue(self, 7uL);
     }
 
-    internal static unsafe void ciq(std.dc* self)
+    internal static unsafe void ConstructNarrowStringValue(std.dc* self)
     {
         InitializeStringValue(self, 15uL);
     }
 
-    internal static unsafe void cdk(std.cj* self)
+    internal static unsafe void ResetWideStringToEmpty(std.cj* self)
     {
         InitializeStringValue(self, 7uL, false);
     }
 
-    internal static unsafe void cdq(std.ck* self)
+    internal static unsafe void ResetNarrowStringToEmpty(std.ck* self)
     {
         InitializeStringValue(self, 15uL, false);
     }
@@ -452,31 +452,31 @@ internal partial class Module1
         *(ulong*)(value + 32) = smallCapacity;
     }
 
-    internal static unsafe bool cey(std.db* self)
+    internal static unsafe bool IsLargeWideString(std.db* self)
     {
         return *(ulong*)((byte*)self + 32) > 7uL;
     }
 
-    internal static unsafe bool cff(std.dc* self)
+    internal static unsafe bool IsLargeNarrowString(std.dc* self)
     {
         return *(ulong*)((byte*)self + 32) > 15uL;
     }
 
-    internal static unsafe void cex(std.cj* self, std.cj* other)
+    internal static unsafe void CopyWideStringValueBytes(std.cj* self, std.cj* other)
     {
         memcpy((byte*)self + 8, (byte*)other + 8, 32uL);
     }
 
-    internal static unsafe void cfe(std.ck* self, std.ck* other)
+    internal static unsafe void CopyNarrowStringValueBytes(std.ck* self, std.ck* other)
     {
         memcpy((byte*)self + 8, (byte*)other + 8, 32uL);
     }
 
-    internal static unsafe void ccq(std.db* self)
+    internal static unsafe void DestroyWideStringValue(std.db* self)
     {
         byte* value = (byte*)self;
-        bzd((std._Container_base12*)self);
-        if (cey(self))
+        OrphanAllIterators((std._Container_base12*)self);
+        if (IsLargeWideString(self))
         {
             DeallocateWideChars(null, *(char**)(value + 8), *(ulong*)(value + 32) + 1uL);
         }
@@ -485,11 +485,11 @@ internal partial class Module1
         InitializeStringValue(self, 7uL);
     }
 
-    internal static unsafe void ccr(std.dc* self)
+    internal static unsafe void DestroyNarrowStringValue(std.dc* self)
     {
         byte* value = (byte*)self;
-        bzd((std._Container_base12*)self);
-        if (cff(self))
+        OrphanAllIterators((std._Container_base12*)self);
+        if (IsLargeNarrowString(self))
         {
             DeallocateNarrowChars(null, *(sbyte**)(value + 8), *(ulong*)(value + 32) + 1uL);
         }
@@ -501,50 +501,50 @@ internal partial class Module1
     // An iterator into a vector: the debug base, then the element pointer.
     internal static unsafe void cdz(std.tk* self, std.tk* other)
     {
-        fnb((NativeLayouts._Iterator_base12*)self, (NativeLayouts._Iterator_base12*)other);
+        RelinkIteratorBase((NativeLayouts._Iterator_base12*)self, (NativeLayouts._Iterator_base12*)other);
         ((long*)self)[2] = ((long*)other)[2];
     }
 
     internal static unsafe void ceb(std.tn* self, std.tn* other)
     {
-        fnb((NativeLayouts._Iterator_base12*)self, (NativeLayouts._Iterator_base12*)other);
+        RelinkIteratorBase((NativeLayouts._Iterator_base12*)self, (NativeLayouts._Iterator_base12*)other);
         ((long*)self)[2] = ((long*)other)[2];
     }
 
     // Locale facets: the vtable pointer, then the reference count.
-    internal static unsafe void ccv(std.nq* self)
+    internal static unsafe void ConstructLocaleFacet(std.nq* self)
     {
         *(uint*)((byte*)self + 8) = 0u;
     }
 
-    internal static unsafe void cbs(std.nq* self)
+    internal static unsafe void DestroyLocaleFacet(std.nq* self)
     {
     }
 
     // Stream bases: moving in swaps the stream state; the bases own nothing to release.
-    internal static unsafe void ccm(std.qt* self)
+    internal static unsafe void ClearInputStreamBase(std.qt* self)
     {
     }
 
-    internal static unsafe void cfx(std.qt* self, std.qt* other)
+    internal static unsafe void SwapInputStreamBase(std.qt* self, std.qt* other)
     {
         SwapBytes(self, other, sizeof(std.qt));
     }
 
-    internal static unsafe void ccw(std.qt* self)
+    internal static unsafe void DestroyInputStreamBase(std.qt* self)
     {
     }
 
-    internal static unsafe void ccn(std.qu* self)
+    internal static unsafe void ClearOutputStreamBase(std.qu* self)
     {
     }
 
-    internal static unsafe void cfy(std.qu* self, std.qu* other)
+    internal static unsafe void SwapOutputStreamBase(std.qu* self, std.qu* other)
     {
         SwapBytes(self, other, sizeof(std.qu));
     }
 
-    internal static unsafe void ccx(std.qu* self)
+    internal static unsafe void DestroyOutputStreamBase(std.qu* self)
     {
     }
 
@@ -560,18 +560,18 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void cdh(Eigen.tf* self, Eigen.tf* other)
+    internal static unsafe void CopyAssignPlainMatrixBase(Eigen.tf* self, Eigen.tf* other)
     {
         *self = *other;
     }
 
-    internal static unsafe void ecw(Eigen.tf* self, Eigen.tf* other)
+    internal static unsafe void MoveAssignPlainMatrixBase(Eigen.tf* self, Eigen.tf* other)
     {
         *self = *other;
     }
 
     // The owned object's innermost base has nothing to release.
-    internal static unsafe void cih(std.yi* self)
+    internal static unsafe void DestroyOwnedObjectInnermostBase(std.yi* self)
     {
     }
 
@@ -597,16 +597,16 @@ internal partial class Module1
 
     // Visits the alternative that the variant holds; the index is one past the stored one, so 0
     // means the variant holds nothing.
-    internal static unsafe void cmc(ulong _Idx, std.l.__l3.ze* _Func, std.zc* _Obj)
+    internal static unsafe void VisitPointCloudVariant(ulong _Idx, std.l.__l3.ze* _Func, std.zc* _Obj)
     {
         switch (_Idx)
         {
             case 1uL:
-                DestroyOrganizedData(GetOrganizedData(_Obj));
+                DestroyOrganizedDataInPlace(GetOrganizedData(_Obj));
                 break;
 
             case 2uL:
-                DestroyUnorganizedData(GetUnorganizedData(_Obj));
+                DestroyUnorganizedDataInPlace(GetUnorganizedData(_Obj));
                 break;
 
             default:

@@ -273,7 +273,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyBadAlloc(std.bad_alloc* self)
     {
-        bxv((std.exception*)self);
+        DestroyException((std.exception*)self);
     }
 
     internal static unsafe void DestroyBadArrayNewLength(std.bad_array_new_length* self)
@@ -295,18 +295,18 @@ internal partial class Module1
 
     internal static unsafe std._Iterator_base12* CopyIteratorBase(std._Iterator_base12* self, std._Iterator_base12* other)
     {
-        byj(self, other);
+        AdoptIteratorProxy(self, other);
         return self;
     }
 
     internal static unsafe void DestroyBadVariantAccess(std.bad_variant_access* self)
     {
-        bxv((std.exception*)self);
+        DestroyException((std.exception*)self);
     }
 
     internal static unsafe void DestroyBadOptionalAccess(std.bad_optional_access* self)
     {
-        bxv((std.exception*)self);
+        DestroyException((std.exception*)self);
     }
 
     internal static unsafe Galberio.NET.Visualization.Detail.SingleVisualizerPerThreadCheck* ConstructSingleVisualizerCheck(Galberio.NET.Visualization.Detail.SingleVisualizerPerThreadCheck* self)
@@ -375,17 +375,17 @@ internal partial class Module1
 
     internal static unsafe void DestroyIteratorBase(std._Iterator_base12* self)
     {
-        bzg(self);
+        OrphanIterator(self);
     }
 
     internal static unsafe void OrphanAllContainer(std._Container_base12* self)
     {
-        bzd(self);
+        OrphanAllIterators(self);
     }
 
     internal static unsafe void SwapContainerProxy(std._Container_base12* self, std._Container_base12* other)
     {
-        bze(self, other);
+        SwapAndRelinkContainerProxies(self, other);
     }
 
     internal static unsafe void ClearProxyPtr(std._Basic_container_proxy_ptr12* self)
@@ -395,7 +395,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyLogicError(std.logic_error* self)
     {
-        bxv((std.exception*)self);
+        DestroyException((std.exception*)self);
     }
 
     internal static unsafe void DestroyInvalidArgument(std.invalid_argument* self)
@@ -410,7 +410,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyRuntimeError(std.runtime_error* self)
     {
-        bxv((std.exception*)self);
+        DestroyException((std.exception*)self);
     }
 
     internal static unsafe void DestroyRangeError(std.range_error* self)
@@ -430,12 +430,12 @@ internal partial class Module1
 
     internal static unsafe void DestroyBadCast(std.bad_cast* self)
     {
-        bxv((std.exception*)self);
+        DestroyException((std.exception*)self);
     }
 
     internal static unsafe void DestroyBadWeakPtr(std.bad_weak_ptr* self)
     {
-        bxv((std.exception*)self);
+        DestroyException((std.exception*)self);
     }
 
     internal static unsafe void DestroyIosFailure(std.ios_base.failure* self)
@@ -448,11 +448,11 @@ internal partial class Module1
         return self;
     }
 
-    internal static void EmptyInit1()
+    internal static void NativeInitializerNoOp()
     {
     }
 
-    internal static void EmptyInit2()
+    internal static void PerProcessInitializerNoOp()
     {
     }
 
@@ -483,7 +483,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyFacetLevel5(std.np* self)
     {
-        cbs((std.nq*)self);
+        DestroyLocaleFacet((std.nq*)self);
     }
 
     internal static Galberio.RenderGL.ArcballCameraManipulator.Button ToManipulatorButton(MouseButtons button)
@@ -516,7 +516,7 @@ internal partial class Module1
 
     internal static unsafe void* DeleteRenderGLProxy(Galberio.NET.Visualization.RenderGLProxy* self, uint flags)
     {
-        cbm(self);
+        DestroyRenderGLProxy(self);
         if ((flags & 1u) != 0u)
         {
             // 496 bytes is the size handed to delete for this proxy; it has to match the size the
@@ -553,45 +553,45 @@ internal partial class Module1
 
     internal static unsafe std.np* ConstructFacetLevel5(std.np* self)
     {
-        ccv((std.nq*)self);
+        ConstructLocaleFacet((std.nq*)self);
         return self;
     }
 
     internal static unsafe void DestroyInputStream(std.nj* self)
     {
-        ccw((std.qt*)self);
+        DestroyInputStreamBase((std.qt*)self);
     }
 
     internal static unsafe std.nj* MoveAssignInputStream(std.nj* self, std.nj* other)
     {
         // The target is cleared before the source's contents are moved in.
-        ccm((std.qt*)self);
-        cfx((std.qt*)self, (std.qt*)PassInputStream(other));
+        ClearInputStreamBase((std.qt*)self);
+        SwapInputStreamBase((std.qt*)self, (std.qt*)PassInputStream(other));
         return self;
     }
 
     internal static unsafe void DestroyOutputStream(std.nh* self)
     {
-        ccx((std.qu*)self);
+        DestroyOutputStreamBase((std.qu*)self);
     }
 
     internal static unsafe std.nh* MoveAssignOutputStream(std.nh* self, std.nh* other)
     {
-        ccn((std.qu*)self);
-        cfy((std.qu*)self, (std.qu*)PassOutputStream(other));
+        ClearOutputStreamBase((std.qu*)self);
+        SwapOutputStreamBase((std.qu*)self, (std.qu*)PassOutputStream(other));
         return self;
     }
 
     [SpecialName]
     internal static unsafe Eigen.pm* AssignMatrix(Eigen.pm* self, Eigen.pm* other)
     {
-        cdh((Eigen.tf*)self, (Eigen.tf*)other);
+        CopyAssignPlainMatrixBase((Eigen.tf*)self, (Eigen.tf*)other);
         return self;
     }
 
     internal static unsafe Eigen.pm* AssignMatrixFrom(Eigen.pm* self, Eigen.pm* other)
     {
-        ecw((Eigen.tf*)self, (Eigen.tf*)PassMatrix(other));
+        MoveAssignPlainMatrixBase((Eigen.tf*)self, (Eigen.tf*)PassMatrix(other));
         NoOpCheck();
         return self;
     }
@@ -608,12 +608,12 @@ internal partial class Module1
 
     internal static unsafe void DestroyWideStringPair(std.cx* self)
     {
-        ccq((std.db*)self);
+        DestroyWideStringValue((std.db*)self);
     }
 
     internal static unsafe void DestroyNarrowStringPair(std.cy* self)
     {
-        ccr((std.dc*)self);
+        DestroyNarrowStringValue((std.dc*)self);
     }
 
     internal static unsafe std._Basic_container_proxy_ptr12* ConstructProxyPtr(std._Basic_container_proxy_ptr12* self)
@@ -658,7 +658,7 @@ internal partial class Module1
         // The test on the source picks between swapping container proxies and orphaning the
         // source's iterators, and it is done before the contents move. The source is then left in
         // an emptied state.
-        if (cey(otherValue))
+        if (IsLargeWideString(otherValue))
         {
             SwapWideStringProxy(self, other);
         }
@@ -667,8 +667,8 @@ internal partial class Module1
             OrphanAllContainer((std._Container_base12*)otherValue);
         }
 
-        cex(self, other);
-        cdk(other);
+        CopyWideStringValueBytes(self, other);
+        ResetWideStringToEmpty(other);
     }
 
     internal static unsafe void DestroyWideBuffer(std.db._Bxty* self)
@@ -691,7 +691,7 @@ internal partial class Module1
         otherValue = (std.dc*)other;
         // Same order as the wide version: deal with the proxy or iterators first, then move the
         // contents, then reset the source.
-        if (cff(otherValue))
+        if (IsLargeNarrowString(otherValue))
         {
             SwapNarrowStringProxy(self, other);
         }
@@ -700,8 +700,8 @@ internal partial class Module1
             OrphanAllContainer((std._Container_base12*)otherValue);
         }
 
-        cfe(self, other);
-        cdq(other);
+        CopyNarrowStringValueBytes(self, other);
+        ResetNarrowStringToEmpty(other);
     }
 
     internal static unsafe void DestroyNarrowBuffer(std.dc._Bxty* self)
@@ -731,12 +731,12 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DestroyIteratorA(std.tk* self)
+    internal static unsafe void DestroyTk(std.tk* self)
     {
         DestroyIteratorBase((std._Iterator_base12*)self);
     }
 
-    internal static unsafe void DestroyIteratorB(std.tn* self)
+    internal static unsafe void DestroyTn(std.tn* self)
     {
         DestroyIteratorBase((std._Iterator_base12*)self);
     }
@@ -787,7 +787,7 @@ internal partial class Module1
         Galberio.Settings.Acquisition* _Ptr, ulong _Count)
     {
         // Each acquisition element is 64 bytes, so this size must match what the allocation used.
-        cho(_Ptr, _Count * 64uL);
+        DeallocateStorage(_Ptr, _Count * 64uL);
     }
 
     internal static unsafe std.ol* AsAcquisition2DAllocator(std.ui* self)
@@ -809,7 +809,7 @@ internal partial class Module1
     internal static unsafe void DeallocateAcquisitions2D(std.ol* self,
         Galberio.Settings2D.Acquisition* _Ptr, ulong _Count)
     {
-        cho(_Ptr, _Count * 64uL);
+        DeallocateStorage(_Ptr, _Count * 64uL);
     }
 
     internal static unsafe std.ou* AsLocalInterfaceAllocator(std.uo* self)
@@ -820,14 +820,14 @@ internal partial class Module1
     internal static unsafe void DestroyLocalInterfaceRange(std.me* self,
         Galberio.CameraState.Network.LocalInterface* _First, Galberio.CameraState.Network.LocalInterface* _Last)
     {
-        chq(_First, _Last, GetLocalInterfaceAllocator(self));
+        DestroyLocalInterfaces(_First, _Last, GetLocalInterfaceAllocator(self));
     }
 
     internal static unsafe void DeallocateLocalInterfaces(std.ou* self,
         Galberio.CameraState.Network.LocalInterface* _Ptr, ulong _Count)
     {
         // Local interfaces are 80 bytes each; the size freed must match the size allocated.
-        cho(_Ptr, _Count * 80uL);
+        DeallocateStorage(_Ptr, _Count * 80uL);
     }
 
     internal static unsafe std.ov* AsSubnetAllocator(std.up* self)
@@ -844,13 +844,13 @@ internal partial class Module1
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _First,
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Last)
     {
-        chr(_First, _Last, GetSubnetAllocator(self));
+        DestroySubnets(_First, _Last, GetSubnetAllocator(self));
     }
 
     internal static unsafe void DeallocateSubnets(std.ov* self,
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Ptr, ulong _Count)
     {
-        cho(_Ptr, _Count * 80uL);
+        DeallocateStorage(_Ptr, _Count * 80uL);
     }
 
     internal static unsafe Eigen.us* ConstructEigenWrapperBase(Eigen.us* self)
@@ -880,7 +880,7 @@ internal partial class Module1
 
     internal static unsafe void DeallocateWideChars(std.dh* self, char* _Ptr, ulong _Count)
     {
-        cho(_Ptr, _Count * 2uL);
+        DeallocateStorage(_Ptr, _Count * 2uL);
     }
 
     internal static unsafe std.di* AsNarrowAllocator(std.cy* self)
@@ -905,7 +905,7 @@ internal partial class Module1
 
     internal static unsafe void DeallocateNarrowChars(std.di* self, sbyte* _Ptr, ulong _Count)
     {
-        cho(_Ptr, _Count);
+        DeallocateStorage(_Ptr, _Count);
     }
 
     internal static unsafe void AssignNarrowChar(sbyte* _Left, sbyte* _Right)
@@ -919,14 +919,14 @@ internal partial class Module1
     }
 
     [SpecialName]
-    internal static unsafe std.tl* AssignIteratorB(std.tl* self, std.tl* other)
+    internal static unsafe std.tl* AssignTl(std.tl* self, std.tl* other)
     {
         ceb((std.tn*)self, (std.tn*)other);
         return self;
     }
 
     [SpecialName]
-    internal static unsafe std.tj* AssignIteratorA(std.tj* self, std.tj* other)
+    internal static unsafe std.tj* AssignTj(std.tj* self, std.tj* other)
     {
         cdz((std.tk*)self, (std.tk*)other);
         return self;
@@ -975,7 +975,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void DestroyOwnedObject(std.wk* _Obj)
+    internal static unsafe void DestroyOwnedObjectInPlace(std.wk* _Obj)
     {
         // Flag 0 destroys the object but does not free its memory.
         DeleteOwnedObject(_Obj, 0u);
@@ -1026,7 +1026,7 @@ internal partial class Module1
         long endValue = *(long*)ForwardAcquisitionPointer(end);
         lastValue = *(long*)ForwardAcquisitionPointer(last);
         firstValue = *(long*)ForwardAcquisitionPointer(first);
-        cii((std.yo*)self, firstValue, lastValue, endValue);
+        ConstructAcquisitionVectorValue((std.yo*)self, firstValue, lastValue, endValue);
         return self;
     }
 
@@ -1060,7 +1060,7 @@ internal partial class Module1
         long endValue = *(long*)ForwardAcquisition2DPointer(end);
         lastValue = *(long*)ForwardAcquisition2DPointer(last);
         firstValue = *(long*)ForwardAcquisition2DPointer(first);
-        cij((std.yp*)self, firstValue, lastValue, endValue);
+        ConstructAcquisition2DVectorValue((std.yp*)self, firstValue, lastValue, endValue);
         return self;
     }
 
@@ -1095,7 +1095,7 @@ internal partial class Module1
         long endValue = *(long*)ForwardLocalInterfacePointer(end);
         lastValue = *(long*)ForwardLocalInterfacePointer(last);
         firstValue = *(long*)ForwardLocalInterfacePointer(first);
-        cik((std.yq*)self, firstValue, lastValue, endValue);
+        ConstructLocalInterfaceVectorValue((std.yq*)self, firstValue, lastValue, endValue);
         return self;
     }
 
@@ -1131,7 +1131,7 @@ internal partial class Module1
         long endValue = *(long*)ForwardSubnetPointer(end);
         lastValue = *(long*)ForwardSubnetPointer(last);
         firstValue = *(long*)ForwardSubnetPointer(first);
-        cil((std.yr*)self, firstValue, lastValue, endValue);
+        ConstructSubnetVectorValue((std.yr*)self, firstValue, lastValue, endValue);
         return self;
     }
 
@@ -1168,7 +1168,7 @@ internal partial class Module1
     internal static unsafe std.cx* ConstructWideStringPair(std.cx* self, std._One_then_variadic_args_t tag, std.dh* allocator)
     {
         ForwardWideAllocatorArg(allocator);
-        cip((std.db*)self);
+        ConstructWideStringValue((std.db*)self);
         return self;
     }
 
@@ -1185,7 +1185,7 @@ internal partial class Module1
     internal static unsafe std.cy* ConstructNarrowStringPair(std.cy* self, std._One_then_variadic_args_t tag, std.di* allocator)
     {
         ForwardNarrowAllocatorArg(allocator);
-        ciq((std.dc*)self);
+        ConstructNarrowStringValue((std.dc*)self);
         return self;
     }
 
@@ -1203,10 +1203,10 @@ internal partial class Module1
     {
         // Builds a 16-byte container proxy in place at the given address and links it to the
         // container.
-        bzc((std._Container_proxy*)@new(16uL, ContainerProxyAddress(ForwardContainerProxy(_Obj))), *ForwardContainerBasePointer(container));
+        ConstructContainerProxy((std._Container_proxy*)@new(16uL, ContainerProxyAddress(ForwardContainerProxy(_Obj))), *ForwardContainerBasePointer(container));
     }
 
-    internal static unsafe Eigen.xc* PassEigenXc(Eigen.xc* _Arg)
+    internal static unsafe Eigen.xc* PassXc(Eigen.xc* _Arg)
     {
         return _Arg;
     }
@@ -1251,7 +1251,7 @@ internal partial class Module1
         // fits in 64 bits, so any larger count would wrap.
         if (_Count > 1152921504606846975uL)
         {
-            byx();
+            RaiseBadArrayNewLength();
         }
 
         result = _Count * 16uL;
@@ -1265,7 +1265,7 @@ internal partial class Module1
         // returns null without allocating.
         if (_Bytes >= 4096uL)
         {
-            result = ckg(_Bytes);
+            result = AllocateAlignedLargeBlock(_Bytes);
         }
         else if (_Bytes != 0uL)
         {
@@ -1329,21 +1329,21 @@ internal partial class Module1
         // characters need 20 bytes.
         if (_Count > 9223372036854775807uL)
         {
-            byx();
+            RaiseBadArrayNewLength();
         }
 
         result = _Count * 2uL;
         return result;
     }
 
-    internal static unsafe Eigen.@internal.gl* PassEigenGl(Eigen.@internal.gl* self)
+    internal static unsafe Eigen.@internal.gl* PassGl(Eigen.@internal.gl* self)
     {
         return self;
     }
 
     internal static unsafe void* DeleteOwnedObject(std.wk* self, uint flags)
     {
-        DestroyOwnedLevel1(self);
+        DestroyOwnedObject(self);
         if ((flags & 1u) != 0u)
         {
             delete(self, 40uL);
@@ -1352,27 +1352,27 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DestroyOwnedLevel1(std.wk* self)
+    internal static unsafe void DestroyOwnedObject(std.wk* self)
     {
-        DestroyOwnedLevel2((std.xt*)self);
+        DestroyOwnedObjectLevel2((std.xt*)self);
     }
 
-    internal static unsafe void DestroyOwnedLevel2(std.xt* self)
+    internal static unsafe void DestroyOwnedObjectLevel2(std.xt* self)
     {
-        DestroyOwnedLevel3((std.xu*)self);
+        DestroyOwnedObjectLevel3((std.xu*)self);
     }
 
-    internal static unsafe void DestroyOwnedLevel3(std.xu* self)
+    internal static unsafe void DestroyOwnedObjectLevel3(std.xu* self)
     {
-        DestroyOwnedLevel4((std.xv*)self);
+        DestroyOwnedObjectLevel4((std.xv*)self);
     }
 
-    internal static unsafe void DestroyOwnedLevel4(std.xv* self)
+    internal static unsafe void DestroyOwnedObjectLevel4(std.xv* self)
     {
-        cih((std.yi*)self);
+        DestroyOwnedObjectInnermostBase((std.yi*)self);
     }
 
-    internal static unsafe void ReleaseHeldPointerA(std.xw* self)
+    internal static unsafe void ReleaseXw(std.xw* self)
     {
         // A null held pointer is skipped, so reset is harmless on an empty holder.
         if (*(long*)self != 0L)
@@ -1381,7 +1381,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ReleaseHeldPointerB(std.xy* self)
+    internal static unsafe void ReleaseXy(std.xy* self)
     {
         if (*(long*)self != 0L)
         {
@@ -1607,7 +1607,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void DestroyOrganizedData(Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* _Obj)
+    internal static unsafe void DestroyOrganizedDataInPlace(Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* _Obj)
     {
         DeleteOrganizedData(_Obj, 0u);
     }
@@ -1616,10 +1616,10 @@ internal partial class Module1
     {
         // Moves on to the next alternative index before handing off.
         _Idx += 1uL;
-        cmc(_Idx, _Func, _Obj);
+        VisitPointCloudVariant(_Idx, _Func, _Obj);
     }
 
-    internal static unsafe void DestroyUnorganizedData(Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* _Obj)
+    internal static unsafe void DestroyUnorganizedDataInPlace(Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* _Obj)
     {
         DeleteUnorganizedData(_Obj, 0u);
     }
@@ -1630,7 +1630,7 @@ internal partial class Module1
         // 288230376151711743 is ulong.MaxValue / 64, which keeps _Count × 64 inside 64 bits.
         if (_Count > 288230376151711743uL)
         {
-            byx();
+            RaiseBadArrayNewLength();
         }
 
         result = _Count * 64uL;
@@ -1644,7 +1644,7 @@ internal partial class Module1
         // example 3 subnets need 240 bytes.
         if (_Count > 230584300921369395uL)
         {
-            byx();
+            RaiseBadArrayNewLength();
         }
 
         result = _Count * 80uL;
@@ -1675,7 +1675,7 @@ internal partial class Module1
 
     internal static unsafe void* DeleteOrganizedData(Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* self, uint flags)
     {
-        ckv(self);
+        DestroyOrganizedData(self);
         if ((flags & 1u) != 0u)
         {
             delete(self, 32uL);
@@ -1686,7 +1686,7 @@ internal partial class Module1
 
     internal static unsafe void* DeleteUnorganizedData(Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* self, uint flags)
     {
-        ckw(self);
+        DestroyUnorganizedData(self);
         if ((flags & 1u) != 0u)
         {
             delete(self, 32uL);
@@ -1699,16 +1699,16 @@ internal partial class Module1
         std._Container_proxy* _Ptr, ulong _Count)
     {
         // Container proxies are 16 bytes each, the same as in GetProxyByteCount.
-        cho(_Ptr, _Count * 16uL);
+        DeallocateStorage(_Ptr, _Count * 16uL);
     }
 
-    internal static unsafe void ResetOwnedPointerA(std.adh* self)
+    internal static unsafe void ResetAdh(std.adh* self)
     {
         if (*(long*)self != 0L)
         {
-            std.afb* deleter = AsDeleterA((std.afa*)self);
+            std.afb* deleter = AsAfb((std.afa*)self);
             long pointer = *(long*)self;
-            clf(deleter, pointer);
+            DeleteWithAfb(deleter, pointer);
         }
     }
 
@@ -1722,13 +1722,13 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void ResetOwnedPointerC(std.adj* self)
+    internal static unsafe void ResetAdj(std.adj* self)
     {
         if (*(long*)self != 0L)
         {
-            std.aff* deleter = AsDeleterC((std.afe*)self);
+            std.aff* deleter = AsAff((std.afe*)self);
             long pointer = *(long*)self;
-            clj(deleter, pointer);
+            DeleteWithAff(deleter, pointer);
         }
     }
 
@@ -1749,7 +1749,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.afb* AsDeleterA(std.afa* self)
+    internal static unsafe std.afb* AsAfb(std.afa* self)
     {
         return (std.afb*)self;
     }
@@ -1771,7 +1771,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe std.aff* AsDeleterC(std.afe* self)
+    internal static unsafe std.aff* AsAff(std.afe* self)
     {
         return (std.aff*)self;
     }
@@ -1795,7 +1795,7 @@ internal partial class Module1
     internal static unsafe void* DeleteUnorganizedBuffers(Galberio.RenderGL.UnorganizedPointCloudBuffers* self,
         uint flags)
     {
-        clo(self);
+        DestroyUnorganizedBuffers(self);
         if ((flags & 1u) != 0u)
         {
             delete(self, 40uL);
@@ -1806,7 +1806,7 @@ internal partial class Module1
 
     internal static unsafe void* DeleteTextures(Galberio.RenderGL.PointCloudTextures* self, uint flags)
     {
-        clp(self);
+        DestroyTextures(self);
         if ((flags & 1u) != 0u)
         {
             delete(self, 120uL);
@@ -1827,7 +1827,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyNativeWrapper(Galberio.afk* self)
     {
-        clu((Galberio.afl*)self);
+        DestroyAfl((Galberio.afl*)self);
     }
 
     internal static unsafe void ReleaseTextureName(Galberio.RenderGL.Detail.afo* self)
@@ -1868,7 +1868,7 @@ internal partial class Module1
         std.mn* self, Galberio.Settings2D.Acquisition* _First,
         Galberio.Settings2D.Acquisition* _Last, Galberio.Settings2D.Acquisition* _Dest)
     {
-        return cmj(_First, _Last, _Dest, GetAcquisition2DAllocator(self));
+        return UninitializedCopyAcquisitions2D(_First, _Last, _Dest, GetAcquisition2DAllocator(self));
     }
 
     internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* CopySubnets(
@@ -1877,7 +1877,7 @@ internal partial class Module1
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Last,
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Dest)
     {
-        return cml(_First, _Last, _Dest, GetSubnetAllocator(self));
+        return UninitializedCopySubnets(_First, _Last, _Dest, GetSubnetAllocator(self));
     }
 
     internal static unsafe Galberio.Settings2D.Acquisition* UnwrapAcquisition2DIterator(
@@ -1902,7 +1902,7 @@ internal partial class Module1
         std.ol* allocator)
     {
         ForwardAcquisition2DAllocatorArg(allocator);
-        cij((std.yp*)self);
+        ConstructAcquisition2DVectorValueEmpty((std.yp*)self);
         return self;
     }
 
@@ -1945,7 +1945,7 @@ internal partial class Module1
         std.ov* allocator)
     {
         ForwardSubnetAllocatorArg(allocator);
-        cil((std.yr*)self);
+        ConstructSubnetVectorValueEmpty((std.yr*)self);
         return self;
     }
 
@@ -2016,8 +2016,8 @@ internal partial class Module1
         // Readiness is false in two cases: the first check fails or its flag is already set, and
         // the second check also fails, or its flag is set, or native start-up has already left the
         // uninitialized state. Any other combination counts as ready.
-        if ((!cnh() || bul) &&
-            (!cni() || bur ||
+        if ((!HasPerProcessInitializers() || s_perProcessInitialized) &&
+            (!HasNativeInitializers() || s_nativeInitialized ||
              __scrt_current_native_startup_state != __scrt_native_startup_state.__scrt_uninitialized))
         {
             result = false;
@@ -2033,7 +2033,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool ReadInitializedFlag()
     {
-        return buj;
+        return s_defaultDomainInitialized;
     }
 
     internal static void ResetDomainInitialized()
@@ -2078,7 +2078,7 @@ internal partial class Module1
         // The text is set before the step so that a failure in it reports this stage.
         SetHandleTarget((awg*)self,
             "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        cnl();
+        InitializeDefaultDomain();
     }
 
     [SecurityCritical]
@@ -2107,17 +2107,17 @@ internal partial class Module1
         bool isDefaultAppDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
         Debug.Assert(isDefaultAppDomain, "This function must be called in the default domain");
         _exit_callback();
-        bul = false;
+        s_perProcessInitialized = false;
         // The C runtime exit runs only if this module had started it, and the startup state is
         // reset so a later start-up can begin again.
-        if (buo)
+        if (s_runtimeStartedByModule)
         {
             _cexit();
             __scrt_current_native_startup_state = __scrt_native_startup_state.__scrt_uninitialized;
-            buo = false;
+            s_runtimeStartedByModule = false;
         }
 
-        bur = false;
+        s_nativeInitialized = false;
         result = 0;
         return result;
     }
@@ -2134,7 +2134,7 @@ internal partial class Module1
             int num;
             // Only the call that drops the shared count to zero does the process-wide teardown;
             // earlier domains run only their own exit callbacks.
-            if (Interlocked.Decrement(ref bum) == 0)
+            if (Interlocked.Decrement(ref s_loadedDomainCount) == 0)
             {
                 num = 1;
             }
@@ -2149,7 +2149,7 @@ internal partial class Module1
             InvokeAppExitCallback();
             if (isLastDomain)
             {
-                coc();
+                UninitializeDefaultDomainIfInitialized();
             }
         }
     }
@@ -2163,7 +2163,7 @@ internal partial class Module1
         try
         {
             int num;
-            if (Interlocked.Decrement(ref bum) == 0)
+            if (Interlocked.Decrement(ref s_loadedDomainCount) == 0)
             {
                 num = 1;
             }
@@ -2176,7 +2176,7 @@ internal partial class Module1
             InvokeAppExitCallback();
             if (isLastDomain)
             {
-                coc();
+                UninitializeDefaultDomainIfInitialized();
             }
         }
         catch (Exception ex)
@@ -2225,11 +2225,11 @@ internal partial class Module1
                 // The increment sits in a finally inside a constrained region so that it cannot be
                 // torn by an asynchronous abort; the flag then records exactly whether a matching
                 // decrement is owed.
-                Interlocked.Increment(ref bum);
+                Interlocked.Increment(ref s_loadedDomainCount);
                 countIncremented = true;
             }
 
-            cnz(self);
+            RunInitializationStages(self);
         }
         catch (Exception ex)
         {
@@ -2328,7 +2328,7 @@ internal partial class Module1
         // The old handle is cleared before the new object is stored; the old handle is not freed
         // here.
         Module1.s_lockHandle = (void*)null;
-        coo(value);
+        AllocateLockHandle(value);
     }
 
     [SecurityCritical]
@@ -2337,7 +2337,7 @@ internal partial class Module1
     internal static bool IsLockInitialized()
     {
         int result;
-        if (cop() != null)
+        if (GetLockObject() != null)
         {
             result = 1;
         }
@@ -2390,7 +2390,7 @@ internal partial class Module1
             string message2 = "Lock must be initialized";
             int isInitialized = IsLockInitialized() ? 1 : 0;
             Debug.Assert((byte)isInitialized != 0, message2);
-            coq();
+            FreeLockHandle();
         }
     }
 
@@ -2398,14 +2398,14 @@ internal partial class Module1
     [SecurityCritical]
     internal static void EnterLock()
     {
-        Monitor.Enter(cop());
+        Monitor.Enter(GetLockObject());
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
     internal static void ExitLock()
     {
-        Monitor.Exit(cop());
+        Monitor.Exit(GetLockObject());
     }
 
     [SecurityCritical]
@@ -2474,9 +2474,9 @@ internal partial class Module1
             IntPtr list = Marshal.AllocHGlobal(256);
             // The list head is stored encoded, so it has to be decoded before use; the end starts
             // equal to the start, meaning the list is empty.
-            Module1.bwl = (void**)(long)EncodePointer(list.ToPointer());
-            Module1.bwp = Module1.bwl;
-            Module1.bwm = 32uL;
+            Module1.__onexitbegin_m = (void**)(long)EncodePointer(list.ToPointer());
+            Module1.__onexitend_m = Module1.__onexitbegin_m;
+            Module1.__exit_list_size = 32uL;
             num = 1;
         }
 

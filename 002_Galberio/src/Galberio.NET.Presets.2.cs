@@ -13,7 +13,7 @@ namespace Galberio
                 {
                     m_pClass = (Galberio.Presets.PresetBlock680*)Module1.@new(680UL);
                     // Copied as a vector copies its presets; no vector owns this one.
-                    Module1.CopyPresetRangeIo(null, native, native + 1, m_pClass);
+                    Module1.CopyPresetRange(null, native, native + 1, m_pClass);
                 }
 
                 public override string ToString()
@@ -49,7 +49,7 @@ namespace Galberio
                 {
                     m_pClass = (Galberio.Presets.PresetBlock200*)Module1.@new(200UL);
                     // Copied as a vector copies its presets; no vector owns this one.
-                    Module1.CopyPresetRange(null, native, native + 1, m_pClass);
+                    Module1.CopyPreset2DRange(null, native, native + 1, m_pClass);
                 }
 
                 public override string ToString()

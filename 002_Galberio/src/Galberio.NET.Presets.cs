@@ -65,7 +65,7 @@ namespace Galberio
                     Galberio.Presets.PresetBlock680* ownerPtr = m_pClass;
                     if (ownerPtr != null)
                     {
-                        Module1.ReleasePresetsIo(ownerPtr, 1u);
+                        Module1.DeletePreset(ownerPtr, 1u);
                     }
                     m_pClass = null;
                     GC.KeepAlive(this);
@@ -96,7 +96,7 @@ namespace Galberio
 
                         // The string is read from the native block before KeepAlive, so the preset
                         // cannot be finalized while the read runs.
-                        var name = Module1.ReadOsString(Module1.jwt(m_pClass));
+                        var name = Module1.ReadOsString(Module1.GetPresetName(m_pClass));
                         GC.KeepAlive(this);
                         return name;
                     }
@@ -115,9 +115,9 @@ namespace Galberio
                             throw new ObjectDisposedException(this.GetType().FullName);
                         }
 
-                        // Module1.fqm converts the native settings, and the result is returned
+                        // Module1.ToManagedSettings converts the native settings, and the result is returned
                         // after this object has been kept alive past the call.
-                        Settings settings = Module1.fqm(Module1.jwu(m_pClass));
+                        Settings settings = Module1.ToManagedSettings(Module1.GetPresetSettings(m_pClass));
                         GC.KeepAlive(this);
                         return settings;
                     }
@@ -143,7 +143,7 @@ namespace Galberio
             public partial class Category : CategoryBase<Preset>, IDisposable
             {
                 /// <summary>
-                /// Points at the native category block, which is released through ReleasePresetIp.
+                /// Points at the native category block, which is released through DeleteCategory.
                 /// </summary>
                 private unsafe Galberio.Presets.PresetBlock72B* m_pClass;
                 private bool m_isDisposed;
@@ -164,7 +164,7 @@ namespace Galberio
                     Galberio.Presets.PresetBlock72B* ownerPtr = m_pClass;
                     if (ownerPtr != null)
                     {
-                        Module1.ReleasePresetIp(ownerPtr, 1u);
+                        Module1.DeleteCategory(ownerPtr, 1u);
                     }
                     m_pClass = null;
                     GC.KeepAlive(this);
@@ -192,7 +192,7 @@ namespace Galberio
                             throw new ObjectDisposedException(this.GetType().FullName);
                         }
 
-                        var name = Module1.ReadOsString(Module1.jxd(m_pClass));
+                        var name = Module1.ReadOsString(Module1.GetCategoryName(m_pClass));
                         GC.KeepAlive(this);
                         return name;
                     }
@@ -213,7 +213,7 @@ namespace Galberio
 
                         // The conversion finishes before KeepAlive, so the category's native block
                         // stays alive for the whole array build.
-                        var presets = Module1.ToPresetArray(Module1.jxe(m_pClass));
+                        var presets = Module1.ToPresetArray(Module1.GetCategoryPresets(m_pClass));
                         GC.KeepAlive(this);
                         return presets;
                     }
@@ -261,7 +261,7 @@ namespace Galberio
                     Galberio.Presets.PresetBlock200* ownerPtr = m_pClass;
                     if (ownerPtr != null)
                     {
-                        Module1.ReleasePresetIq(ownerPtr, 1u);
+                        Module1.DeletePreset2D(ownerPtr, 1u);
                     }
                     m_pClass = null;
                     GC.KeepAlive(this);
@@ -285,14 +285,14 @@ namespace Galberio
                             throw new ObjectDisposedException(this.GetType().FullName);
                         }
 
-                        var name = Module1.ReadOsString(Module1.jwz(m_pClass));
+                        var name = Module1.ReadOsString(Module1.GetPreset2DName(m_pClass));
                         GC.KeepAlive(this);
                         return name;
                     }
                 }
 
                 /// <summary>
-                /// Uses the same Module1.fqm conversion as the 3D preset, and here the result is
+                /// Uses Module1.ToManagedSettings2D, the counterpart of the 3D preset's conversion; the result is
                 /// typed as Settings2D.
                 /// </summary>
                 public override unsafe Settings2D Settings
@@ -304,7 +304,7 @@ namespace Galberio
                             throw new ObjectDisposedException(this.GetType().FullName);
                         }
 
-                        Settings2D settings = Module1.fqm(Module1.jxa(m_pClass));
+                        Settings2D settings = Module1.ToManagedSettings2D(Module1.GetPreset2DSettings(m_pClass));
                         GC.KeepAlive(this);
                         return settings;
                     }
@@ -351,7 +351,7 @@ namespace Galberio
                     Galberio.Presets.PresetBlock72A* ownerPtr = m_pClass;
                     if (ownerPtr != null)
                     {
-                        Module1.ReleasePresetIr(ownerPtr, 1u);
+                        Module1.DeleteCategory2D(ownerPtr, 1u);
                     }
                     m_pClass = null;
                     GC.KeepAlive(this);
@@ -375,7 +375,7 @@ namespace Galberio
                             throw new ObjectDisposedException(this.GetType().FullName);
                         }
 
-                        var name = Module1.ReadOsString(Module1.jww(m_pClass));
+                        var name = Module1.ReadOsString(Module1.GetCategory2DName(m_pClass));
                         GC.KeepAlive(this);
                         return name;
                     }
@@ -392,7 +392,7 @@ namespace Galberio
 
                         // Returns a new array on each get, and every call converts the native list
                         // again.
-                        var presets = Module1.ToPreset2DArray(Module1.jwx(m_pClass));
+                        var presets = Module1.ToPreset2DArray(Module1.GetCategory2DPresets(m_pClass));
                         GC.KeepAlive(this);
                         return presets;
                     }

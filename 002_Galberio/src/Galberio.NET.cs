@@ -6,7 +6,7 @@ namespace Galberio
     namespace NET
     {
         /// <summary>
-        /// Device array of RGBA colors that owns a native array freed by DestroyAndFreeBinding.
+        /// Device array of RGBA colors that owns a native array freed by DeleteNativeColorRgbaArray.
         /// This type is internal to the assembly.
         /// </summary>
         class ColorRgbaArray : IDeviceArrayWrapper<ColorRGBA>, IDisposable
@@ -48,7 +48,7 @@ namespace Galberio
                 NativeColorRgbaArray* ownerPtr = m_pClass;
                 if (ownerPtr != null)
                 {
-                    Module1.DestroyAndFreeBinding(ownerPtr, 1u);
+                    Module1.DeleteNativeColorRgbaArray(ownerPtr, 1u);
                 }
                 // Clearing the pointer makes later calls skip the native destroy.
                 m_pClass = null;
@@ -136,7 +136,7 @@ namespace Galberio
             }
         }
         /// <summary>
-        /// Device array of BGRA colors, freed with DestroyAndFreeLease rather than the call used
+        /// Device array of BGRA colors, freed with DeleteNativeColorBgraArray rather than the call used
         /// for RGBA.
         /// </summary>
         class ColorBgraArray : IDeviceArrayWrapper<ColorBGRA>, IDisposable
@@ -175,7 +175,7 @@ namespace Galberio
                 NativeColorBgraArray* ownerPtr = m_pClass;
                 if (ownerPtr != null)
                 {
-                    Module1.DestroyAndFreeLease(ownerPtr, 1u);
+                    Module1.DeleteNativeColorBgraArray(ownerPtr, 1u);
                 }
                 m_pClass = null;
                 GC.KeepAlive(this);
@@ -253,7 +253,7 @@ namespace Galberio
             }
         }
         /// <summary>
-        /// Device array of sRGB RGBA colors, freed with DestroyAndFreeCursor.
+        /// Device array of sRGB RGBA colors, freed with DeleteNativeColorRgbaSrgbArray.
         /// </summary>
         class ColorRgbaSrgbArray : IDeviceArrayWrapper<ColorRGBA_SRGB>, IDisposable
         {
@@ -287,7 +287,7 @@ namespace Galberio
                 NativeColorRgbaSrgbArray* ownerPtr = m_pClass;
                 if (ownerPtr != null)
                 {
-                    Module1.DestroyAndFreeCursor(ownerPtr, 1u);
+                    Module1.DeleteNativeColorRgbaSrgbArray(ownerPtr, 1u);
                 }
                 m_pClass = null;
                 GC.KeepAlive(this);
@@ -365,7 +365,7 @@ namespace Galberio
             }
         }
         /// <summary>
-        /// Device array of sRGB BGRA colors, freed with DestroyAndFreeToken.
+        /// Device array of sRGB BGRA colors, freed with DeleteNativeColorBgraSrgbArray.
         /// </summary>
         class ColorBgraSrgbArray : IDeviceArrayWrapper<ColorBGRA_SRGB>, IDisposable
         {
@@ -399,7 +399,7 @@ namespace Galberio
                 NativeColorBgraSrgbArray* ownerPtr = m_pClass;
                 if (ownerPtr != null)
                 {
-                    Module1.DestroyAndFreeToken(ownerPtr, 1u);
+                    Module1.DeleteNativeColorBgraSrgbArray(ownerPtr, 1u);
                 }
                 m_pClass = null;
                 GC.KeepAlive(this);
@@ -477,7 +477,7 @@ namespace Galberio
             }
         }
         /// <summary>
-        /// Device array of float RGBA colors, freed with DestroyAndFreeTicket.
+        /// Device array of float RGBA colors, freed with DeleteNativeColorRgbaFloatArray.
         /// </summary>
         class ColorRgbaFloatArray : IDeviceArrayWrapper<ColorRGBAf>, IDisposable
         {
@@ -511,7 +511,7 @@ namespace Galberio
                 NativeColorRgbaFloatArray* ownerPtr = m_pClass;
                 if (ownerPtr != null)
                 {
-                    Module1.DestroyAndFreeTicket(ownerPtr, 1u);
+                    Module1.DeleteNativeColorRgbaFloatArray(ownerPtr, 1u);
                 }
                 m_pClass = null;
                 GC.KeepAlive(this);
@@ -589,7 +589,7 @@ namespace Galberio
             }
         }
         /// <summary>
-        /// Device array of XYZ points, freed with DestroyAndFreeCell.
+        /// Device array of XYZ points, freed with DeleteNativePointXyzArray.
         /// </summary>
         class PointXyzArray : IDeviceArrayWrapper<PointXYZ>, IDisposable
         {
@@ -619,14 +619,14 @@ namespace Galberio
             }
 
             /// <summary>
-            /// Every call after the first finds m_pClass null and skips DestroyAndFreeCell.
+            /// Every call after the first finds m_pClass null and skips DeleteNativePointXyzArray.
             /// </summary>
             private unsafe void DisposeUnmanaged()
             {
                 NativePointXyzArray* ownerPtr = m_pClass;
                 if (ownerPtr != null)
                 {
-                    Module1.DestroyAndFreeCell(ownerPtr, 1u);
+                    Module1.DeleteNativePointXyzArray(ownerPtr, 1u);
                 }
                 m_pClass = null;
                 GC.KeepAlive(this);
@@ -704,7 +704,7 @@ namespace Galberio
             }
         }
         /// <summary>
-        /// Device array of XYZW points, freed with DestroyAndFreeHandle.
+        /// Device array of XYZW points, freed with DeleteNativePointXyzwArray.
         /// </summary>
         class PointXyzwArray : IDeviceArrayWrapper<PointXYZW>, IDisposable
         {
@@ -742,7 +742,7 @@ namespace Galberio
                 NativePointXyzwArray* ownerPtr = m_pClass;
                 if (ownerPtr != null)
                 {
-                    Module1.DestroyAndFreeHandle(ownerPtr, 1u);
+                    Module1.DeleteNativePointXyzwArray(ownerPtr, 1u);
                 }
                 m_pClass = null;
                 GC.KeepAlive(this);

@@ -4,49 +4,49 @@ using System.Text;
 internal unsafe partial class Module1
 {
     // Image<T>::height(): the resolution's height, stored after the width.
-    internal static ulong ghx(Galberio.rh* self)
+    internal static ulong GetColorBgraSrgbArray2DHeight(Galberio.rh* self)
     {
         return *(ulong*)((byte*)self + 8);
     }
 
-    internal static ulong gif(Galberio.rg* self)
+    internal static ulong GetColorSrgbArray2DHeight(Galberio.rg* self)
     {
         return *(ulong*)((byte*)self + 8);
     }
 
-    internal static ulong gin(Galberio.rf* self)
+    internal static ulong GetColorBgraArray2DHeight(Galberio.rf* self)
     {
         return *(ulong*)((byte*)self + 8);
     }
 
-    internal static ulong giv(Galberio.re* self)
+    internal static ulong GetColorRgbaArray2DHeight(Galberio.re* self)
     {
         return *(ulong*)((byte*)self + 8);
     }
 
     // Image<T>::data(): the pixels, row after row.
-    internal static byte* GetRhData(Galberio.rh* self)
+    internal static byte* GetColorBgraSrgbArray2DData(Galberio.rh* self)
     {
         return *(byte**)((byte*)self + 16);
     }
 
-    internal static byte* GetRgData(Galberio.rg* self)
+    internal static byte* GetColorSrgbArray2DData(Galberio.rg* self)
     {
         return *(byte**)((byte*)self + 16);
     }
 
-    internal static byte* GetRfData(Galberio.rf* self)
+    internal static byte* GetColorBgraArray2DData(Galberio.rf* self)
     {
         return *(byte**)((byte*)self + 16);
     }
 
-    internal static byte* GetReData(Galberio.re* self)
+    internal static byte* GetColorRgbaArray2DData(Galberio.re* self)
     {
         return *(byte**)((byte*)self + 16);
     }
 
     // Resolution(width, height).
-    internal static Galberio.Resolution* juy(Galberio.Resolution* self, ulong width, ulong height)
+    internal static Galberio.Resolution* SetResolutionDimensions(Galberio.Resolution* self, ulong width, ulong height)
     {
         *(ulong*)self = width;
         *(ulong*)((byte*)self + 8) = height;
@@ -55,12 +55,12 @@ internal unsafe partial class Module1
 
     // new Image<T>(resolution, begin, end) and new Image<T>(Image<T>::load(fileName)): the block is
     // freed again when the image cannot be made.
-    internal static Galberio.fn* NewFnFromBytes(Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static Galberio.fn* NewColorRgbaImageFromBytes(Galberio.Resolution* resolution, byte* begin, byte* end)
     {
         Galberio.fn* image = (Galberio.fn*)@new(32uL);
         try
         {
-            return AssignFnFromBytes(image, resolution, begin, end);
+            return AssignColorRgbaImageFromBytes(image, resolution, begin, end);
         }
         catch
         {
@@ -69,12 +69,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static Galberio.fo* NewFoFromBytes(Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static Galberio.fo* NewColorBgraImageFromBytes(Galberio.Resolution* resolution, byte* begin, byte* end)
     {
         Galberio.fo* image = (Galberio.fo*)@new(32uL);
         try
         {
-            return AssignFoFromBytes(image, resolution, begin, end);
+            return AssignColorBgraImageFromBytes(image, resolution, begin, end);
         }
         catch
         {
@@ -83,12 +83,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static Galberio.fp* NewFpFromBytes(Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static Galberio.fp* NewColorSrgbImageFromBytes(Galberio.Resolution* resolution, byte* begin, byte* end)
     {
         Galberio.fp* image = (Galberio.fp*)@new(32uL);
         try
         {
-            return AssignFpFromBytes(image, resolution, begin, end);
+            return AssignColorSrgbImageFromBytes(image, resolution, begin, end);
         }
         catch
         {
@@ -97,12 +97,12 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static Galberio.fq* NewFqFromBytes(Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static Galberio.fq* NewColorBgraSrgbImageFromBytes(Galberio.Resolution* resolution, byte* begin, byte* end)
     {
         Galberio.fq* image = (Galberio.fq*)@new(32uL);
         try
         {
-            return AssignFqFromBytes(image, resolution, begin, end);
+            return AssignColorBgraSrgbImageFromBytes(image, resolution, begin, end);
         }
         catch
         {
@@ -111,7 +111,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static Galberio.fn* NewFnFromFile(string fileName)
+    internal static Galberio.fn* NewColorRgbaImageFromFile(string fileName)
     {
         NativeLayouts.SignedByteString nativeFileName;
         MarshalToSignedByteString(&nativeFileName, fileName);
@@ -127,12 +127,12 @@ internal unsafe partial class Module1
         }
         finally
         {
-            gdq(&nativeFileName);
+            DestroySignedByteString(&nativeFileName);
         }
         return image;
     }
 
-    internal static Galberio.fo* NewFoFromFile(string fileName)
+    internal static Galberio.fo* NewColorBgraImageFromFile(string fileName)
     {
         NativeLayouts.SignedByteString nativeFileName;
         MarshalToSignedByteString(&nativeFileName, fileName);
@@ -148,12 +148,12 @@ internal unsafe partial class Module1
         }
         finally
         {
-            gdq(&nativeFileName);
+            DestroySignedByteString(&nativeFileName);
         }
         return image;
     }
 
-    internal static Galberio.fp* NewFpFromFile(string fileName)
+    internal static Galberio.fp* NewColorSrgbImageFromFile(string fileName)
     {
         NativeLayouts.SignedByteString nativeFileName;
         MarshalToSignedByteString(&nativeFileName, fileName);
@@ -169,12 +169,12 @@ internal unsafe partial class Module1
         }
         finally
         {
-            gdq(&nativeFileName);
+            DestroySignedByteString(&nativeFileName);
         }
         return image;
     }
 
-    internal static Galberio.fq* NewFqFromFile(string fileName)
+    internal static Galberio.fq* NewColorBgraSrgbImageFromFile(string fileName)
     {
         NativeLayouts.SignedByteString nativeFileName;
         MarshalToSignedByteString(&nativeFileName, fileName);
@@ -190,7 +190,7 @@ internal unsafe partial class Module1
         }
         finally
         {
-            gdq(&nativeFileName);
+            DestroySignedByteString(&nativeFileName);
         }
         return image;
     }
@@ -222,7 +222,7 @@ internal unsafe partial class Module1
     }
 
     // vector<unsigned char>::assign(first, last): +8 first, +16 last, +24 end of storage.
-    internal static void gny(NativeLayouts.ByteVector* self, byte* _First, byte* _Last)
+    internal static void CopyIntoByteVector(NativeLayouts.ByteVector* self, byte* _First, byte* _Last)
     {
         byte** pointers = (byte**)((byte*)self + 8);
         ulong count = (ulong)(_Last - _First);
@@ -230,7 +230,7 @@ internal unsafe partial class Module1
         {
             if (pointers[0] != null)
             {
-                cho(pointers[0], (ulong)(pointers[2] - pointers[0]));
+                DeallocateStorage(pointers[0], (ulong)(pointers[2] - pointers[0]));
             }
             pointers[0] = (byte*)AllocateStorage(count);
             pointers[2] = pointers[0] + count;
@@ -241,42 +241,42 @@ internal unsafe partial class Module1
 
     // The allocators sit at the start of their vectors; 001_part holds the same casts for the std
     // names of these vectors.
-    internal static NativeLayouts.WideBuffer* gof(NativeLayouts.StdRecord_58* self)
+    internal static NativeLayouts.WideBuffer* AsAcquisitionAllocator(NativeLayouts.StdRecord_58* self)
     {
         return (NativeLayouts.WideBuffer*)AsAcquisitionAllocator((std.ue*)self);
     }
 
-    internal static NativeLayouts.WideBuffer* nht(NativeLayouts.StdRecord_58* self)
+    internal static NativeLayouts.WideBuffer* AsAcquisitionAllocatorConst(NativeLayouts.StdRecord_58* self)
     {
         return (NativeLayouts.WideBuffer*)AsAcquisitionAllocator((std.ue*)self);
     }
 
-    internal static NativeLayouts.WideBufferAlt* goj(NativeLayouts.StdRecord_57* self)
+    internal static NativeLayouts.WideBufferAlt* AsAcquisition2DAllocator(NativeLayouts.StdRecord_57* self)
     {
         return (NativeLayouts.WideBufferAlt*)AsAcquisition2DAllocator((std.ui*)self);
     }
 
-    internal static NativeLayouts.WideBufferAlt* nhu(NativeLayouts.StdRecord_57* self)
+    internal static NativeLayouts.WideBufferAlt* AsAcquisition2DAllocatorConst(NativeLayouts.StdRecord_57* self)
     {
         return (NativeLayouts.WideBufferAlt*)AsAcquisition2DAllocatorConst((std.ui*)self);
     }
 
-    internal static NativeLayouts.AllocatorLocalInterface* gon(NativeLayouts.StdRecord_48* self)
+    internal static NativeLayouts.AllocatorLocalInterface* AsLocalInterfaceAllocator(NativeLayouts.StdRecord_48* self)
     {
         return (NativeLayouts.AllocatorLocalInterface*)AsLocalInterfaceAllocator((std.uo*)self);
     }
 
-    internal static NativeLayouts.AllocatorSubnet* goq(NativeLayouts.StdRecord_47* self)
+    internal static NativeLayouts.AllocatorSubnet* AsSubnetAllocator(NativeLayouts.StdRecord_47* self)
     {
         return (NativeLayouts.AllocatorSubnet*)AsSubnetAllocator((std.up*)self);
     }
 
-    internal static NativeLayouts.AllocatorInt* got(NativeLayouts.StdRecord_62* self)
+    internal static NativeLayouts.AllocatorInt* AsIntAllocator(NativeLayouts.StdRecord_62* self)
     {
         return (NativeLayouts.AllocatorInt*)self;
     }
 
-    internal static NativeLayouts.AllocatorInt* nhx(NativeLayouts.StdRecord_62* self)
+    internal static NativeLayouts.AllocatorInt* AsIntAllocatorConst(NativeLayouts.StdRecord_62* self)
     {
         return (NativeLayouts.AllocatorInt*)self;
     }

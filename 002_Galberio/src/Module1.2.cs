@@ -2,32 +2,32 @@ using System;
 
 internal unsafe partial class Module1
 {
-    internal static NativeLayouts.so* AssignSo(NativeLayouts.so* self, NativeLayouts.so* other)
+    internal static NativeLayouts.so* CopySo(NativeLayouts.so* self, NativeLayouts.so* other)
     {
-        fvq((NativeLayouts.su*)self, (NativeLayouts.su*)other);
+        CopyConstructSu((NativeLayouts.su*)self, (NativeLayouts.su*)other);
         return self;
     }
 
-    internal static void DestroyIteratorBase(NativeLayouts.sr* self)
+    internal static void DestroySr(NativeLayouts.sr* self)
     {
         DestroyIteratorBase((NativeLayouts._Iterator_base12*)self);
     }
 
-    internal static NativeLayouts.sq* AssignSq2(NativeLayouts.sq* self, NativeLayouts.sq* other)
+    internal static NativeLayouts.sq* CopySq(NativeLayouts.sq* self, NativeLayouts.sq* other)
     {
-        nfo((NativeLayouts.sr*)self, (NativeLayouts.sr*)other);
+        CopyConstructSr((NativeLayouts.sr*)self, (NativeLayouts.sr*)other);
         return self;
     }
 
-    internal static NativeLayouts.sp* AssignSp2(NativeLayouts.sp* self, NativeLayouts.sp* other)
+    internal static NativeLayouts.sp* CopySp(NativeLayouts.sp* self, NativeLayouts.sp* other)
     {
-        AssignSq2((NativeLayouts.sq*)self, (NativeLayouts.sq*)other);
+        CopySq((NativeLayouts.sq*)self, (NativeLayouts.sq*)other);
         return self;
     }
 
     internal static void* ReleaseZdfFormat(Galberio.Experimental.PointCloudExport.FileFormat.ZDF* self, uint flags)
     {
-        ResetZdfPath(self);
+        DestroyZdfFormat(self);
         // Bit 0 of flags selects whether the storage is also released after the path is reset. With
         // the bit clear only the contents are torn down, which suits objects that live inside
         // other storage. The size passed to delete, 40 bytes here, must match the allocated object
@@ -43,7 +43,7 @@ internal unsafe partial class Module1
     {
         // The same pattern as ReleaseZdfFormat, but the PLY object is 56 bytes; the pointer is
         // returned even after it has been deleted, so callers must not dereference it.
-        ResetPlyPath(self);
+        DestroyPlyFormat(self);
         if ((flags & 1) != 0)
         {
             delete(self, 56u);
@@ -53,7 +53,7 @@ internal unsafe partial class Module1
 
     internal static void* ReleaseXyzFormat(Galberio.Experimental.PointCloudExport.FileFormat.XYZ* self, uint flags)
     {
-        ResetXyzPath(self);
+        DestroyXyzFormat(self);
         if ((flags & 1) != 0)
         {
             delete(self, 48u);
@@ -63,7 +63,7 @@ internal unsafe partial class Module1
 
     internal static void* ReleasePcdFormat(Galberio.Experimental.PointCloudExport.FileFormat.PCD* self, uint flags)
     {
-        ResetPcdPath(self);
+        DestroyPcdFormat(self);
         if ((flags & 1) != 0)
         {
             delete(self, 56u);
@@ -71,29 +71,29 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void ResetZdfPath(Galberio.Experimental.PointCloudExport.FileFormat.ZDF* self)
+    internal static void DestroyZdfFormat(Galberio.Experimental.PointCloudExport.FileFormat.ZDF* self)
     {
         DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)self);
     }
 
-    internal static void ResetPlyPath(Galberio.Experimental.PointCloudExport.FileFormat.PLY* self)
+    internal static void DestroyPlyFormat(Galberio.Experimental.PointCloudExport.FileFormat.PLY* self)
     {
         DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)self);
     }
 
-    internal static void ResetXyzPath(Galberio.Experimental.PointCloudExport.FileFormat.XYZ* self)
+    internal static void DestroyXyzFormat(Galberio.Experimental.PointCloudExport.FileFormat.XYZ* self)
     {
         DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)self);
     }
 
-    internal static void ResetPcdPath(Galberio.Experimental.PointCloudExport.FileFormat.PCD* self)
+    internal static void DestroyPcdFormat(Galberio.Experimental.PointCloudExport.FileFormat.PCD* self)
     {
         DisposeFilesystemPathBase((NativeLayouts.filesystem.path*)self);
     }
 
     internal static void* ReleaseRegistrationResult(Galberio.Experimental.Toolbox.LocalPointCloudRegistrationResult* self, uint flags)
     {
-        kbj(self);
+        DestroyRegistrationResult(self);
         if ((flags & 1) != 0)
         {
             delete(self, 8u);
@@ -101,9 +101,9 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void DestroyTg(NativeLayouts.tg* self)
+    internal static void DestroyProgressCallbackProxyUniquePtr(NativeLayouts.tg* self)
     {
-        ResetTrBuffer((NativeLayouts.CallbackTable*)self);
+        DestroyCallbackTable((NativeLayouts.CallbackTable*)self);
     }
 
     internal static Galberio.NET.Firmware.ProgressCallbackProxy* InitProgressProxy(Galberio.NET.Firmware.ProgressCallbackProxy* self, Galberio.NET.Firmware.ProgressCallback progressCallback)
@@ -149,15 +149,15 @@ internal unsafe partial class Module1
     [System.Runtime.CompilerServices.SpecialName]
     internal static NativeLayouts.qn* AssignQn(NativeLayouts.qn* self, NativeLayouts.qn* other)
     {
-        gbi((NativeLayouts.qo*)self, (NativeLayouts.qo*)other);
+        CopyAssignQo((NativeLayouts.qo*)self, (NativeLayouts.qo*)other);
         return self;
     }
 
-    internal static void* ReleasePresetsIo(Galberio.Presets.PresetBlock680* self, uint flags)
+    internal static void* DeletePreset(Galberio.Presets.PresetBlock680* self, uint flags)
     {
         // Contents are always destroyed first; the 680-byte block is freed only when bit 0 of flags
         // is set.
-        izo(self);
+        DestroyPreset(self);
         if ((flags & 1) != 0)
         {
             delete(self, 680u);
@@ -173,19 +173,19 @@ internal unsafe partial class Module1
         // the count must not change during the loop or indexing goes out of range. Casting to int
         // limits the list to int.MaxValue elements, and an empty list gives an empty array, not
         // null.
-        presets = new Galberio.NET.Presets.Preset[(int)fxw(native)];
-        while (index != fxw(native))
+        presets = new Galberio.NET.Presets.Preset[(int)GetPresetCount(native)];
+        while (index != GetPresetCount(native))
         {
-            Galberio.NET.Presets.Preset preset = new Galberio.NET.Presets.Preset(fxv(native, index));
+            Galberio.NET.Presets.Preset preset = new Galberio.NET.Presets.Preset(GetPresetAt(native, index));
             presets[(int)index] = preset;
             index++;
         }
         return presets;
     }
 
-    internal static void* ReleasePresetIp(Galberio.Presets.PresetBlock72B* self, uint flags)
+    internal static void* DeleteCategory(Galberio.Presets.PresetBlock72B* self, uint flags)
     {
-        izq(self);
+        DestroyCategory(self);
         if ((flags & 1) != 0)
         {
             delete(self, 72u);
@@ -193,9 +193,9 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void* ReleasePresetIq(Galberio.Presets.PresetBlock200* self, uint flags)
+    internal static void* DeletePreset2D(Galberio.Presets.PresetBlock200* self, uint flags)
     {
-        izs(self);
+        DestroyPreset2D(self);
         if ((flags & 1) != 0)
         {
             delete(self, 200u);
@@ -209,19 +209,19 @@ internal unsafe partial class Module1
         Galberio.NET.Presets.Preset2D[] presets = null;
         // The same contract as ToPresetArray: the size is taken once, the count is re-read each
         // pass, and each element is wrapped in a new managed object in native order.
-        presets = new Galberio.NET.Presets.Preset2D[(int)fxs(native)];
-        while (index != fxs(native))
+        presets = new Galberio.NET.Presets.Preset2D[(int)GetPreset2DCount(native)];
+        while (index != GetPreset2DCount(native))
         {
-            Galberio.NET.Presets.Preset2D preset2D = new Galberio.NET.Presets.Preset2D(fxr(native, index));
+            Galberio.NET.Presets.Preset2D preset2D = new Galberio.NET.Presets.Preset2D(GetPreset2DAt(native, index));
             presets[(int)index] = preset2D;
             index++;
         }
         return presets;
     }
 
-    internal static void* ReleasePresetIr(Galberio.Presets.PresetBlock72A* self, uint flags)
+    internal static void* DeleteCategory2D(Galberio.Presets.PresetBlock72A* self, uint flags)
     {
-        izu(self);
+        DestroyCategory2D(self);
         if ((flags & 1) != 0)
         {
             delete(self, 72u);
@@ -235,10 +235,10 @@ internal unsafe partial class Module1
         Galberio.NET.Presets.Category[] categories = null;
         // Element i of the native list maps to index i, and zero elements yield a zero-length
         // array.
-        categories = new Galberio.NET.Presets.Category[(int)fxp(native)];
-        while (index != fxp(native))
+        categories = new Galberio.NET.Presets.Category[(int)GetCategoryCount(native)];
+        while (index != GetCategoryCount(native))
         {
-            Galberio.NET.Presets.Category category = new Galberio.NET.Presets.Category(fxo(native, index));
+            Galberio.NET.Presets.Category category = new Galberio.NET.Presets.Category(GetCategoryAt(native, index));
             categories[(int)index] = category;
             index++;
         }
@@ -249,12 +249,12 @@ internal unsafe partial class Module1
     {
         ulong index = 0uL;
         Galberio.NET.Presets.Category2D[] categories = null;
-        // The array length and the loop bound both come from fxm, so they must agree throughout
+        // The array length and the loop bound both come from GetCategory2DCount, so they must agree throughout
         // the loop.
-        categories = new Galberio.NET.Presets.Category2D[(int)fxm(native)];
-        while (index != fxm(native))
+        categories = new Galberio.NET.Presets.Category2D[(int)GetCategory2DCount(native)];
+        while (index != GetCategory2DCount(native))
         {
-            Galberio.NET.Presets.Category2D category2D = new Galberio.NET.Presets.Category2D(fxl(native, index));
+            Galberio.NET.Presets.Category2D category2D = new Galberio.NET.Presets.Category2D(GetCategory2DAt(native, index));
             categories[(int)index] = category2D;
             index++;
         }
@@ -263,7 +263,7 @@ internal unsafe partial class Module1
 
     internal static void* ReleaseProjectedImage(Galberio.Projection.ProjectedImage* self, uint flags)
     {
-        jtb(self);
+        DestroyProjectedImage(self);
         if ((flags & 1) != 0)
         {
             delete(self, 8u);
@@ -271,27 +271,27 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static NativeLayouts.to* GetPointBegin(NativeLayouts.tl* self)
+    internal static NativeLayouts.to* GetPointXYZVectorAllocator(NativeLayouts.tl* self)
     {
-        return ToStdAay((NativeLayouts.StdRecord_52*)self);
+        return AsAllocatorPointXYZ((NativeLayouts.StdRecord_52*)self);
     }
 
     internal static void AssignPointRange(NativeLayouts.tl* self, Galberio.PointXYZ* _First, Galberio.PointXYZ* _Last)
     {
-        gfk(self, _First, _Last);
+        ReplacePointXYZElements(self, _First, _Last);
     }
 
     internal static void ReserveCapacity(NativeLayouts.tl* self, ulong _Newcapacity)
     {
-        // Grows only when the request exceeds the current capacity. gfl is reached only when the
-        // request also exceeds gfo, so the grow call gfp assumes that limit holds.
-        if (_Newcapacity > gfn(self))
+        // Grows only when the request exceeds the current capacity. ThrowVectorTooLong is reached only when the
+        // request also exceeds GetPointXYZVectorMaxSize, so the grow call ReallocatePointXYZVector assumes that limit holds.
+        if (_Newcapacity > GetPointXYZVectorCapacity(self))
         {
-            if (_Newcapacity > gfo(self))
+            if (_Newcapacity > GetPointXYZVectorMaxSize(self))
             {
-                gfl();
+                ThrowVectorTooLong();
             }
-            gfp(self, _Newcapacity);
+            ReallocatePointXYZVector(self, _Newcapacity);
         }
     }
 
@@ -338,35 +338,35 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static NativeLayouts.tg* ResetTgBuffer(NativeLayouts.tg* self)
+    internal static NativeLayouts.tg* ResetProgressCallbackProxyUniquePtr(NativeLayouts.tg* self)
     {
-        ResetTrValue((NativeLayouts.CallbackTable*)self);
+        ResetCallbackTable((NativeLayouts.CallbackTable*)self);
         return self;
     }
 
-    internal static void ResetTrBuffer(NativeLayouts.CallbackTable* self)
+    internal static void DestroyCallbackTable(NativeLayouts.CallbackTable* self)
     {
-        ggc(self);
+        DeleteHeldProgressProxy(self);
     }
 
     internal static void InsertFixedPlacement(NativeLayouts.FiducialMarkerVector* self, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Val)
     {
-        fyf(self, _Val);
+        EmplaceBackFixedPlacement(self, _Val);
     }
 
     internal static void InsertInfieldInput(NativeLayouts.InfieldCorrectionInputVectorRef* self, Galberio.Calibration.InfieldCorrectionInput* _Val)
     {
-        fyk(self, _Val);
+        EmplaceBackInfieldCorrectionInput(self, _Val);
     }
 
     internal static void InsertDetectionResult(NativeLayouts.DetectionResultVector* self, Galberio.Calibration.DetectionResult* _Val)
     {
-        fyp(self, _Val);
+        EmplaceBackDetectionResult(self, _Val);
     }
 
     internal static void InsertHandEyeInput(NativeLayouts.HandEyeInputVector* self, Galberio.Calibration.HandEyeInput* _Val)
     {
-        fyu(self, _Val);
+        EmplaceBackHandEyeInput(self, _Val);
     }
 
     internal static ulong GetHoElementSize(NativeLayouts.ho* self)
@@ -380,21 +380,21 @@ internal unsafe partial class Module1
         return 4uL;
     }
 
-    internal static void ClearUd(NativeLayouts.ud* self)
+    internal static void DestroyUd(NativeLayouts.ud* self)
     {
-        ghg((NativeLayouts.aca*)self);
+        DestroyPointXYVector((NativeLayouts.aca*)self);
     }
 
     internal static Galberio.PointXY* GetPointXYData(Galberio.rr* self)
     {
-        return ghh(self);
+        return GetPointXYArrayData(self);
     }
 
     internal static ulong GetPointXYCount(Galberio.rr* self)
     {
-        // Count is width times gfzv-derived height; width is the first 64-bit field. For example
+        // Count is width times the height from GetPointXYArrayHeight; width is the first 64-bit field. For example
         // 640 x 480 gives 307200. The multiply is unchecked and wraps on overflow.
-        return GetPointXYWidth(self) * fzv(self);
+        return GetPointXYWidth(self) * GetPointXYArrayHeight(self);
     }
 
     internal static ulong GetPointXYWidth(Galberio.rr* self)
@@ -402,20 +402,20 @@ internal unsafe partial class Module1
         return (ulong)(*(long*)self);
     }
 
-    internal static void ClearUe(NativeLayouts.ue* self)
+    internal static void DestroyUe(NativeLayouts.ue* self)
     {
-        ghi((NativeLayouts.acb*)self);
+        DestroyPointXYZVector((NativeLayouts.acb*)self);
     }
 
     internal static Galberio.PointXYZ* GetPointXYZData(Galberio.rq* self)
     {
-        return ghj(self);
+        return GetPointXYZArrayData(self);
     }
 
     internal static ulong GetPointXYZCount(Galberio.rq* self)
     {
         // Same rule for XYZ points: 1920 x 1200 gives 2304000 elements.
-        return GetPointXYZWidth(self) * gaa(self);
+        return GetPointXYZWidth(self) * GetPointXYZArrayHeight(self);
     }
 
     internal static ulong GetPointXYZWidth(Galberio.rq* self)
@@ -424,160 +424,160 @@ internal unsafe partial class Module1
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool NotEqualRp(NativeLayouts.Chunk24Item51* self, NativeLayouts.Chunk24Item51* _Right)
+    internal static bool NotEqualVectorIterator(NativeLayouts.Chunk24Item51* self, NativeLayouts.Chunk24Item51* _Right)
     {
-        // The result is the negation of ghm; it is marshalled as a one-byte bool for native
+        // The result is the negation of IsEqualVectorIterator; it is marshalled as a one-byte bool for native
         // callers.
-        return ghm(self, _Right) ? false : true;
+        return IsEqualVectorIterator(self, _Right) ? false : true;
     }
 
-    internal static void AssignBytes(NativeLayouts.ByteVector* self, byte* _Val)
+    internal static void PushBackByte(NativeLayouts.ByteVector* self, byte* _Val)
     {
-        gam(self, _Val);
+        EmplaceBackByte(self, _Val);
     }
 
-    internal static void ClearUj(NativeLayouts.VectorSetting* self)
+    internal static void ReleaseVectorSetting(NativeLayouts.VectorSetting* self)
     {
-        ght((NativeLayouts.VectorSettingBase*)self);
+        ReleaseVectorSettingBase((NativeLayouts.VectorSettingBase*)self);
     }
 
-    internal static NativeLayouts.VectorSetting* AssignUj(NativeLayouts.VectorSetting* self, NativeLayouts.VectorSetting* _Right)
+    internal static NativeLayouts.VectorSetting* AssignVectorSetting(NativeLayouts.VectorSetting* self, NativeLayouts.VectorSetting* _Right)
     {
         // The target is cleared before the copy, so self and _Right must not be the same object or
         // the source is emptied first.
-        gdt((NativeLayouts.VectorSettingBase*)self);
-        hdu((NativeLayouts.VectorSettingBase*)self, (NativeLayouts.VectorSettingBase*)ForwardUj(_Right));
+        ConstructEmptyVectorSettingBase((NativeLayouts.VectorSettingBase*)self);
+        CopyConstructVectorSettingBase((NativeLayouts.VectorSettingBase*)self, (NativeLayouts.VectorSettingBase*)ForwardVectorSetting(_Right));
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.VectorSetting* MoveAssignUj(NativeLayouts.VectorSetting* self, NativeLayouts.VectorSetting* _Other)
+    internal static NativeLayouts.VectorSetting* MoveAssignVectorSetting(NativeLayouts.VectorSetting* self, NativeLayouts.VectorSetting* _Other)
     {
         // The target is released before ownership is moved from _Other.
-        gdt((NativeLayouts.VectorSettingBase*)self);
-        hdv((NativeLayouts.VectorSettingBase*)self, _Other);
+        ConstructEmptyVectorSettingBase((NativeLayouts.VectorSettingBase*)self);
+        MoveConstructVectorSettingBase((NativeLayouts.VectorSettingBase*)self, _Other);
         return self;
     }
 
-    internal static void ClearUk(NativeLayouts.VectorProfile* self)
+    internal static void ReleaseVectorProfile(NativeLayouts.VectorProfile* self)
     {
-        gib((NativeLayouts.VectorProfileBase*)self);
+        ReleaseVectorProfileBase((NativeLayouts.VectorProfileBase*)self);
     }
 
-    internal static NativeLayouts.VectorProfile* AssignUk(NativeLayouts.VectorProfile* self, NativeLayouts.VectorProfile* _Right)
+    internal static NativeLayouts.VectorProfile* AssignVectorProfile(NativeLayouts.VectorProfile* self, NativeLayouts.VectorProfile* _Right)
     {
-        gdu((NativeLayouts.VectorProfileBase*)self);
-        hdx((NativeLayouts.VectorProfileBase*)self, (NativeLayouts.VectorProfileBase*)ForwardUk(_Right));
-        return self;
-    }
-
-    [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.VectorProfile* MoveAssignUk(NativeLayouts.VectorProfile* self, NativeLayouts.VectorProfile* _Other)
-    {
-        gdu((NativeLayouts.VectorProfileBase*)self);
-        hdy((NativeLayouts.VectorProfileBase*)self, _Other);
-        return self;
-    }
-
-    internal static void ClearUl(NativeLayouts.VectorBundle* self)
-    {
-        gij((NativeLayouts.VectorBundleBase*)self);
-    }
-
-    internal static NativeLayouts.VectorBundle* AssignUl(NativeLayouts.VectorBundle* self, NativeLayouts.VectorBundle* _Right)
-    {
-        gdv((NativeLayouts.VectorBundleBase*)self);
-        hea((NativeLayouts.VectorBundleBase*)self, (NativeLayouts.VectorBundleBase*)ForwardUl(_Right));
+        ConstructEmptyVectorProfileBase((NativeLayouts.VectorProfileBase*)self);
+        CopyConstructVectorProfileBase((NativeLayouts.VectorProfileBase*)self, (NativeLayouts.VectorProfileBase*)ForwardVectorProfile(_Right));
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.VectorBundle* MoveAssignUl(NativeLayouts.VectorBundle* self, NativeLayouts.VectorBundle* _Other)
+    internal static NativeLayouts.VectorProfile* MoveAssignVectorProfile(NativeLayouts.VectorProfile* self, NativeLayouts.VectorProfile* _Other)
     {
-        gdv((NativeLayouts.VectorBundleBase*)self);
-        heb((NativeLayouts.VectorBundleBase*)self, _Other);
+        ConstructEmptyVectorProfileBase((NativeLayouts.VectorProfileBase*)self);
+        MoveConstructVectorProfileBase((NativeLayouts.VectorProfileBase*)self, _Other);
         return self;
     }
 
-    internal static void ClearUm(NativeLayouts.VectorCollection* self)
+    internal static void ReleaseVectorBundle(NativeLayouts.VectorBundle* self)
     {
-        gir((NativeLayouts.VectorCollectionBase*)self);
+        ReleaseVectorBundleBase((NativeLayouts.VectorBundleBase*)self);
     }
 
-    internal static NativeLayouts.VectorCollection* AssignUm(NativeLayouts.VectorCollection* self, NativeLayouts.VectorCollection* _Right)
+    internal static NativeLayouts.VectorBundle* AssignVectorBundle(NativeLayouts.VectorBundle* self, NativeLayouts.VectorBundle* _Right)
     {
-        gdw((NativeLayouts.VectorCollectionBase*)self);
-        hed((NativeLayouts.VectorCollectionBase*)self, (NativeLayouts.VectorCollectionBase*)ForwardUm(_Right));
-        return self;
-    }
-
-    [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.VectorCollection* MoveAssignUm(NativeLayouts.VectorCollection* self, NativeLayouts.VectorCollection* _Other)
-    {
-        gdw((NativeLayouts.VectorCollectionBase*)self);
-        hee((NativeLayouts.VectorCollectionBase*)self, _Other);
-        return self;
-    }
-
-    internal static void ClearUw(NativeLayouts.uw* self)
-    {
-        gix((NativeLayouts.zw*)self);
-    }
-
-    internal static NativeLayouts.uw* AssignUw(NativeLayouts.uw* self, NativeLayouts.uw* _Right)
-    {
-        geb((NativeLayouts.zw*)self);
-        hem((NativeLayouts.zw*)self, (NativeLayouts.zw*)ForwardUw((NativeLayouts.OpaqueValueA*)_Right));
+        ConstructEmptyVectorBundleBase((NativeLayouts.VectorBundleBase*)self);
+        CopyConstructVectorBundleBase((NativeLayouts.VectorBundleBase*)self, (NativeLayouts.VectorBundleBase*)ForwardVectorBundle(_Right));
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.uw* MoveAssignUw(NativeLayouts.uw* self, NativeLayouts.uw* _Other)
+    internal static NativeLayouts.VectorBundle* MoveAssignVectorBundle(NativeLayouts.VectorBundle* self, NativeLayouts.VectorBundle* _Other)
     {
-        geb((NativeLayouts.zw*)self);
-        hen((NativeLayouts.zw*)self, _Other);
+        ConstructEmptyVectorBundleBase((NativeLayouts.VectorBundleBase*)self);
+        MoveConstructVectorBundleBase((NativeLayouts.VectorBundleBase*)self, _Other);
         return self;
     }
 
-    internal static void ClearUx(NativeLayouts.ux* self)
+    internal static void ReleaseVectorCollection(NativeLayouts.VectorCollection* self)
     {
-        giy((NativeLayouts.zx*)self);
+        ReleaseVectorCollectionBase((NativeLayouts.VectorCollectionBase*)self);
     }
 
-    internal static NativeLayouts.ux* AssignUx(NativeLayouts.ux* self, NativeLayouts.ux* _Right)
+    internal static NativeLayouts.VectorCollection* AssignVectorCollection(NativeLayouts.VectorCollection* self, NativeLayouts.VectorCollection* _Right)
     {
-        gec((NativeLayouts.zx*)self);
-        hep((NativeLayouts.zx*)self, (NativeLayouts.zx*)ForwardUx((NativeLayouts.OpaqueValueB*)_Right));
+        ConstructEmptyVectorCollectionBase((NativeLayouts.VectorCollectionBase*)self);
+        CopyConstructVectorCollectionBase((NativeLayouts.VectorCollectionBase*)self, (NativeLayouts.VectorCollectionBase*)ForwardVectorCollection(_Right));
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.ux* MoveAssignUx(NativeLayouts.ux* self, NativeLayouts.ux* _Other)
+    internal static NativeLayouts.VectorCollection* MoveAssignVectorCollection(NativeLayouts.VectorCollection* self, NativeLayouts.VectorCollection* _Other)
     {
-        gec((NativeLayouts.zx*)self);
-        heq((NativeLayouts.zx*)self, _Other);
+        ConstructEmptyVectorCollectionBase((NativeLayouts.VectorCollectionBase*)self);
+        MoveConstructVectorCollectionBase((NativeLayouts.VectorCollectionBase*)self, _Other);
         return self;
     }
 
-    internal static NativeLayouts.PointerHolder* ResetQp(NativeLayouts.PointerHolder* self)
+    internal static void ReleasePointCloudSharedPtr(NativeLayouts.uw* self)
     {
-        giz((NativeLayouts.vx*)self);
+        ReleasePointCloudSharedPtrBase((NativeLayouts.zw*)self);
+    }
+
+    internal static NativeLayouts.uw* AssignPointCloudSharedPtr(NativeLayouts.uw* self, NativeLayouts.uw* _Right)
+    {
+        ConstructEmptyPointCloudSharedPtrBase((NativeLayouts.zw*)self);
+        CopyConstructPointCloudSharedPtrBase((NativeLayouts.zw*)self, (NativeLayouts.zw*)ForwardPointCloudSharedPtrRef((NativeLayouts.OpaqueValueA*)_Right));
         return self;
     }
 
-    internal static void ClearWa(NativeLayouts.wa* self)
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static NativeLayouts.uw* MoveAssignPointCloudSharedPtr(NativeLayouts.uw* self, NativeLayouts.uw* _Other)
     {
-        gjf((NativeLayouts.zz*)self);
+        ConstructEmptyPointCloudSharedPtrBase((NativeLayouts.zw*)self);
+        MoveConstructPointCloudSharedPtrBase((NativeLayouts.zw*)self, _Other);
+        return self;
+    }
+
+    internal static void ReleaseUnorganizedPointCloudSharedPtr(NativeLayouts.ux* self)
+    {
+        ReleaseUnorganizedPointCloudSharedPtrBase((NativeLayouts.zx*)self);
+    }
+
+    internal static NativeLayouts.ux* AssignUnorganizedPointCloudSharedPtr(NativeLayouts.ux* self, NativeLayouts.ux* _Right)
+    {
+        ConstructEmptyUnorganizedPointCloudSharedPtrBase((NativeLayouts.zx*)self);
+        CopyConstructUnorganizedPointCloudSharedPtrBase((NativeLayouts.zx*)self, (NativeLayouts.zx*)ForwardUnorganizedPointCloudSharedPtrRef((NativeLayouts.OpaqueValueB*)_Right));
+        return self;
+    }
+
+    [System.Runtime.CompilerServices.SpecialName]
+    internal static NativeLayouts.ux* MoveAssignUnorganizedPointCloudSharedPtr(NativeLayouts.ux* self, NativeLayouts.ux* _Other)
+    {
+        ConstructEmptyUnorganizedPointCloudSharedPtrBase((NativeLayouts.zx*)self);
+        MoveConstructUnorganizedPointCloudSharedPtrBase((NativeLayouts.zx*)self, _Other);
+        return self;
+    }
+
+    internal static NativeLayouts.PointerHolder* ResetPointerHolder(NativeLayouts.PointerHolder* self)
+    {
+        ConstructEmptyVx((NativeLayouts.vx*)self);
+        return self;
+    }
+
+    internal static void ReleaseWa(NativeLayouts.wa* self)
+    {
+        ReleaseZz((NativeLayouts.zz*)self);
     }
 
     internal static NativeLayouts.wa* AssignWa(NativeLayouts.wa* self, NativeLayouts.wa* _Right)
     {
-        gee((NativeLayouts.zz*)self);
-        hfc((NativeLayouts.zz*)self, (NativeLayouts.zz*)ForwardWa((NativeLayouts.OpaqueValueC*)_Right));
+        ConstructEmptyZz((NativeLayouts.zz*)self);
+        CopyConstructZz((NativeLayouts.zz*)self, (NativeLayouts.zz*)ForwardOpaqueValueC((NativeLayouts.OpaqueValueC*)_Right));
         return self;
     }
 
-    internal static ulong GetRiValue(Galberio.ri* self)
+    internal static ulong GetMaskArray2DWidth(Galberio.ri* self)
     {
         return (ulong)(*(long*)self);
     }
@@ -607,27 +607,27 @@ internal unsafe partial class Module1
         return *(long*)self;
     }
 
-    internal static void AssignPdInt(NativeLayouts.IntVector* self, int* _Val)
+    internal static void PushBackInt(NativeLayouts.IntVector* self, int* _Val)
     {
-        gcr(self, _Val);
+        EmplaceBackInt(self, _Val);
     }
 
-    internal static void ClearYj(NativeLayouts.ScalarBase* self)
+    internal static void ReleaseScalarBase(NativeLayouts.ScalarBase* self)
     {
-        gjt((NativeLayouts.ScalarCore*)self);
+        ReleaseHandleSharedPtrBase((NativeLayouts.ScalarCore*)self);
     }
 
-    internal static NativeLayouts.ScalarBase* AssignYj(NativeLayouts.ScalarBase* self, NativeLayouts.ScalarBase* _Right)
+    internal static NativeLayouts.ScalarBase* AssignScalarBase(NativeLayouts.ScalarBase* self, NativeLayouts.ScalarBase* _Right)
     {
-        gef((NativeLayouts.ScalarCore*)self);
-        hgf((NativeLayouts.ScalarCore*)self, (NativeLayouts.ScalarCore*)ForwardYj(_Right));
+        ConstructEmptyHandleSharedPtrBase((NativeLayouts.ScalarCore*)self);
+        CopyConstructHandleSharedPtrBase((NativeLayouts.ScalarCore*)self, (NativeLayouts.ScalarCore*)ForwardHandleSharedPtr(_Right));
         return self;
     }
 
-    internal static sbyte* ReleaseZiPointer(msclr.interop.details.InteropHandle8A* self)
+    internal static sbyte* ReleaseNarrowCharBufferPointer(msclr.interop.details.InteropHandle8A* self)
     {
         sbyte* result;
-        // Ownership passes to the caller: the slot is zeroed after the pointer is read, so FreeZi
+        // Ownership passes to the caller: the slot is zeroed after the pointer is read, so FreeNarrowCharBuffer
         // on this holder afterwards frees zero rather than the returned buffer.
         sbyte* value = (sbyte*)(*(long*)self);
         *(long*)self = 0L;
@@ -635,37 +635,37 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static sbyte* GetZiPointer(msclr.interop.details.InteropHandle8A* self)
+    internal static sbyte* GetNarrowCharBufferPointer(msclr.interop.details.InteropHandle8A* self)
     {
         return (sbyte*)(*(long*)self);
     }
 
-    internal static void FreeZi(msclr.interop.details.InteropHandle8A* self)
+    internal static void FreeNarrowCharBuffer(msclr.interop.details.InteropHandle8A* self)
     {
         // Frees whatever pointer the slot holds and leaves it unchanged, so the holder must not be
         // freed twice or read afterwards.
-        kie((void*)(*(long*)self));
+        DeleteCharBuffer((void*)(*(long*)self));
     }
 
-    internal static msclr.interop.details.InteropHandle8A* AllocZi(msclr.interop.details.InteropHandle8A* self, ulong _size)
+    internal static msclr.interop.details.InteropHandle8A* AllocNarrowCharBuffer(msclr.interop.details.InteropHandle8A* self, ulong _size)
     {
-        // The size is in bytes, one per sbyte, so unlike AllocZj no scaling is applied.
-        sbyte* buffer = (sbyte*)jaw(_size);
+        // The size is in bytes, one per sbyte, so unlike AllocWideCharBuffer no scaling is applied.
+        sbyte* buffer = (sbyte*)AllocateCharBuffer(_size);
         *(long*)self = (long)buffer;
         return self;
     }
 
-    internal static char* GetZjPointer(msclr.interop.details.InteropHandle8B* self)
+    internal static char* GetWideCharBufferPointer(msclr.interop.details.InteropHandle8B* self)
     {
         return (char*)(*(long*)self);
     }
 
-    internal static void FreeZj(msclr.interop.details.InteropHandle8B* self)
+    internal static void FreeWideCharBuffer(msclr.interop.details.InteropHandle8B* self)
     {
-        kie((void*)(*(long*)self));
+        DeleteCharBuffer((void*)(*(long*)self));
     }
 
-    internal static msclr.interop.details.InteropHandle8B* AllocZj(msclr.interop.details.InteropHandle8B* self, ulong _size)
+    internal static msclr.interop.details.InteropHandle8B* AllocWideCharBuffer(msclr.interop.details.InteropHandle8B* self, ulong _size)
     {
         ulong byteCount;
         ulong doubledCount;
@@ -681,7 +681,7 @@ internal unsafe partial class Module1
             doubledCount = _size * 2;
             byteCount = doubledCount;
         }
-        char* buffer = (char*)jaw(byteCount);
+        char* buffer = (char*)AllocateCharBuffer(byteCount);
         *(long*)self = (long)buffer;
         return self;
     }
@@ -698,39 +698,39 @@ internal unsafe partial class Module1
 
     internal static void ResizeString(NativeLayouts.SignedByteString* self, ulong _Newsize, sbyte _Ch)
     {
-        ulong currentSize = gdl(self);
+        ulong currentSize = GetNarrowStringSize(self);
         // Shrinks by truncating when the new size is no larger than the current one. Otherwise the
         // string grows by appending (newsize - size) copies of _Ch; for example, size 3 to 7
         // appends four chars.
         if (_Newsize <= currentSize)
         {
-            gkh(self, _Newsize);
+            SetNarrowStringSize(self, _Newsize);
         }
         else
         {
-            gdp(self, _Newsize - currentSize, _Ch);
+            AppendRepeatedNarrowChar(self, _Newsize - currentSize, _Ch);
         }
     }
 
     internal static sbyte* GetStringData(NativeLayouts.SignedByteString* self)
     {
-        return gkr((NativeLayouts.PairBase*)self);
+        return GetNarrowStringData((NativeLayouts.PairBase*)self);
     }
 
     internal static NativeLayouts.SignedByteString* AppendCString(NativeLayouts.SignedByteString* self, sbyte* _Ptr)
     {
-        // The length comes from gkx on _Ptr, so _Ptr must be non-null and NUL-terminated.
-        return gdp(self, _Ptr, ForwardLength(gkx(_Ptr)));
+        // The length comes from GetCStringLength on _Ptr, so _Ptr must be non-null and NUL-terminated.
+        return AppendNarrowChars(self, _Ptr, ForwardLength(GetCStringLength(_Ptr)));
     }
 
-    internal static NativeLayouts.ElementBase* IdentityZn(NativeLayouts.ElementBase* self)
+    internal static NativeLayouts.ElementBase* ConstructElementBase(NativeLayouts.ElementBase* self)
     {
         return self;
     }
 
-    internal static void* ReleaseFq(Galberio.fq* self, uint flags)
+    internal static void* DeleteColorBgraSrgbImage(Galberio.fq* self, uint flags)
     {
-        DestroyFq(self);
+        DestroyColorBgraSrgbImage(self);
         if ((flags & 1) != 0)
         {
             delete(self, 32u);
@@ -738,9 +738,9 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void* ReleaseFp(Galberio.fp* self, uint flags)
+    internal static void* DeleteColorSrgbImage(Galberio.fp* self, uint flags)
     {
-        DestroyFp(self);
+        DestroyColorSrgbImage(self);
         if ((flags & 1) != 0)
         {
             delete(self, 32u);
@@ -748,9 +748,9 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void* ReleaseFo(Galberio.fo* self, uint flags)
+    internal static void* DeleteColorBgraImage(Galberio.fo* self, uint flags)
     {
-        DestroyFo(self);
+        DestroyColorBgraImage(self);
         if ((flags & 1) != 0)
         {
             delete(self, 32u);
@@ -758,9 +758,9 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void* ReleaseFn(Galberio.fn* self, uint flags)
+    internal static void* DeleteColorRgbaImage(Galberio.fn* self, uint flags)
     {
-        DestroyFn(self);
+        DestroyColorRgbaImage(self);
         if ((flags & 1) != 0)
         {
             delete(self, 32u);
@@ -768,87 +768,87 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void ClearAad(NativeLayouts.StdRecord_99* self)
+    internal static void DestroyWideStringPair(NativeLayouts.StdRecord_99* self)
     {
-        gei((NativeLayouts.aah*)self);
+        DestroyWideStringValue((NativeLayouts.aah*)self);
     }
 
-    internal static void ClearAae(NativeLayouts.StdRecord_61* self)
+    internal static void DestroyNarrowStringPair(NativeLayouts.StdRecord_61* self)
     {
-        gej((NativeLayouts.PairBase*)self);
+        DestroyNarrowStringValue((NativeLayouts.PairBase*)self);
     }
 
-    internal static void ReleaseAak(NativeLayouts.aak* self)
+    internal static void DestroyAak(NativeLayouts.aak* self)
     {
         // A zero slot means nothing is owned, so the release call is skipped and empty holders are
         // allowed.
         if (*(long*)self != 0L)
         {
-            gjq((void*)(*(long*)self));
+            DeleteArrayHeldByAak((void*)(*(long*)self));
         }
     }
 
-    internal static void ReleaseAam(NativeLayouts.aam* self)
+    internal static void DestroyAam(NativeLayouts.aam* self)
     {
         if (*(long*)self != 0L)
         {
-            gjh((void*)(*(long*)self));
+            DeleteArrayHeldByAam((void*)(*(long*)self));
         }
     }
 
-    internal static void ReleaseAao(NativeLayouts.aao* self)
+    internal static void DestroyAao(NativeLayouts.aao* self)
     {
         if (*(long*)self != 0L)
         {
-            gjb((void*)(*(long*)self));
+            DeleteArrayHeldByAao((void*)(*(long*)self));
         }
     }
 
-    internal static void ReleaseAap(NativeLayouts.aap* self)
+    internal static void DestroyAap(NativeLayouts.aap* self)
     {
         if (*(long*)self != 0L)
         {
-            ghd((void*)(*(long*)self));
+            DeleteArrayHeldByAap((void*)(*(long*)self));
         }
     }
 
-    internal static void ReleaseAaq(NativeLayouts.aaq* self)
+    internal static void DestroyAaq(NativeLayouts.aaq* self)
     {
         if (*(long*)self != 0L)
         {
-            ggz((void*)(*(long*)self));
+            DeleteArrayHeldByAaq((void*)(*(long*)self));
         }
     }
 
-    internal static void ReleaseAar(NativeLayouts.aar* self)
+    internal static void DestroyAar(NativeLayouts.aar* self)
     {
         if (*(long*)self != 0L)
         {
-            ggv((void*)(*(long*)self));
+            DeleteArrayHeldByAar((void*)(*(long*)self));
         }
     }
 
-    internal static void ReleaseAas(NativeLayouts.aas* self)
+    internal static void DestroyAas(NativeLayouts.aas* self)
     {
         if (*(long*)self != 0L)
         {
-            ggr((void*)(*(long*)self));
+            DeleteArrayHeldByAas((void*)(*(long*)self));
         }
     }
 
-    internal static void ReleaseAat(NativeLayouts.aat* self)
+    internal static void DestroyAat(NativeLayouts.aat* self)
     {
         if (*(long*)self != 0L)
         {
-            gfz((void*)(*(long*)self));
+            DeleteArrayHeldByAat((void*)(*(long*)self));
         }
     }
 
-    internal static void ReleaseAau(NativeLayouts.aau* self)
+    internal static void DestroyAau(NativeLayouts.aau* self)
     {
         if (*(long*)self != 0L)
         {
-            gfv((void*)(*(long*)self));
+            DeleteArrayHeldByAau((void*)(*(long*)self));
         }
     }
 
@@ -858,347 +858,347 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static NativeLayouts.aax* GetTnRange(NativeLayouts.tn* self)
+    internal static NativeLayouts.aax* GetTnAllocator(NativeLayouts.tn* self)
     {
-        return glj((NativeLayouts.StdRecord_51*)self);
+        return GetAllocatorOfStdRecord_51((NativeLayouts.StdRecord_51*)self);
     }
 
-    internal static NativeLayouts.to* ToStdAay(NativeLayouts.StdRecord_52* self)
+    internal static NativeLayouts.to* AsAllocatorPointXYZ(NativeLayouts.StdRecord_52* self)
     {
         return (NativeLayouts.to*)self;
     }
 
-    internal static NativeLayouts.AllocatorSetting* GetTkAllocator(NativeLayouts.tk* self)
+    internal static NativeLayouts.AllocatorSetting* GetCategory2DVectorAllocator(NativeLayouts.tk* self)
     {
-        return glt((NativeLayouts.StdRecord_53*)self);
+        return GetAllocatorOfCategory2DVectorPair((NativeLayouts.StdRecord_53*)self);
     }
 
-    internal static NativeLayouts.AllocatorProfile* GetTjAllocator(NativeLayouts.tj* self)
+    internal static NativeLayouts.AllocatorProfile* GetCategoryVectorAllocator(NativeLayouts.tj* self)
     {
-        return glw((NativeLayouts.StdRecord_54*)self);
+        return GetAllocatorOfCategoryVectorPair((NativeLayouts.StdRecord_54*)self);
     }
 
-    internal static NativeLayouts.AllocatorBundle* GetTiAllocator(NativeLayouts.ti* self)
+    internal static NativeLayouts.AllocatorBundle* GetPreset2DVectorAllocator(NativeLayouts.ti* self)
     {
-        return glz((NativeLayouts.StdRecord_55*)self);
+        return GetAllocatorOfPreset2DVectorPair((NativeLayouts.StdRecord_55*)self);
     }
 
-    internal static NativeLayouts.AllocatorBundle* GetTiAllocatorNew(NativeLayouts.ti* self)
+    internal static NativeLayouts.AllocatorBundle* GetPreset2DVectorAllocatorConst(NativeLayouts.ti* self)
     {
-        return nhi((NativeLayouts.StdRecord_55*)self);
+        return GetAllocatorOfPreset2DVectorPairForCopy((NativeLayouts.StdRecord_55*)self);
     }
 
-    internal static NativeLayouts.AllocatorBundle* AllocatorIdentity(NativeLayouts.AllocatorBundle* self, NativeLayouts.AllocatorBundle* _Al)
-    {
-        return self;
-    }
-
-    internal static NativeLayouts.AllocatorCollection* GetThAllocator(NativeLayouts.th* self)
-    {
-        return gmd((NativeLayouts.StdRecord_56*)self);
-    }
-
-    internal static NativeLayouts.AllocatorCollection* GetThAllocatorNew(NativeLayouts.th* self)
-    {
-        return nhj((NativeLayouts.StdRecord_56*)self);
-    }
-
-    internal static NativeLayouts.AllocatorCollection* AllocatorIdentityAbd(NativeLayouts.AllocatorCollection* self, NativeLayouts.AllocatorCollection* _Al)
+    internal static NativeLayouts.AllocatorBundle* CopyAllocatorBundle(NativeLayouts.AllocatorBundle* self, NativeLayouts.AllocatorBundle* _Al)
     {
         return self;
     }
 
-    internal static NativeLayouts.CallbackTable* ResetTrValue(NativeLayouts.CallbackTable* self)
+    internal static NativeLayouts.AllocatorCollection* GetPresetVectorAllocator(NativeLayouts.th* self)
+    {
+        return GetAllocatorOfPresetVectorPair((NativeLayouts.StdRecord_56*)self);
+    }
+
+    internal static NativeLayouts.AllocatorCollection* GetPresetVectorAllocatorConst(NativeLayouts.th* self)
+    {
+        return GetAllocatorOfPresetVectorPairForCopy((NativeLayouts.StdRecord_56*)self);
+    }
+
+    internal static NativeLayouts.AllocatorCollection* CopyAllocatorCollection(NativeLayouts.AllocatorCollection* self, NativeLayouts.AllocatorCollection* _Al)
+    {
+        return self;
+    }
+
+    internal static NativeLayouts.CallbackTable* ResetCallbackTable(NativeLayouts.CallbackTable* self)
     {
         // Resets the stored value to zero.
-        gmh(self, 0L);
+        StoreProgressProxyPointer(self, 0L);
         return self;
     }
 
-    internal static NativeLayouts.AllocatorFixedPlacement* GetSgAllocator(NativeLayouts.FiducialMarkerVector* self)
+    internal static NativeLayouts.AllocatorFixedPlacement* GetFiducialMarkerVectorAllocator(NativeLayouts.FiducialMarkerVector* self)
     {
-        return gml((NativeLayouts.StdRecord_49*)self);
+        return GetAllocatorOfFiducialMarkerVectorPair((NativeLayouts.StdRecord_49*)self);
     }
 
     internal static void AssignFixedPlacementRange(NativeLayouts.FiducialMarkerVector* self, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _First, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Last)
     {
-        gmm(self, _First, _Last);
+        ReplaceFixedPlacementElements(self, _First, _Last);
     }
 
-    internal static NativeLayouts.AllocatorInfield* GetUbAllocator(NativeLayouts.InfieldCorrectionInputVectorRef* self)
+    internal static NativeLayouts.AllocatorInfield* GetInfieldCorrectionInputVectorAllocator(NativeLayouts.InfieldCorrectionInputVectorRef* self)
     {
-        return gmp((NativeLayouts.StdRecord_43*)self);
+        return GetAllocatorOfInfieldCorrectionInputVectorPair((NativeLayouts.StdRecord_43*)self);
     }
 
     internal static void AssignInfieldRange(NativeLayouts.InfieldCorrectionInputVectorRef* self, Galberio.Calibration.InfieldCorrectionInput* _First, Galberio.Calibration.InfieldCorrectionInput* _Last)
     {
-        gmq(self, _First, _Last);
+        ReplaceInfieldCorrectionInputElements(self, _First, _Last);
     }
 
-    internal static NativeLayouts.AllocatorDetection* GetScAllocator(NativeLayouts.DetectionResultVector* self)
+    internal static NativeLayouts.AllocatorDetection* GetDetectionResultVectorAllocator(NativeLayouts.DetectionResultVector* self)
     {
-        return gmt((NativeLayouts.StdRecord_40*)self);
+        return GetAllocatorOfDetectionResultVectorPair((NativeLayouts.StdRecord_40*)self);
     }
 
     internal static void AssignDetectionRange(NativeLayouts.DetectionResultVector* self, Galberio.Calibration.DetectionResult* _First, Galberio.Calibration.DetectionResult* _Last)
     {
-        gmu(self, _First, _Last);
+        ReplaceDetectionResultElements(self, _First, _Last);
     }
 
-    internal static NativeLayouts.AllocatorHandEye* GetSaAllocator(NativeLayouts.HandEyeInputVector* self)
+    internal static NativeLayouts.AllocatorHandEye* GetHandEyeInputVectorAllocator(NativeLayouts.HandEyeInputVector* self)
     {
-        return gmx((NativeLayouts.StdRecord_41*)self);
+        return GetAllocatorOfHandEyeInputVectorPair((NativeLayouts.StdRecord_41*)self);
     }
 
     internal static void AssignHandEyeRange(NativeLayouts.HandEyeInputVector* self, Galberio.Calibration.HandEyeInput* _First, Galberio.Calibration.HandEyeInput* _Last)
     {
-        gmy(self, _First, _Last);
+        ReplaceHandEyeInputElements(self, _First, _Last);
     }
 
-    internal static NativeLayouts.OpaqueSlotHandle* GetRyAllocator(NativeLayouts.ry* self)
+    internal static NativeLayouts.OpaqueSlotHandle* GetMultiCameraResidualVectorAllocator(NativeLayouts.ry* self)
     {
-        return gnb((NativeLayouts.StdRecord_45*)self);
+        return GetAllocatorOfMultiCameraResidualVectorPair((NativeLayouts.StdRecord_45*)self);
     }
 
-    internal static NativeLayouts.OpaqueSlotHandle* GetRyAllocatorNew(NativeLayouts.ry* self)
+    internal static NativeLayouts.OpaqueSlotHandle* GetMultiCameraResidualVectorAllocatorConst(NativeLayouts.ry* self)
     {
-        return nho((NativeLayouts.StdRecord_45*)self);
+        return GetAllocatorOfMultiCameraResidualVectorPairForCopy((NativeLayouts.StdRecord_45*)self);
     }
 
-    internal static NativeLayouts.OpaqueSlotHandle* AllocatorIdentityAbs(NativeLayouts.OpaqueSlotHandle* self, NativeLayouts.OpaqueSlotHandle* _Al)
-    {
-        return self;
-    }
-
-    internal static NativeLayouts.OpaqueCellHandle* GetUcAllocator(NativeLayouts.uc* self)
-    {
-        return gnf((NativeLayouts.StdRecord_50*)self);
-    }
-
-    internal static NativeLayouts.OpaqueCellHandle* GetUcAllocatorNew(NativeLayouts.uc* self)
-    {
-        return nhp((NativeLayouts.StdRecord_50*)self);
-    }
-
-    internal static NativeLayouts.OpaqueCellHandle* AllocatorIdentityAbu(NativeLayouts.OpaqueCellHandle* self, NativeLayouts.OpaqueCellHandle* _Al)
+    internal static NativeLayouts.OpaqueSlotHandle* CopyOpaqueSlotHandle(NativeLayouts.OpaqueSlotHandle* self, NativeLayouts.OpaqueSlotHandle* _Al)
     {
         return self;
     }
 
-    internal static NativeLayouts.OpaqueTokenHandle* GetRwAllocator(NativeLayouts.rw* self)
+    internal static NativeLayouts.OpaqueCellHandle* GetFloatMatrix4VectorAllocator(NativeLayouts.uc* self)
     {
-        return gnj((NativeLayouts.StdRecord_42*)self);
+        return GetAllocatorOfFloatMatrix4VectorPair((NativeLayouts.StdRecord_50*)self);
     }
 
-    internal static NativeLayouts.OpaqueTokenHandle* GetRwAllocatorNew(NativeLayouts.rw* self)
+    internal static NativeLayouts.OpaqueCellHandle* GetFloatMatrix4VectorAllocatorConst(NativeLayouts.uc* self)
     {
-        return nhq((NativeLayouts.StdRecord_42*)self);
+        return GetAllocatorOfFloatMatrix4VectorPairForCopy((NativeLayouts.StdRecord_50*)self);
     }
 
-    internal static NativeLayouts.OpaqueTokenHandle* AllocatorIdentityAbw(NativeLayouts.OpaqueTokenHandle* self, NativeLayouts.OpaqueTokenHandle* _Al)
+    internal static NativeLayouts.OpaqueCellHandle* CopyOpaqueCellHandle(NativeLayouts.OpaqueCellHandle* self, NativeLayouts.OpaqueCellHandle* _Al)
     {
         return self;
     }
 
-    internal static NativeLayouts.AllocatorMarkerShape* GetRtAllocator(NativeLayouts.rt* self)
+    internal static NativeLayouts.OpaqueTokenHandle* GetHandEyeResidualVectorAllocator(NativeLayouts.rw* self)
     {
-        return gnn((NativeLayouts.StdRecord_44*)self);
+        return GetAllocatorOfHandEyeResidualVectorPair((NativeLayouts.StdRecord_42*)self);
     }
 
-    internal static NativeLayouts.AllocatorMarkerShape* GetRtAllocatorNew(NativeLayouts.rt* self)
+    internal static NativeLayouts.OpaqueTokenHandle* GetHandEyeResidualVectorAllocatorConst(NativeLayouts.rw* self)
     {
-        return nhr((NativeLayouts.StdRecord_44*)self);
+        return GetAllocatorOfHandEyeResidualVectorPairForCopy((NativeLayouts.StdRecord_42*)self);
     }
 
-    internal static NativeLayouts.AllocatorMarkerShape* AllocatorIdentityAby(NativeLayouts.AllocatorMarkerShape* self, NativeLayouts.AllocatorMarkerShape* _Al)
+    internal static NativeLayouts.OpaqueTokenHandle* CopyOpaqueTokenHandle(NativeLayouts.OpaqueTokenHandle* self, NativeLayouts.OpaqueTokenHandle* _Al)
+    {
+        return self;
+    }
+
+    internal static NativeLayouts.AllocatorMarkerShape* GetMarkerShapeVectorAllocator(NativeLayouts.rt* self)
+    {
+        return GetAllocatorOfMarkerShapeVectorPair((NativeLayouts.StdRecord_44*)self);
+    }
+
+    internal static NativeLayouts.AllocatorMarkerShape* GetMarkerShapeVectorAllocatorConst(NativeLayouts.rt* self)
+    {
+        return GetAllocatorOfMarkerShapeVectorPairForCopy((NativeLayouts.StdRecord_44*)self);
+    }
+
+    internal static NativeLayouts.AllocatorMarkerShape* CopyAllocatorMarkerShape(NativeLayouts.AllocatorMarkerShape* self, NativeLayouts.AllocatorMarkerShape* _Al)
     {
         return self;
     }
 
     internal static NativeLayouts.AllocatorCamera* GetUfAllocator(NativeLayouts.uf* self)
     {
-        return gnt((NativeLayouts.StdRecord_46*)self);
+        return GetAllocatorOfStdRecord_46((NativeLayouts.StdRecord_46*)self);
     }
 
-    internal static NativeLayouts.AllocatorByte* GetUgIterator(NativeLayouts.ByteVector* self)
+    internal static NativeLayouts.AllocatorByte* GetByteVectorAllocator(NativeLayouts.ByteVector* self)
     {
-        return gnx((NativeLayouts.StdRecord_98*)self);
+        return GetAllocatorOfByteVectorPair((NativeLayouts.StdRecord_98*)self);
     }
 
     internal static void AssignByteRange(NativeLayouts.ByteVector* self, byte* _First, byte* _Last)
     {
-        gny(self, _First, _Last);
+        CopyIntoByteVector(self, _First, _Last);
     }
 
-    internal static void SaveFqToFile(Galberio.fq* self, NativeLayouts.SignedByteString* fileName)
+    internal static void SaveColorBgraSrgbImageToFile(Galberio.fq* self, NativeLayouts.SignedByteString* fileName)
     {
-        jtr((Galberio.rh*)self, fileName);
+        SaveImageFile((Galberio.rh*)self, fileName);
     }
 
-    internal static Galberio.Resolution* GetFqResolution(Galberio.fq* self, Galberio.Resolution* resolution)
+    internal static Galberio.Resolution* GetColorBgraSrgbImageResolution(Galberio.fq* self, Galberio.Resolution* resolution)
     {
         // Width and height are read from the image and written into the caller's buffer b, which
         // is returned so calls can be chained.
-        ulong width = GetRhWidth((Galberio.rh*)self);
-        ulong height = ghx((Galberio.rh*)self);
-        juy(resolution, width, height);
+        ulong width = GetColorBgraSrgbArray2DWidth((Galberio.rh*)self);
+        ulong height = GetColorBgraSrgbArray2DHeight((Galberio.rh*)self);
+        SetResolutionDimensions(resolution, width, height);
         return resolution;
     }
 
-    internal static Galberio.fq* AssignFqFromBytes(Galberio.fq* self, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static Galberio.fq* AssignColorBgraSrgbImageFromBytes(Galberio.fq* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
         // Fills the image from the bytes in [begin, end) at the given resolution; the range is
         // expected to match that resolution.
-        hha((Galberio.rh*)self, resolution, begin, end);
+        ConstructImageFromBytes((Galberio.rh*)self, resolution, begin, end);
         return self;
     }
 
-    internal static ulong GetRhPixelCount(Galberio.rh* self)
+    internal static ulong GetColorBgraSrgbArray2DPixelCount(Galberio.rh* self)
     {
-        // Pixel count is the width read from the first 64-bit field times ghx; for example 1280 x
+        // Pixel count is the width read from the first 64-bit field times GetColorBgraSrgbArray2DHeight; for example 1280 x
         // 720 gives 921600. The multiply is unchecked.
-        return GetRhWidth(self) * ghx(self);
+        return GetColorBgraSrgbArray2DWidth(self) * GetColorBgraSrgbArray2DHeight(self);
     }
 
-    internal static ulong GetRhWidth(Galberio.rh* self)
+    internal static ulong GetColorBgraSrgbArray2DWidth(Galberio.rh* self)
     {
         return (ulong)(*(long*)self);
     }
 
-    internal static void SaveFpToFile(Galberio.fp* self, NativeLayouts.SignedByteString* fileName)
+    internal static void SaveColorSrgbImageToFile(Galberio.fp* self, NativeLayouts.SignedByteString* fileName)
     {
-        jtr((Galberio.rg*)self, fileName);
+        SaveImageFile((Galberio.rg*)self, fileName);
     }
 
-    internal static Galberio.Resolution* GetFpResolution(Galberio.fp* self, Galberio.Resolution* resolution)
+    internal static Galberio.Resolution* GetColorSrgbImageResolution(Galberio.fp* self, Galberio.Resolution* resolution)
     {
-        ulong width = GetRgWidth((Galberio.rg*)self);
-        ulong height = gif((Galberio.rg*)self);
-        juy(resolution, width, height);
+        ulong width = GetColorSrgbArray2DWidth((Galberio.rg*)self);
+        ulong height = GetColorSrgbArray2DHeight((Galberio.rg*)self);
+        SetResolutionDimensions(resolution, width, height);
         return resolution;
     }
 
-    internal static Galberio.fp* AssignFpFromBytes(Galberio.fp* self, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static Galberio.fp* AssignColorSrgbImageFromBytes(Galberio.fp* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
-        hhb((Galberio.rg*)self, resolution, begin, end);
+        ConstructImageFromBytes((Galberio.rg*)self, resolution, begin, end);
         return self;
     }
 
-    internal static ulong GetRgPixelCount(Galberio.rg* self)
+    internal static ulong GetColorSrgbArray2DPixelCount(Galberio.rg* self)
     {
-        return GetRgWidth(self) * gif(self);
+        return GetColorSrgbArray2DWidth(self) * GetColorSrgbArray2DHeight(self);
     }
 
-    internal static ulong GetRgWidth(Galberio.rg* self)
+    internal static ulong GetColorSrgbArray2DWidth(Galberio.rg* self)
     {
         return (ulong)(*(long*)self);
     }
 
-    internal static void SaveFoToFile(Galberio.fo* self, NativeLayouts.SignedByteString* fileName)
+    internal static void SaveColorBgraImageToFile(Galberio.fo* self, NativeLayouts.SignedByteString* fileName)
     {
-        jtr((Galberio.rf*)self, fileName);
+        SaveImageFile((Galberio.rf*)self, fileName);
     }
 
-    internal static Galberio.Resolution* GetFoResolution(Galberio.fo* self, Galberio.Resolution* resolution)
+    internal static Galberio.Resolution* GetColorBgraImageResolution(Galberio.fo* self, Galberio.Resolution* resolution)
     {
-        ulong width = GetRfWidth((Galberio.rf*)self);
-        ulong height = gin((Galberio.rf*)self);
-        juy(resolution, width, height);
+        ulong width = GetColorBgraArray2DWidth((Galberio.rf*)self);
+        ulong height = GetColorBgraArray2DHeight((Galberio.rf*)self);
+        SetResolutionDimensions(resolution, width, height);
         return resolution;
     }
 
-    internal static Galberio.fo* AssignFoFromBytes(Galberio.fo* self, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static Galberio.fo* AssignColorBgraImageFromBytes(Galberio.fo* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
-        hhc((Galberio.rf*)self, resolution, begin, end);
+        ConstructImageFromBytes((Galberio.rf*)self, resolution, begin, end);
         return self;
     }
 
-    internal static ulong GetRfPixelCount(Galberio.rf* self)
+    internal static ulong GetColorBgraArray2DPixelCount(Galberio.rf* self)
     {
-        return GetRfWidth(self) * gin(self);
+        return GetColorBgraArray2DWidth(self) * GetColorBgraArray2DHeight(self);
     }
 
-    internal static ulong GetRfWidth(Galberio.rf* self)
+    internal static ulong GetColorBgraArray2DWidth(Galberio.rf* self)
     {
         return (ulong)(*(long*)self);
     }
 
-    internal static void SaveFnToFile(Galberio.fn* self, NativeLayouts.SignedByteString* fileName)
+    internal static void SaveColorRgbaImageToFile(Galberio.fn* self, NativeLayouts.SignedByteString* fileName)
     {
-        jtr((Galberio.re*)self, fileName);
+        SaveImageFile((Galberio.re*)self, fileName);
     }
 
-    internal static Galberio.Resolution* GetFnResolution(Galberio.fn* self, Galberio.Resolution* resolution)
+    internal static Galberio.Resolution* GetColorRgbaImageResolution(Galberio.fn* self, Galberio.Resolution* resolution)
     {
-        ulong width = GetReWidth((Galberio.re*)self);
-        ulong height = giv((Galberio.re*)self);
-        juy(resolution, width, height);
+        ulong width = GetColorRgbaArray2DWidth((Galberio.re*)self);
+        ulong height = GetColorRgbaArray2DHeight((Galberio.re*)self);
+        SetResolutionDimensions(resolution, width, height);
         return resolution;
     }
 
-    internal static Galberio.fn* AssignFnFromBytes(Galberio.fn* self, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static Galberio.fn* AssignColorRgbaImageFromBytes(Galberio.fn* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
-        hhd((Galberio.re*)self, resolution, begin, end);
+        ConstructImageFromBytes((Galberio.re*)self, resolution, begin, end);
         return self;
     }
 
-    internal static ulong GetRePixelCount(Galberio.re* self)
+    internal static ulong GetColorRgbaArray2DPixelCount(Galberio.re* self)
     {
-        return GetReWidth(self) * giv(self);
+        return GetColorRgbaArray2DWidth(self) * GetColorRgbaArray2DHeight(self);
     }
 
-    internal static ulong GetReWidth(Galberio.re* self)
+    internal static ulong GetColorRgbaArray2DWidth(Galberio.re* self)
     {
         return (ulong)(*(long*)self);
     }
 
-    internal static NativeLayouts.WideBuffer* GetQbAllocator(NativeLayouts.AcquisitionVector* self)
+    internal static NativeLayouts.WideBuffer* GetAcquisitionVectorAllocator(NativeLayouts.AcquisitionVector* self)
     {
-        return gof((NativeLayouts.StdRecord_58*)self);
+        return AsAcquisitionAllocator((NativeLayouts.StdRecord_58*)self);
     }
 
-    internal static NativeLayouts.WideBuffer* GetQbAllocatorNew(NativeLayouts.AcquisitionVector* self)
+    internal static NativeLayouts.WideBuffer* GetAcquisitionVectorAllocatorConst(NativeLayouts.AcquisitionVector* self)
     {
-        return nht((NativeLayouts.StdRecord_58*)self);
+        return AsAcquisitionAllocatorConst((NativeLayouts.StdRecord_58*)self);
     }
 
-    internal static NativeLayouts.WideBuffer* AllocatorIdentityVz(NativeLayouts.WideBuffer* self, NativeLayouts.WideBuffer* _Al)
+    internal static NativeLayouts.WideBuffer* CopyWideBuffer(NativeLayouts.WideBuffer* self, NativeLayouts.WideBuffer* _Al)
     {
         return self;
     }
 
-    internal static NativeLayouts.WideBufferAlt* GetPxAllocator(NativeLayouts.Acquisition2DVector* self)
+    internal static NativeLayouts.WideBufferAlt* GetAcquisition2DVectorAllocator(NativeLayouts.Acquisition2DVector* self)
     {
-        return goj((NativeLayouts.StdRecord_57*)self);
+        return AsAcquisition2DAllocator((NativeLayouts.StdRecord_57*)self);
     }
 
-    internal static NativeLayouts.WideBufferAlt* GetPxAllocatorNew(NativeLayouts.Acquisition2DVector* self)
+    internal static NativeLayouts.WideBufferAlt* GetAcquisition2DVectorAllocatorConst(NativeLayouts.Acquisition2DVector* self)
     {
-        return nhu((NativeLayouts.StdRecord_57*)self);
+        return AsAcquisition2DAllocatorConst((NativeLayouts.StdRecord_57*)self);
     }
 
-    internal static NativeLayouts.WideBufferAlt* AllocatorIdentityWm(NativeLayouts.WideBufferAlt* self, NativeLayouts.WideBufferAlt* _Al)
+    internal static NativeLayouts.WideBufferAlt* CopyAllocatorAcquisition2D(NativeLayouts.WideBufferAlt* self, NativeLayouts.WideBufferAlt* _Al)
     {
         return self;
     }
 
-    internal static NativeLayouts.AllocatorLocalInterface* GetPqAllocator(NativeLayouts.LocalInterfaceVector* self)
+    internal static NativeLayouts.AllocatorLocalInterface* GetLocalInterfaceVectorAllocator(NativeLayouts.LocalInterfaceVector* self)
     {
-        return gon((NativeLayouts.StdRecord_48*)self);
+        return AsLocalInterfaceAllocator((NativeLayouts.StdRecord_48*)self);
     }
 
-    internal static NativeLayouts.AllocatorSubnet* GetPpAllocator(NativeLayouts.SubnetVector* self)
+    internal static NativeLayouts.AllocatorSubnet* GetSubnetVectorAllocator(NativeLayouts.SubnetVector* self)
     {
-        return goq((NativeLayouts.StdRecord_47*)self);
+        return AsSubnetAllocator((NativeLayouts.StdRecord_47*)self);
     }
 
-    internal static NativeLayouts.AllocatorInt* GetPdAllocator(NativeLayouts.IntVector* self)
+    internal static NativeLayouts.AllocatorInt* GetIntVectorAllocator(NativeLayouts.IntVector* self)
     {
-        return got((NativeLayouts.StdRecord_62*)self);
+        return AsIntAllocator((NativeLayouts.StdRecord_62*)self);
     }
 
-    internal static NativeLayouts.AllocatorInt* GetPdAllocatorNew(NativeLayouts.IntVector* self)
+    internal static NativeLayouts.AllocatorInt* GetIntVectorAllocatorConst(NativeLayouts.IntVector* self)
     {
-        return nhx((NativeLayouts.StdRecord_62*)self);
+        return AsIntAllocatorConst((NativeLayouts.StdRecord_62*)self);
     }
 }

@@ -310,42 +310,42 @@ return result;
 }internal static void InitializeAllocatorProxy(global::NativeLayouts.AllocatorBase* _Al, global::NativeLayouts._Container_proxy* _Ptr)
 {
 ReleaseContainerProxy(_Al, _Ptr);
-}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorWithTo(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.PointXYZAllocator* other)
+}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorFromPointXYZ(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.PointXYZAllocator* other)
 {
 return allocator;
 }internal static global::NativeLayouts.StdRecord_52* ConstructEmptyAggregate(global::NativeLayouts.StdRecord_52* pair, global::NativeLayouts._Zero_then_variadic_args_t tag)
 {
-ForwardTo((global::NativeLayouts.PointXYZAllocator*)(pair));
-InitializeFrame32Item13((global::NativeLayouts.Frame32Item13*)(pair));
+PassPointXYZAllocator((global::NativeLayouts.PointXYZAllocator*)(pair));
+InitializeEmptyPointXYZVectorValue((global::NativeLayouts.Frame32Item13*)(pair));
 return pair;
-}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorWithAaz(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorSetting* other)
+}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorFromSetting(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorSetting* other)
 {
 return allocator;
-}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorWithAba(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorProfile* other)
+}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorFromProfile(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorProfile* other)
 {
 return allocator;
-}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorWithAbb(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorBundle* other)
+}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorFromBundle(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorBundle* other)
 {
 return allocator;
-}internal static global::NativeLayouts.StdRecord_55* ConstructOneArgAggregate(global::NativeLayouts.StdRecord_55* pair, global::NativeLayouts._One_then_variadic_args_t tag, global::NativeLayouts.AllocatorBundle* _Val1)
+}internal static global::NativeLayouts.StdRecord_55* ConstructPreset2DVectorPairWithAllocator(global::NativeLayouts.StdRecord_55* pair, global::NativeLayouts._One_then_variadic_args_t tag, global::NativeLayouts.AllocatorBundle* _Val1)
 {
-ForwardOpaqueBufferHandle(_Val1);
-InitializeFrame32Item16((global::NativeLayouts.Frame32Item16*)(pair));
+ForwardPreset2DAllocator(_Val1);
+InitializeEmptyPreset2DVectorValue((global::NativeLayouts.Frame32Item16*)(pair));
 return pair;
-}internal static global::Galberio.Presets.PresetBlock200* CopyPresetRange(global::NativeLayouts.ti* allocator, global::Galberio.Presets.PresetBlock200* _First, global::Galberio.Presets.PresetBlock200* _Last, global::Galberio.Presets.PresetBlock200* _Dest)
+}internal static global::Galberio.Presets.PresetBlock200* CopyPreset2DRange(global::NativeLayouts.ti* allocator, global::Galberio.Presets.PresetBlock200* _First, global::Galberio.Presets.PresetBlock200* _Last, global::Galberio.Presets.PresetBlock200* _Dest)
 {
-return UninitializedCopyPresetBlock200(_First, _Last, _Dest, GetTiAllocatorNew((allocator)));
-}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorWithAbd(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorCollection* other)
+return UninitializedCopyPresets2D(_First, _Last, _Dest, GetPreset2DVectorAllocatorConst((allocator)));
+}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorFromCollection(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorCollection* other)
 {
 return allocator;
-}internal static global::NativeLayouts.StdRecord_56* ConstructOneArgAggregateAbd(global::NativeLayouts.StdRecord_56* pair, global::NativeLayouts._One_then_variadic_args_t tag, global::NativeLayouts.AllocatorCollection* _Val1)
+}internal static global::NativeLayouts.StdRecord_56* ConstructPresetVectorPairWithAllocator(global::NativeLayouts.StdRecord_56* pair, global::NativeLayouts._One_then_variadic_args_t tag, global::NativeLayouts.AllocatorCollection* _Val1)
 {
-ForwardOpaqueBlockHandle(_Val1);
-InitializeFrame32Item17((global::NativeLayouts.Frame32Item17*)(pair));
+ForwardPresetAllocator(_Val1);
+InitializeEmptyPresetVectorValue((global::NativeLayouts.Frame32Item17*)(pair));
 return pair;
-}internal static global::Galberio.Presets.PresetBlock680* CopyPresetRangeIo(global::NativeLayouts.th* allocator, global::Galberio.Presets.PresetBlock680* _First, global::Galberio.Presets.PresetBlock680* _Last, global::Galberio.Presets.PresetBlock680* _Dest)
+}internal static global::Galberio.Presets.PresetBlock680* CopyPresetRange(global::NativeLayouts.th* allocator, global::Galberio.Presets.PresetBlock680* _First, global::Galberio.Presets.PresetBlock680* _Last, global::Galberio.Presets.PresetBlock680* _Dest)
 {
-return UninitializedCopyPresetBlock680(_First, _Last, _Dest, GetThAllocatorNew((allocator)));
+return UninitializedCopyPresets(_First, _Last, _Dest, GetPresetVectorAllocatorConst((allocator)));
 }internal static global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* ForwardFixedPlacementPointer(global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Arg)
 {
 return _Arg;
@@ -355,10 +355,10 @@ return _Ptr;
 }internal static void AppendFixedPlacement(global::NativeLayouts.AllocatorFixedPlacement* allocator, global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Ptr, global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* source)
 {
 ConstructFixedPlacementCopy((global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker*)(PlacementNew(8, (FiducialMarkerIteratorToVoid(_Ptr)))), ForwardFixedPlacementPointer(source));
-}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorWithAbl(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorFixedPlacement* other)
+}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorFromFixedPlacement(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorFixedPlacement* other)
 {
 return allocator;
-}internal static global::NativeLayouts.AllocatorFixedPlacement* ForwardAblPointer(global::NativeLayouts.AllocatorFixedPlacement* _Arg)
+}internal static global::NativeLayouts.AllocatorFixedPlacement* ForwardFixedPlacementAllocatorPointer(global::NativeLayouts.AllocatorFixedPlacement* _Arg)
 {
 return _Arg;
 }internal static global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* ExchangeFixedPlacementPointer(global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker** _Val, void** _New_val)
@@ -368,18 +368,18 @@ var result = (global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlace
 return result;
 }internal static global::NativeLayouts.StdRecord_49* ConstructFixedPlacementRange(global::NativeLayouts.StdRecord_49* pair, global::NativeLayouts._One_then_variadic_args_t tag, global::NativeLayouts.AllocatorFixedPlacement* _Val1, global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker** first, global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker** last, global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker** end)
 {
-ForwardUlongBuffer(_Val1);
+ForwardFixedPlacementAllocator(_Val1);
 // Reads run end, last, then first. The initializer still receives first, last, end in that order,
 // and first <= last <= end is expected.
 long endValue = *(long*)(ForwardFiducialMarkerIteratorRef(end));
 long lastValue = *(long*)(ForwardFiducialMarkerIteratorRef(last));
 long firstValue = *(long*)(ForwardFiducialMarkerIteratorRef(first));
-InitializeFrame32Item10((global::NativeLayouts.Frame32Item10*)(pair), firstValue, lastValue, endValue);
+InitializeFiducialMarkerVectorValueFromRange((global::NativeLayouts.Frame32Item10*)(pair), firstValue, lastValue, endValue);
 return pair;
 }internal static global::NativeLayouts.StdRecord_49* ConstructEmptyRangeAggregate(global::NativeLayouts.StdRecord_49* pair, global::NativeLayouts._Zero_then_variadic_args_t tag)
 {
-ForwardAbl((global::NativeLayouts.AllocatorFixedPlacement*)(pair));
-InitializeFrame32Item10((global::NativeLayouts.Frame32Item10*)(pair));
+PassFixedPlacementAllocator((global::NativeLayouts.AllocatorFixedPlacement*)(pair));
+InitializeEmptyFiducialMarkerVectorValue((global::NativeLayouts.Frame32Item10*)(pair));
 return pair;
 }internal static global::Galberio.Calibration.InfieldCorrectionInput* ForwardInfieldCorrectionInputPointer(global::Galberio.Calibration.InfieldCorrectionInput* _Arg)
 {
@@ -390,13 +390,13 @@ return _Ptr;
 }internal static void AppendInfieldCorrectionInput(global::NativeLayouts.AllocatorInfield* allocator, global::Galberio.Calibration.InfieldCorrectionInput* _Ptr, global::Galberio.Calibration.InfieldCorrectionInput* source)
 {
 ConstructInfieldCorrectionInputCopy((global::Galberio.Calibration.InfieldCorrectionInput*)(PlacementNew(16, (InfieldIteratorToVoid(_Ptr)))), ForwardInfieldCorrectionInputPointer(source));
-}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorWithAbp(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorInfield* other)
+}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorFromInfield(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorInfield* other)
 {
 return allocator;
 }internal static global::NativeLayouts.StdRecord_43* ConstructEmptyInfieldAggregate(global::NativeLayouts.StdRecord_43* pair, global::NativeLayouts._Zero_then_variadic_args_t tag)
 {
-AsInfieldCorrectionInputVector((global::NativeLayouts.AllocatorInfield*)(pair));
-InitializeFrame32Item04((global::NativeLayouts.Frame32Item04*)(pair));
+ConstructInfieldCorrectionInputAllocator((global::NativeLayouts.AllocatorInfield*)(pair));
+InitializeEmptyInfieldCorrectionInputVectorValue((global::NativeLayouts.Frame32Item04*)(pair));
 return pair;
 }internal static global::Galberio.Calibration.DetectionResult* ForwardDetectionResultPointer(global::Galberio.Calibration.DetectionResult* _Arg)
 {
@@ -407,10 +407,10 @@ return _Ptr;
 }internal static void AppendDetectionResult(global::NativeLayouts.AllocatorDetection* allocator, global::Galberio.Calibration.DetectionResult* _Ptr, global::Galberio.Calibration.DetectionResult* source)
 {
 ConstructDetectionResultCopy((global::Galberio.Calibration.DetectionResult*)(PlacementNew(8, (DetectionIteratorToVoid(_Ptr)))), ForwardDetectionResultPointer(source));
-}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorWithAbq(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorDetection* other)
+}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorFromDetection(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorDetection* other)
 {
 return allocator;
-}internal static global::NativeLayouts.AllocatorDetection* ForwardAbqPointer(global::NativeLayouts.AllocatorDetection* _Arg)
+}internal static global::NativeLayouts.AllocatorDetection* ForwardDetectionAllocatorPointer(global::NativeLayouts.AllocatorDetection* _Arg)
 {
 return _Arg;
 }internal static global::Galberio.Calibration.DetectionResult* ExchangeDetectionResultPointer(global::Galberio.Calibration.DetectionResult** _Val, void** _New_val)
@@ -420,10 +420,10 @@ var result = (global::Galberio.Calibration.DetectionResult*)(*(sbyte **)(_Val));
 return result;
 }internal static global::NativeLayouts.StdRecord_40* ConstructDetectionResultRange(global::NativeLayouts.StdRecord_40* pair, global::NativeLayouts._One_then_variadic_args_t tag, global::NativeLayouts.AllocatorDetection* _Val1, global::Galberio.Calibration.DetectionResult** first, global::Galberio.Calibration.DetectionResult** last, global::Galberio.Calibration.DetectionResult** end)
 {
-ForwardDetectionResultBuffer(_Val1);
+ForwardDetectionResultAllocator(_Val1);
 long endValue = *(long*)(ForwardDetectionResultIteratorRef(end));
 long lastValue = *(long*)(ForwardDetectionResultIteratorRef(last));
 long firstValue = *(long*)(ForwardDetectionResultIteratorRef(first));
-InitializeFrame32Item01((global::NativeLayouts.Frame32Item01*)(pair), firstValue, lastValue, endValue);
+InitializeDetectionResultVectorValueFromRange((global::NativeLayouts.Frame32Item01*)(pair), firstValue, lastValue, endValue);
 return pair;
 }}

@@ -12,10 +12,10 @@ internal partial class Module1
     /// Treats the same record address first as the allocator part and then as the frame part, and
     /// sets up each in that order.
     /// </summary>
-    internal static unsafe StdRecord_40* InitializeValueBase(StdRecord_40* record, _Zero_then_variadic_args_t tag)
+    internal static unsafe StdRecord_40* ResetDetectionResultRange(StdRecord_40* record, _Zero_then_variadic_args_t tag)
     {
-        AsDetectionResultBuffer((AllocatorDetection*)record);
-        ConstructFrame32Item01((Frame32Item01*)record);
+        ConstructDetectionResultAllocator((AllocatorDetection*)record);
+        ConstructEmptyDetectionResultVectorValue((Frame32Item01*)record);
         return record;
     }
 
@@ -36,12 +36,12 @@ internal partial class Module1
         CopyConstructHandEyeInput((Galberio.Calibration.HandEyeInput*)PlacementNew(8ul, HandEyeIteratorToVoid(pointer)), ForwardHandEyeInput(source));
     }
 
-    internal static unsafe AllocatorBase* ReturnAllocatorRef(AllocatorBase* allocator, AllocatorHandEye* source)
+    internal static unsafe AllocatorBase* RebindFromHandEyeInputAllocator(AllocatorBase* allocator, AllocatorHandEye* source)
     {
         return allocator;
     }
 
-    internal static unsafe AllocatorHandEye* ForwardBufferHandle(AllocatorHandEye* argument)
+    internal static unsafe AllocatorHandEye* PassHandEyeInputAllocator(AllocatorHandEye* argument)
     {
         return argument;
     }
@@ -59,16 +59,16 @@ internal partial class Module1
 
     /// <summary>
     /// Builds the record from three range pointers read through the iterator slots. All three are
-    /// read before InitializeFrame32Item02 is called, and they are passed to it in the order first,
+    /// read before InitializeHandEyeInputVectorValueFromRange is called, and they are passed to it in the order first,
     /// last, end.
     /// </summary>
     internal static unsafe StdRecord_41* MoveHandEyeInputRange(StdRecord_41* record, _One_then_variadic_args_t tag, AllocatorHandEye* allocator, Galberio.Calibration.HandEyeInput** first, Galberio.Calibration.HandEyeInput** last, Galberio.Calibration.HandEyeInput** end)
     {
-        ForwardHandEyeInputBuffer(allocator);
+        ForwardHandEyeInputAllocator(allocator);
         Galberio.Calibration.HandEyeInput* endValue = *ForwardHandEyeInputIteratorRef(end);
         Galberio.Calibration.HandEyeInput* lastValue = *ForwardHandEyeInputIteratorRef(last);
         Galberio.Calibration.HandEyeInput* firstValue = *ForwardHandEyeInputIteratorRef(first);
-        InitializeFrame32Item02((Frame32Item02*)record, firstValue, lastValue, endValue);
+        InitializeHandEyeInputVectorValueFromRange((Frame32Item02*)record, firstValue, lastValue, endValue);
         return record;
     }
 
@@ -78,17 +78,17 @@ internal partial class Module1
     /// </summary>
     internal static unsafe StdRecord_41* ResetHandEyeInputRange(StdRecord_41* record, _Zero_then_variadic_args_t tag)
     {
-        AsHandEyeInputBuffer((AllocatorHandEye*)record);
-        InitializeFrame32Item02((Frame32Item02*)record);
+        ConstructHandEyeInputAllocator((AllocatorHandEye*)record);
+        InitializeEmptyHandEyeInputVectorValue((Frame32Item02*)record);
         return record;
     }
 
-    internal static unsafe AllocatorBase* ReturnAllocatorRefAbs(AllocatorBase* allocator, OpaqueSlotHandle* source)
+    internal static unsafe AllocatorBase* RebindFromMultiCameraResidualAllocator(AllocatorBase* allocator, OpaqueSlotHandle* source)
     {
         return allocator;
     }
 
-    internal static unsafe OpaqueSlotHandle* ForwardAbs(OpaqueSlotHandle* argument)
+    internal static unsafe OpaqueSlotHandle* PassMultiCameraResidualAllocator(OpaqueSlotHandle* argument)
     {
         return argument;
     }
@@ -102,18 +102,18 @@ internal partial class Module1
 
     internal static unsafe StdRecord_45* MoveMultiCameraResidualRange(StdRecord_45* record, _One_then_variadic_args_t tag, OpaqueSlotHandle* allocator, Galberio.Calibration.MultiCameraResidual** first, Galberio.Calibration.MultiCameraResidual** last, Galberio.Calibration.MultiCameraResidual** end)
     {
-        ForwardOpaqueSlotHandle(allocator);
+        ForwardMultiCameraResidualAllocator(allocator);
         Galberio.Calibration.MultiCameraResidual* endValue = *ForwardMultiCameraResidualRef(end);
         Galberio.Calibration.MultiCameraResidual* lastValue = *ForwardMultiCameraResidualRef(last);
         Galberio.Calibration.MultiCameraResidual* firstValue = *ForwardMultiCameraResidualRef(first);
-        InitializeFrame32Item06((Frame32Item06*)record, firstValue, lastValue, endValue);
+        InitializeMultiCameraResidualVectorValueFromRange((Frame32Item06*)record, firstValue, lastValue, endValue);
         return record;
     }
 
     internal static unsafe StdRecord_45* ResetMultiCameraResidualRange(StdRecord_45* record, _One_then_variadic_args_t tag, OpaqueSlotHandle* allocator)
     {
-        ForwardOpaqueSlotHandle(allocator);
-        InitializeFrame32Item06((Frame32Item06*)record);
+        ForwardMultiCameraResidualAllocator(allocator);
+        InitializeEmptyMultiCameraResidualVectorValue((Frame32Item06*)record);
         return record;
     }
 
@@ -121,88 +121,88 @@ internal partial class Module1
     {
         // Copies [first, last) into uninitialized storage at destination and returns the position
         // just past the last element written.
-        return UninitializedCopyMultiCameraResiduals(first, last, destination, GetRyAllocatorNew(vector));
+        return UninitializedCopyMultiCameraResiduals(first, last, destination, GetMultiCameraResidualVectorAllocatorConst(vector));
     }
 
-    internal static unsafe AllocatorBase* ReturnAllocatorRefAbu(AllocatorBase* allocator, OpaqueCellHandle* source)
+    internal static unsafe AllocatorBase* RebindFromFloatMatrixAllocator(AllocatorBase* allocator, OpaqueCellHandle* source)
     {
         return allocator;
     }
 
-    internal static unsafe OpaqueCellHandle* ForwardAbu(OpaqueCellHandle* argument)
+    internal static unsafe OpaqueCellHandle* PassFloatMatrixAllocator(OpaqueCellHandle* argument)
     {
         return argument;
     }
 
-    internal static unsafe Galberio.FloatMatrix4* ExchangeFs(Galberio.FloatMatrix4** value, void** newValue)
+    internal static unsafe Galberio.FloatMatrix4* ExchangeFloatMatrix(Galberio.FloatMatrix4** value, void** newValue)
     {
         Galberio.FloatMatrix4* previous = *value;
         *value = (Galberio.FloatMatrix4*)*newValue;
         return previous;
     }
 
-    internal static unsafe StdRecord_50* MoveFsRange(StdRecord_50* record, _One_then_variadic_args_t tag, OpaqueCellHandle* allocator, Galberio.FloatMatrix4** first, Galberio.FloatMatrix4** last, Galberio.FloatMatrix4** end)
+    internal static unsafe StdRecord_50* MoveFloatMatrixRange(StdRecord_50* record, _One_then_variadic_args_t tag, OpaqueCellHandle* allocator, Galberio.FloatMatrix4** first, Galberio.FloatMatrix4** last, Galberio.FloatMatrix4** end)
     {
-        ForwardOpaqueCellHandle(allocator);
+        ForwardFloatMatrixAllocator(allocator);
         Galberio.FloatMatrix4* endValue = *ForwardFloatMatrixRef(end);
         Galberio.FloatMatrix4* lastValue = *ForwardFloatMatrixRef(last);
         Galberio.FloatMatrix4* firstValue = *ForwardFloatMatrixRef(first);
-        InitializeFrame32Item11((Frame32Item11*)record, firstValue, lastValue, endValue);
+        InitializeFloatMatrix4VectorValueFromRange((Frame32Item11*)record, firstValue, lastValue, endValue);
         return record;
     }
 
-    internal static unsafe StdRecord_50* ResetFsRange(StdRecord_50* record, _One_then_variadic_args_t tag, OpaqueCellHandle* allocator)
+    internal static unsafe StdRecord_50* ResetFloatMatrixRange(StdRecord_50* record, _One_then_variadic_args_t tag, OpaqueCellHandle* allocator)
     {
-        ForwardOpaqueCellHandle(allocator);
-        InitializeFrame32Item11((Frame32Item11*)record);
+        ForwardFloatMatrixAllocator(allocator);
+        InitializeEmptyFloatMatrix4VectorValue((Frame32Item11*)record);
         return record;
     }
 
-    internal static unsafe Galberio.FloatMatrix4* CopyFs(FloatMatrixVector* vector, Galberio.FloatMatrix4* first, Galberio.FloatMatrix4* last, Galberio.FloatMatrix4* destination)
+    internal static unsafe Galberio.FloatMatrix4* CopyFloatMatrices(FloatMatrixVector* vector, Galberio.FloatMatrix4* first, Galberio.FloatMatrix4* last, Galberio.FloatMatrix4* destination)
     {
-        return UninitializedCopyFloatMatrices(first, last, destination, GetUcAllocatorNew(vector));
+        return UninitializedCopyFloatMatrices(first, last, destination, GetFloatMatrix4VectorAllocatorConst(vector));
     }
 
-    internal static unsafe AllocatorBase* ReturnAllocatorRefAbw(AllocatorBase* allocator, OpaqueTokenHandle* source)
+    internal static unsafe AllocatorBase* RebindFromHandEyeResidualAllocator(AllocatorBase* allocator, OpaqueTokenHandle* source)
     {
         return allocator;
     }
 
-    internal static unsafe StdRecord_42* ResetAbwContainer(StdRecord_42* record, _One_then_variadic_args_t tag, OpaqueTokenHandle* allocator)
+    internal static unsafe StdRecord_42* ResetHandEyeResidualRange(StdRecord_42* record, _One_then_variadic_args_t tag, OpaqueTokenHandle* allocator)
     {
-        ForwardOpaqueTokenHandle(allocator);
-        InitializeFrame32Item03((Frame32Item03*)record);
+        ForwardHandEyeResidualAllocator(allocator);
+        InitializeEmptyHandEyeResidualVectorValue((Frame32Item03*)record);
         return record;
     }
 
     internal static unsafe Galberio.Calibration.HandEyeResidual* CopyHandEyeResiduals(HandEyeResidualVector* vector, Galberio.Calibration.HandEyeResidual* first, Galberio.Calibration.HandEyeResidual* last, Galberio.Calibration.HandEyeResidual* destination)
     {
-        return UninitializedCopyHandEyeResiduals(first, last, destination, GetRwAllocatorNew(vector));
+        return UninitializedCopyHandEyeResiduals(first, last, destination, GetHandEyeResidualVectorAllocatorConst(vector));
     }
 
-    internal static unsafe AllocatorBase* ReturnAllocatorRefAby(AllocatorBase* allocator, AllocatorMarkerShape* source)
+    internal static unsafe AllocatorBase* RebindFromMarkerShapeAllocator(AllocatorBase* allocator, AllocatorMarkerShape* source)
     {
         return allocator;
     }
 
-    internal static unsafe StdRecord_44* ResetAimContainer(StdRecord_44* record, _One_then_variadic_args_t tag, AllocatorMarkerShape* allocator)
+    internal static unsafe StdRecord_44* ResetMarkerShapeRange(StdRecord_44* record, _One_then_variadic_args_t tag, AllocatorMarkerShape* allocator)
     {
-        ForwardOpaqueRecordHandle(allocator);
-        InitializeFrame32Item05((Frame32Item05*)record);
+        ForwardMarkerShapeAllocator(allocator);
+        InitializeEmptyMarkerShapeVectorValue((Frame32Item05*)record);
         return record;
     }
 
     internal static unsafe Galberio.Calibration.MarkerShape* CopyMarkerShapes(MarkerShapeVector* vector, Galberio.Calibration.MarkerShape* first, Galberio.Calibration.MarkerShape* last, Galberio.Calibration.MarkerShape* destination)
     {
-        return UninitializedCopyMarkerShapes(first, last, destination, GetRtAllocatorNew(vector));
+        return UninitializedCopyMarkerShapes(first, last, destination, GetMarkerShapeVectorAllocatorConst(vector));
     }
 
-    internal static unsafe AllocatorBase* ReturnAllocatorRefAcc(AllocatorBase* allocator, AllocatorCamera* source)
+    internal static unsafe AllocatorBase* RebindFromAllocatorCamera(AllocatorBase* allocator, AllocatorCamera* source)
     {
         return allocator;
     }
 
-    internal static unsafe ByteStorage* ForwardAks(ByteStorage* value)
+    internal static unsafe ByteStorage* ForwardByteVectorValue(ByteStorage* value)
     {
         return value;
     }
@@ -225,14 +225,14 @@ internal partial class Module1
         *(byte*)PlacementNew(1ul, ByteIteratorToVoid(pointer)) = *ForwardBytePtr(source);
     }
 
-    internal static unsafe AllocatorBase* ReturnAllocatorRefAcd(AllocatorBase* allocator, AllocatorByte* source)
+    internal static unsafe AllocatorBase* RebindFromByteAllocator(AllocatorBase* allocator, AllocatorByte* source)
     {
         return allocator;
     }
 
-    internal static unsafe StdRecord_98* ResetAioContainer(StdRecord_98* record, _Zero_then_variadic_args_t tag)
+    internal static unsafe StdRecord_98* ResetByteRange(StdRecord_98* record, _Zero_then_variadic_args_t tag)
     {
-        AsByteBuffer((AllocatorByte*)record);
+        ConstructByteAllocator((AllocatorByte*)record);
         InitializeByteStorage((ByteStorage*)record);
         return record;
     }
@@ -245,22 +245,22 @@ internal partial class Module1
         DeleteFrame2D(frame, 0u);
     }
 
-    internal static unsafe VectorSetting* ForwardUj(VectorSetting* argument)
+    internal static unsafe VectorSetting* ForwardVectorSetting(VectorSetting* argument)
     {
         return argument;
     }
 
-    internal static unsafe VectorProfile* ForwardUk(VectorProfile* argument)
+    internal static unsafe VectorProfile* ForwardVectorProfile(VectorProfile* argument)
     {
         return argument;
     }
 
-    internal static unsafe VectorBundle* ForwardUl(VectorBundle* argument)
+    internal static unsafe VectorBundle* ForwardVectorBundle(VectorBundle* argument)
     {
         return argument;
     }
 
-    internal static unsafe VectorCollection* ForwardUm(VectorCollection* argument)
+    internal static unsafe VectorCollection* ForwardVectorCollection(VectorCollection* argument)
     {
         return argument;
     }
@@ -322,12 +322,12 @@ internal partial class Module1
         return resolution;
     }
 
-    internal static unsafe OpaqueValueA* ForwardUw(OpaqueValueA* argument)
+    internal static unsafe OpaqueValueA* ForwardPointCloudSharedPtrRef(OpaqueValueA* argument)
     {
         return argument;
     }
 
-    internal static unsafe OpaqueValueB* ForwardUx(OpaqueValueB* argument)
+    internal static unsafe OpaqueValueB* ForwardUnorganizedPointCloudSharedPtrRef(OpaqueValueB* argument)
     {
         return argument;
     }
@@ -347,112 +347,112 @@ internal partial class Module1
         DeleteSettings2D(settings, 0u);
     }
 
-    internal static unsafe AllocatorBase* ReturnAllocatorRefVz(AllocatorBase* allocator, WideBuffer* source)
+    internal static unsafe AllocatorBase* RebindFromAcquisitionAllocator(AllocatorBase* allocator, WideBuffer* source)
     {
         return allocator;
     }
 
-    internal static unsafe WideBuffer* ForwardVz(WideBuffer* argument)
+    internal static unsafe WideBuffer* PassAcquisitionAllocator(WideBuffer* argument)
     {
         return argument;
     }
 
     internal static unsafe StdRecord_58* MoveAcquisitionRange(StdRecord_58* record, _One_then_variadic_args_t tag, WideBuffer* allocator, Galberio.Settings.Acquisition** first, Galberio.Settings.Acquisition** last, Galberio.Settings.Acquisition** end)
     {
-        ForwardWideBuffer(allocator);
+        ForwardAcquisitionAllocator(allocator);
         Galberio.Settings.Acquisition* endValue = *ForwardSettingsAcquisitionRef(end);
         Galberio.Settings.Acquisition* lastValue = *ForwardSettingsAcquisitionRef(last);
         Galberio.Settings.Acquisition* firstValue = *ForwardSettingsAcquisitionRef(first);
-        InitializeFrame32Item19((Frame32Item19*)record, firstValue, lastValue, endValue);
+        InitializeAcquisitionVectorValueFromRange((Frame32Item19*)record, firstValue, lastValue, endValue);
         return record;
     }
 
     internal static unsafe StdRecord_58* ResetAcquisitionRange(StdRecord_58* record, _One_then_variadic_args_t tag, WideBuffer* allocator)
     {
-        ForwardWideBuffer(allocator);
-        InitializeFrame32Item19((Frame32Item19*)record);
+        ForwardAcquisitionAllocator(allocator);
+        InitializeEmptyAcquisitionVectorValue((Frame32Item19*)record);
         return record;
     }
 
     internal static unsafe Galberio.Settings.Acquisition* CopyAcquisitions(AcquisitionVector* vector, Galberio.Settings.Acquisition* first, Galberio.Settings.Acquisition* last, Galberio.Settings.Acquisition* destination)
     {
-        return UninitializedCopyAcquisitions(first, last, destination, GetQbAllocatorNew(vector));
+        return UninitializedCopyAcquisitions(first, last, destination, GetAcquisitionVectorAllocatorConst(vector));
     }
 
-    internal static unsafe OpaqueValueC* ForwardWa(OpaqueValueC* argument)
+    internal static unsafe OpaqueValueC* ForwardOpaqueValueC(OpaqueValueC* argument)
     {
         return argument;
     }
 
-    internal static unsafe AllocatorBase* ReturnAllocatorRefWm(AllocatorBase* allocator, WideBufferAlt* source)
+    internal static unsafe AllocatorBase* RebindFromAcquisition2DAllocator(AllocatorBase* allocator, WideBufferAlt* source)
     {
         return allocator;
     }
 
-    internal static unsafe WideBufferAlt* ForwardWm(WideBufferAlt* argument)
+    internal static unsafe WideBufferAlt* PassAcquisition2DAllocator(WideBufferAlt* argument)
     {
         return argument;
     }
 
     internal static unsafe StdRecord_57* MoveAcquisition2DRange(StdRecord_57* record, _One_then_variadic_args_t tag, WideBufferAlt* allocator, Galberio.Settings2D.Acquisition** first, Galberio.Settings2D.Acquisition** last, Galberio.Settings2D.Acquisition** end)
     {
-        ForwardWideBufferAlt(allocator);
+        ForwardAcquisition2DAllocator(allocator);
         Galberio.Settings2D.Acquisition* endValue = *ForwardSettings2DAcquisitionRef(end);
         Galberio.Settings2D.Acquisition* lastValue = *ForwardSettings2DAcquisitionRef(last);
         Galberio.Settings2D.Acquisition* firstValue = *ForwardSettings2DAcquisitionRef(first);
-        InitializeFrame32Item18((Frame32Item18*)record, firstValue, lastValue, endValue);
+        InitializeAcquisition2DVectorValueFromRange((Frame32Item18*)record, firstValue, lastValue, endValue);
         return record;
     }
 
     internal static unsafe StdRecord_57* ResetAcquisition2DRange(StdRecord_57* record, _One_then_variadic_args_t tag, WideBufferAlt* allocator)
     {
-        ForwardWideBufferAlt(allocator);
-        InitializeFrame32Item18((Frame32Item18*)record);
+        ForwardAcquisition2DAllocator(allocator);
+        InitializeEmptyAcquisition2DVectorValue((Frame32Item18*)record);
         return record;
     }
 
     internal static unsafe Galberio.Settings2D.Acquisition* CopyAcquisitions2D(Acquisition2DVector* vector, Galberio.Settings2D.Acquisition* first, Galberio.Settings2D.Acquisition* last, Galberio.Settings2D.Acquisition* destination)
     {
-        return UninitializedCopyAcquisitions2D(first, last, destination, GetPxAllocatorNew(vector));
+        return UninitializedCopyAcquisitions2D(first, last, destination, GetAcquisition2DVectorAllocatorConst(vector));
     }
 
-    internal static unsafe AllocatorBase* ReturnAllocatorRefWu(AllocatorBase* allocator, AllocatorLocalInterface* source)
+    internal static unsafe AllocatorBase* RebindFromLocalInterfaceAllocator(AllocatorBase* allocator, AllocatorLocalInterface* source)
     {
         return allocator;
     }
 
-    internal static unsafe AllocatorLocalInterface* ForwardWu(AllocatorLocalInterface* argument)
+    internal static unsafe AllocatorLocalInterface* PassLocalInterfaceAllocator(AllocatorLocalInterface* argument)
     {
         return argument;
     }
 
     internal static unsafe StdRecord_48* MoveLocalInterfaceRange(StdRecord_48* record, _One_then_variadic_args_t tag, AllocatorLocalInterface* allocator, Galberio.CameraState.Network.LocalInterface** first, Galberio.CameraState.Network.LocalInterface** last, Galberio.CameraState.Network.LocalInterface** end)
     {
-        ForwardLocalInterfaceBuffer(allocator);
+        ForwardLocalInterfaceAllocator(allocator);
         Galberio.CameraState.Network.LocalInterface* endValue = *ForwardLocalInterfaceRef(end);
         Galberio.CameraState.Network.LocalInterface* lastValue = *ForwardLocalInterfaceRef(last);
         Galberio.CameraState.Network.LocalInterface* firstValue = *ForwardLocalInterfaceRef(first);
-        InitializeFrame32Item09((Frame32Item09*)record, firstValue, lastValue, endValue);
+        InitializeLocalInterfaceVectorValueFromRange((Frame32Item09*)record, firstValue, lastValue, endValue);
         return record;
     }
 
-    internal static unsafe AllocatorBase* ReturnAllocatorRefWv(AllocatorBase* allocator, AllocatorSubnet* source)
+    internal static unsafe AllocatorBase* RebindFromSubnetAllocator(AllocatorBase* allocator, AllocatorSubnet* source)
     {
         return allocator;
     }
 
-    internal static unsafe AllocatorSubnet* ForwardWv(AllocatorSubnet* argument)
+    internal static unsafe AllocatorSubnet* PassSubnetAllocator(AllocatorSubnet* argument)
     {
         return argument;
     }
 
     internal static unsafe StdRecord_47* MoveSubnetRange(StdRecord_47* record, _One_then_variadic_args_t tag, AllocatorSubnet* allocator, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** first, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** last, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** end)
     {
-        ForwardSubnetBuffer(allocator);
+        ForwardSubnetAllocator(allocator);
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* endValue = *ForwardSubnetRef(end);
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* lastValue = *ForwardSubnetRef(last);
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* firstValue = *ForwardSubnetRef(first);
-        InitializeFrame32Item08((Frame32Item08*)record, firstValue, lastValue, endValue);
+        InitializeSubnetVectorValueFromRange((Frame32Item08*)record, firstValue, lastValue, endValue);
         return record;
     }
 
@@ -484,12 +484,12 @@ internal partial class Module1
         *(int*)PlacementNew(4ul, IntIteratorToVoid(pointer)) = *ForwardIntArg(source);
     }
 
-    internal static unsafe AllocatorBase* ReturnAllocatorRefAhl(AllocatorBase* allocator, AllocatorInt* source)
+    internal static unsafe AllocatorBase* RebindFromIntAllocator(AllocatorBase* allocator, AllocatorInt* source)
     {
         return allocator;
     }
 
-    internal static unsafe AllocatorInt* ForwardAhl(AllocatorInt* argument)
+    internal static unsafe AllocatorInt* PassIntAllocator(AllocatorInt* argument)
     {
         return argument;
     }
@@ -503,34 +503,34 @@ internal partial class Module1
 
     internal static unsafe StdRecord_62* MoveIntRange(StdRecord_62* record, _One_then_variadic_args_t tag, AllocatorInt* allocator, int** first, int** last, int** end)
     {
-        ForwardIntBuffer(allocator);
+        ForwardIntAllocator(allocator);
         int* endValue = *ForwardIntRef(end);
         int* lastValue = *ForwardIntRef(last);
         int* firstValue = *ForwardIntRef(first);
-        InitializeFrame32Item20((Frame32Item20*)record, firstValue, lastValue, endValue);
+        InitializeIntVectorValueFromRange((Frame32Item20*)record, firstValue, lastValue, endValue);
         return record;
     }
 
     internal static unsafe StdRecord_62* ResetIntRange(StdRecord_62* record, _One_then_variadic_args_t tag, AllocatorInt* allocator)
     {
-        ForwardIntBuffer(allocator);
-        InitializeFrame32Item20((Frame32Item20*)record);
+        ForwardIntAllocator(allocator);
+        InitializeEmptyIntVectorValue((Frame32Item20*)record);
         return record;
     }
 
     internal static unsafe int* CopyInts(IntVector* vector, int* first, int* last, int* destination)
     {
-        return UninitializedCopyInts(first, last, destination, GetPdAllocatorNew(vector));
+        return UninitializedCopyInts(first, last, destination, GetIntVectorAllocatorConst(vector));
     }
 
     internal static unsafe StdRecord_62* ResetIntContainer(StdRecord_62* record, _Zero_then_variadic_args_t tag)
     {
-        AsIntBuffer((AllocatorInt*)record);
-        InitializeFrame32Item20((Frame32Item20*)record);
+        ConstructIntAllocator((AllocatorInt*)record);
+        InitializeEmptyIntVectorValue((Frame32Item20*)record);
         return record;
     }
 
-    internal static unsafe ScalarBase* ForwardYj(ScalarBase* argument)
+    internal static unsafe ScalarBase* ForwardHandleSharedPtr(ScalarBase* argument)
     {
         return argument;
     }
@@ -539,7 +539,7 @@ internal partial class Module1
     /// Despite its name, this returns the pointer to the smaller value: right only when *right &lt;
     /// *left, otherwise left. When the values are equal it returns left.
     /// </summary>
-    internal static unsafe ulong* MaxUnsignedPtr(ulong* left, ulong* right)
+    internal static unsafe ulong* MinUnsignedPtr(ulong* left, ulong* right)
     {
         ulong* result;
         if (*right < *left)
@@ -553,7 +553,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe CompressedPairOne* ForwardAah(CompressedPairOne* value)
+    internal static unsafe CompressedPairOne* PassWideStringValue(CompressedPairOne* value)
     {
         return value;
     }
@@ -563,24 +563,24 @@ internal partial class Module1
         return value;
     }
 
-    internal static unsafe AllocatorBase* ReturnAllocatorRefZm(AllocatorBase* allocator, ValueMarkerOne* source)
+    internal static unsafe AllocatorBase* RebindFromWideAllocator(AllocatorBase* allocator, ValueMarkerOne* source)
     {
         return allocator;
     }
 
-    internal static unsafe ValueMarkerOne* ForwardZm(ValueMarkerOne* argument)
+    internal static unsafe ValueMarkerOne* PassWideAllocator(ValueMarkerOne* argument)
     {
         return argument;
     }
 
-    internal static unsafe StdRecord_99* ResetAadRange(StdRecord_99* record, _One_then_variadic_args_t tag, ValueMarkerOne* marker)
+    internal static unsafe StdRecord_99* ConstructWideStringPair(StdRecord_99* record, _One_then_variadic_args_t tag, ValueMarkerOne* marker)
     {
-        ForwardValueMarkerOne(marker);
+        ForwardWideStringAllocator(marker);
         InitializeCompressedPairOne((CompressedPairOne*)record);
         return record;
     }
 
-    internal static unsafe PairBase* ForwardAai(PairBase* value)
+    internal static unsafe PairBase* PassNarrowStringValue(PairBase* value)
     {
         return value;
     }
@@ -590,31 +590,31 @@ internal partial class Module1
         return length;
     }
 
-    internal static unsafe AllocatorBase* ReturnAllocatorRefZn(AllocatorBase* allocator, ElementBase* source)
+    internal static unsafe AllocatorBase* RebindFromNarrowAllocator(AllocatorBase* allocator, ElementBase* source)
     {
         return allocator;
     }
 
-    internal static unsafe SignedByteString* ForwardOs(SignedByteString* value)
+    internal static unsafe SignedByteString* ForwardSignedByteString(SignedByteString* value)
     {
         return value;
     }
 
-    internal static unsafe ElementBase* ForwardZn(ElementBase* argument)
+    internal static unsafe ElementBase* PassNarrowAllocator(ElementBase* argument)
     {
         return argument;
     }
 
-    internal static unsafe StdRecord_61* ResetAaeRange(StdRecord_61* record, _One_then_variadic_args_t tag, ElementBase* element)
+    internal static unsafe StdRecord_61* ConstructNarrowStringPair(StdRecord_61* record, _One_then_variadic_args_t tag, ElementBase* element)
     {
-        ForwardValueMarkerTwo(element);
+        ForwardNarrowStringAllocator(element);
         InitializePairBase((PairBase*)record);
         return record;
     }
 
-    internal static unsafe StdRecord_61* ResetAaeContainer(StdRecord_61* record, _Zero_then_variadic_args_t tag)
+    internal static unsafe StdRecord_61* ConstructDefaultNarrowStringPair(StdRecord_61* record, _Zero_then_variadic_args_t tag)
     {
-        IdentityZn((ElementBase*)record);
+        ConstructElementBase((ElementBase*)record);
         InitializePairBase((PairBase*)record);
         return record;
     }
@@ -642,7 +642,7 @@ internal partial class Module1
         return pointer;
     }
 
-    internal static unsafe OpaqueValueD* ForwardAan(OpaqueValueD* value)
+    internal static unsafe OpaqueValueD* ForwardOpaqueValueD(OpaqueValueD* value)
     {
         return value;
     }
@@ -657,10 +657,10 @@ internal partial class Module1
         return value;
     }
 
-    internal static unsafe void SetContainerProxyBase(_Container_proxy* proxy, _Container_base12** container)
+    internal static unsafe void ConstructContainerProxyAt(_Container_proxy* proxy, _Container_base12** container)
     {
         // Builds the 16-byte proxy in place and links it to the container read from *container.
-        ConstructContainerProxy((_Container_proxy*)PlacementNew(16ul, ContainerProxyToVoid(ForwardContainerProxy2(proxy))), *ForwardContainerBaseRef(container));
+        ConstructContainerProxy((_Container_proxy*)PlacementNew(16ul, ContainerProxyToVoid(AddressOfContainerProxy(proxy))), *ForwardContainerBaseRef(container));
     }
 
     internal static unsafe void DisposeCharPtr(char** pointer)
@@ -729,7 +729,7 @@ internal partial class Module1
     /// large-allocation path, any other nonzero size through the ordinary one, and zero returns
     /// null without allocating. Callers must accept null for an empty request.
     /// </summary>
-    internal static unsafe void* AllocateBytes2(ulong bytes)
+    internal static unsafe void* AllocateElementStorage(ulong bytes)
     {
         void* result;
         if (bytes >= 4096ul)
@@ -747,11 +747,11 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DeallocatePointXy(Galberio.PointXY* first, Galberio.PointXY* last, AllocatorPointXy* allocator)
+    internal static unsafe void DestroyPointXYs(Galberio.PointXY* first, Galberio.PointXY* last, AllocatorPointXy* allocator)
     {
     }
 
-    internal static unsafe void DeallocatePointXyz(Galberio.PointXYZ* first, Galberio.PointXYZ* last, AllocatorPointXyz* allocator)
+    internal static unsafe void DestroyPointXYZs(Galberio.PointXYZ* first, Galberio.PointXYZ* last, AllocatorPointXyz* allocator)
     {
     }
 
@@ -792,7 +792,7 @@ internal partial class Module1
         return count * 680ul;
     }
 
-    internal static unsafe void DeallocateMultiCameraResiduals(Galberio.Calibration.MultiCameraResidual* first, Galberio.Calibration.MultiCameraResidual* last, OpaqueSlotHandle* allocator)
+    internal static unsafe void DestroyMultiCameraResiduals(Galberio.Calibration.MultiCameraResidual* first, Galberio.Calibration.MultiCameraResidual* last, OpaqueSlotHandle* allocator)
     {
     }
 
@@ -808,7 +808,7 @@ internal partial class Module1
         return count * 4ul;
     }
 
-    internal static unsafe void DeallocateFs(Galberio.FloatMatrix4* first, Galberio.FloatMatrix4* last, OpaqueCellHandle* allocator)
+    internal static unsafe void DestroyFloatMatrices(Galberio.FloatMatrix4* first, Galberio.FloatMatrix4* last, OpaqueCellHandle* allocator)
     {
     }
 
@@ -824,7 +824,7 @@ internal partial class Module1
         return count * 64ul;
     }
 
-    internal static unsafe void DeallocateHandEyeResiduals(Galberio.Calibration.HandEyeResidual* first, Galberio.Calibration.HandEyeResidual* last, OpaqueTokenHandle* allocator)
+    internal static unsafe void DestroyHandEyeResiduals(Galberio.Calibration.HandEyeResidual* first, Galberio.Calibration.HandEyeResidual* last, OpaqueTokenHandle* allocator)
     {
     }
 
@@ -841,19 +841,19 @@ internal partial class Module1
         return count * 8ul;
     }
 
-    internal static unsafe void DeallocateBytes(byte* first, byte* last, AllocatorByte* allocator)
+    internal static unsafe void DestroyBytes(byte* first, byte* last, AllocatorByte* allocator)
     {
     }
 
-    internal static unsafe void DeallocateAcquisitions(Galberio.Settings.Acquisition* first, Galberio.Settings.Acquisition* last, WideBuffer* allocator)
+    internal static unsafe void DestroyAcquisitions(Galberio.Settings.Acquisition* first, Galberio.Settings.Acquisition* last, WideBuffer* allocator)
     {
     }
 
-    internal static unsafe void DeallocateAcquisitions2D(Galberio.Settings2D.Acquisition* first, Galberio.Settings2D.Acquisition* last, WideBufferAlt* allocator)
+    internal static unsafe void DestroyAcquisitions2D(Galberio.Settings2D.Acquisition* first, Galberio.Settings2D.Acquisition* last, WideBufferAlt* allocator)
     {
     }
 
-    internal static unsafe void DeallocateInts(int* first, int* last, AllocatorInt* allocator)
+    internal static unsafe void DestroyInts(int* first, int* last, AllocatorInt* allocator)
     {
     }
 
@@ -886,7 +886,7 @@ internal partial class Module1
 
     internal static unsafe StdRecord_61* ResetAaeRangeAlt(StdRecord_61* record, _One_then_variadic_args_t tag, ElementBase* element)
     {
-        IdentityElement(element);
+        PassNarrowStringAllocator(element);
         InitializePairBase((PairBase*)record);
         return record;
     }
@@ -906,25 +906,25 @@ internal partial class Module1
         return settings;
     }
 
-    internal static unsafe VectorSetting* DestroyUj(VectorSetting* vector)
+    internal static unsafe VectorSetting* DestroyVectorSetting(VectorSetting* vector)
     {
         DestroyVectorSettingBase((VectorSettingBase*)vector);
         return vector;
     }
 
-    internal static unsafe VectorProfile* DestroyUk(VectorProfile* vector)
+    internal static unsafe VectorProfile* DestroyVectorProfile(VectorProfile* vector)
     {
         DestroyVectorProfileBase((VectorProfileBase*)vector);
         return vector;
     }
 
-    internal static unsafe VectorBundle* DestroyUl(VectorBundle* vector)
+    internal static unsafe VectorBundle* DestroyVectorBundle(VectorBundle* vector)
     {
         DestroyVectorBundleBase((VectorBundleBase*)vector);
         return vector;
     }
 
-    internal static unsafe VectorCollection* DestroyUm(VectorCollection* vector)
+    internal static unsafe VectorCollection* DestroyVectorCollection(VectorCollection* vector)
     {
         DestroyVectorCollectionBase((VectorCollectionBase*)vector);
         return vector;
@@ -988,7 +988,7 @@ internal partial class Module1
     /// capped at the maximum size. For example, capacity 10 with newSize 12 gives 15, and with
     /// newSize 20 gives 20.
     /// </summary>
-    internal static unsafe ulong GrowCapacity(PointXyzVector* vector, ulong newSize)
+    internal static unsafe ulong GrowPointCapacity(PointXyzVector* vector, ulong newSize)
     {
         ulong result;
         ulong oldCapacity = GetPointCapacity(vector);
@@ -1022,19 +1022,19 @@ internal partial class Module1
     /// </summary>
     internal static unsafe Galberio.PointXYZ* CopyPointXyz(PointXyzVector* vector, Galberio.PointXYZ* first, Galberio.PointXYZ* last, Galberio.PointXYZ* destination)
     {
-        return UninitializedCopyPointXyz(first, last, destination, GetPointBegin(vector));
+        return UninitializedCopyPointXyz(first, last, destination, GetPointXYZVectorAllocator(vector));
     }
 
-    internal static unsafe AllocatorPointXyz* ForwardTo(AllocatorPointXyz* allocator)
+    internal static unsafe AllocatorPointXyz* PassPointXYZAllocator(AllocatorPointXyz* allocator)
     {
         return allocator;
     }
 
     /// <summary>
-    /// Uses the same 1.5x growth, capped at the maximum, as GrowCapacity, here applied to the
+    /// Uses the same 1.5x growth, capped at the maximum, as GrowPointCapacity, here applied to the
     /// fiducial marker vector.
     /// </summary>
-    internal static unsafe ulong GrowCapacitySg(FiducialMarkerVector* vector, ulong newSize)
+    internal static unsafe ulong GrowFiducialMarkerCapacity(FiducialMarkerVector* vector, ulong newSize)
     {
         ulong result;
         ulong oldCapacity = GetFiducialMarkerCapacity(vector);
@@ -1060,26 +1060,26 @@ internal partial class Module1
 
     internal static unsafe Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* CopyFixedPlacementMarkers(FiducialMarkerVector* vector, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* first, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* last, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* destination)
     {
-        return UninitializedCopyFixedPlacementMarkers(first, last, destination, GetSgAllocator(vector));
+        return UninitializedCopyFixedPlacementMarkers(first, last, destination, GetFiducialMarkerVectorAllocator(vector));
     }
 
     internal static unsafe Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* AllocateFixedPlacementMarkers(AllocatorFixedPlacement* allocator, ulong count)
     {
         // Element size is taken as 8 bytes; a count of 0 yields a null pointer from
-        // AllocateBytes2.
-        return (Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker*)AllocateBytes2(ComputeAllocSize8(count));
+        // AllocateElementStorage.
+        return (Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker*)AllocateElementStorage(ComputeAllocSize8(count));
     }
 
-    internal static unsafe AllocatorFixedPlacement* ForwardAbl(AllocatorFixedPlacement* allocator)
+    internal static unsafe AllocatorFixedPlacement* PassFixedPlacementAllocator(AllocatorFixedPlacement* allocator)
     {
         return allocator;
     }
 
     /// <summary>
-    /// Uses the same 1.5x growth, capped at the maximum, as GrowCapacity, here applied to the
+    /// Uses the same 1.5x growth, capped at the maximum, as GrowPointCapacity, here applied to the
     /// infield correction input vector.
     /// </summary>
-    internal static unsafe ulong GrowCapacityUb(InfieldCorrectionInputVectorRef* vector, ulong newSize)
+    internal static unsafe ulong GrowInfieldCorrectionCapacity(InfieldCorrectionInputVectorRef* vector, ulong newSize)
     {
         ulong result;
         ulong oldCapacity = GetInfieldCorrectionCapacity(vector);
@@ -1105,6 +1105,6 @@ internal partial class Module1
 
     internal static unsafe Galberio.Calibration.InfieldCorrectionInput* CopyInfieldCorrectionInputs(InfieldCorrectionInputVectorRef* vector, Galberio.Calibration.InfieldCorrectionInput* first, Galberio.Calibration.InfieldCorrectionInput* last, Galberio.Calibration.InfieldCorrectionInput* destination)
     {
-        return UninitializedCopyInfieldCorrectionInputs(first, last, destination, GetUbAllocator(vector));
+        return UninitializedCopyInfieldCorrectionInputs(first, last, destination, GetInfieldCorrectionInputVectorAllocator(vector));
     }
 }

@@ -5,14 +5,14 @@ using System;
 // conversion of msclr. Layouts as in 001_part (std.*), whose helpers do the work where they can.
 internal partial class Module1
 {
-	internal static unsafe Galberio.OpenCLCommandQueuePtr flw(Galberio.NET.OpenCLCommandQueuePtr commandQueue)
+	internal static unsafe Galberio.OpenCLCommandQueuePtr ConvertCommandQueue(Galberio.NET.OpenCLCommandQueuePtr commandQueue)
 	{
 		Galberio.OpenCLCommandQueuePtr result;
 		*(IntPtr*)&result = commandQueue.CommandQueue;
 		return result;
 	}
 
-	internal static unsafe Galberio.CUDAStreamPtr flw(Galberio.NET.CUDAStreamPtr stream)
+	internal static unsafe Galberio.CUDAStreamPtr ConvertCudaStream(Galberio.NET.CUDAStreamPtr stream)
 	{
 		Galberio.CUDAStreamPtr result;
 		*(IntPtr*)&result = stream.Stream;
@@ -23,28 +23,28 @@ internal partial class Module1
 	/// StreamOrQueue is a variant of the two handles: +0 the handle, +8 the index of its type
 	/// (0 the CUDA stream, 1 the OpenCL command queue).
 	/// </summary>
-	internal static unsafe void fls(Galberio.StreamOrQueue* self, Galberio.CUDAStreamPtr stream)
+	internal static unsafe void SetCudaStream(Galberio.StreamOrQueue* self, Galberio.CUDAStreamPtr stream)
 	{
 		*(Galberio.CUDAStreamPtr*)self = stream;
 		*((byte*)self + 8) = 0;
 	}
 
-	internal static unsafe void fls(Galberio.StreamOrQueue* self, Galberio.OpenCLCommandQueuePtr commandQueue)
+	internal static unsafe void SetCommandQueue(Galberio.StreamOrQueue* self, Galberio.OpenCLCommandQueuePtr commandQueue)
 	{
 		*(Galberio.OpenCLCommandQueuePtr*)self = commandQueue;
 		*((byte*)self + 8) = 1;
 	}
 
-	internal static unsafe void fmb(NativeLayouts.exception* self)
+	internal static unsafe void DisposeException(NativeLayouts.exception* self)
 	{
-		Module1.bxv((std.exception*)self);
+		Module1.DestroyException((std.exception*)self);
 	}
 
 	/// <summary>
 	/// Iterator assignment: an iterator of another container leaves its list and joins the one of
 	/// _Right's container (none when _Right has none).
 	/// </summary>
-	internal static unsafe void fnb(NativeLayouts._Iterator_base12* self, NativeLayouts._Iterator_base12* _Right)
+	internal static unsafe void RelinkIteratorBase(NativeLayouts._Iterator_base12* self, NativeLayouts._Iterator_base12* _Right)
 	{
 		if (*(long*)self != *(long*)_Right)
 		{
@@ -53,7 +53,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void fnf(NativeLayouts._Iterator_base12* self)
+	internal static unsafe void OrphanIteratorBase(NativeLayouts._Iterator_base12* self)
 	{
 		Module1.DestroyIteratorBase((std._Iterator_base12*)self);
 	}
@@ -61,7 +61,7 @@ internal partial class Module1
 	/// <summary>
 	/// Moves the iterator into the list of _Parent's proxy; a null parent only orphans it.
 	/// </summary>
-	internal static unsafe void fnd(NativeLayouts._Iterator_base12* self, NativeLayouts._Container_base12* _Parent)
+	internal static unsafe void AdoptIteratorParent(NativeLayouts._Iterator_base12* self, NativeLayouts._Container_base12* _Parent)
 	{
 		long* iterator = (long*)self;
 		if (_Parent == null)
@@ -78,32 +78,32 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void fmt(NativeLayouts._Container_base12* self)
+	internal static unsafe void OrphanAllContainer(NativeLayouts._Container_base12* self)
 	{
 		Module1.OrphanAllContainer((std._Container_base12*)self);
 	}
 
-	internal static unsafe void fmu(NativeLayouts._Container_base12* self, NativeLayouts._Container_base12* other)
+	internal static unsafe void SwapContainerProxy(NativeLayouts._Container_base12* self, NativeLayouts._Container_base12* other)
 	{
 		Module1.SwapContainerProxy((std._Container_base12*)self, (std._Container_base12*)other);
 	}
 
-	internal static unsafe void fvc(NativeLayouts.sr* self, NativeLayouts.sr* other)
+	internal static unsafe void AssignSr(NativeLayouts.sr* self, NativeLayouts.sr* other)
 	{
-		Module1.fnb((NativeLayouts._Iterator_base12*)self, (NativeLayouts._Iterator_base12*)other);
+		Module1.RelinkIteratorBase((NativeLayouts._Iterator_base12*)self, (NativeLayouts._Iterator_base12*)other);
 	}
 
-	internal static unsafe void nfs(NativeLayouts.sl* self, NativeLayouts.sl* other)
-	{
-		Module1.CopyIteratorBase((std._Iterator_base12*)self, (std._Iterator_base12*)other);
-	}
-
-	internal static unsafe void nfu(NativeLayouts.ss* self, NativeLayouts.ss* other)
+	internal static unsafe void CopySl(NativeLayouts.sl* self, NativeLayouts.sl* other)
 	{
 		Module1.CopyIteratorBase((std._Iterator_base12*)self, (std._Iterator_base12*)other);
 	}
 
-	internal static unsafe void fvn(NativeLayouts.st* self, NativeLayouts.st* other)
+	internal static unsafe void CopySs(NativeLayouts.ss* self, NativeLayouts.ss* other)
+	{
+		Module1.CopyIteratorBase((std._Iterator_base12*)self, (std._Iterator_base12*)other);
+	}
+
+	internal static unsafe void CopySt(NativeLayouts.st* self, NativeLayouts.st* other)
 	{
 		Module1.CopyIteratorBase((std._Iterator_base12*)self, (std._Iterator_base12*)other);
 	}
@@ -111,17 +111,17 @@ internal partial class Module1
 	/// <summary>
 	/// The bases of these nested wrappers hold a shared pointer, released as in Module1.6.cs.
 	/// </summary>
-	internal static unsafe void gbj(NativeLayouts.vx* self)
+	internal static unsafe void ReleaseVx(NativeLayouts.vx* self)
 	{
 		Module1.SharedPtrRelease(self);
 	}
 
-	internal static unsafe void gas(NativeLayouts.uh* self)
+	internal static unsafe void ReleaseUh(NativeLayouts.uh* self)
 	{
 		Module1.SharedPtrRelease(self);
 	}
 
-	internal static unsafe void gcy(Galberio.zh* self, byte red, byte green, byte blue, byte alpha)
+	internal static unsafe void ConstructColorRgbaBase(Galberio.zh* self, byte red, byte green, byte blue, byte alpha)
 	{
 		byte* color = (byte*)self;
 		color[0] = red;
@@ -130,63 +130,63 @@ internal partial class Module1
 		color[3] = alpha;
 	}
 
-	internal static unsafe ulong gco(NativeLayouts.IntVector* self)
+	internal static unsafe ulong GetIntVectorSize(NativeLayouts.IntVector* self)
 	{
 		return Module1.VectorSize<int>(self);
 	}
 
-	internal static unsafe int* gcn(NativeLayouts.IntVector* self, ulong _Pos)
+	internal static unsafe int* GetIntVectorElement(NativeLayouts.IntVector* self, ulong _Pos)
 	{
 		return Module1.VectorElement<int>(self, _Pos);
 	}
 
-	internal static unsafe ulong fzh(NativeLayouts.rw* self)
+	internal static unsafe ulong GetHandEyeResidualVectorSize(NativeLayouts.rw* self)
 	{
 		return Module1.VectorSize<Galberio.Calibration.HandEyeResidual>(self);
 	}
 
-	internal static unsafe Galberio.Calibration.HandEyeResidual* fzg(NativeLayouts.rw* self, ulong _Pos)
+	internal static unsafe Galberio.Calibration.HandEyeResidual* GetHandEyeResidualVectorElement(NativeLayouts.rw* self, ulong _Pos)
 	{
 		return Module1.VectorElement<Galberio.Calibration.HandEyeResidual>(self, _Pos);
 	}
 
-	internal static unsafe ulong fyz(NativeLayouts.ry* self)
+	internal static unsafe ulong GetMultiCameraResidualVectorSize(NativeLayouts.ry* self)
 	{
 		return Module1.VectorSize<Galberio.Calibration.MultiCameraResidual>(self);
 	}
 
-	internal static unsafe Galberio.Calibration.MultiCameraResidual* fyy(NativeLayouts.ry* self, ulong _Pos)
+	internal static unsafe Galberio.Calibration.MultiCameraResidual* GetMultiCameraResidualVectorElement(NativeLayouts.ry* self, ulong _Pos)
 	{
 		return Module1.VectorElement<Galberio.Calibration.MultiCameraResidual>(self, _Pos);
 	}
 
-	internal static unsafe ulong gdm(NativeLayouts.SignedByteString* self)
+	internal static unsafe ulong GetStringLength(NativeLayouts.SignedByteString* self)
 	{
-		return Module1.gdl(self);
+		return Module1.GetNarrowStringSize(self);
 	}
 
-	internal static unsafe void gdq(NativeLayouts.SignedByteString* self)
+	internal static unsafe void DestroySignedByteString(NativeLayouts.SignedByteString* self)
 	{
-		Module1.ccr((std.dc*)self);
+		Module1.DestroyNarrowStringValue((std.dc*)self);
 	}
 
 	/// <summary>
 	/// Copy construction: an empty string with a proxy of its own, then the characters of other
 	/// appended.
 	/// </summary>
-	internal static unsafe void ngm(NativeLayouts.SignedByteString* self, NativeLayouts.SignedByteString* other)
+	internal static unsafe void CopySignedByteString(NativeLayouts.SignedByteString* self, NativeLayouts.SignedByteString* other)
 	{
-		Module1.ciq((std.dc*)self);
+		Module1.ConstructNarrowStringValue((std.dc*)self);
 		std._Container_proxy* proxy = Module1.AllocateContainerProxies(null, 1UL);
-		Module1.bzc(proxy, (std._Container_base12*)self);
+		Module1.ConstructContainerProxy(proxy, (std._Container_base12*)self);
 		*(std._Container_proxy**)self = proxy;
-		Module1.gdp(self, Module1.GetStringData(other), Module1.gdl(other));
+		Module1.AppendNarrowChars(self, Module1.GetStringData(other), Module1.GetNarrowStringSize(other));
 	}
 
 	/// <summary>
 	/// msclr's conversion of _size characters in the thread's code page to a managed string.
 	/// </summary>
-	internal static unsafe string fof(sbyte* _src, ulong _size)
+	internal static unsafe string MarshalNarrowCharsToString(sbyte* _src, ulong _size)
 	{
 		ulong destSize = Module1.GetWideCharCount(_src, _size);
 		if (destSize == 1UL)
@@ -205,25 +205,25 @@ internal partial class Module1
 	}
 
 	// A filesystem path is its text, a wide string.
-	internal static unsafe void gdi(NativeLayouts.ot* self)
+	internal static unsafe void DestroyWideString(NativeLayouts.ot* self)
 	{
-		Module1.ccq((std.db*)self);
+		Module1.DestroyWideStringValue((std.db*)self);
 	}
 
-	internal static unsafe void ngl(NativeLayouts.ot* self, NativeLayouts.ot* other)
+	internal static unsafe void CopyWideString(NativeLayouts.ot* self, NativeLayouts.ot* other)
 	{
-		Module1.cip((std.db*)self);
+		Module1.ConstructWideStringValue((std.db*)self);
 		std._Container_proxy* proxy = Module1.AllocateContainerProxies(null, 1UL);
-		Module1.bzc(proxy, (std._Container_base12*)self);
+		Module1.ConstructContainerProxy(proxy, (std._Container_base12*)self);
 		*(std._Container_proxy**)self = proxy;
-		Module1.gdj(self, other);
+		Module1.AssignWideString(self, other);
 	}
 
 	/// <summary>
 	/// Wide string assignment: the characters of other replace those of self, in place while they
 	/// fit its capacity, else in a new block (capacity grown by half at least), the old one freed.
 	/// </summary>
-	internal static unsafe void gdj(NativeLayouts.ot* self, NativeLayouts.ot* other)
+	internal static unsafe void AssignWideString(NativeLayouts.ot* self, NativeLayouts.ot* other)
 	{
 		byte* target = (byte*)self;
 		byte* source = (byte*)other;
@@ -232,15 +232,15 @@ internal partial class Module1
 			return;
 		}
 		ulong size = *(ulong*)(source + 24);
-		char* chars = Module1.cey((std.db*)other) ? *(char**)(source + 8) : (char*)(source + 8);
+		char* chars = Module1.IsLargeWideString((std.db*)other) ? *(char**)(source + 8) : (char*)(source + 8);
 		ulong capacity = *(ulong*)(target + 32);
-		char* buffer = Module1.cey((std.db*)self) ? *(char**)(target + 8) : (char*)(target + 8);
+		char* buffer = Module1.IsLargeWideString((std.db*)self) ? *(char**)(target + 8) : (char*)(target + 8);
 		if (size > capacity)
 		{
 			ulong newCapacity = Math.Max(size | 7UL, capacity + capacity / 2UL);
 			char* block = Module1.AllocateWideChars(null, newCapacity + 1UL);
 			Module1.OrphanAllContainer((std._Container_base12*)self);
-			if (Module1.cey((std.db*)self))
+			if (Module1.IsLargeWideString((std.db*)self))
 			{
 				Module1.DeallocateWideChars(null, buffer, capacity + 1UL);
 			}

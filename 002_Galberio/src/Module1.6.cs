@@ -6,133 +6,133 @@ using System.Threading;
 internal unsafe partial class Module1
 {
     // Iterator copy construction: the debug base starts empty and adopts the source's container.
-    internal static void fvq(NativeLayouts.su* self, NativeLayouts.su* other)
+    internal static void CopyConstructSu(NativeLayouts.su* self, NativeLayouts.su* other)
     {
         CopyIteratorBase((std._Iterator_base12*)self, (std._Iterator_base12*)other);
     }
 
-    internal static void nfo(NativeLayouts.sr* self, NativeLayouts.sr* other)
+    internal static void CopyConstructSr(NativeLayouts.sr* self, NativeLayouts.sr* other)
     {
         CopyIteratorBase((std._Iterator_base12*)self, (std._Iterator_base12*)other);
     }
 
     // A vector iterator: the debug base (16 bytes), then the element pointer.
-    internal static bool ghm(NativeLayouts.Chunk24Item51* self, NativeLayouts.Chunk24Item51* _Right)
+    internal static bool IsEqualVectorIterator(NativeLayouts.Chunk24Item51* self, NativeLayouts.Chunk24Item51* _Right)
     {
         return ((long*)self)[2] == ((long*)_Right)[2];
     }
 
     // size() and operator[] of the preset lists (vectors of Preset, Preset2D, Category and
     // Category2D); the element layouts carry their sizes.
-    internal static ulong fxw(NativeLayouts.th* self)
+    internal static ulong GetPresetCount(NativeLayouts.th* self)
     {
         Galberio.Presets.PresetBlock680** storage = (Galberio.Presets.PresetBlock680**)((byte*)self + 8);
         return (ulong)(storage[1] - storage[0]);
     }
 
-    internal static Galberio.Presets.PresetBlock680* fxv(NativeLayouts.th* self, ulong _Pos)
+    internal static Galberio.Presets.PresetBlock680* GetPresetAt(NativeLayouts.th* self, ulong _Pos)
     {
         return *(Galberio.Presets.PresetBlock680**)((byte*)self + 8) + _Pos;
     }
 
-    internal static ulong fxs(NativeLayouts.ti* self)
+    internal static ulong GetPreset2DCount(NativeLayouts.ti* self)
     {
         Galberio.Presets.PresetBlock200** storage = (Galberio.Presets.PresetBlock200**)((byte*)self + 8);
         return (ulong)(storage[1] - storage[0]);
     }
 
-    internal static Galberio.Presets.PresetBlock200* fxr(NativeLayouts.ti* self, ulong _Pos)
+    internal static Galberio.Presets.PresetBlock200* GetPreset2DAt(NativeLayouts.ti* self, ulong _Pos)
     {
         return *(Galberio.Presets.PresetBlock200**)((byte*)self + 8) + _Pos;
     }
 
-    internal static ulong fxp(NativeLayouts.tj* self)
+    internal static ulong GetCategoryCount(NativeLayouts.tj* self)
     {
         Galberio.Presets.PresetBlock72B** storage = (Galberio.Presets.PresetBlock72B**)((byte*)self + 8);
         return (ulong)(storage[1] - storage[0]);
     }
 
-    internal static Galberio.Presets.PresetBlock72B* fxo(NativeLayouts.tj* self, ulong _Pos)
+    internal static Galberio.Presets.PresetBlock72B* GetCategoryAt(NativeLayouts.tj* self, ulong _Pos)
     {
         return *(Galberio.Presets.PresetBlock72B**)((byte*)self + 8) + _Pos;
     }
 
-    internal static ulong fxm(NativeLayouts.tk* self)
+    internal static ulong GetCategory2DCount(NativeLayouts.tk* self)
     {
         Galberio.Presets.PresetBlock72A** storage = (Galberio.Presets.PresetBlock72A**)((byte*)self + 8);
         return (ulong)(storage[1] - storage[0]);
     }
 
-    internal static Galberio.Presets.PresetBlock72A* fxl(NativeLayouts.tk* self, ulong _Pos)
+    internal static Galberio.Presets.PresetBlock72A* GetCategory2DAt(NativeLayouts.tk* self, ulong _Pos)
     {
         return *(Galberio.Presets.PresetBlock72A**)((byte*)self + 8) + _Pos;
     }
 
     // vector<PointXYZ>: assign, capacity, max_size, the length error and the exact reallocation.
-    internal static void gfk(NativeLayouts.tl* self, Galberio.PointXYZ* _First, Galberio.PointXYZ* _Last)
+    internal static void ReplacePointXYZElements(NativeLayouts.tl* self, Galberio.PointXYZ* _First, Galberio.PointXYZ* _Last)
     {
         VectorStorageAssign(self, (byte*)_First, (byte*)_Last, 12uL, null, null);
     }
 
-    internal static ulong gfn(NativeLayouts.tl* self)
+    internal static ulong GetPointXYZVectorCapacity(NativeLayouts.tl* self)
     {
         byte** storage = (byte**)((byte*)self + 8);
         return (ulong)(storage[2] - storage[0]) / 12uL;
     }
 
-    internal static ulong gfo(NativeLayouts.tl* self)
+    internal static ulong GetPointXYZVectorMaxSize(NativeLayouts.tl* self)
     {
         return VectorStorageMaxSize(12uL);
     }
 
-    internal static void gfl()
+    internal static void ThrowVectorTooLong()
     {
         throw new System.Runtime.InteropServices.SEHException("vector too long");
     }
 
-    internal static void gfp(NativeLayouts.tl* self, ulong _Newcapacity)
+    internal static void ReallocatePointXYZVector(NativeLayouts.tl* self, ulong _Newcapacity)
     {
         VectorStorageReallocate(self, _Newcapacity, 12uL, null, null, null);
     }
 
     // push_back and assign(first, last) of the vectors of SDK values, which are copied and
     // destroyed through the SDK's own copy and destructor.
-    internal static void fyf(NativeLayouts.FiducialMarkerVector* self, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Val)
+    internal static void EmplaceBackFixedPlacement(NativeLayouts.FiducialMarkerVector* self, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Val)
     {
         VectorStoragePushBack(self, _Val, 8uL, &CopyFixedPlacementElement, &DestroyFixedPlacementElement);
     }
 
-    internal static void gmm(NativeLayouts.FiducialMarkerVector* self, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _First, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Last)
+    internal static void ReplaceFixedPlacementElements(NativeLayouts.FiducialMarkerVector* self, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _First, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Last)
     {
         VectorStorageAssign(self, (byte*)_First, (byte*)_Last, 8uL, &CopyFixedPlacementElement, &DestroyFixedPlacementElement);
     }
 
-    internal static void fyk(NativeLayouts.InfieldCorrectionInputVectorRef* self, Galberio.Calibration.InfieldCorrectionInput* _Val)
+    internal static void EmplaceBackInfieldCorrectionInput(NativeLayouts.InfieldCorrectionInputVectorRef* self, Galberio.Calibration.InfieldCorrectionInput* _Val)
     {
         VectorStoragePushBack(self, _Val, 16uL, &CopyInfieldElement, &DestroyInfieldElement);
     }
 
-    internal static void gmq(NativeLayouts.InfieldCorrectionInputVectorRef* self, Galberio.Calibration.InfieldCorrectionInput* _First, Galberio.Calibration.InfieldCorrectionInput* _Last)
+    internal static void ReplaceInfieldCorrectionInputElements(NativeLayouts.InfieldCorrectionInputVectorRef* self, Galberio.Calibration.InfieldCorrectionInput* _First, Galberio.Calibration.InfieldCorrectionInput* _Last)
     {
         VectorStorageAssign(self, (byte*)_First, (byte*)_Last, 16uL, &CopyInfieldElement, &DestroyInfieldElement);
     }
 
-    internal static void fyp(NativeLayouts.DetectionResultVector* self, Galberio.Calibration.DetectionResult* _Val)
+    internal static void EmplaceBackDetectionResult(NativeLayouts.DetectionResultVector* self, Galberio.Calibration.DetectionResult* _Val)
     {
         VectorStoragePushBack(self, _Val, 8uL, &CopyDetectionElement, &DestroyDetectionElement);
     }
 
-    internal static void gmu(NativeLayouts.DetectionResultVector* self, Galberio.Calibration.DetectionResult* _First, Galberio.Calibration.DetectionResult* _Last)
+    internal static void ReplaceDetectionResultElements(NativeLayouts.DetectionResultVector* self, Galberio.Calibration.DetectionResult* _First, Galberio.Calibration.DetectionResult* _Last)
     {
         VectorStorageAssign(self, (byte*)_First, (byte*)_Last, 8uL, &CopyDetectionElement, &DestroyDetectionElement);
     }
 
-    internal static void fyu(NativeLayouts.HandEyeInputVector* self, Galberio.Calibration.HandEyeInput* _Val)
+    internal static void EmplaceBackHandEyeInput(NativeLayouts.HandEyeInputVector* self, Galberio.Calibration.HandEyeInput* _Val)
     {
         VectorStoragePushBack(self, _Val, 8uL, &CopyHandEyeElement, &DestroyHandEyeElement);
     }
 
-    internal static void gmy(NativeLayouts.HandEyeInputVector* self, Galberio.Calibration.HandEyeInput* _First, Galberio.Calibration.HandEyeInput* _Last)
+    internal static void ReplaceHandEyeInputElements(NativeLayouts.HandEyeInputVector* self, Galberio.Calibration.HandEyeInput* _First, Galberio.Calibration.HandEyeInput* _Last)
     {
         VectorStorageAssign(self, (byte*)_First, (byte*)_Last, 8uL, &CopyHandEyeElement, &DestroyHandEyeElement);
     }
@@ -178,206 +178,206 @@ internal unsafe partial class Module1
     }
 
     // push_back of vector<unsigned char> and vector<int>.
-    internal static void gam(NativeLayouts.ByteVector* self, byte* _Val)
+    internal static void EmplaceBackByte(NativeLayouts.ByteVector* self, byte* _Val)
     {
         VectorStoragePushBack(self, _Val, 1uL, null, null);
     }
 
-    internal static void gcr(NativeLayouts.IntVector* self, int* _Val)
+    internal static void EmplaceBackInt(NativeLayouts.IntVector* self, int* _Val)
     {
         VectorStoragePushBack(self, _Val, 4uL, null, null);
     }
 
     // Destructors of vector<PointXY> and vector<PointXYZ>.
-    internal static void ghg(NativeLayouts.aca* self)
+    internal static void DestroyPointXYVector(NativeLayouts.aca* self)
     {
         VectorStorageDestroy(self, 8uL, null);
     }
 
-    internal static void ghi(NativeLayouts.acb* self)
+    internal static void DestroyPointXYZVector(NativeLayouts.acb* self)
     {
         VectorStorageDestroy(self, 12uL, null);
     }
 
     // Array2D<PointXY> and Array2D<PointXYZ>: +0 width, +8 height, +16 the points, row after row.
-    internal static ulong fzv(Galberio.rr* self)
+    internal static ulong GetPointXYArrayHeight(Galberio.rr* self)
     {
         return *(ulong*)((byte*)self + 8);
     }
 
-    internal static Galberio.PointXY* ghh(Galberio.rr* self)
+    internal static Galberio.PointXY* GetPointXYArrayData(Galberio.rr* self)
     {
         return *(Galberio.PointXY**)((byte*)self + 16);
     }
 
-    internal static ulong gaa(Galberio.rq* self)
+    internal static ulong GetPointXYZArrayHeight(Galberio.rq* self)
     {
         return *(ulong*)((byte*)self + 8);
     }
 
-    internal static Galberio.PointXYZ* ghj(Galberio.rq* self)
+    internal static Galberio.PointXYZ* GetPointXYZArrayData(Galberio.rq* self)
     {
         return *(Galberio.PointXYZ**)((byte*)self + 16);
     }
 
     // Shared pointers (point clouds, handles and the like): the empty state the constructors start
     // from, the destructor, the copy and move constructors and the copy assignment.
-    internal static void gdt(NativeLayouts.VectorSettingBase* self)
+    internal static void ConstructEmptyVectorSettingBase(NativeLayouts.VectorSettingBase* self)
     {
         SharedPtrZero(self);
     }
 
-    internal static void gdu(NativeLayouts.VectorProfileBase* self)
+    internal static void ConstructEmptyVectorProfileBase(NativeLayouts.VectorProfileBase* self)
     {
         SharedPtrZero(self);
     }
 
-    internal static void gdv(NativeLayouts.VectorBundleBase* self)
+    internal static void ConstructEmptyVectorBundleBase(NativeLayouts.VectorBundleBase* self)
     {
         SharedPtrZero(self);
     }
 
-    internal static void gdw(NativeLayouts.VectorCollectionBase* self)
+    internal static void ConstructEmptyVectorCollectionBase(NativeLayouts.VectorCollectionBase* self)
     {
         SharedPtrZero(self);
     }
 
-    internal static void geb(NativeLayouts.zw* self)
+    internal static void ConstructEmptyPointCloudSharedPtrBase(NativeLayouts.zw* self)
     {
         SharedPtrZero(self);
     }
 
-    internal static void gec(NativeLayouts.zx* self)
+    internal static void ConstructEmptyUnorganizedPointCloudSharedPtrBase(NativeLayouts.zx* self)
     {
         SharedPtrZero(self);
     }
 
-    internal static void gee(NativeLayouts.zz* self)
+    internal static void ConstructEmptyZz(NativeLayouts.zz* self)
     {
         SharedPtrZero(self);
     }
 
-    internal static void gef(NativeLayouts.ScalarCore* self)
+    internal static void ConstructEmptyHandleSharedPtrBase(NativeLayouts.ScalarCore* self)
     {
         SharedPtrZero(self);
     }
 
-    internal static void giz(NativeLayouts.vx* self)
+    internal static void ConstructEmptyVx(NativeLayouts.vx* self)
     {
         SharedPtrZero(self);
     }
 
-    internal static void ght(NativeLayouts.VectorSettingBase* self)
+    internal static void ReleaseVectorSettingBase(NativeLayouts.VectorSettingBase* self)
     {
         SharedPtrRelease(self);
     }
 
-    internal static void gib(NativeLayouts.VectorProfileBase* self)
+    internal static void ReleaseVectorProfileBase(NativeLayouts.VectorProfileBase* self)
     {
         SharedPtrRelease(self);
     }
 
-    internal static void gij(NativeLayouts.VectorBundleBase* self)
+    internal static void ReleaseVectorBundleBase(NativeLayouts.VectorBundleBase* self)
     {
         SharedPtrRelease(self);
     }
 
-    internal static void gir(NativeLayouts.VectorCollectionBase* self)
+    internal static void ReleaseVectorCollectionBase(NativeLayouts.VectorCollectionBase* self)
     {
         SharedPtrRelease(self);
     }
 
-    internal static void gix(NativeLayouts.zw* self)
+    internal static void ReleasePointCloudSharedPtrBase(NativeLayouts.zw* self)
     {
         SharedPtrRelease(self);
     }
 
-    internal static void giy(NativeLayouts.zx* self)
+    internal static void ReleaseUnorganizedPointCloudSharedPtrBase(NativeLayouts.zx* self)
     {
         SharedPtrRelease(self);
     }
 
-    internal static void gjf(NativeLayouts.zz* self)
+    internal static void ReleaseZz(NativeLayouts.zz* self)
     {
         SharedPtrRelease(self);
     }
 
-    internal static void gjt(NativeLayouts.ScalarCore* self)
+    internal static void ReleaseHandleSharedPtrBase(NativeLayouts.ScalarCore* self)
     {
         SharedPtrRelease(self);
     }
 
-    internal static void hdu(NativeLayouts.VectorSettingBase* self, NativeLayouts.VectorSettingBase* _Other)
+    internal static void CopyConstructVectorSettingBase(NativeLayouts.VectorSettingBase* self, NativeLayouts.VectorSettingBase* _Other)
     {
         SharedPtrCopy(self, _Other);
     }
 
-    internal static void hdx(NativeLayouts.VectorProfileBase* self, NativeLayouts.VectorProfileBase* _Other)
+    internal static void CopyConstructVectorProfileBase(NativeLayouts.VectorProfileBase* self, NativeLayouts.VectorProfileBase* _Other)
     {
         SharedPtrCopy(self, _Other);
     }
 
-    internal static void hea(NativeLayouts.VectorBundleBase* self, NativeLayouts.VectorBundleBase* _Other)
+    internal static void CopyConstructVectorBundleBase(NativeLayouts.VectorBundleBase* self, NativeLayouts.VectorBundleBase* _Other)
     {
         SharedPtrCopy(self, _Other);
     }
 
-    internal static void hed(NativeLayouts.VectorCollectionBase* self, NativeLayouts.VectorCollectionBase* _Other)
+    internal static void CopyConstructVectorCollectionBase(NativeLayouts.VectorCollectionBase* self, NativeLayouts.VectorCollectionBase* _Other)
     {
         SharedPtrCopy(self, _Other);
     }
 
-    internal static void hem(NativeLayouts.zw* self, NativeLayouts.zw* _Other)
+    internal static void CopyConstructPointCloudSharedPtrBase(NativeLayouts.zw* self, NativeLayouts.zw* _Other)
     {
         SharedPtrCopy(self, _Other);
     }
 
-    internal static void hep(NativeLayouts.zx* self, NativeLayouts.zx* _Other)
+    internal static void CopyConstructUnorganizedPointCloudSharedPtrBase(NativeLayouts.zx* self, NativeLayouts.zx* _Other)
     {
         SharedPtrCopy(self, _Other);
     }
 
-    internal static void hfc(NativeLayouts.zz* self, NativeLayouts.zz* _Other)
+    internal static void CopyConstructZz(NativeLayouts.zz* self, NativeLayouts.zz* _Other)
     {
         SharedPtrCopy(self, _Other);
     }
 
-    internal static void hgf(NativeLayouts.ScalarCore* self, NativeLayouts.ScalarCore* _Other)
+    internal static void CopyConstructHandleSharedPtrBase(NativeLayouts.ScalarCore* self, NativeLayouts.ScalarCore* _Other)
     {
         SharedPtrCopy(self, _Other);
     }
 
-    internal static void hdv(NativeLayouts.VectorSettingBase* self, NativeLayouts.VectorSetting* _Right)
+    internal static void MoveConstructVectorSettingBase(NativeLayouts.VectorSettingBase* self, NativeLayouts.VectorSetting* _Right)
     {
         SharedPtrMove(self, _Right);
     }
 
-    internal static void hdy(NativeLayouts.VectorProfileBase* self, NativeLayouts.VectorProfile* _Right)
+    internal static void MoveConstructVectorProfileBase(NativeLayouts.VectorProfileBase* self, NativeLayouts.VectorProfile* _Right)
     {
         SharedPtrMove(self, _Right);
     }
 
-    internal static void heb(NativeLayouts.VectorBundleBase* self, NativeLayouts.VectorBundle* _Right)
+    internal static void MoveConstructVectorBundleBase(NativeLayouts.VectorBundleBase* self, NativeLayouts.VectorBundle* _Right)
     {
         SharedPtrMove(self, _Right);
     }
 
-    internal static void hee(NativeLayouts.VectorCollectionBase* self, NativeLayouts.VectorCollection* _Right)
+    internal static void MoveConstructVectorCollectionBase(NativeLayouts.VectorCollectionBase* self, NativeLayouts.VectorCollection* _Right)
     {
         SharedPtrMove(self, _Right);
     }
 
-    internal static void hen(NativeLayouts.zw* self, NativeLayouts.uw* _Right)
+    internal static void MoveConstructPointCloudSharedPtrBase(NativeLayouts.zw* self, NativeLayouts.uw* _Right)
     {
         SharedPtrMove(self, _Right);
     }
 
-    internal static void heq(NativeLayouts.zx* self, NativeLayouts.ux* _Right)
+    internal static void MoveConstructUnorganizedPointCloudSharedPtrBase(NativeLayouts.zx* self, NativeLayouts.ux* _Right)
     {
         SharedPtrMove(self, _Right);
     }
 
-    internal static void gbi(NativeLayouts.qo* self, NativeLayouts.qo* _Right)
+    internal static void CopyAssignQo(NativeLayouts.qo* self, NativeLayouts.qo* _Right)
     {
         // The source's owner is counted before the target lets go, so self-assignment keeps it.
         long pointer = ((long*)_Right)[0];
@@ -393,12 +393,12 @@ internal unsafe partial class Module1
 
     // unique_ptr<ProgressCallbackProxy>: the stored pointer, and the destructor that deletes the
     // proxy (releasing its GCHandle) when one is held.
-    internal static void gmh(NativeLayouts.CallbackTable* self, long _Val)
+    internal static void StoreProgressProxyPointer(NativeLayouts.CallbackTable* self, long _Val)
     {
         *(long*)self = _Val;
     }
 
-    internal static void ggc(NativeLayouts.CallbackTable* self)
+    internal static void DeleteHeldProgressProxy(NativeLayouts.CallbackTable* self)
     {
         Galberio.NET.Firmware.ProgressCallbackProxy* proxy = *(Galberio.NET.Firmware.ProgressCallbackProxy**)self;
         if (proxy != null)
@@ -409,104 +409,104 @@ internal unsafe partial class Module1
     }
 
     // Deleters of the arrays held by unique_ptr.
-    internal static void gjq(void* _Ptr)
+    internal static void DeleteArrayHeldByAak(void* _Ptr)
     {
         delete(_Ptr, 0uL);
     }
 
-    internal static void gjh(void* _Ptr)
+    internal static void DeleteArrayHeldByAam(void* _Ptr)
     {
         delete(_Ptr, 0uL);
     }
 
-    internal static void gjb(void* _Ptr)
+    internal static void DeleteArrayHeldByAao(void* _Ptr)
     {
         delete(_Ptr, 0uL);
     }
 
-    internal static void ghd(void* _Ptr)
+    internal static void DeleteArrayHeldByAap(void* _Ptr)
     {
         delete(_Ptr, 0uL);
     }
 
-    internal static void ggz(void* _Ptr)
+    internal static void DeleteArrayHeldByAaq(void* _Ptr)
     {
         delete(_Ptr, 0uL);
     }
 
-    internal static void ggv(void* _Ptr)
+    internal static void DeleteArrayHeldByAar(void* _Ptr)
     {
         delete(_Ptr, 0uL);
     }
 
-    internal static void ggr(void* _Ptr)
+    internal static void DeleteArrayHeldByAas(void* _Ptr)
     {
         delete(_Ptr, 0uL);
     }
 
-    internal static void gfz(void* _Ptr)
+    internal static void DeleteArrayHeldByAat(void* _Ptr)
     {
         delete(_Ptr, 0uL);
     }
 
-    internal static void gfv(void* _Ptr)
+    internal static void DeleteArrayHeldByAau(void* _Ptr)
     {
         delete(_Ptr, 0uL);
     }
 
     // msclr's char buffers: operator new[] and delete[].
-    internal static void* jaw(ulong _Size)
+    internal static void* AllocateCharBuffer(ulong _Size)
     {
         return @new(_Size);
     }
 
-    internal static void kie(void* _Ptr)
+    internal static void DeleteCharBuffer(void* _Ptr)
     {
         delete(_Ptr, 0uL);
     }
 
     // Destructors of the string values (wide and narrow): their buffer unions own nothing.
-    internal static void gei(NativeLayouts.aah* self)
+    internal static void DestroyWideStringValue(NativeLayouts.aah* self)
     {
         DestroyWideBuffer((std.db._Bxty*)((byte*)self + 8));
     }
 
-    internal static void gej(NativeLayouts.PairBase* self)
+    internal static void DestroyNarrowStringValue(NativeLayouts.PairBase* self)
     {
         DestroyNarrowBuffer((std.dc._Bxty*)((byte*)self + 8));
     }
 
     // std::string: size(), data(), _Eos(), append(count, ch), append(ptr, count), and
     // char_traits<char>::length.
-    internal static ulong gdl(NativeLayouts.SignedByteString* self)
+    internal static ulong GetNarrowStringSize(NativeLayouts.SignedByteString* self)
     {
         return *(ulong*)((byte*)self + 24);
     }
 
-    internal static sbyte* gkr(NativeLayouts.PairBase* self)
+    internal static sbyte* GetNarrowStringData(NativeLayouts.PairBase* self)
     {
-        return cff((std.dc*)self) ? *(sbyte**)((byte*)self + 8) : (sbyte*)self + 8;
+        return IsLargeNarrowString((std.dc*)self) ? *(sbyte**)((byte*)self + 8) : (sbyte*)self + 8;
     }
 
-    internal static void gkh(NativeLayouts.SignedByteString* self, ulong _Newsize)
+    internal static void SetNarrowStringSize(NativeLayouts.SignedByteString* self, ulong _Newsize)
     {
         *(ulong*)((byte*)self + 24) = _Newsize;
-        gkr((NativeLayouts.PairBase*)self)[_Newsize] = 0;
+        GetNarrowStringData((NativeLayouts.PairBase*)self)[_Newsize] = 0;
     }
 
-    internal static NativeLayouts.SignedByteString* gdp(NativeLayouts.SignedByteString* self, ulong _Count, sbyte _Ch)
+    internal static NativeLayouts.SignedByteString* AppendRepeatedNarrowChar(NativeLayouts.SignedByteString* self, ulong _Count, sbyte _Ch)
     {
         NarrowStringAppend(self, null, _Count, _Ch);
         return self;
     }
 
-    internal static NativeLayouts.SignedByteString* gdp(NativeLayouts.SignedByteString* self, sbyte* _Ptr, ulong _Count)
+    internal static NativeLayouts.SignedByteString* AppendNarrowChars(NativeLayouts.SignedByteString* self, sbyte* _Ptr, ulong _Count)
     {
         NarrowStringAppend(self, _Ptr, _Count, 0);
         return self;
     }
 
-    internal static ulong gkx(sbyte* _First)
+    internal static ulong GetCStringLength(sbyte* _First)
     {
         return strlen(_First);
     }
@@ -519,7 +519,7 @@ internal unsafe partial class Module1
         byte* value = (byte*)self;
         ulong size = *(ulong*)(value + 24);
         ulong capacity = *(ulong*)(value + 32);
-        sbyte* data = gkr((NativeLayouts.PairBase*)self);
+        sbyte* data = GetNarrowStringData((NativeLayouts.PairBase*)self);
         sbyte* target = data;
         ulong newCapacity = capacity;
         if (_Count > capacity - size)
@@ -545,7 +545,7 @@ internal unsafe partial class Module1
         if (target != data)
         {
             OrphanAllContainer((std._Container_base12*)self);
-            if (cff((std.dc*)self))
+            if (IsLargeNarrowString((std.dc*)self))
             {
                 DeallocateNarrowChars(null, data, capacity + 1uL);
             }
@@ -556,107 +556,107 @@ internal unsafe partial class Module1
     }
 
     // _Getal(): each allocator is the empty first member of its vector's compressed pair.
-    internal static NativeLayouts.aax* glj(NativeLayouts.StdRecord_51* self)
+    internal static NativeLayouts.aax* GetAllocatorOfStdRecord_51(NativeLayouts.StdRecord_51* self)
     {
         return (NativeLayouts.aax*)self;
     }
 
-    internal static NativeLayouts.AllocatorSetting* glt(NativeLayouts.StdRecord_53* self)
+    internal static NativeLayouts.AllocatorSetting* GetAllocatorOfCategory2DVectorPair(NativeLayouts.StdRecord_53* self)
     {
         return (NativeLayouts.AllocatorSetting*)self;
     }
 
-    internal static NativeLayouts.AllocatorProfile* glw(NativeLayouts.StdRecord_54* self)
+    internal static NativeLayouts.AllocatorProfile* GetAllocatorOfCategoryVectorPair(NativeLayouts.StdRecord_54* self)
     {
         return (NativeLayouts.AllocatorProfile*)self;
     }
 
-    internal static NativeLayouts.AllocatorBundle* glz(NativeLayouts.StdRecord_55* self)
+    internal static NativeLayouts.AllocatorBundle* GetAllocatorOfPreset2DVectorPair(NativeLayouts.StdRecord_55* self)
     {
         return (NativeLayouts.AllocatorBundle*)self;
     }
 
-    internal static NativeLayouts.AllocatorBundle* nhi(NativeLayouts.StdRecord_55* self)
+    internal static NativeLayouts.AllocatorBundle* GetAllocatorOfPreset2DVectorPairForCopy(NativeLayouts.StdRecord_55* self)
     {
         return (NativeLayouts.AllocatorBundle*)self;
     }
 
-    internal static NativeLayouts.AllocatorCollection* gmd(NativeLayouts.StdRecord_56* self)
+    internal static NativeLayouts.AllocatorCollection* GetAllocatorOfPresetVectorPair(NativeLayouts.StdRecord_56* self)
     {
         return (NativeLayouts.AllocatorCollection*)self;
     }
 
-    internal static NativeLayouts.AllocatorCollection* nhj(NativeLayouts.StdRecord_56* self)
+    internal static NativeLayouts.AllocatorCollection* GetAllocatorOfPresetVectorPairForCopy(NativeLayouts.StdRecord_56* self)
     {
         return (NativeLayouts.AllocatorCollection*)self;
     }
 
-    internal static NativeLayouts.AllocatorFixedPlacement* gml(NativeLayouts.StdRecord_49* self)
+    internal static NativeLayouts.AllocatorFixedPlacement* GetAllocatorOfFiducialMarkerVectorPair(NativeLayouts.StdRecord_49* self)
     {
         return (NativeLayouts.AllocatorFixedPlacement*)self;
     }
 
-    internal static NativeLayouts.AllocatorInfield* gmp(NativeLayouts.StdRecord_43* self)
+    internal static NativeLayouts.AllocatorInfield* GetAllocatorOfInfieldCorrectionInputVectorPair(NativeLayouts.StdRecord_43* self)
     {
         return (NativeLayouts.AllocatorInfield*)self;
     }
 
-    internal static NativeLayouts.AllocatorDetection* gmt(NativeLayouts.StdRecord_40* self)
+    internal static NativeLayouts.AllocatorDetection* GetAllocatorOfDetectionResultVectorPair(NativeLayouts.StdRecord_40* self)
     {
         return (NativeLayouts.AllocatorDetection*)self;
     }
 
-    internal static NativeLayouts.AllocatorHandEye* gmx(NativeLayouts.StdRecord_41* self)
+    internal static NativeLayouts.AllocatorHandEye* GetAllocatorOfHandEyeInputVectorPair(NativeLayouts.StdRecord_41* self)
     {
         return (NativeLayouts.AllocatorHandEye*)self;
     }
 
-    internal static NativeLayouts.OpaqueSlotHandle* gnb(NativeLayouts.StdRecord_45* self)
+    internal static NativeLayouts.OpaqueSlotHandle* GetAllocatorOfMultiCameraResidualVectorPair(NativeLayouts.StdRecord_45* self)
     {
         return (NativeLayouts.OpaqueSlotHandle*)self;
     }
 
-    internal static NativeLayouts.OpaqueSlotHandle* nho(NativeLayouts.StdRecord_45* self)
+    internal static NativeLayouts.OpaqueSlotHandle* GetAllocatorOfMultiCameraResidualVectorPairForCopy(NativeLayouts.StdRecord_45* self)
     {
         return (NativeLayouts.OpaqueSlotHandle*)self;
     }
 
-    internal static NativeLayouts.OpaqueCellHandle* gnf(NativeLayouts.StdRecord_50* self)
+    internal static NativeLayouts.OpaqueCellHandle* GetAllocatorOfFloatMatrix4VectorPair(NativeLayouts.StdRecord_50* self)
     {
         return (NativeLayouts.OpaqueCellHandle*)self;
     }
 
-    internal static NativeLayouts.OpaqueCellHandle* nhp(NativeLayouts.StdRecord_50* self)
+    internal static NativeLayouts.OpaqueCellHandle* GetAllocatorOfFloatMatrix4VectorPairForCopy(NativeLayouts.StdRecord_50* self)
     {
         return (NativeLayouts.OpaqueCellHandle*)self;
     }
 
-    internal static NativeLayouts.OpaqueTokenHandle* gnj(NativeLayouts.StdRecord_42* self)
+    internal static NativeLayouts.OpaqueTokenHandle* GetAllocatorOfHandEyeResidualVectorPair(NativeLayouts.StdRecord_42* self)
     {
         return (NativeLayouts.OpaqueTokenHandle*)self;
     }
 
-    internal static NativeLayouts.OpaqueTokenHandle* nhq(NativeLayouts.StdRecord_42* self)
+    internal static NativeLayouts.OpaqueTokenHandle* GetAllocatorOfHandEyeResidualVectorPairForCopy(NativeLayouts.StdRecord_42* self)
     {
         return (NativeLayouts.OpaqueTokenHandle*)self;
     }
 
-    internal static NativeLayouts.AllocatorMarkerShape* gnn(NativeLayouts.StdRecord_44* self)
+    internal static NativeLayouts.AllocatorMarkerShape* GetAllocatorOfMarkerShapeVectorPair(NativeLayouts.StdRecord_44* self)
     {
         return (NativeLayouts.AllocatorMarkerShape*)self;
     }
 
-    internal static NativeLayouts.AllocatorMarkerShape* nhr(NativeLayouts.StdRecord_44* self)
+    internal static NativeLayouts.AllocatorMarkerShape* GetAllocatorOfMarkerShapeVectorPairForCopy(NativeLayouts.StdRecord_44* self)
     {
         return (NativeLayouts.AllocatorMarkerShape*)self;
     }
 
-    internal static NativeLayouts.AllocatorCamera* gnt(NativeLayouts.StdRecord_46* self)
+    internal static NativeLayouts.AllocatorCamera* GetAllocatorOfStdRecord_46(NativeLayouts.StdRecord_46* self)
     {
         return (NativeLayouts.AllocatorCamera*)self;
     }
 
-    internal static NativeLayouts.AllocatorByte* gnx(NativeLayouts.StdRecord_98* self)
+    internal static NativeLayouts.AllocatorByte* GetAllocatorOfByteVectorPair(NativeLayouts.StdRecord_98* self)
     {
         return (NativeLayouts.AllocatorByte*)self;
     }
@@ -749,7 +749,7 @@ internal unsafe partial class Module1
                     destroy(element);
                 }
             }
-            cho(v[0], (ulong)(v[2] - v[0]));
+            DeallocateStorage(v[0], (ulong)(v[2] - v[0]));
             v[0] = null;
             v[1] = null;
             v[2] = null;
@@ -797,7 +797,7 @@ internal unsafe partial class Module1
         ulong size = (ulong)(v[1] - v[0]) / elementSize;
         if (size == VectorStorageMaxSize(elementSize))
         {
-            gfl();
+            ThrowVectorTooLong();
         }
         VectorStorageReallocate(vector, VectorStorageGrowth(vector, size + 1uL, elementSize), elementSize, value, construct, destroy);
     }

@@ -3,17 +3,17 @@ using NativeLayouts;
 internal partial class Module1
 {
     /// <summary>
-    /// Allocation path for blocks of 4096 bytes or more; 001_part's ckg aligns them and cho frees
+    /// Allocation path for blocks of 4096 bytes or more; 001_part's AllocateAlignedLargeBlock aligns them and DeallocateStorage frees
     /// them again.
     /// </summary>
     internal static unsafe void* AllocateLargeBytes(ulong bytes)
     {
-        return ckg(bytes);
+        return AllocateAlignedLargeBlock(bytes);
     }
 
     internal static void ThrowBadArrayNewLength()
     {
-        byx();
+        RaiseBadArrayNewLength();
     }
 
     /// <summary>
@@ -33,27 +33,27 @@ internal partial class Module1
     }
 
     // The allocators are empty: constructing one only hands back its address.
-    internal static unsafe AllocatorByte* AsByteBuffer(AllocatorByte* allocator)
+    internal static unsafe AllocatorByte* ConstructByteAllocator(AllocatorByte* allocator)
     {
         return allocator;
     }
 
-    internal static unsafe AllocatorDetection* AsDetectionResultBuffer(AllocatorDetection* allocator)
+    internal static unsafe AllocatorDetection* ConstructDetectionResultAllocator(AllocatorDetection* allocator)
     {
         return allocator;
     }
 
-    internal static unsafe AllocatorHandEye* AsHandEyeInputBuffer(AllocatorHandEye* allocator)
+    internal static unsafe AllocatorHandEye* ConstructHandEyeInputAllocator(AllocatorHandEye* allocator)
     {
         return allocator;
     }
 
-    internal static unsafe AllocatorInfield* AsInfieldCorrectionInputVector(AllocatorInfield* allocator)
+    internal static unsafe AllocatorInfield* ConstructInfieldCorrectionInputAllocator(AllocatorInfield* allocator)
     {
         return allocator;
     }
 
-    internal static unsafe AllocatorInt* AsIntBuffer(AllocatorInt* allocator)
+    internal static unsafe AllocatorInt* ConstructIntAllocator(AllocatorInt* allocator)
     {
         return allocator;
     }
@@ -138,7 +138,7 @@ internal partial class Module1
         return ForwardNarrowCharPointerArg2(argument);
     }
 
-    internal static unsafe _Container_proxy* ForwardContainerProxy2(_Container_proxy* pointer)
+    internal static unsafe _Container_proxy* AddressOfContainerProxy(_Container_proxy* pointer)
     {
         return ForwardContainerProxy(pointer);
     }
@@ -153,7 +153,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe _Container_proxy* ConstructContainerProxy(_Container_proxy* proxy, _Container_base12* container)
     {
-        bzc((std._Container_proxy*)proxy, (std._Container_base12*)container);
+        ConstructContainerProxy((std._Container_proxy*)proxy, (std._Container_base12*)container);
         return proxy;
     }
 
@@ -162,89 +162,89 @@ internal partial class Module1
         DeleteContainerProxy((std.de*)allocator, (std._Container_proxy*)proxy);
     }
 
-    internal static unsafe AllocatorDetection* ForwardDetectionResultBuffer(AllocatorDetection* argument)
+    internal static unsafe AllocatorDetection* ForwardDetectionResultAllocator(AllocatorDetection* argument)
     {
-        return ForwardAbqPointer(argument);
+        return ForwardDetectionAllocatorPointer(argument);
     }
 
-    internal static unsafe AllocatorHandEye* ForwardHandEyeInputBuffer(AllocatorHandEye* argument)
+    internal static unsafe AllocatorHandEye* ForwardHandEyeInputAllocator(AllocatorHandEye* argument)
     {
-        return ForwardBufferHandle(argument);
+        return PassHandEyeInputAllocator(argument);
     }
 
-    internal static unsafe AllocatorFixedPlacement* ForwardUlongBuffer(AllocatorFixedPlacement* argument)
+    internal static unsafe AllocatorFixedPlacement* ForwardFixedPlacementAllocator(AllocatorFixedPlacement* argument)
     {
-        return ForwardAbl(argument);
+        return PassFixedPlacementAllocator(argument);
     }
 
-    internal static unsafe AllocatorInt* ForwardIntBuffer(AllocatorInt* argument)
+    internal static unsafe AllocatorInt* ForwardIntAllocator(AllocatorInt* argument)
     {
-        return ForwardAhl(argument);
+        return PassIntAllocator(argument);
     }
 
-    internal static unsafe AllocatorLocalInterface* ForwardLocalInterfaceBuffer(AllocatorLocalInterface* argument)
+    internal static unsafe AllocatorLocalInterface* ForwardLocalInterfaceAllocator(AllocatorLocalInterface* argument)
     {
-        return ForwardWu(argument);
+        return PassLocalInterfaceAllocator(argument);
     }
 
-    internal static unsafe AllocatorSubnet* ForwardSubnetBuffer(AllocatorSubnet* argument)
+    internal static unsafe AllocatorSubnet* ForwardSubnetAllocator(AllocatorSubnet* argument)
     {
-        return ForwardWv(argument);
+        return PassSubnetAllocator(argument);
     }
 
-    internal static unsafe WideBuffer* ForwardWideBuffer(WideBuffer* argument)
+    internal static unsafe WideBuffer* ForwardAcquisitionAllocator(WideBuffer* argument)
     {
-        return ForwardVz(argument);
+        return PassAcquisitionAllocator(argument);
     }
 
-    internal static unsafe WideBufferAlt* ForwardWideBufferAlt(WideBufferAlt* argument)
+    internal static unsafe WideBufferAlt* ForwardAcquisition2DAllocator(WideBufferAlt* argument)
     {
-        return ForwardWm(argument);
+        return PassAcquisition2DAllocator(argument);
     }
 
-    internal static unsafe OpaqueSlotHandle* ForwardOpaqueSlotHandle(OpaqueSlotHandle* argument)
+    internal static unsafe OpaqueSlotHandle* ForwardMultiCameraResidualAllocator(OpaqueSlotHandle* argument)
     {
-        return ForwardAbs(argument);
+        return PassMultiCameraResidualAllocator(argument);
     }
 
-    internal static unsafe OpaqueCellHandle* ForwardOpaqueCellHandle(OpaqueCellHandle* argument)
+    internal static unsafe OpaqueCellHandle* ForwardFloatMatrixAllocator(OpaqueCellHandle* argument)
     {
-        return ForwardAbu(argument);
+        return PassFloatMatrixAllocator(argument);
     }
 
-    internal static unsafe OpaqueTokenHandle* ForwardOpaqueTokenHandle(OpaqueTokenHandle* argument)
+    internal static unsafe OpaqueTokenHandle* ForwardHandEyeResidualAllocator(OpaqueTokenHandle* argument)
     {
         return argument;
     }
 
-    internal static unsafe AllocatorMarkerShape* ForwardOpaqueRecordHandle(AllocatorMarkerShape* argument)
+    internal static unsafe AllocatorMarkerShape* ForwardMarkerShapeAllocator(AllocatorMarkerShape* argument)
     {
         return argument;
     }
 
-    internal static unsafe AllocatorBundle* ForwardOpaqueBufferHandle(AllocatorBundle* argument)
+    internal static unsafe AllocatorBundle* ForwardPreset2DAllocator(AllocatorBundle* argument)
     {
         return argument;
     }
 
-    internal static unsafe AllocatorCollection* ForwardOpaqueBlockHandle(AllocatorCollection* argument)
+    internal static unsafe AllocatorCollection* ForwardPresetAllocator(AllocatorCollection* argument)
     {
         return argument;
     }
 
-    internal static unsafe ValueMarkerOne* ForwardValueMarkerOne(ValueMarkerOne* argument)
+    internal static unsafe ValueMarkerOne* ForwardWideStringAllocator(ValueMarkerOne* argument)
     {
-        return ForwardZm(argument);
+        return PassWideAllocator(argument);
     }
 
-    internal static unsafe ElementBase* ForwardValueMarkerTwo(ElementBase* argument)
+    internal static unsafe ElementBase* ForwardNarrowStringAllocator(ElementBase* argument)
     {
-        return ForwardZn(argument);
+        return PassNarrowAllocator(argument);
     }
 
-    internal static unsafe ElementBase* IdentityElement(ElementBase* element)
+    internal static unsafe ElementBase* PassNarrowStringAllocator(ElementBase* element)
     {
-        return IdentityZn(element);
+        return ConstructElementBase(element);
     }
 
     internal static unsafe Galberio.Settings.Acquisition* ForwardSettingsAcquisitionPointer(Galberio.Settings.Acquisition* argument)
@@ -309,123 +309,123 @@ internal partial class Module1
 
     // Vector storage (+0 container proxy, +8 first, +16 last, +24 end): the empty forms leave all
     // four null, the others take the range they are given.
-    internal static unsafe Frame32Item01* ConstructFrame32Item01(Frame32Item01* storage)
+    internal static unsafe Frame32Item01* ConstructEmptyDetectionResultVectorValue(Frame32Item01* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
         return storage;
     }
 
-    internal static unsafe void InitializeFrame32Item01(Frame32Item01* storage, long first, long last, long end)
+    internal static unsafe void InitializeDetectionResultVectorValueFromRange(Frame32Item01* storage, long first, long last, long end)
     {
         SetVectorStorage(storage, first, last, end);
     }
 
-    internal static unsafe void InitializeFrame32Item02(Frame32Item02* storage)
+    internal static unsafe void InitializeEmptyHandEyeInputVectorValue(Frame32Item02* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeFrame32Item02(Frame32Item02* storage, Galberio.Calibration.HandEyeInput* first, Galberio.Calibration.HandEyeInput* last, Galberio.Calibration.HandEyeInput* end)
+    internal static unsafe void InitializeHandEyeInputVectorValueFromRange(Frame32Item02* storage, Galberio.Calibration.HandEyeInput* first, Galberio.Calibration.HandEyeInput* last, Galberio.Calibration.HandEyeInput* end)
     {
         SetVectorStorage(storage, (long)first, (long)last, (long)end);
     }
 
-    internal static unsafe void InitializeFrame32Item03(Frame32Item03* storage)
+    internal static unsafe void InitializeEmptyHandEyeResidualVectorValue(Frame32Item03* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeFrame32Item04(Frame32Item04* storage)
+    internal static unsafe void InitializeEmptyInfieldCorrectionInputVectorValue(Frame32Item04* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeFrame32Item05(Frame32Item05* storage)
+    internal static unsafe void InitializeEmptyMarkerShapeVectorValue(Frame32Item05* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeFrame32Item06(Frame32Item06* storage)
+    internal static unsafe void InitializeEmptyMultiCameraResidualVectorValue(Frame32Item06* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeFrame32Item06(Frame32Item06* storage, Galberio.Calibration.MultiCameraResidual* first, Galberio.Calibration.MultiCameraResidual* last, Galberio.Calibration.MultiCameraResidual* end)
+    internal static unsafe void InitializeMultiCameraResidualVectorValueFromRange(Frame32Item06* storage, Galberio.Calibration.MultiCameraResidual* first, Galberio.Calibration.MultiCameraResidual* last, Galberio.Calibration.MultiCameraResidual* end)
     {
         SetVectorStorage(storage, (long)first, (long)last, (long)end);
     }
 
-    internal static unsafe void InitializeFrame32Item08(Frame32Item08* storage, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* first, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* last, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* end)
+    internal static unsafe void InitializeSubnetVectorValueFromRange(Frame32Item08* storage, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* first, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* last, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* end)
     {
         SetVectorStorage(storage, (long)first, (long)last, (long)end);
     }
 
-    internal static unsafe void InitializeFrame32Item09(Frame32Item09* storage, Galberio.CameraState.Network.LocalInterface* first, Galberio.CameraState.Network.LocalInterface* last, Galberio.CameraState.Network.LocalInterface* end)
+    internal static unsafe void InitializeLocalInterfaceVectorValueFromRange(Frame32Item09* storage, Galberio.CameraState.Network.LocalInterface* first, Galberio.CameraState.Network.LocalInterface* last, Galberio.CameraState.Network.LocalInterface* end)
     {
         SetVectorStorage(storage, (long)first, (long)last, (long)end);
     }
 
-    internal static unsafe void InitializeFrame32Item10(Frame32Item10* storage)
+    internal static unsafe void InitializeEmptyFiducialMarkerVectorValue(Frame32Item10* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeFrame32Item10(Frame32Item10* storage, long first, long last, long end)
+    internal static unsafe void InitializeFiducialMarkerVectorValueFromRange(Frame32Item10* storage, long first, long last, long end)
     {
         SetVectorStorage(storage, first, last, end);
     }
 
-    internal static unsafe void InitializeFrame32Item11(Frame32Item11* storage)
+    internal static unsafe void InitializeEmptyFloatMatrix4VectorValue(Frame32Item11* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeFrame32Item11(Frame32Item11* storage, Galberio.FloatMatrix4* first, Galberio.FloatMatrix4* last, Galberio.FloatMatrix4* end)
+    internal static unsafe void InitializeFloatMatrix4VectorValueFromRange(Frame32Item11* storage, Galberio.FloatMatrix4* first, Galberio.FloatMatrix4* last, Galberio.FloatMatrix4* end)
     {
         SetVectorStorage(storage, (long)first, (long)last, (long)end);
     }
 
-    internal static unsafe void InitializeFrame32Item13(Frame32Item13* storage)
+    internal static unsafe void InitializeEmptyPointXYZVectorValue(Frame32Item13* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeFrame32Item16(Frame32Item16* storage)
+    internal static unsafe void InitializeEmptyPreset2DVectorValue(Frame32Item16* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeFrame32Item17(Frame32Item17* storage)
+    internal static unsafe void InitializeEmptyPresetVectorValue(Frame32Item17* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeFrame32Item18(Frame32Item18* storage)
+    internal static unsafe void InitializeEmptyAcquisition2DVectorValue(Frame32Item18* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeFrame32Item18(Frame32Item18* storage, Galberio.Settings2D.Acquisition* first, Galberio.Settings2D.Acquisition* last, Galberio.Settings2D.Acquisition* end)
+    internal static unsafe void InitializeAcquisition2DVectorValueFromRange(Frame32Item18* storage, Galberio.Settings2D.Acquisition* first, Galberio.Settings2D.Acquisition* last, Galberio.Settings2D.Acquisition* end)
     {
         SetVectorStorage(storage, (long)first, (long)last, (long)end);
     }
 
-    internal static unsafe void InitializeFrame32Item19(Frame32Item19* storage)
+    internal static unsafe void InitializeEmptyAcquisitionVectorValue(Frame32Item19* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeFrame32Item19(Frame32Item19* storage, Galberio.Settings.Acquisition* first, Galberio.Settings.Acquisition* last, Galberio.Settings.Acquisition* end)
+    internal static unsafe void InitializeAcquisitionVectorValueFromRange(Frame32Item19* storage, Galberio.Settings.Acquisition* first, Galberio.Settings.Acquisition* last, Galberio.Settings.Acquisition* end)
     {
         SetVectorStorage(storage, (long)first, (long)last, (long)end);
     }
 
-    internal static unsafe void InitializeFrame32Item20(Frame32Item20* storage)
+    internal static unsafe void InitializeEmptyIntVectorValue(Frame32Item20* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeFrame32Item20(Frame32Item20* storage, int* first, int* last, int* end)
+    internal static unsafe void InitializeIntVectorValueFromRange(Frame32Item20* storage, int* first, int* last, int* end)
     {
         SetVectorStorage(storage, (long)first, (long)last, (long)end);
     }
@@ -438,12 +438,12 @@ internal partial class Module1
     // String values: the same empty wide and narrow strings that 001_part builds.
     internal static unsafe void InitializeCompressedPairOne(CompressedPairOne* value)
     {
-        cip((std.db*)value);
+        ConstructWideStringValue((std.db*)value);
     }
 
     internal static unsafe void InitializePairBase(PairBase* value)
     {
-        ciq((std.dc*)value);
+        ConstructNarrowStringValue((std.dc*)value);
     }
 
     internal static unsafe Galberio.PointXYZ* ConstructPointXYZ(Galberio.PointXYZ* point, float x, float y, float z)
@@ -457,17 +457,17 @@ internal partial class Module1
 
     internal static unsafe Galberio.Resolution* ConstructResolution(Galberio.Resolution* resolution, ulong width, ulong height)
     {
-        return juy(resolution, width, height);
+        return SetResolutionDimensions(resolution, width, height);
     }
 
     internal static unsafe ulong GetPointCapacity(tl* vector)
     {
-        return gfn(vector);
+        return GetPointXYZVectorCapacity(vector);
     }
 
     internal static unsafe ulong GetPointMaxSize(tl* vector)
     {
-        return gfo(vector);
+        return GetPointXYZVectorMaxSize(vector);
     }
 
     internal static unsafe ulong GetFiducialMarkerCapacity(FiducialMarkerVector* vector)
@@ -510,7 +510,7 @@ internal partial class Module1
 
     internal static unsafe Galberio.Settings2D.Acquisition* UninitializedCopyAcquisitions2D(Galberio.Settings2D.Acquisition* first, Galberio.Settings2D.Acquisition* last, Galberio.Settings2D.Acquisition* destination, WideBufferAlt* allocator)
     {
-        return cmj(first, last, destination, (std.ol*)allocator);
+        return UninitializedCopyAcquisitions2D(first, last, destination, (std.ol*)allocator);
     }
 
     internal static unsafe Galberio.PointXYZ* UninitializedCopyPointXyz(Galberio.PointXYZ* first, Galberio.PointXYZ* last, Galberio.PointXYZ* destination, to* allocator)
@@ -565,20 +565,20 @@ internal partial class Module1
         return destination;
     }
 
-    internal static unsafe Galberio.Presets.PresetBlock200* UninitializedCopyPresetBlock200(Galberio.Presets.PresetBlock200* first, Galberio.Presets.PresetBlock200* last, Galberio.Presets.PresetBlock200* destination, AllocatorBundle* allocator)
+    internal static unsafe Galberio.Presets.PresetBlock200* UninitializedCopyPresets2D(Galberio.Presets.PresetBlock200* first, Galberio.Presets.PresetBlock200* last, Galberio.Presets.PresetBlock200* destination, AllocatorBundle* allocator)
     {
         for (; first != last; first++, destination++)
         {
-            ConstructPresetBlock200Copy(destination, first);
+            ConstructPreset2DCopy(destination, first);
         }
         return destination;
     }
 
-    internal static unsafe Galberio.Presets.PresetBlock680* UninitializedCopyPresetBlock680(Galberio.Presets.PresetBlock680* first, Galberio.Presets.PresetBlock680* last, Galberio.Presets.PresetBlock680* destination, AllocatorCollection* allocator)
+    internal static unsafe Galberio.Presets.PresetBlock680* UninitializedCopyPresets(Galberio.Presets.PresetBlock680* first, Galberio.Presets.PresetBlock680* last, Galberio.Presets.PresetBlock680* destination, AllocatorCollection* allocator)
     {
         for (; first != last; first++, destination++)
         {
-            ConstructPresetBlock680Copy(destination, first);
+            ConstructPresetCopy(destination, first);
         }
         return destination;
     }

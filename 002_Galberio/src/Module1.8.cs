@@ -36,8 +36,8 @@ internal partial class Module1
     {
         if (self != other)
         {
-            gkh((SignedByteString*)self, 0uL);
-            gdp((SignedByteString*)self, GetStringData((SignedByteString*)other), gdl((SignedByteString*)other));
+            SetNarrowStringSize((SignedByteString*)self, 0uL);
+            AppendNarrowChars((SignedByteString*)self, GetStringData((SignedByteString*)other), GetNarrowStringSize((SignedByteString*)other));
         }
     }
 
@@ -57,13 +57,13 @@ internal partial class Module1
 
     /// <summary>
     /// Sets up a vector of count elements of T: a proxy of its own and storage from the allocator
-    /// of 001_part (freed with cho). The caller constructs the elements.
+    /// of 001_part (freed with DeallocateStorage). The caller constructs the elements.
     /// </summary>
     internal static unsafe T* ConstructVectorStorage<T>(void* self, ulong count) where T : unmanaged
     {
         byte* vector = (byte*)self;
         std._Container_proxy* proxy = AllocateContainerProxies(null, 1uL);
-        bzc(proxy, (std._Container_base12*)vector);
+        ConstructContainerProxy(proxy, (std._Container_base12*)vector);
         *(std._Container_proxy**)vector = proxy;
         T* first = (T*)AllocateStorage(count * (ulong)sizeof(T));
         *(T**)(vector + 8) = first;
@@ -303,14 +303,14 @@ internal partial class Module1
     /// <summary>
     /// A Settings2D from native settings, filled through SetFromCpp.
     /// </summary>
-    internal static unsafe Galberio.NET.Settings2D fqm(Galberio.Settings2D* native)
+    internal static unsafe Galberio.NET.Settings2D ToManagedSettings2D(Galberio.Settings2D* native)
     {
         Galberio.NET.Settings2D settings = new Galberio.NET.Settings2D();
         settings.SetFromCpp(native);
         return settings;
     }
 
-    internal static unsafe Galberio.NET.Settings fqm(Galberio.Settings* native)
+    internal static unsafe Galberio.NET.Settings ToManagedSettings(Galberio.Settings* native)
     {
         Galberio.NET.Settings settings = new Galberio.NET.Settings();
         settings.SetFromCpp(native);
@@ -392,7 +392,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe Galberio.FrameInfo.SystemInfo.ComputeDevice.Model* _SetModel2(Galberio.FrameInfo.SystemInfo.ComputeDevice.Model* self, Galberio.FrameInfo.SystemInfo.ComputeDevice.Model* other)
+    internal static unsafe Galberio.FrameInfo.SystemInfo.ComputeDevice.Model* _SetComputeDeviceModel(Galberio.FrameInfo.SystemInfo.ComputeDevice.Model* self, Galberio.FrameInfo.SystemInfo.ComputeDevice.Model* other)
     {
         AssignSdkString(self, other);
         return self;
@@ -413,65 +413,65 @@ internal partial class Module1
     // Presets: a preset is its name (40) and its settings at 40 (680 = 40 + 640, 200 = 40 + 160);
     // a category is its name and the vector of its presets at 40 (72).
 
-    internal static unsafe SignedByteString* jwt(Galberio.Presets.PresetBlock680* preset)
+    internal static unsafe SignedByteString* GetPresetName(Galberio.Presets.PresetBlock680* preset)
     {
         return (SignedByteString*)preset;
     }
 
-    internal static unsafe Galberio.Settings* jwu(Galberio.Presets.PresetBlock680* preset)
+    internal static unsafe Galberio.Settings* GetPresetSettings(Galberio.Presets.PresetBlock680* preset)
     {
         return (Galberio.Settings*)((byte*)preset + 40);
     }
 
-    internal static unsafe SignedByteString* jwz(Galberio.Presets.PresetBlock200* preset)
+    internal static unsafe SignedByteString* GetPreset2DName(Galberio.Presets.PresetBlock200* preset)
     {
         return (SignedByteString*)preset;
     }
 
-    internal static unsafe Galberio.Settings2D* jxa(Galberio.Presets.PresetBlock200* preset)
+    internal static unsafe Galberio.Settings2D* GetPreset2DSettings(Galberio.Presets.PresetBlock200* preset)
     {
         return (Galberio.Settings2D*)((byte*)preset + 40);
     }
 
-    internal static unsafe SignedByteString* jxd(Galberio.Presets.PresetBlock72B* category)
+    internal static unsafe SignedByteString* GetCategoryName(Galberio.Presets.PresetBlock72B* category)
     {
         return (SignedByteString*)category;
     }
 
-    internal static unsafe th* jxe(Galberio.Presets.PresetBlock72B* category)
+    internal static unsafe th* GetCategoryPresets(Galberio.Presets.PresetBlock72B* category)
     {
         return (th*)((byte*)category + 40);
     }
 
-    internal static unsafe SignedByteString* jww(Galberio.Presets.PresetBlock72A* category)
+    internal static unsafe SignedByteString* GetCategory2DName(Galberio.Presets.PresetBlock72A* category)
     {
         return (SignedByteString*)category;
     }
 
-    internal static unsafe ti* jwx(Galberio.Presets.PresetBlock72A* category)
+    internal static unsafe ti* GetCategory2DPresets(Galberio.Presets.PresetBlock72A* category)
     {
         return (ti*)((byte*)category + 40);
     }
 
     /// <summary>
     /// Category copy constructor: the name, then a vector of copies of the presets, made through
-    /// CopyPresetRangeIo as the vector copy constructor does.
+    /// CopyPresetRange as the vector copy constructor does.
     /// </summary>
     internal static unsafe Galberio.Presets.PresetBlock72B* CopyConstructCategory(Galberio.Presets.PresetBlock72B* self, Galberio.Presets.PresetBlock72B* other)
     {
-        ngm(jxd(self), jxd(other));
-        ulong count = VectorSize<Galberio.Presets.PresetBlock680>(jxe(other));
-        Galberio.Presets.PresetBlock680* first = VectorElement<Galberio.Presets.PresetBlock680>(jxe(other), 0uL);
-        CopyPresetRangeIo(jxe(self), first, first + count, ConstructVectorStorage<Galberio.Presets.PresetBlock680>(jxe(self), count));
+        CopySignedByteString(GetCategoryName(self), GetCategoryName(other));
+        ulong count = VectorSize<Galberio.Presets.PresetBlock680>(GetCategoryPresets(other));
+        Galberio.Presets.PresetBlock680* first = VectorElement<Galberio.Presets.PresetBlock680>(GetCategoryPresets(other), 0uL);
+        CopyPresetRange(GetCategoryPresets(self), first, first + count, ConstructVectorStorage<Galberio.Presets.PresetBlock680>(GetCategoryPresets(self), count));
         return self;
     }
 
     internal static unsafe Galberio.Presets.PresetBlock72A* CopyConstructCategory2D(Galberio.Presets.PresetBlock72A* self, Galberio.Presets.PresetBlock72A* other)
     {
-        ngm(jww(self), jww(other));
-        ulong count = VectorSize<Galberio.Presets.PresetBlock200>(jwx(other));
-        Galberio.Presets.PresetBlock200* first = VectorElement<Galberio.Presets.PresetBlock200>(jwx(other), 0uL);
-        CopyPresetRange(jwx(self), first, first + count, ConstructVectorStorage<Galberio.Presets.PresetBlock200>(jwx(self), count));
+        CopySignedByteString(GetCategory2DName(self), GetCategory2DName(other));
+        ulong count = VectorSize<Galberio.Presets.PresetBlock200>(GetCategory2DPresets(other));
+        Galberio.Presets.PresetBlock200* first = VectorElement<Galberio.Presets.PresetBlock200>(GetCategory2DPresets(other), 0uL);
+        CopyPreset2DRange(GetCategory2DPresets(self), first, first + count, ConstructVectorStorage<Galberio.Presets.PresetBlock200>(GetCategory2DPresets(self), count));
         return self;
     }
 }

@@ -2,7 +2,7 @@ using System;
 
 internal partial class Module1
 {
-    internal static unsafe void* DestroyAndFreeBinding(NativeColorRgbaArray* self, uint flags)
+    internal static unsafe void* DeleteNativeColorRgbaArray(NativeColorRgbaArray* self, uint flags)
     {
         DestroyDeviceArray(self);
         if ((flags & 1u) != 0u)
@@ -12,7 +12,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void* DestroyAndFreeLease(NativeColorBgraArray* self, uint flags)
+    internal static unsafe void* DeleteNativeColorBgraArray(NativeColorBgraArray* self, uint flags)
     {
         DestroyDeviceArray(self);
         if ((flags & 1u) != 0u)
@@ -22,7 +22,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void* DestroyAndFreeCursor(NativeColorRgbaSrgbArray* self, uint flags)
+    internal static unsafe void* DeleteNativeColorRgbaSrgbArray(NativeColorRgbaSrgbArray* self, uint flags)
     {
         DestroyDeviceArray(self);
         if ((flags & 1u) != 0u)
@@ -32,7 +32,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void* DestroyAndFreeToken(NativeColorBgraSrgbArray* self, uint flags)
+    internal static unsafe void* DeleteNativeColorBgraSrgbArray(NativeColorBgraSrgbArray* self, uint flags)
     {
         DestroyDeviceArray(self);
         if ((flags & 1u) != 0u)
@@ -42,7 +42,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void* DestroyAndFreeTicket(NativeColorRgbaFloatArray* self, uint flags)
+    internal static unsafe void* DeleteNativeColorRgbaFloatArray(NativeColorRgbaFloatArray* self, uint flags)
     {
         DestroyDeviceArray(self);
         if ((flags & 1u) != 0u)
@@ -52,7 +52,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void* DestroyAndFreeCell(NativePointXyzArray* self, uint flags)
+    internal static unsafe void* DeleteNativePointXyzArray(NativePointXyzArray* self, uint flags)
     {
         DestroyDeviceArray(self);
         if ((flags & 1u) != 0u)
@@ -62,7 +62,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void* DestroyAndFreeHandle(NativePointXyzwArray* self, uint flags)
+    internal static unsafe void* DeleteNativePointXyzwArray(NativePointXyzwArray* self, uint flags)
     {
         DestroyDeviceArray(self);
         if ((flags & 1u) != 0u)

@@ -69,14 +69,14 @@ internal partial class Module1
 		Galberio.StreamOrQueue* result;
 		if (streamOrQueue.CommandQueue.CommandQueue != IntPtr.Zero)
 		{
-			Galberio.OpenCLCommandQueuePtr commandQueue = Module1.flw(streamOrQueue.CommandQueue);
-			Module1.fls(self, commandQueue);
+			Galberio.OpenCLCommandQueuePtr commandQueue = Module1.ConvertCommandQueue(streamOrQueue.CommandQueue);
+			Module1.SetCommandQueue(self, commandQueue);
 			result = self;
 		}
 		else
 		{
-			Galberio.CUDAStreamPtr stream = Module1.flw(streamOrQueue.Stream);
-			Module1.fls(self, stream);
+			Galberio.CUDAStreamPtr stream = Module1.ConvertCudaStream(streamOrQueue.Stream);
+			Module1.SetCudaStream(self, stream);
 			result = self;
 		}
 		return result;
@@ -193,7 +193,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void DisposeBadAlloc(NativeLayouts.bad_alloc* self)
 	{
-		Module1.fmb((NativeLayouts.exception*)self);
+		Module1.DisposeException((NativeLayouts.exception*)self);
 	}
 
 	internal static unsafe void DisposeBadArrayNewLength(NativeLayouts.bad_array_new_length* self)
@@ -230,28 +230,28 @@ internal partial class Module1
 
 	internal static unsafe NativeLayouts._Iterator_base12* AssignIteratorBase(NativeLayouts._Iterator_base12* self, NativeLayouts._Iterator_base12* _Right)
 	{
-		Module1.fnb(self, _Right);
+		Module1.RelinkIteratorBase(self, _Right);
 		return self;
 	}
 
 	internal static unsafe void DestroyIteratorBase(NativeLayouts._Iterator_base12* self)
 	{
-		Module1.fnf(self);
+		Module1.OrphanIteratorBase(self);
 	}
 
 	internal static unsafe void SetIteratorParent(NativeLayouts._Iterator_base12* self, NativeLayouts._Container_base12* _Parent)
 	{
-		Module1.fnd(self, _Parent);
+		Module1.AdoptIteratorParent(self, _Parent);
 	}
 
 	internal static unsafe void DestroyContainerBase(NativeLayouts._Container_base12* self)
 	{
-		Module1.fmt(self);
+		Module1.OrphanAllContainer(self);
 	}
 
 	internal static unsafe void SwapContainerBase(NativeLayouts._Container_base12* self, NativeLayouts._Container_base12* other)
 	{
-		Module1.fmu(self, other);
+		Module1.SwapContainerProxy(self, other);
 	}
 
 	/// <summary>
@@ -273,12 +273,12 @@ internal partial class Module1
 
 	internal static unsafe void DisposeBadCast(NativeLayouts.bad_cast* self)
 	{
-		Module1.fmb((NativeLayouts.exception*)self);
+		Module1.DisposeException((NativeLayouts.exception*)self);
 	}
 
 	internal static unsafe void DisposeBadWeakPtr(NativeLayouts.bad_weak_ptr* self)
 	{
-		Module1.fmb((NativeLayouts.exception*)self);
+		Module1.DisposeException((NativeLayouts.exception*)self);
 	}
 
 	/// <summary>
@@ -323,13 +323,13 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe string ReadOsString(NativeLayouts.SignedByteString* _from_obj)
 	{
-		ulong count = Module1.gdm(_from_obj);
-		return Module1.fof(Module1.GetStringData(_from_obj), count);
+		ulong count = Module1.GetStringLength(_from_obj);
+		return Module1.MarshalNarrowCharsToString(Module1.GetStringData(_from_obj), count);
 	}
 
 	internal static unsafe void DisposeLogicError(NativeLayouts.logic_error* self)
 	{
-		Module1.fmb((NativeLayouts.exception*)self);
+		Module1.DisposeException((NativeLayouts.exception*)self);
 	}
 
 	internal static unsafe void DisposeInvalidArgument(NativeLayouts.invalid_argument* self)
@@ -344,7 +344,7 @@ internal partial class Module1
 
 	internal static unsafe void DisposeRuntimeError(NativeLayouts.runtime_error* self)
 	{
-		Module1.fmb((NativeLayouts.exception*)self);
+		Module1.DisposeException((NativeLayouts.exception*)self);
 	}
 
 	internal static unsafe void DisposeRangeError(NativeLayouts.range_error* self)
@@ -388,7 +388,7 @@ internal partial class Module1
 
 	internal static unsafe void DisposeBadOptionalAccess(NativeLayouts.bad_optional_access* self)
 	{
-		Module1.fmb((NativeLayouts.exception*)self);
+		Module1.DisposeException((NativeLayouts.exception*)self);
 	}
 
 	/// <summary>
@@ -416,17 +416,17 @@ internal partial class Module1
 
 	internal static unsafe void DisposeQo(NativeLayouts.qo* self)
 	{
-		Module1.DisposeQp((NativeLayouts.PointerHolder*)self);
+		Module1.DisposePointerHolder((NativeLayouts.PointerHolder*)self);
 	}
 
-	internal static unsafe void DisposeQp(NativeLayouts.PointerHolder* self)
+	internal static unsafe void DisposePointerHolder(NativeLayouts.PointerHolder* self)
 	{
-		Module1.gbj((NativeLayouts.vx*)self);
+		Module1.ReleaseVx((NativeLayouts.vx*)self);
 	}
 
 	internal static unsafe void DisposeBadVariantAccess(NativeLayouts.bad_variant_access* self)
 	{
-		Module1.fmb((NativeLayouts.exception*)self);
+		Module1.DisposeException((NativeLayouts.exception*)self);
 	}
 
 	/// <summary>
@@ -436,7 +436,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void* DeleteFirmwareVersion(Galberio.CameraInfo.FirmwareVersion* self, uint flags)
 	{
-		Module1.iws(self);
+		Module1.DestroyFirmwareVersion(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -451,7 +451,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteHardwareRevision(Galberio.CameraInfo.HardwareRevision* self, uint flags)
 	{
-		Module1.iwt(self);
+		Module1.DestroyHardwareRevision(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -464,7 +464,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteModelName(Galberio.CameraInfo.ModelName* self, uint flags)
 	{
-		Module1.iwu(self);
+		Module1.DestroyModelName(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -477,7 +477,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteSerialNumber(Galberio.CameraInfo.SerialNumber* self, uint flags)
 	{
-		Module1.iwv(self);
+		Module1.DestroySerialNumber(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -490,7 +490,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteSubnetAddress(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet.Address* self, uint flags)
 	{
-		Module1.ixm(self);
+		Module1.DestroySubnetAddress(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -503,7 +503,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteSubnetMask(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet.Mask* self, uint flags)
 	{
-		Module1.ixn(self);
+		Module1.DestroySubnetMask(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -516,7 +516,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteInterfaceName(Galberio.CameraState.Network.LocalInterface.InterfaceName* self, uint flags)
 	{
-		Module1.ixs(self);
+		Module1.DestroyInterfaceName(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -529,7 +529,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteHostname(Galberio.CameraState.Network.Hostname* self, uint flags)
 	{
-		Module1.ixv(self);
+		Module1.DestroyHostname(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -542,7 +542,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteIpv4Address(Galberio.CameraState.Network.IPV4.Address* self, uint flags)
 	{
-		Module1.ixw(self);
+		Module1.DestroyIpv4Address(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -555,7 +555,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteSoftwareVersionCore(Galberio.FrameInfo.SoftwareVersion.Core* self, uint flags)
 	{
-		Module1.iyd(self);
+		Module1.DestroySoftwareVersionCore(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -568,7 +568,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteCpuModel(Galberio.FrameInfo.SystemInfo.CPU.Model* self, uint flags)
 	{
-		Module1.iyg(self);
+		Module1.DestroyCpuModel(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -581,7 +581,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteComputeDeviceModel(Galberio.FrameInfo.SystemInfo.ComputeDevice.Model* self, uint flags)
 	{
-		Module1.iyj(self);
+		Module1.DestroyComputeDeviceModel(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -594,7 +594,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteComputeDeviceVendor(Galberio.FrameInfo.SystemInfo.ComputeDevice.Vendor* self, uint flags)
 	{
-		Module1.iyk(self);
+		Module1.DestroyComputeDeviceVendor(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -607,7 +607,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteOperatingSystem(Galberio.FrameInfo.SystemInfo.OperatingSystem* self, uint flags)
 	{
-		Module1.iyn(self);
+		Module1.DestroyOperatingSystem(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -619,80 +619,80 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe Galberio.fn* AssignFn(Galberio.fn* self, Galberio.fn* other)
+	internal static unsafe Galberio.fn* AssignColorRgbaImage(Galberio.fn* self, Galberio.fn* other)
 	{
-		Module1.frc((Galberio.re*)self, (Galberio.re*)other);
+		Module1.AssignColorRgbaArray2D((Galberio.re*)self, (Galberio.re*)other);
 		return self;
 	}
 
-	internal static unsafe void DestroyFn(Galberio.fn* self)
+	internal static unsafe void DestroyColorRgbaImage(Galberio.fn* self)
 	{
-		Module1.fre((Galberio.re*)self);
+		Module1.DestroyColorRgbaArray2D((Galberio.re*)self);
 	}
 
-	internal static unsafe Galberio.fn* CopyFn(Galberio.fn* self, Galberio.fn* other)
+	internal static unsafe Galberio.fn* CopyColorRgbaImage(Galberio.fn* self, Galberio.fn* other)
 	{
-		Module1.net((Galberio.re*)self, (Galberio.re*)other);
-		return self;
-	}
-
-	[SpecialName]
-	internal static unsafe Galberio.fo* AssignFo(Galberio.fo* self, Galberio.fo* other)
-	{
-		Module1.frg((Galberio.rf*)self, (Galberio.rf*)other);
-		return self;
-	}
-
-	internal static unsafe void DestroyFo(Galberio.fo* self)
-	{
-		Module1.fri((Galberio.rf*)self);
-	}
-
-	internal static unsafe Galberio.fo* CopyFo(Galberio.fo* self, Galberio.fo* other)
-	{
-		Module1.nev((Galberio.rf*)self, (Galberio.rf*)other);
+		Module1.CopyColorRgbaArray2D((Galberio.re*)self, (Galberio.re*)other);
 		return self;
 	}
 
 	[SpecialName]
-	internal static unsafe Galberio.fp* AssignFp(Galberio.fp* self, Galberio.fp* other)
+	internal static unsafe Galberio.fo* AssignColorBgraImage(Galberio.fo* self, Galberio.fo* other)
 	{
-		Module1.frk((Galberio.rg*)self, (Galberio.rg*)other);
+		Module1.AssignColorBgraArray2D((Galberio.rf*)self, (Galberio.rf*)other);
 		return self;
 	}
 
-	internal static unsafe void DestroyFp(Galberio.fp* self)
+	internal static unsafe void DestroyColorBgraImage(Galberio.fo* self)
 	{
-		Module1.frm((Galberio.rg*)self);
+		Module1.DestroyColorBgraArray2D((Galberio.rf*)self);
 	}
 
-	internal static unsafe Galberio.fp* CopyFp(Galberio.fp* self, Galberio.fp* other)
+	internal static unsafe Galberio.fo* CopyColorBgraImage(Galberio.fo* self, Galberio.fo* other)
 	{
-		Module1.ney((Galberio.rg*)self, (Galberio.rg*)other);
+		Module1.CopyColorBgraArray2D((Galberio.rf*)self, (Galberio.rf*)other);
 		return self;
 	}
 
 	[SpecialName]
-	internal static unsafe Galberio.fq* AssignFq(Galberio.fq* self, Galberio.fq* other)
+	internal static unsafe Galberio.fp* AssignColorSrgbImage(Galberio.fp* self, Galberio.fp* other)
 	{
-		Module1.fro((Galberio.rh*)self, (Galberio.rh*)other);
+		Module1.AssignColorSrgbArray2D((Galberio.rg*)self, (Galberio.rg*)other);
 		return self;
 	}
 
-	internal static unsafe void DestroyFq(Galberio.fq* self)
+	internal static unsafe void DestroyColorSrgbImage(Galberio.fp* self)
 	{
-		Module1.frq((Galberio.rh*)self);
+		Module1.DestroyColorSrgbArray2D((Galberio.rg*)self);
 	}
 
-	internal static unsafe Galberio.fq* CopyFq(Galberio.fq* self, Galberio.fq* other)
+	internal static unsafe Galberio.fp* CopyColorSrgbImage(Galberio.fp* self, Galberio.fp* other)
 	{
-		Module1.nfa((Galberio.rh*)self, (Galberio.rh*)other);
+		Module1.CopyColorSrgbArray2D((Galberio.rg*)self, (Galberio.rg*)other);
+		return self;
+	}
+
+	[SpecialName]
+	internal static unsafe Galberio.fq* AssignColorBgraSrgbImage(Galberio.fq* self, Galberio.fq* other)
+	{
+		Module1.AssignColorBgraSrgbArray2D((Galberio.rh*)self, (Galberio.rh*)other);
+		return self;
+	}
+
+	internal static unsafe void DestroyColorBgraSrgbImage(Galberio.fq* self)
+	{
+		Module1.DestroyColorBgraSrgbArray2D((Galberio.rh*)self);
+	}
+
+	internal static unsafe Galberio.fq* CopyColorBgraSrgbImage(Galberio.fq* self, Galberio.fq* other)
+	{
+		Module1.CopyColorBgraSrgbArray2D((Galberio.rh*)self, (Galberio.rh*)other);
 		return self;
 	}
 
 	internal static unsafe void* DeleteFrame2D(Galberio.Frame2D* self, uint flags)
 	{
-		Module1.jcw(self);
+		Module1.ReleaseFrame2D(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -707,58 +707,58 @@ internal partial class Module1
 	/// Every handle wrapper shares one scalar base, so one clear routine releases them all. The
 	/// matching Copy methods likewise share a single assign routine.
 	/// </summary>
-	internal static unsafe void DestroyRecordLj(Galberio.ModelHandleWrapper* self)
+	internal static unsafe void DestroyModelHandleWrapper(Galberio.ModelHandleWrapper* self)
 	{
-		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
 	}
 
-	internal static unsafe void DestroyRecordLk(Galberio.CalibrationHandleWrapper* self)
+	internal static unsafe void DestroyCalibrationHandleWrapper(Galberio.CalibrationHandleWrapper* self)
 	{
-		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
 	}
 
-	internal static unsafe void DestroyRecordLl(Galberio.ConfigHandleWrapper* self)
+	internal static unsafe void DestroyConfigHandleWrapper(Galberio.ConfigHandleWrapper* self)
 	{
-		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
 	}
 
-	internal static unsafe void DestroyRecordLm(Galberio.ProfileHandleWrapper* self)
+	internal static unsafe void DestroyProfileHandleWrapper(Galberio.ProfileHandleWrapper* self)
 	{
-		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
 	}
 
-	internal static unsafe void DestroyRecordLn(Galberio.DeviceHandleWrapper* self)
+	internal static unsafe void DestroyDeviceHandleWrapper(Galberio.DeviceHandleWrapper* self)
 	{
-		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
 	}
 
-	internal static unsafe Galberio.ModelHandleWrapper* CopyRecordLj(Galberio.ModelHandleWrapper* self, Galberio.ModelHandleWrapper* other)
+	internal static unsafe Galberio.ModelHandleWrapper* CopyModelHandleWrapper(Galberio.ModelHandleWrapper* self, Galberio.ModelHandleWrapper* other)
 	{
-		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
 		return self;
 	}
 
-	internal static unsafe Galberio.CalibrationHandleWrapper* CopyRecordLk(Galberio.CalibrationHandleWrapper* self, Galberio.CalibrationHandleWrapper* other)
+	internal static unsafe Galberio.CalibrationHandleWrapper* CopyCalibrationHandleWrapper(Galberio.CalibrationHandleWrapper* self, Galberio.CalibrationHandleWrapper* other)
 	{
-		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
 		return self;
 	}
 
-	internal static unsafe Galberio.ConfigHandleWrapper* CopyRecordLl(Galberio.ConfigHandleWrapper* self, Galberio.ConfigHandleWrapper* other)
+	internal static unsafe Galberio.ConfigHandleWrapper* CopyConfigHandleWrapper(Galberio.ConfigHandleWrapper* self, Galberio.ConfigHandleWrapper* other)
 	{
-		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
 		return self;
 	}
 
-	internal static unsafe Galberio.ProfileHandleWrapper* CopyRecordLm(Galberio.ProfileHandleWrapper* self, Galberio.ProfileHandleWrapper* other)
+	internal static unsafe Galberio.ProfileHandleWrapper* CopyProfileHandleWrapper(Galberio.ProfileHandleWrapper* self, Galberio.ProfileHandleWrapper* other)
 	{
-		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
 		return self;
 	}
 
-	internal static unsafe Galberio.DeviceHandleWrapper* CopyRecordLn(Galberio.DeviceHandleWrapper* self, Galberio.DeviceHandleWrapper* other)
+	internal static unsafe Galberio.DeviceHandleWrapper* CopyDeviceHandleWrapper(Galberio.DeviceHandleWrapper* self, Galberio.DeviceHandleWrapper* other)
 	{
-		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
 		return self;
 	}
 
@@ -778,13 +778,13 @@ internal partial class Module1
 
 	internal static unsafe Galberio.Mask* CopyMask(Galberio.Mask* self, Galberio.Mask* other)
 	{
-		Module1.fse((Galberio.ri*)self, (Galberio.ri*)other);
+		Module1.CopyMaskArray2D((Galberio.ri*)self, (Galberio.ri*)other);
 		return self;
 	}
 
 	internal static unsafe void DestroyMask(Galberio.Mask* self)
 	{
-		Module1.fsg((Galberio.ri*)self);
+		Module1.DestroyMaskArray2D((Galberio.ri*)self);
 	}
 
 	internal static unsafe void* DeleteUnorganizedPointCloud(Galberio.UnorganizedPointCloud* self, uint flags)
@@ -802,18 +802,18 @@ internal partial class Module1
 
 	internal static unsafe void DestroyUnorganizedPointCloud(Galberio.UnorganizedPointCloud* self)
 	{
-		Module1.ClearUx((NativeLayouts.ux*)self);
+		Module1.ReleaseUnorganizedPointCloudSharedPtr((NativeLayouts.ux*)self);
 	}
 
 	internal static unsafe Galberio.UnorganizedPointCloud* CopyUnorganizedPointCloud(Galberio.UnorganizedPointCloud* self, Galberio.UnorganizedPointCloud* other)
 	{
-		Module1.AssignUx((NativeLayouts.ux*)self, (NativeLayouts.ux*)other);
+		Module1.AssignUnorganizedPointCloudSharedPtr((NativeLayouts.ux*)self, (NativeLayouts.ux*)other);
 		return self;
 	}
 
 	internal static unsafe Galberio.ColorRGBA* SetColorRgba(Galberio.ColorRGBA* self, byte red, byte green, byte blue, byte alpha)
 	{
-		Module1.gcy((Galberio.zh*)self, red, green, blue, alpha);
+		Module1.ConstructColorRgbaBase((Galberio.zh*)self, red, green, blue, alpha);
 		return self;
 	}
 
@@ -822,40 +822,40 @@ internal partial class Module1
 	{
 		// Move assignment, which uses a different routine from the copy in
 		// CopyUnorganizedPointCloud. The source may be left emptied afterwards.
-		Module1.MoveAssignUx((NativeLayouts.ux*)self, (NativeLayouts.ux*)other);
+		Module1.MoveAssignUnorganizedPointCloudSharedPtr((NativeLayouts.ux*)self, (NativeLayouts.ux*)other);
 		return self;
 	}
 
-	internal static unsafe void DestroyRecordLo(Galberio.SessionHandleWrapper* self)
+	internal static unsafe void DestroySessionHandleWrapper(Galberio.SessionHandleWrapper* self)
 	{
-		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
 	}
 
-	internal static unsafe void DestroyRecordLp(Galberio.CaptureHandleWrapper* self)
+	internal static unsafe void DestroyCaptureHandleWrapper(Galberio.CaptureHandleWrapper* self)
 	{
-		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
 	}
 
-	internal static unsafe void DestroyRecordLq(Galberio.FrameHandleWrapper* self)
+	internal static unsafe void DestroyFrameHandleWrapper(Galberio.FrameHandleWrapper* self)
 	{
-		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
 	}
 
-	internal static unsafe Galberio.SessionHandleWrapper* CopyRecordLo(Galberio.SessionHandleWrapper* self, Galberio.SessionHandleWrapper* other)
+	internal static unsafe Galberio.SessionHandleWrapper* CopySessionHandleWrapper(Galberio.SessionHandleWrapper* self, Galberio.SessionHandleWrapper* other)
 	{
-		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
 		return self;
 	}
 
-	internal static unsafe Galberio.CaptureHandleWrapper* CopyRecordLp(Galberio.CaptureHandleWrapper* self, Galberio.CaptureHandleWrapper* other)
+	internal static unsafe Galberio.CaptureHandleWrapper* CopyCaptureHandleWrapper(Galberio.CaptureHandleWrapper* self, Galberio.CaptureHandleWrapper* other)
 	{
-		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
 		return self;
 	}
 
-	internal static unsafe Galberio.FrameHandleWrapper* CopyRecordLq(Galberio.FrameHandleWrapper* self, Galberio.FrameHandleWrapper* other)
+	internal static unsafe Galberio.FrameHandleWrapper* CopyFrameHandleWrapper(Galberio.FrameHandleWrapper* self, Galberio.FrameHandleWrapper* other)
 	{
-		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
 		return self;
 	}
 
@@ -874,13 +874,13 @@ internal partial class Module1
 
 	internal static unsafe Galberio.PointCloud* CopyPointCloud(Galberio.PointCloud* self, Galberio.PointCloud* other)
 	{
-		Module1.AssignUw((NativeLayouts.uw*)self, (NativeLayouts.uw*)other);
+		Module1.AssignPointCloudSharedPtr((NativeLayouts.uw*)self, (NativeLayouts.uw*)other);
 		return self;
 	}
 
 	internal static unsafe void DestroyPointCloud(Galberio.PointCloud* self)
 	{
-		Module1.ClearUw((NativeLayouts.uw*)self);
+		Module1.ReleasePointCloudSharedPtr((NativeLayouts.uw*)self);
 	}
 
 	[SpecialName]
@@ -888,35 +888,35 @@ internal partial class Module1
 	{
 		// Move assignment, separate from CopyPointCloud's copy. The source may be left emptied
 		// afterwards.
-		Module1.MoveAssignUw((NativeLayouts.uw*)self, (NativeLayouts.uw*)other);
+		Module1.MoveAssignPointCloudSharedPtr((NativeLayouts.uw*)self, (NativeLayouts.uw*)other);
 		return self;
 	}
 
-	internal static unsafe void DestroyRecordLr(Galberio.ResultHandleWrapper* self)
+	internal static unsafe void DestroyResultHandleWrapper(Galberio.ResultHandleWrapper* self)
 	{
-		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
 	}
 
-	internal static unsafe void DestroyRecordLs(Galberio.SettingsHandleWrapper* self)
+	internal static unsafe void DestroySettingsHandleWrapper(Galberio.SettingsHandleWrapper* self)
 	{
-		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
 	}
 
-	internal static unsafe Galberio.ResultHandleWrapper* CopyRecordLr(Galberio.ResultHandleWrapper* self, Galberio.ResultHandleWrapper* other)
+	internal static unsafe Galberio.ResultHandleWrapper* CopyResultHandleWrapper(Galberio.ResultHandleWrapper* self, Galberio.ResultHandleWrapper* other)
 	{
-		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
 		return self;
 	}
 
-	internal static unsafe Galberio.SettingsHandleWrapper* CopyRecordLs(Galberio.SettingsHandleWrapper* self, Galberio.SettingsHandleWrapper* other)
+	internal static unsafe Galberio.SettingsHandleWrapper* CopySettingsHandleWrapper(Galberio.SettingsHandleWrapper* self, Galberio.SettingsHandleWrapper* other)
 	{
-		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
 		return self;
 	}
 
 	internal static unsafe void* DeleteFrame(Galberio.Frame* self, uint flags)
 	{
-		Module1.jfm(self);
+		Module1.ReleaseFrame(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -930,39 +930,39 @@ internal partial class Module1
 	/// <summary>
 	/// Each step in this chain casts to the next base type, ending at a single cleanup routine.
 	/// </summary>
-	internal static unsafe void DisposeRjChain(NativeLayouts.rj* self)
+	internal static unsafe void DisposeRj(NativeLayouts.rj* self)
 	{
-		Module1.DisposeRkChain((NativeLayouts.rk*)self);
+		Module1.DisposeRk((NativeLayouts.rk*)self);
 	}
 
-	internal static unsafe void DisposeRkChain(NativeLayouts.rk* self)
+	internal static unsafe void DisposeRk(NativeLayouts.rk* self)
 	{
-		Module1.DisposeRlChain((NativeLayouts.rl*)self);
+		Module1.DisposeRl((NativeLayouts.rl*)self);
 	}
 
-	internal static unsafe void DisposeRlChain(NativeLayouts.rl* self)
+	internal static unsafe void DisposeRl(NativeLayouts.rl* self)
 	{
-		Module1.DisposeRmChain((NativeLayouts.rm*)self);
+		Module1.DisposeRm((NativeLayouts.rm*)self);
 	}
 
-	internal static unsafe void DisposeRmChain(NativeLayouts.rm* self)
+	internal static unsafe void DisposeRm(NativeLayouts.rm* self)
 	{
-		Module1.DisposeRnChain((NativeLayouts.rn*)self);
+		Module1.DisposeRn((NativeLayouts.rn*)self);
 	}
 
-	internal static unsafe void DisposeRnChain(NativeLayouts.rn* self)
+	internal static unsafe void DisposeRn(NativeLayouts.rn* self)
 	{
-		Module1.DisposeRoChain((NativeLayouts.ro*)self);
+		Module1.DisposeRo((NativeLayouts.ro*)self);
 	}
 
-	internal static unsafe void DisposeRoChain(NativeLayouts.ro* self)
+	internal static unsafe void DisposeRo(NativeLayouts.ro* self)
 	{
-		Module1.gas((NativeLayouts.uh*)self);
+		Module1.ReleaseUh((NativeLayouts.uh*)self);
 	}
 
 	internal static unsafe void* DeleteNetworkConfigurationHostname(Galberio.NetworkConfiguration.Hostname* self, uint flags)
 	{
-		Module1.iyy(self);
+		Module1.DestroyNetworkConfigurationHostname(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -975,7 +975,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteNetworkConfigurationIpv4Address(Galberio.NetworkConfiguration.IPV4.Address* self, uint flags)
 	{
-		Module1.iyz(self);
+		Module1.DestroyNetworkConfigurationIpv4Address(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -988,7 +988,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteNetworkConfigurationSubnetMask(Galberio.NetworkConfiguration.IPV4.SubnetMask* self, uint flags)
 	{
-		Module1.iza(self);
+		Module1.DestroyNetworkConfigurationSubnetMask(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -1001,7 +1001,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteCamera(Galberio.Camera* self, uint flags)
 	{
-		Module1.jru(self);
+		Module1.ReleaseCamera(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -1012,7 +1012,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void DisposeRp(NativeLayouts.Chunk24Item51* self)
+	internal static unsafe void DestroyVectorIterator(NativeLayouts.Chunk24Item51* self)
 	{
 		Module1.DestroyIteratorBase((NativeLayouts._Iterator_base12*)self);
 	}
@@ -1036,18 +1036,18 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe Galberio.CameraAddress* CopyCameraAddress(Galberio.CameraAddress* self, Galberio.CameraAddress* other)
 	{
-		Module1.ngm((NativeLayouts.SignedByteString*)self, (NativeLayouts.SignedByteString*)other);
+		Module1.CopySignedByteString((NativeLayouts.SignedByteString*)self, (NativeLayouts.SignedByteString*)other);
 		return self;
 	}
 
 	internal static unsafe void DestroyCameraAddress(Galberio.CameraAddress* self)
 	{
-		Module1.gdq((NativeLayouts.SignedByteString*)self);
+		Module1.DestroySignedByteString((NativeLayouts.SignedByteString*)self);
 	}
 
 	internal static unsafe void* DeleteComputeDevice(Galberio.ComputeDevice* self, uint flags)
 	{
-		Module1.jvr(self);
+		Module1.ReleaseComputeDevice(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -1058,20 +1058,20 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void DestroyRecordLt(Galberio.PointCloudHandleWrapper* self)
+	internal static unsafe void DestroyPointCloudHandleWrapper(Galberio.PointCloudHandleWrapper* self)
 	{
-		Module1.ClearYj((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
 	}
 
-	internal static unsafe Galberio.PointCloudHandleWrapper* CopyRecordLt(Galberio.PointCloudHandleWrapper* self, Galberio.PointCloudHandleWrapper* other)
+	internal static unsafe Galberio.PointCloudHandleWrapper* CopyPointCloudHandleWrapper(Galberio.PointCloudHandleWrapper* self, Galberio.PointCloudHandleWrapper* other)
 	{
-		Module1.AssignYj((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
 		return self;
 	}
 
 	internal static unsafe void* DeleteApplication(Galberio.Application* self, uint flags)
 	{
-		Module1.jfg(self);
+		Module1.DestroyApplication(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -1084,7 +1084,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteDetectionResult(Galberio.Calibration.DetectionResult* self, uint flags)
 	{
-		Module1.kgi(self);
+		Module1.DestroyDetectionResult(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -1097,7 +1097,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteMarkerShape(Galberio.Calibration.MarkerShape* self, uint flags)
 	{
-		Module1.kfi(self);
+		Module1.DestroyMarkerShape(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -1112,18 +1112,18 @@ internal partial class Module1
 	/// Copies each element into a new managed array of the vector's length. An empty vector yields
 	/// an empty array, never null.
 	/// </summary>
-	internal unsafe static int[] ConvertStdPdToIntArray(NativeLayouts.IntVector* native)
+	internal unsafe static int[] ConvertIntVectorToArray(NativeLayouts.IntVector* native)
 	{
 		int[] result = null;
 		// The cast to int assumes fewer than 2^31 elements. The loop indexes with checked
 		// conversion, so a larger index would throw.
-		result = new int[(int)Module1.gco(native)];
+		result = new int[(int)Module1.GetIntVectorSize(native)];
 		ulong index = 0UL;
 		checked
 		{
-			while (index < Module1.gco(native))
+			while (index < Module1.GetIntVectorSize(native))
 			{
-				int value = *Module1.gcn(native, index);
+				int value = *Module1.GetIntVectorElement(native, index);
 				result[(int)index] = value;
 				index += 1UL;
 			}
@@ -1133,7 +1133,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteDetectionResultFiducialMarkers(Galberio.Calibration.DetectionResultFiducialMarkers* self, uint flags)
 	{
-		Module1.kfr(self);
+		Module1.DestroyDetectionResultFiducialMarkers(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -1146,7 +1146,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteMarkerDictionary(Galberio.Calibration.MarkerDictionary* self, uint flags)
 	{
-		Module1.kgd(self);
+		Module1.DestroyMarkerDictionary(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -1159,7 +1159,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteHandEyeInput(Galberio.Calibration.HandEyeInput* self, uint flags)
 	{
-		Module1.kfy(self);
+		Module1.DestroyHandEyeInput(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -1177,13 +1177,13 @@ internal partial class Module1
 	internal unsafe static HandEyeResidual[] ConvertHandEyeResiduals(NativeLayouts.rw* vector)
 	{
 		HandEyeResidual[] result = null;
-		result = new HandEyeResidual[(int)Module1.fzh(vector)];
+		result = new HandEyeResidual[(int)Module1.GetHandEyeResidualVectorSize(vector)];
 		ulong index = 0UL;
 		checked
 		{
-			while (index < Module1.fzh(vector))
+			while (index < Module1.GetHandEyeResidualVectorSize(vector))
 			{
-				HandEyeResidual handEyeResidual = new HandEyeResidual(*Module1.fzg(vector, index));
+				HandEyeResidual handEyeResidual = new HandEyeResidual(*Module1.GetHandEyeResidualVectorElement(vector, index));
 				result[(int)index] = handEyeResidual;
 				index += 1UL;
 			}
@@ -1193,7 +1193,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteHandEyeOutput(Galberio.Calibration.HandEyeOutput* self, uint flags)
 	{
-		Module1.kev(self);
+		Module1.DestroyHandEyeOutput(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -1211,13 +1211,13 @@ internal partial class Module1
 	internal unsafe static MultiCameraResidual[] ConvertMultiCameraResiduals(NativeLayouts.ry* vector)
 	{
 		MultiCameraResidual[] result = null;
-		result = new MultiCameraResidual[(int)Module1.fyz(vector)];
+		result = new MultiCameraResidual[(int)Module1.GetMultiCameraResidualVectorSize(vector)];
 		ulong index = 0UL;
 		checked
 		{
-			while (index < Module1.fyz(vector))
+			while (index < Module1.GetMultiCameraResidualVectorSize(vector))
 			{
-				MultiCameraResidual multiCameraResidual = new MultiCameraResidual(*Module1.fyy(vector, index));
+				MultiCameraResidual multiCameraResidual = new MultiCameraResidual(*Module1.GetMultiCameraResidualVectorElement(vector, index));
 				result[(int)index] = multiCameraResidual;
 				index += 1UL;
 			}
@@ -1227,7 +1227,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteMultiCameraOutput(Galberio.Calibration.MultiCameraOutput* self, uint flags)
 	{
-		Module1.fug(self);
+		Module1.DestroyMultiCameraOutput(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -1257,12 +1257,12 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void DestroyInfieldCorrectionInput(Galberio.Calibration.InfieldCorrectionInput* self)
 	{
-		Module1.kgi((Galberio.Calibration.DetectionResult*)self);
+		Module1.DestroyDetectionResult((Galberio.Calibration.DetectionResult*)self);
 	}
 
 	internal static unsafe void* DeleteCameraVerification(Galberio.Calibration.CameraVerification* self, uint flags)
 	{
-		Module1.kee(self);
+		Module1.DestroyCameraVerification(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -1275,7 +1275,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteAccuracyEstimate(Galberio.Calibration.AccuracyEstimate* self, uint flags)
 	{
-		Module1.kej(self);
+		Module1.DestroyAccuracyEstimate(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -1288,7 +1288,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteCameraCorrection(Galberio.Calibration.CameraCorrection* self, uint flags)
 	{
-		Module1.kdt(self);
+		Module1.DestroyCameraCorrection(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -1301,7 +1301,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteFixedPlacementOfFiducialMarker(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* self, uint flags)
 	{
-		Module1.kcs(self);
+		Module1.DestroyFixedPlacementOfFiducialMarker(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -1314,7 +1314,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteFixedPlacementOfFiducialMarkers(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarkers* self, uint flags)
 	{
-		Module1.kcp(self);
+		Module1.DestroyFixedPlacementOfFiducialMarkers(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -1327,7 +1327,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteFixedPlacementOfCalibrationBoard(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfCalibrationBoard* self, uint flags)
 	{
-		Module1.kda(self);
+		Module1.DestroyFixedPlacementOfCalibrationBoard(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -1340,7 +1340,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteFixedPlacementOfCalibrationObjects(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfCalibrationObjects* self, uint flags)
 	{
-		Module1.kcx(self);
+		Module1.DestroyFixedPlacementOfCalibrationObjects(self);
 		checked
 		{
 			if ((flags & 1U) != 0U)
@@ -1378,7 +1378,7 @@ internal partial class Module1
 
 	internal static unsafe void DisposeFilesystemPathBase(NativeLayouts.filesystem.path* self)
 	{
-		Module1.gdi((NativeLayouts.ot*)self);
+		Module1.DestroyWideString((NativeLayouts.ot*)self);
 	}
 
 	internal static unsafe void DisposeSp(NativeLayouts.sp* self)
@@ -1389,13 +1389,13 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe NativeLayouts.sq* AssignSq(NativeLayouts.sq* self, NativeLayouts.sq* other)
 	{
-		Module1.fvc((NativeLayouts.sr*)self, (NativeLayouts.sr*)other);
+		Module1.AssignSr((NativeLayouts.sr*)self, (NativeLayouts.sr*)other);
 		return self;
 	}
 
 	internal static unsafe void DestroySq(NativeLayouts.sq* self)
 	{
-		Module1.DestroyIteratorBase((NativeLayouts.sr*)self);
+		Module1.DestroySr((NativeLayouts.sr*)self);
 	}
 
 	[SpecialName]
@@ -1407,20 +1407,20 @@ internal partial class Module1
 
 	internal static unsafe NativeLayouts.filesystem.path* CopyFilesystemPath(NativeLayouts.filesystem.path* self, NativeLayouts.filesystem.path* other)
 	{
-		Module1.ngl((NativeLayouts.ot*)self, (NativeLayouts.ot*)other);
+		Module1.CopyWideString((NativeLayouts.ot*)self, (NativeLayouts.ot*)other);
 		return self;
 	}
 
 	[SpecialName]
 	internal static unsafe NativeLayouts.filesystem.path* AssignFilesystemPath(NativeLayouts.filesystem.path* self, NativeLayouts.filesystem.path* other)
 	{
-		Module1.gdj((NativeLayouts.ot*)self, (NativeLayouts.ot*)other);
+		Module1.AssignWideString((NativeLayouts.ot*)self, (NativeLayouts.ot*)other);
 		return self;
 	}
 
 	internal static unsafe NativeLayouts.sk* CopySk(NativeLayouts.sk* self, NativeLayouts.sk* other)
 	{
-		Module1.nfs((NativeLayouts.sl*)self, (NativeLayouts.sl*)other);
+		Module1.CopySl((NativeLayouts.sl*)self, (NativeLayouts.sl*)other);
 		return self;
 	}
 
@@ -1431,7 +1431,7 @@ internal partial class Module1
 
 	internal static unsafe NativeLayouts.sm* CopySm(NativeLayouts.sm* self, NativeLayouts.sm* other)
 	{
-		Module1.nfu((NativeLayouts.ss*)self, (NativeLayouts.ss*)other);
+		Module1.CopySs((NativeLayouts.ss*)self, (NativeLayouts.ss*)other);
 		return self;
 	}
 
@@ -1442,7 +1442,7 @@ internal partial class Module1
 
 	internal static unsafe NativeLayouts.sn* CopySn(NativeLayouts.sn* self, NativeLayouts.sn* other)
 	{
-		Module1.fvn((NativeLayouts.st*)self, (NativeLayouts.st*)other);
+		Module1.CopySt((NativeLayouts.st*)self, (NativeLayouts.st*)other);
 		return self;
 	}
 

@@ -62,14 +62,14 @@ namespace Galberio.NET
                 /// the delete, so an exception thrown inside the delete leaves the wrapper still
                 /// marked as not disposed.
                 /// </summary>
-                private void WRAPPER_with_NET_dispose()
+                private void DisposeOnce()
                 {
                     if (m_isDisposed)
                     {
                     }
                     else
                     {
-                        WRAPPER_with_CPP_destructor();
+                        ReleaseNative();
                         m_isDisposed = true;
                     }
                 }
@@ -79,7 +79,7 @@ namespace Galberio.NET
                 /// null instead of a freed address. The size argument is the byte size of the
                 /// native type and must match it.
                 /// </summary>
-                private unsafe void WRAPPER_with_CPP_destructor()
+                private unsafe void ReleaseNative()
                 {
                     Module1.delete(m_pClass, 16UL);
                     m_pClass = null;
@@ -123,12 +123,12 @@ namespace Galberio.NET
                     if (disposing)
                     {
                         // Call managed.
-                        WRAPPER_with_NET_dispose();
+                        DisposeOnce();
                     }
                     else
                     {
                         // Call native C++ instance destructor.
-                        WRAPPER_with_CPP_destructor();
+                        ReleaseNative();
                     }
                 }
 
@@ -152,19 +152,19 @@ namespace Galberio.NET
 
                 protected bool m_isDisposed;
 
-                private void WRAPPER_with_NET_dispose()
+                private void DisposeOnce()
                 {
                     if (m_isDisposed)
                     {
                     }
                     else
                     {
-                        WRAPPER_with_CPP_destructor();
+                        ReleaseNative();
                         m_isDisposed = true;
                     }
                 }
 
-                private unsafe void WRAPPER_with_CPP_destructor()
+                private unsafe void ReleaseNative()
                 {
                     // Sized delete of the native brightness object. The size must match its native
                     // type.
@@ -198,12 +198,12 @@ namespace Galberio.NET
                     if (disposing)
                     {
                         // Call managed.
-                        WRAPPER_with_NET_dispose();
+                        DisposeOnce();
                     }
                     else
                     {
                         // Call native C++ instance destructor.
-                        WRAPPER_with_CPP_destructor();
+                        ReleaseNative();
                     }
                 }
 
@@ -223,19 +223,19 @@ namespace Galberio.NET
 
                 protected bool m_isDisposed;
 
-                private void WRAPPER_with_NET_dispose()
+                private void DisposeOnce()
                 {
                     if (m_isDisposed)
                     {
                     }
                     else
                     {
-                        WRAPPER_with_CPP_destructor();
+                        ReleaseNative();
                         m_isDisposed = true;
                     }
                 }
 
-                private unsafe void WRAPPER_with_CPP_destructor()
+                private unsafe void ReleaseNative()
                 {
                     // Sized delete of the native exposure-time object. The size must match its
                     // native type.
@@ -269,12 +269,12 @@ namespace Galberio.NET
                     if (disposing)
                     {
                         // Call managed.
-                        WRAPPER_with_NET_dispose();
+                        DisposeOnce();
                     }
                     else
                     {
                         // Call native C++ instance destructor.
-                        WRAPPER_with_CPP_destructor();
+                        ReleaseNative();
                     }
                 }
 
@@ -294,19 +294,19 @@ namespace Galberio.NET
 
                 protected bool m_isDisposed;
 
-                private void WRAPPER_with_NET_dispose()
+                private void DisposeOnce()
                 {
                     if (m_isDisposed)
                     {
                     }
                     else
                     {
-                        WRAPPER_with_CPP_destructor();
+                        ReleaseNative();
                         m_isDisposed = true;
                     }
                 }
 
-                private unsafe void WRAPPER_with_CPP_destructor()
+                private unsafe void ReleaseNative()
                 {
                     // Sized delete of the native gain object. The size must match its native type.
                     Module1.delete(m_pClass, 16UL);
@@ -339,12 +339,12 @@ namespace Galberio.NET
                     if (disposing)
                     {
                         // Call managed.
-                        WRAPPER_with_NET_dispose();
+                        DisposeOnce();
                     }
                     else
                     {
                         // Call native C++ instance destructor.
-                        WRAPPER_with_CPP_destructor();
+                        ReleaseNative();
                     }
                 }
 

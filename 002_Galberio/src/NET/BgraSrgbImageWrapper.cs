@@ -22,7 +22,7 @@ namespace Galberio.NET
             Module1.SetResolutionFromByteArray(&resolution, byteArray);
             fixed (byte* begin = byteArray)
             {
-                m_pClass = (NativeBgraSrgbImage*)Module1.NewFqFromBytes(&resolution, begin, begin + byteArray.LongLength);
+                m_pClass = (NativeBgraSrgbImage*)Module1.NewColorBgraSrgbImageFromBytes(&resolution, begin, begin + byteArray.LongLength);
             }
         }
 
@@ -33,13 +33,13 @@ namespace Galberio.NET
             fixed (ColorBGRA_SRGB* pixels = pixelArray)
             {
                 byte* begin = (byte*)pixels;
-                m_pClass = (NativeBgraSrgbImage*)Module1.NewFqFromBytes(&resolution, begin, begin + pixelArray.LongLength * sizeof(ColorBGRA_SRGB));
+                m_pClass = (NativeBgraSrgbImage*)Module1.NewColorBgraSrgbImageFromBytes(&resolution, begin, begin + pixelArray.LongLength * sizeof(ColorBGRA_SRGB));
             }
         }
 
         public unsafe BgraSrgbImageWrapper(string fileName)
         {
-            m_pClass = (NativeBgraSrgbImage*)Module1.NewFqFromFile(fileName);
+            m_pClass = (NativeBgraSrgbImage*)Module1.NewColorBgraSrgbImageFromFile(fileName);
         }
 
         private void DisposeOnce()
@@ -58,7 +58,7 @@ namespace Galberio.NET
             NativeBgraSrgbImage* ownerPtr = m_pClass;
             if (ownerPtr != null)
             {
-                Module1.ReleaseFq((Galberio.fq*)ownerPtr, 1u);
+                Module1.DeleteColorBgraSrgbImage((Galberio.fq*)ownerPtr, 1u);
             }
             // Clearing the pointer stops a later call from releasing the same native image twice.
             m_pClass = null;
@@ -71,7 +71,7 @@ namespace Galberio.NET
         {
             get
             {
-                nint data = (nint)Module1.GetRhData((Galberio.rh*)m_pClass);
+                nint data = (nint)Module1.GetColorBgraSrgbArray2DData((Galberio.rh*)m_pClass);
                 GC.KeepAlive(this);
                 return data;
             }
@@ -82,7 +82,7 @@ namespace Galberio.NET
             get
             {
                 Galberio.Resolution* resolution = (Galberio.Resolution*)Module1.@new(16uL);
-                Module1.GetFqResolution((Galberio.fq*)m_pClass, resolution);
+                Module1.GetColorBgraSrgbImageResolution((Galberio.fq*)m_pClass, resolution);
                 GC.KeepAlive(this);
                 return new Resolution(resolution);
             }
@@ -97,7 +97,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong width = Module1.GetRhWidth((Galberio.rh*)m_pClass);
+                ulong width = Module1.GetColorBgraSrgbArray2DWidth((Galberio.rh*)m_pClass);
                 GC.KeepAlive(this);
                 return width;
             }
@@ -107,7 +107,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong height = Module1.ghx((Galberio.rh*)m_pClass);
+                ulong height = Module1.GetColorBgraSrgbArray2DHeight((Galberio.rh*)m_pClass);
                 GC.KeepAlive(this);
                 return height;
             }
@@ -117,7 +117,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong size = Module1.GetRhPixelCount((Galberio.rh*)m_pClass);
+                ulong size = Module1.GetColorBgraSrgbArray2DPixelCount((Galberio.rh*)m_pClass);
                 GC.KeepAlive(this);
                 return size;
             }
@@ -129,11 +129,11 @@ namespace Galberio.NET
             Module1.MarshalToSignedByteString(&nativeFileName, fileName);
             try
             {
-                Module1.SaveFqToFile((Galberio.fq*)m_pClass, &nativeFileName);
+                Module1.SaveColorBgraSrgbImageToFile((Galberio.fq*)m_pClass, &nativeFileName);
             }
             finally
             {
-                Module1.gdq(&nativeFileName);
+                Module1.DestroySignedByteString(&nativeFileName);
             }
             GC.KeepAlive(this);
         }

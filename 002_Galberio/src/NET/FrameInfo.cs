@@ -907,7 +907,7 @@ namespace Galberio.NET
                     var sourceModel = Module1.CastToComputeDeviceModel(source);
                     // Uses the second model setter, because the compute-device model is a
                     // different native type from the CPU model.
-                    Module1._SetModel2(ModelCppWrapper.GetNativePtr(), sourceModel);
+                    Module1._SetComputeDeviceModel(ModelCppWrapper.GetNativePtr(), sourceModel);
                     var sourceVendor = Module1._Getvendor(source);
                     Module1._SetVendor(VendorCppWrapper.GetNativePtr(), sourceVendor);
                     GC.KeepAlive(this);

@@ -338,17 +338,17 @@ namespace Galberio.NET
         public delegate void CopyWithDelegate(NetworkConfiguration @object);
 
         private HostnameCppWrapperType HostnameCppWrapper;
-        private IPV4Group m_iPV4;
+        private IPV4Group m_ipv4;
 
         public IPV4Group IPV4
         {
             get
             {
-                return m_iPV4;
+                return m_ipv4;
             }
             set
             {
-                m_iPV4 = value;
+                m_ipv4 = value;
             }
         }
 

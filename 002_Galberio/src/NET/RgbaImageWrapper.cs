@@ -22,7 +22,7 @@ namespace Galberio.NET
             Module1.SetResolutionFromByteArray(&resolution, byteArray);
             fixed (byte* begin = byteArray)
             {
-                m_pClass = (NativeRgbaImage*)Module1.NewFnFromBytes(&resolution, begin, begin + byteArray.LongLength);
+                m_pClass = (NativeRgbaImage*)Module1.NewColorRgbaImageFromBytes(&resolution, begin, begin + byteArray.LongLength);
             }
         }
 
@@ -33,13 +33,13 @@ namespace Galberio.NET
             fixed (ColorRGBA* pixels = pixelArray)
             {
                 byte* begin = (byte*)pixels;
-                m_pClass = (NativeRgbaImage*)Module1.NewFnFromBytes(&resolution, begin, begin + pixelArray.LongLength * sizeof(ColorRGBA));
+                m_pClass = (NativeRgbaImage*)Module1.NewColorRgbaImageFromBytes(&resolution, begin, begin + pixelArray.LongLength * sizeof(ColorRGBA));
             }
         }
 
         public unsafe RgbaImageWrapper(string fileName)
         {
-            m_pClass = (NativeRgbaImage*)Module1.NewFnFromFile(fileName);
+            m_pClass = (NativeRgbaImage*)Module1.NewColorRgbaImageFromFile(fileName);
         }
 
         private void DisposeOnce()
@@ -58,7 +58,7 @@ namespace Galberio.NET
             NativeRgbaImage* ownerPtr = m_pClass;
             if (ownerPtr != null)
             {
-                Module1.ReleaseFn((Galberio.fn*)ownerPtr, 1u);
+                Module1.DeleteColorRgbaImage((Galberio.fn*)ownerPtr, 1u);
             }
             // Clearing the pointer stops a later call from releasing the same native image twice.
             m_pClass = null;
@@ -71,7 +71,7 @@ namespace Galberio.NET
         {
             get
             {
-                nint data = (nint)Module1.GetReData((Galberio.re*)m_pClass);
+                nint data = (nint)Module1.GetColorRgbaArray2DData((Galberio.re*)m_pClass);
                 GC.KeepAlive(this);
                 return data;
             }
@@ -82,7 +82,7 @@ namespace Galberio.NET
             get
             {
                 Galberio.Resolution* resolution = (Galberio.Resolution*)Module1.@new(16uL);
-                Module1.GetFnResolution((Galberio.fn*)m_pClass, resolution);
+                Module1.GetColorRgbaImageResolution((Galberio.fn*)m_pClass, resolution);
                 GC.KeepAlive(this);
                 return new Resolution(resolution);
             }
@@ -97,7 +97,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong width = Module1.GetReWidth((Galberio.re*)m_pClass);
+                ulong width = Module1.GetColorRgbaArray2DWidth((Galberio.re*)m_pClass);
                 GC.KeepAlive(this);
                 return width;
             }
@@ -107,7 +107,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong height = Module1.giv((Galberio.re*)m_pClass);
+                ulong height = Module1.GetColorRgbaArray2DHeight((Galberio.re*)m_pClass);
                 GC.KeepAlive(this);
                 return height;
             }
@@ -117,7 +117,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong size = Module1.GetRePixelCount((Galberio.re*)m_pClass);
+                ulong size = Module1.GetColorRgbaArray2DPixelCount((Galberio.re*)m_pClass);
                 GC.KeepAlive(this);
                 return size;
             }
@@ -129,11 +129,11 @@ namespace Galberio.NET
             Module1.MarshalToSignedByteString(&nativeFileName, fileName);
             try
             {
-                Module1.SaveFnToFile((Galberio.fn*)m_pClass, &nativeFileName);
+                Module1.SaveColorRgbaImageToFile((Galberio.fn*)m_pClass, &nativeFileName);
             }
             finally
             {
-                Module1.gdq(&nativeFileName);
+                Module1.DestroySignedByteString(&nativeFileName);
             }
             GC.KeepAlive(this);
         }

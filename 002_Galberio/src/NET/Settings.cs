@@ -146,7 +146,7 @@ namespace Galberio.NET
         {
             Acquisitions.SetFromCpp(Module1.CastToSettingsAcquisitions(source));
             Galberio.Settings2D* color = Module1.CastToSettingsColor(source);
-            Color = *((byte*)color + 160) != 0 ? Module1.fqm(color) : null;
+            Color = *((byte*)color + 160) != 0 ? Module1.ToManagedSettings2D(color) : null;
             Diagnostics.SetFromCpp(Module1.CastToSettingsDiagnostics(source));
             Module1.AssignMember(EngineCppWrapper.GetNativePtr(), source, 204UL);
             Processing.SetFromCpp(Module1.CastToSettingsProcessing(source));

@@ -45,19 +45,19 @@ namespace Galberio.NET
                 /// <summary>
                 /// Idempotent: the flag makes repeated Dispose() calls do nothing after the first.
                 /// </summary>
-                private void WRAPPER_with_NET_dispose()
+                private void DisposeOnce()
                 {
                     if (m_isDisposed)
                     {
                     }
                     else
                     {
-                        WRAPPER_with_CPP_destructor();
+                        ReleaseNative();
                         m_isDisposed = true;
                     }
                 }
 
-                private unsafe void WRAPPER_with_CPP_destructor()
+                private unsafe void ReleaseNative()
                 {
                     // Sized delete with the byte size of the native flag type. Changing the native
                     // type means changing this size.
@@ -97,12 +97,12 @@ namespace Galberio.NET
                     if (disposing)
                     {
                         // Call managed.
-                        WRAPPER_with_NET_dispose();
+                        DisposeOnce();
                     }
                     else
                     {
                         // Call native C++ instance destructor.
-                        WRAPPER_with_CPP_destructor();
+                        ReleaseNative();
                     }
                 }
 

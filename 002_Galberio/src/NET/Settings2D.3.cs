@@ -165,14 +165,14 @@ namespace Galberio.NET
                         /// <summary>
                         /// Deletes the native value at most once through the managed path.
                         /// </summary>
-                        private void WRAPPER_with_NET_dispose()
+                        private void DisposeOnce()
                         {
                             if (m_isDisposed)
                             {
                             }
                             else
                             {
-                                WRAPPER_with_CPP_destructor();
+                                ReleaseNative();
                                 m_isDisposed = true;
                             }
                         }
@@ -181,7 +181,7 @@ namespace Galberio.NET
                         /// Sized delete of the native blue value, after which the pointer is
                         /// cleared so GetNativePtr returns null.
                         /// </summary>
-                        private unsafe void WRAPPER_with_CPP_destructor()
+                        private unsafe void ReleaseNative()
                         {
                             Module1.delete(m_pClass, 16UL);
                             m_pClass = null;
@@ -218,12 +218,12 @@ namespace Galberio.NET
                             if (disposing)
                             {
                                 // Call managed.
-                                WRAPPER_with_NET_dispose();
+                                DisposeOnce();
                             }
                             else
                             {
                                 // Call native C++ instance destructor.
-                                WRAPPER_with_CPP_destructor();
+                                ReleaseNative();
                             }
                         }
 
@@ -243,19 +243,19 @@ namespace Galberio.NET
 
                         protected bool m_isDisposed;
 
-                        private void WRAPPER_with_NET_dispose()
+                        private void DisposeOnce()
                         {
                             if (m_isDisposed)
                             {
                             }
                             else
                             {
-                                WRAPPER_with_CPP_destructor();
+                                ReleaseNative();
                                 m_isDisposed = true;
                             }
                         }
 
-                        private unsafe void WRAPPER_with_CPP_destructor()
+                        private unsafe void ReleaseNative()
                         {
                             // Sized delete of the native green value. The size must match its
                             // native type.
@@ -289,12 +289,12 @@ namespace Galberio.NET
                             if (disposing)
                             {
                                 // Call managed.
-                                WRAPPER_with_NET_dispose();
+                                DisposeOnce();
                             }
                             else
                             {
                                 // Call native C++ instance destructor.
-                                WRAPPER_with_CPP_destructor();
+                                ReleaseNative();
                             }
                         }
 
@@ -314,19 +314,19 @@ namespace Galberio.NET
 
                         protected bool m_isDisposed;
 
-                        private void WRAPPER_with_NET_dispose()
+                        private void DisposeOnce()
                         {
                             if (m_isDisposed)
                             {
                             }
                             else
                             {
-                                WRAPPER_with_CPP_destructor();
+                                ReleaseNative();
                                 m_isDisposed = true;
                             }
                         }
 
-                        private unsafe void WRAPPER_with_CPP_destructor()
+                        private unsafe void ReleaseNative()
                         {
                             // Sized delete of the native red value. The size must match its native
                             // type.
@@ -360,12 +360,12 @@ namespace Galberio.NET
                             if (disposing)
                             {
                                 // Call managed.
-                                WRAPPER_with_NET_dispose();
+                                DisposeOnce();
                             }
                             else
                             {
                                 // Call native C++ instance destructor.
-                                WRAPPER_with_CPP_destructor();
+                                ReleaseNative();
                             }
                         }
 
@@ -467,19 +467,19 @@ namespace Galberio.NET
                             /// <summary>
                             /// Deletes the native value at most once through Dispose().
                             /// </summary>
-                            private void WRAPPER_with_NET_dispose()
+                            private void DisposeOnce()
                             {
                                 if (m_isDisposed)
                                 {
                                 }
                                 else
                                 {
-                                    WRAPPER_with_CPP_destructor();
+                                    ReleaseNative();
                                     m_isDisposed = true;
                                 }
                             }
 
-                            private unsafe void WRAPPER_with_CPP_destructor()
+                            private unsafe void ReleaseNative()
                             {
                                 // Sized delete. The size must equal the native flag type's size.
                                 Module1.delete(m_pClass, 2UL);
@@ -516,12 +516,12 @@ namespace Galberio.NET
                                 if (disposing)
                                 {
                                     // Call managed.
-                                    WRAPPER_with_NET_dispose();
+                                    DisposeOnce();
                                 }
                                 else
                                 {
                                     // Call native C++ instance destructor.
-                                    WRAPPER_with_CPP_destructor();
+                                    ReleaseNative();
                                 }
                             }
 
@@ -546,19 +546,19 @@ namespace Galberio.NET
                         /// <summary>
                         /// Deletes the native value at most once through the managed path.
                         /// </summary>
-                        private void WRAPPER_with_NET_dispose()
+                        private void DisposeOnce()
                         {
                             if (m_isDisposed)
                             {
                             }
                             else
                             {
-                                WRAPPER_with_CPP_destructor();
+                                ReleaseNative();
                                 m_isDisposed = true;
                             }
                         }
 
-                        private unsafe void WRAPPER_with_CPP_destructor()
+                        private unsafe void ReleaseNative()
                         {
                             // Sized delete. The size must equal the native mode type's size.
                             Module1.delete(m_pClass, 8UL);
@@ -596,12 +596,12 @@ namespace Galberio.NET
                             if (disposing)
                             {
                                 // Call managed.
-                                WRAPPER_with_NET_dispose();
+                                DisposeOnce();
                             }
                             else
                             {
                                 // Call native C++ instance destructor.
-                                WRAPPER_with_CPP_destructor();
+                                ReleaseNative();
                             }
                         }
 
@@ -626,19 +626,19 @@ namespace Galberio.NET
                     /// <summary>
                     /// Deletes the native value at most once through the managed path.
                     /// </summary>
-                    private void WRAPPER_with_NET_dispose()
+                    private void DisposeOnce()
                     {
                         if (m_isDisposed)
                         {
                         }
                         else
                         {
-                            WRAPPER_with_CPP_destructor();
+                            ReleaseNative();
                             m_isDisposed = true;
                         }
                     }
 
-                    private unsafe void WRAPPER_with_CPP_destructor()
+                    private unsafe void ReleaseNative()
                     {
                         // Sized delete of the native gamma object, after which the pointer is
                         // cleared.
@@ -676,12 +676,12 @@ namespace Galberio.NET
                         if (disposing)
                         {
                             // Call managed.
-                            WRAPPER_with_NET_dispose();
+                            DisposeOnce();
                         }
                         else
                         {
                             // Call native C++ instance destructor.
-                            WRAPPER_with_CPP_destructor();
+                            ReleaseNative();
                         }
                     }
 

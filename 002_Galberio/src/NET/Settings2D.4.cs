@@ -96,19 +96,19 @@ namespace Galberio.NET
                 /// <summary>
                 /// Idempotent: repeated Dispose() calls after the first do nothing.
                 /// </summary>
-                private void WRAPPER_with_NET_dispose()
+                private void DisposeOnce()
                 {
                     if (m_isDisposed)
                     {
                     }
                     else
                     {
-                        WRAPPER_with_CPP_destructor();
+                        ReleaseNative();
                         m_isDisposed = true;
                     }
                 }
 
-                private unsafe void WRAPPER_with_CPP_destructor()
+                private unsafe void ReleaseNative()
                 {
                     // Sized delete. The size must equal the native colour-sampling type's size.
                     Module1.delete(m_pClass, 8UL);
@@ -145,12 +145,12 @@ namespace Galberio.NET
                     if (disposing)
                     {
                         // Call managed.
-                        WRAPPER_with_NET_dispose();
+                        DisposeOnce();
                     }
                     else
                     {
                         // Call native C++ instance destructor.
-                        WRAPPER_with_CPP_destructor();
+                        ReleaseNative();
                     }
                 }
 
@@ -200,19 +200,19 @@ namespace Galberio.NET
                     /// <summary>
                     /// Deletes the native value at most once through the managed path.
                     /// </summary>
-                    private void WRAPPER_with_NET_dispose()
+                    private void DisposeOnce()
                     {
                         if (m_isDisposed)
                         {
                         }
                         else
                         {
-                            WRAPPER_with_CPP_destructor();
+                            ReleaseNative();
                             m_isDisposed = true;
                         }
                     }
 
-                    private unsafe void WRAPPER_with_CPP_destructor()
+                    private unsafe void ReleaseNative()
                     {
                         // Sized delete of the native duration object. The size must match its
                         // native type.
@@ -249,12 +249,12 @@ namespace Galberio.NET
                         if (disposing)
                         {
                             // Call managed.
-                            WRAPPER_with_NET_dispose();
+                            DisposeOnce();
                         }
                         else
                         {
                             // Call native C++ instance destructor.
-                            WRAPPER_with_CPP_destructor();
+                            ReleaseNative();
                         }
                     }
 
@@ -277,19 +277,19 @@ namespace Galberio.NET
                     /// <summary>
                     /// Deletes the native value at most once through the managed path.
                     /// </summary>
-                    private void WRAPPER_with_NET_dispose()
+                    private void DisposeOnce()
                     {
                         if (m_isDisposed)
                         {
                         }
                         else
                         {
-                            WRAPPER_with_CPP_destructor();
+                            ReleaseNative();
                             m_isDisposed = true;
                         }
                     }
 
-                    private unsafe void WRAPPER_with_CPP_destructor()
+                    private unsafe void ReleaseNative()
                     {
                         // Sized delete. The size must equal the native flag type's size.
                         Module1.delete(m_pClass, 2UL);
@@ -322,12 +322,12 @@ namespace Galberio.NET
                         if (disposing)
                         {
                             // Call managed.
-                            WRAPPER_with_NET_dispose();
+                            DisposeOnce();
                         }
                         else
                         {
                             // Call native C++ instance destructor.
-                            WRAPPER_with_CPP_destructor();
+                            ReleaseNative();
                         }
                     }
 
@@ -351,19 +351,19 @@ namespace Galberio.NET
                 /// <summary>
                 /// Idempotent: repeated Dispose() calls after the first do nothing.
                 /// </summary>
-                private void WRAPPER_with_NET_dispose()
+                private void DisposeOnce()
                 {
                     if (m_isDisposed)
                     {
                     }
                     else
                     {
-                        WRAPPER_with_CPP_destructor();
+                        ReleaseNative();
                         m_isDisposed = true;
                     }
                 }
 
-                private unsafe void WRAPPER_with_CPP_destructor()
+                private unsafe void ReleaseNative()
                 {
                     // Sized delete. The size must equal the native pixel type's size.
                     Module1.delete(m_pClass, 8UL);
@@ -401,12 +401,12 @@ namespace Galberio.NET
                     if (disposing)
                     {
                         // Call managed.
-                        WRAPPER_with_NET_dispose();
+                        DisposeOnce();
                     }
                     else
                     {
                         // Call native C++ instance destructor.
-                        WRAPPER_with_CPP_destructor();
+                        ReleaseNative();
                     }
                 }
 

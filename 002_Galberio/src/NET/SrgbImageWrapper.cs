@@ -22,7 +22,7 @@ namespace Galberio.NET
             Module1.SetResolutionFromByteArray(&resolution, byteArray);
             fixed (byte* begin = byteArray)
             {
-                m_pClass = (NativeSrgbImage*)Module1.NewFpFromBytes(&resolution, begin, begin + byteArray.LongLength);
+                m_pClass = (NativeSrgbImage*)Module1.NewColorSrgbImageFromBytes(&resolution, begin, begin + byteArray.LongLength);
             }
         }
 
@@ -33,13 +33,13 @@ namespace Galberio.NET
             fixed (ColorSRGB* pixels = pixelArray)
             {
                 byte* begin = (byte*)pixels;
-                m_pClass = (NativeSrgbImage*)Module1.NewFpFromBytes(&resolution, begin, begin + pixelArray.LongLength * sizeof(ColorSRGB));
+                m_pClass = (NativeSrgbImage*)Module1.NewColorSrgbImageFromBytes(&resolution, begin, begin + pixelArray.LongLength * sizeof(ColorSRGB));
             }
         }
 
         public unsafe SrgbImageWrapper(string fileName)
         {
-            m_pClass = (NativeSrgbImage*)Module1.NewFpFromFile(fileName);
+            m_pClass = (NativeSrgbImage*)Module1.NewColorSrgbImageFromFile(fileName);
         }
 
         private void DisposeOnce()
@@ -58,7 +58,7 @@ namespace Galberio.NET
             NativeSrgbImage* ownerPtr = m_pClass;
             if (ownerPtr != null)
             {
-                Module1.ReleaseFp((Galberio.fp*)ownerPtr, 1u);
+                Module1.DeleteColorSrgbImage((Galberio.fp*)ownerPtr, 1u);
             }
             // Clearing the pointer stops a later call from releasing the same native image twice.
             m_pClass = null;
@@ -71,7 +71,7 @@ namespace Galberio.NET
         {
             get
             {
-                nint data = (nint)Module1.GetRgData((Galberio.rg*)m_pClass);
+                nint data = (nint)Module1.GetColorSrgbArray2DData((Galberio.rg*)m_pClass);
                 GC.KeepAlive(this);
                 return data;
             }
@@ -82,7 +82,7 @@ namespace Galberio.NET
             get
             {
                 Galberio.Resolution* resolution = (Galberio.Resolution*)Module1.@new(16uL);
-                Module1.GetFpResolution((Galberio.fp*)m_pClass, resolution);
+                Module1.GetColorSrgbImageResolution((Galberio.fp*)m_pClass, resolution);
                 GC.KeepAlive(this);
                 return new Resolution(resolution);
             }
@@ -97,7 +97,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong width = Module1.GetRgWidth((Galberio.rg*)m_pClass);
+                ulong width = Module1.GetColorSrgbArray2DWidth((Galberio.rg*)m_pClass);
                 GC.KeepAlive(this);
                 return width;
             }
@@ -107,7 +107,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong height = Module1.gif((Galberio.rg*)m_pClass);
+                ulong height = Module1.GetColorSrgbArray2DHeight((Galberio.rg*)m_pClass);
                 GC.KeepAlive(this);
                 return height;
             }
@@ -117,7 +117,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong size = Module1.GetRgPixelCount((Galberio.rg*)m_pClass);
+                ulong size = Module1.GetColorSrgbArray2DPixelCount((Galberio.rg*)m_pClass);
                 GC.KeepAlive(this);
                 return size;
             }
@@ -129,11 +129,11 @@ namespace Galberio.NET
             Module1.MarshalToSignedByteString(&nativeFileName, fileName);
             try
             {
-                Module1.SaveFpToFile((Galberio.fp*)m_pClass, &nativeFileName);
+                Module1.SaveColorSrgbImageToFile((Galberio.fp*)m_pClass, &nativeFileName);
             }
             finally
             {
-                Module1.gdq(&nativeFileName);
+                Module1.DestroySignedByteString(&nativeFileName);
             }
             GC.KeepAlive(this);
         }

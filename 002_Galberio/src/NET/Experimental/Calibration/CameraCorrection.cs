@@ -26,7 +26,7 @@ namespace Galberio.NET.Experimental.Calibration
             }
         }
 
-        static unsafe partial void Calibration_Experimental_Galberio_CameraCorrection_delete_Galberio_Experimental_Calibration_CameraCorrection_P_(Galberio.Experimental.Calibration.CameraCorrection* nativeObject);
+        static unsafe partial void DeleteNative(Galberio.Experimental.Calibration.CameraCorrection* nativeObject);
 
         /// <summary>
         /// Frees the native object if any and nulls the pointer; does not touch m_isDisposed.
@@ -38,7 +38,7 @@ namespace Galberio.NET.Experimental.Calibration
             ownerPtr = m_pClass;
             if (ownerPtr != (Galberio.Experimental.Calibration.CameraCorrection*)0)
             {
-                Calibration_Experimental_Galberio_CameraCorrection_delete_Galberio_Experimental_Calibration_CameraCorrection_P_(ownerPtr);
+                DeleteNative(ownerPtr);
             }
             m_pClass = (Galberio.Experimental.Calibration.CameraCorrection*)0;
             // Prevents collection of the wrapper while the native delete is still running.

@@ -38,7 +38,7 @@ namespace Galberio.NET.Experimental.Calibration
             }
         }
 
-        static unsafe partial void Calibration_Experimental_Galberio_InfieldCorrectionInput_delete_Galberio_Experimental_Calibration_InfieldCorrectionInput_P_(Galberio.Experimental.Calibration.InfieldCorrectionInput* nativeObject);
+        static unsafe partial void DeleteNative(Galberio.Experimental.Calibration.InfieldCorrectionInput* nativeObject);
 
         /// <summary>
         /// Deletes the native object if present and clears the pointer, but does not set
@@ -51,7 +51,7 @@ namespace Galberio.NET.Experimental.Calibration
             ownerPtr = m_pClass;
             if (ownerPtr != (Galberio.Experimental.Calibration.InfieldCorrectionInput*)0)
             {
-                Calibration_Experimental_Galberio_InfieldCorrectionInput_delete_Galberio_Experimental_Calibration_InfieldCorrectionInput_P_(ownerPtr);
+                DeleteNative(ownerPtr);
             }
             m_pClass = (Galberio.Experimental.Calibration.InfieldCorrectionInput*)0;
             // Keeps this wrapper reachable until the native delete has returned, so a finalizer

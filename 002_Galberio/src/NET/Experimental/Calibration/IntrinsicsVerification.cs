@@ -26,7 +26,7 @@ namespace Galberio.NET.Experimental.Calibration
             }
         }
 
-        static unsafe partial void Calibration_Experimental_Galberio_AccuracyEstimate_delete_Galberio_Experimental_Calibration_AccuracyEstimate_P_(Galberio.Experimental.Calibration.AccuracyEstimate* nativeObject);
+        static unsafe partial void DeleteNative(Galberio.Experimental.Calibration.AccuracyEstimate* nativeObject);
 
         /// <summary>
         /// Clears m_pClass even when it was already null; m_isDisposed is left to the caller.
@@ -38,7 +38,7 @@ namespace Galberio.NET.Experimental.Calibration
             ownerPtr = m_pClass;
             if (ownerPtr != (Galberio.Experimental.Calibration.AccuracyEstimate*)0)
             {
-                Calibration_Experimental_Galberio_AccuracyEstimate_delete_Galberio_Experimental_Calibration_AccuracyEstimate_P_(ownerPtr);
+                DeleteNative(ownerPtr);
             }
             m_pClass = (Galberio.Experimental.Calibration.AccuracyEstimate*)0;
             // Stops the wrapper being collected before the native delete returns.
@@ -112,7 +112,7 @@ namespace Galberio.NET.Experimental.Calibration
             }
         }
 
-        static unsafe partial void Calibration_Experimental_Galberio_CameraVerification_delete_Galberio_Experimental_Calibration_CameraVerification_P_(Galberio.Experimental.Calibration.CameraVerification* nativeObject);
+        static unsafe partial void DeleteNative(Galberio.Experimental.Calibration.CameraVerification* nativeObject);
 
         /// <summary>
         /// Null check plus clearing the pointer keeps this path from double-deleting even without
@@ -125,7 +125,7 @@ namespace Galberio.NET.Experimental.Calibration
             ownerPtr = m_pClass;
             if (ownerPtr != (Galberio.Experimental.Calibration.CameraVerification*)0)
             {
-                Calibration_Experimental_Galberio_CameraVerification_delete_Galberio_Experimental_Calibration_CameraVerification_P_(ownerPtr);
+                DeleteNative(ownerPtr);
             }
             m_pClass = (Galberio.Experimental.Calibration.CameraVerification*)0;
             // Keeps this object alive across the native delete call.

@@ -14,62 +14,62 @@ using System.Runtime.InteropServices;
 
 internal partial class Module1
 {
-    internal static unsafe void ConstructImageFromBytes(Galberio.rh* self, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static unsafe void ConstructImageFromBytes(Galberio.ColorBgraSrgbArray2D* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
         ConstructImage(self, resolution, begin, end);
     }
 
-    internal static unsafe void ConstructImageFromBytes(Galberio.rg* self, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static unsafe void ConstructImageFromBytes(Galberio.ColorSrgbArray2D* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
         ConstructImage(self, resolution, begin, end);
     }
 
-    internal static unsafe void ConstructImageFromBytes(Galberio.rf* self, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static unsafe void ConstructImageFromBytes(Galberio.ColorBgraArray2D* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
         ConstructImage(self, resolution, begin, end);
     }
 
-    internal static unsafe void ConstructImageFromBytes(Galberio.re* self, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static unsafe void ConstructImageFromBytes(Galberio.ColorRgbaArray2D* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
         ConstructImage(self, resolution, begin, end);
     }
 
-    internal static unsafe void SaveImageFile(Galberio.re* self, NativeLayouts.SignedByteString* fileName)
+    internal static unsafe void SaveImageFile(Galberio.ColorRgbaArray2D* self, NativeLayouts.SignedByteString* fileName)
     {
         SaveImage(self, fileName, true);
     }
 
-    internal static unsafe void SaveImageFile(Galberio.rf* self, NativeLayouts.SignedByteString* fileName)
+    internal static unsafe void SaveImageFile(Galberio.ColorBgraArray2D* self, NativeLayouts.SignedByteString* fileName)
     {
         SaveImage(self, fileName, false);
     }
 
-    internal static unsafe void SaveImageFile(Galberio.rg* self, NativeLayouts.SignedByteString* fileName)
+    internal static unsafe void SaveImageFile(Galberio.ColorSrgbArray2D* self, NativeLayouts.SignedByteString* fileName)
     {
         SaveImage(self, fileName, true);
     }
 
-    internal static unsafe void SaveImageFile(Galberio.rh* self, NativeLayouts.SignedByteString* fileName)
+    internal static unsafe void SaveImageFile(Galberio.ColorBgraSrgbArray2D* self, NativeLayouts.SignedByteString* fileName)
     {
         SaveImage(self, fileName, false);
     }
 
-    internal static unsafe void LoadImageFile(Galberio.re* self, NativeLayouts.SignedByteString* fileName)
+    internal static unsafe void LoadImageFile(Galberio.ColorRgbaArray2D* self, NativeLayouts.SignedByteString* fileName)
     {
         LoadImage(self, fileName, true);
     }
 
-    internal static unsafe void LoadImageFile(Galberio.rf* self, NativeLayouts.SignedByteString* fileName)
+    internal static unsafe void LoadImageFile(Galberio.ColorBgraArray2D* self, NativeLayouts.SignedByteString* fileName)
     {
         LoadImage(self, fileName, false);
     }
 
-    internal static unsafe void LoadImageFile(Galberio.rg* self, NativeLayouts.SignedByteString* fileName)
+    internal static unsafe void LoadImageFile(Galberio.ColorSrgbArray2D* self, NativeLayouts.SignedByteString* fileName)
     {
         LoadImage(self, fileName, true);
     }
 
-    internal static unsafe void LoadImageFile(Galberio.rh* self, NativeLayouts.SignedByteString* fileName)
+    internal static unsafe void LoadImageFile(Galberio.ColorBgraSrgbArray2D* self, NativeLayouts.SignedByteString* fileName)
     {
         LoadImage(self, fileName, false);
     }

@@ -61,14 +61,14 @@ internal partial class Module1
         *(byte**)self = state;
     }
 
-    internal static unsafe Galberio.Presets.PresetBlock200* ConstructPreset2DCopy(Galberio.Presets.PresetBlock200* self, Galberio.Presets.PresetBlock200* other)
+    internal static unsafe Galberio.Presets.Preset2D* ConstructPreset2DCopy(Galberio.Presets.Preset2D* self, Galberio.Presets.Preset2D* other)
     {
         CopySignedByteString((NativeLayouts.SignedByteString*)self, (NativeLayouts.SignedByteString*)other);
         CopySettingsValue((byte*)self + 40, (byte*)other + 40, 160uL);
         return self;
     }
 
-    internal static unsafe Galberio.Presets.PresetBlock680* ConstructPresetCopy(Galberio.Presets.PresetBlock680* self, Galberio.Presets.PresetBlock680* other)
+    internal static unsafe Galberio.Presets.Preset* ConstructPresetCopy(Galberio.Presets.Preset* self, Galberio.Presets.Preset* other)
     {
         CopySignedByteString((NativeLayouts.SignedByteString*)self, (NativeLayouts.SignedByteString*)other);
         CopySettingsValue((byte*)self + 40, (byte*)other + 40, 640uL);

@@ -9,7 +9,7 @@
 
 internal unsafe partial class Module1
 {
-    internal static void DestroyPreset(Galberio.Presets.PresetBlock680* self)
+    internal static void DestroyPreset(Galberio.Presets.Preset* self)
     {
         Galberio.Settings2D* color = CastToSettingsColor(GetPresetSettings(self));
         if (*((byte*)color + 160) != 0)
@@ -18,35 +18,35 @@ internal unsafe partial class Module1
         }
 
         VectorStorageDestroy((byte*)self + 40, 64uL, null);
-        DestroyNarrowStringPair((std.cy*)self);
+        DestroyNarrowStringPair((std.NarrowStringPair*)self);
     }
 
-    internal static void DestroyPreset2D(Galberio.Presets.PresetBlock200* self)
+    internal static void DestroyPreset2D(Galberio.Presets.Preset2D* self)
     {
         DestroySettings2D((Galberio.Settings2D*)((byte*)self + 40));
-        DestroyNarrowStringPair((std.cy*)self);
+        DestroyNarrowStringPair((std.NarrowStringPair*)self);
     }
 
-    internal static void DestroyCategory(Galberio.Presets.PresetBlock72B* self)
+    internal static void DestroyCategory(Galberio.Presets.Category* self)
     {
         VectorStorageDestroy((byte*)self + 40, 680uL, &DestroyPresetElement);
-        DestroyNarrowStringPair((std.cy*)self);
+        DestroyNarrowStringPair((std.NarrowStringPair*)self);
     }
 
-    internal static void DestroyCategory2D(Galberio.Presets.PresetBlock72A* self)
+    internal static void DestroyCategory2D(Galberio.Presets.Category2D* self)
     {
         VectorStorageDestroy((byte*)self + 40, 200uL, &DestroyPreset2DElement);
-        DestroyNarrowStringPair((std.cy*)self);
+        DestroyNarrowStringPair((std.NarrowStringPair*)self);
     }
 
     private static void DestroyPresetElement(void* element)
     {
-        DestroyPreset((Galberio.Presets.PresetBlock680*)element);
+        DestroyPreset((Galberio.Presets.Preset*)element);
     }
 
     private static void DestroyPreset2DElement(void* element)
     {
-        DestroyPreset2D((Galberio.Presets.PresetBlock200*)element);
+        DestroyPreset2D((Galberio.Presets.Preset2D*)element);
     }
 
     internal static void DestroyProjectedImage(Galberio.Projection.ProjectedImage* self)

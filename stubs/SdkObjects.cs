@@ -100,72 +100,72 @@ internal unsafe partial class Module1
         DestroySignedByteString((NativeLayouts.SignedByteString*)self);
     }
 
-    internal static void DestroyColorRgbaArray2D(Galberio.re* self)
+    internal static void DestroyColorRgbaArray2D(Galberio.ColorRgbaArray2D* self)
     {
         DestroyArray2D(self, 4uL);
     }
 
-    internal static void CopyColorRgbaArray2D(Galberio.re* self, Galberio.re* other)
+    internal static void CopyColorRgbaArray2D(Galberio.ColorRgbaArray2D* self, Galberio.ColorRgbaArray2D* other)
     {
         CopyArray2D(self, other, 4uL);
     }
 
-    internal static void AssignColorRgbaArray2D(Galberio.re* self, Galberio.re* other)
+    internal static void AssignColorRgbaArray2D(Galberio.ColorRgbaArray2D* self, Galberio.ColorRgbaArray2D* other)
     {
         AssignArray2D(self, other, 4uL);
     }
 
-    internal static void DestroyColorBgraArray2D(Galberio.rf* self)
+    internal static void DestroyColorBgraArray2D(Galberio.ColorBgraArray2D* self)
     {
         DestroyArray2D(self, 4uL);
     }
 
-    internal static void CopyColorBgraArray2D(Galberio.rf* self, Galberio.rf* other)
+    internal static void CopyColorBgraArray2D(Galberio.ColorBgraArray2D* self, Galberio.ColorBgraArray2D* other)
     {
         CopyArray2D(self, other, 4uL);
     }
 
-    internal static void AssignColorBgraArray2D(Galberio.rf* self, Galberio.rf* other)
+    internal static void AssignColorBgraArray2D(Galberio.ColorBgraArray2D* self, Galberio.ColorBgraArray2D* other)
     {
         AssignArray2D(self, other, 4uL);
     }
 
-    internal static void DestroyColorSrgbArray2D(Galberio.rg* self)
+    internal static void DestroyColorSrgbArray2D(Galberio.ColorSrgbArray2D* self)
     {
         DestroyArray2D(self, 4uL);
     }
 
-    internal static void CopyColorSrgbArray2D(Galberio.rg* self, Galberio.rg* other)
+    internal static void CopyColorSrgbArray2D(Galberio.ColorSrgbArray2D* self, Galberio.ColorSrgbArray2D* other)
     {
         CopyArray2D(self, other, 4uL);
     }
 
-    internal static void AssignColorSrgbArray2D(Galberio.rg* self, Galberio.rg* other)
+    internal static void AssignColorSrgbArray2D(Galberio.ColorSrgbArray2D* self, Galberio.ColorSrgbArray2D* other)
     {
         AssignArray2D(self, other, 4uL);
     }
 
-    internal static void DestroyColorBgraSrgbArray2D(Galberio.rh* self)
+    internal static void DestroyColorBgraSrgbArray2D(Galberio.ColorBgraSrgbArray2D* self)
     {
         DestroyArray2D(self, 4uL);
     }
 
-    internal static void CopyColorBgraSrgbArray2D(Galberio.rh* self, Galberio.rh* other)
+    internal static void CopyColorBgraSrgbArray2D(Galberio.ColorBgraSrgbArray2D* self, Galberio.ColorBgraSrgbArray2D* other)
     {
         CopyArray2D(self, other, 4uL);
     }
 
-    internal static void AssignColorBgraSrgbArray2D(Galberio.rh* self, Galberio.rh* other)
+    internal static void AssignColorBgraSrgbArray2D(Galberio.ColorBgraSrgbArray2D* self, Galberio.ColorBgraSrgbArray2D* other)
     {
         AssignArray2D(self, other, 4uL);
     }
 
-    internal static void DestroyMaskArray2D(Galberio.ri* self)
+    internal static void DestroyMaskArray2D(Galberio.MaskArray2D* self)
     {
         DestroyArray2D(self, 1uL);
     }
 
-    internal static void CopyMaskArray2D(Galberio.ri* self, Galberio.ri* other)
+    internal static void CopyMaskArray2D(Galberio.MaskArray2D* self, Galberio.MaskArray2D* other)
     {
         CopyArray2D(self, other, 1uL);
     }

@@ -63,11 +63,11 @@ internal partial class Module1
             RunDefaultDomainInit(self);
         }
 
-        SetHandleTarget((awg*)self, "The C++ module failed to load during vtable initialization.\n");
+        SetHandleTarget((ManagedStringHandle*)self, "The C++ module failed to load during vtable initialization.\n");
         s_vtablesProgress = b.Progress.Started;
         s_vtablesProgress = b.Progress.Finished;
 
-        SetHandleTarget((awg*)self, "The C++ module failed to load during native initialization.\n");
+        SetHandleTarget((ManagedStringHandle*)self, "The C++ module failed to load during native initialization.\n");
         s_nativeProgress = b.Progress.Started;
         if (HasNativeInitializers() && !s_nativeInitialized && __scrt_current_native_startup_state == __scrt_native_startup_state.__scrt_uninitialized)
         {
@@ -80,7 +80,7 @@ internal partial class Module1
 
         s_nativeProgress = b.Progress.Finished;
 
-        SetHandleTarget((awg*)self, "The C++ module failed to load during process initialization.\n");
+        SetHandleTarget((ManagedStringHandle*)self, "The C++ module failed to load during process initialization.\n");
         s_perProcessProgress = b.Progress.Started;
         if (HasPerProcessInitializers() && !s_perProcessInitialized)
         {
@@ -90,7 +90,7 @@ internal partial class Module1
 
         s_perProcessProgress = b.Progress.Finished;
 
-        SetHandleTarget((awg*)self, "The C++ module failed to load during appdomain initialization.\n");
+        SetHandleTarget((ManagedStringHandle*)self, "The C++ module failed to load during appdomain initialization.\n");
         s_perAppDomainProgress = b.Progress.Started;
         _initatexit_app_domain();
         RunInitializerList(s_perAppDomainInitializers);
@@ -334,7 +334,7 @@ internal partial class Module1
     }
 
     internal static unsafe void DestroyLocalInterfaces(Galberio.CameraState.Network.LocalInterface* _First,
-        Galberio.CameraState.Network.LocalInterface* _Last, std.ou* _Al)
+        Galberio.CameraState.Network.LocalInterface* _Last, std.LocalInterfaceAllocator* _Al)
     {
         for (; _First != _Last; _First++)
         {
@@ -343,7 +343,7 @@ internal partial class Module1
     }
 
     internal static unsafe void DestroySubnets(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _First,
-        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Last, std.ov* _Al)
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Last, std.SubnetAllocator* _Al)
     {
         for (; _First != _Last; _First++)
         {
@@ -352,32 +352,32 @@ internal partial class Module1
     }
 
     // Vector storage: the container proxy, then first, last and end.
-    internal static unsafe void ConstructAcquisitionVectorValue(std.yo* self, long first, long last, long end)
+    internal static unsafe void ConstructAcquisitionVectorValue(std.AcquisitionVectorValue* self, long first, long last, long end)
     {
         SetVectorStorage(self, first, last, end);
     }
 
-    internal static unsafe void ConstructAcquisition2DVectorValue(std.yp* self, long first, long last, long end)
+    internal static unsafe void ConstructAcquisition2DVectorValue(std.Acquisition2DVectorValue* self, long first, long last, long end)
     {
         SetVectorStorage(self, first, last, end);
     }
 
-    internal static unsafe void ConstructAcquisition2DVectorValueEmpty(std.yp* self)
+    internal static unsafe void ConstructAcquisition2DVectorValueEmpty(std.Acquisition2DVectorValue* self)
     {
         SetVectorStorage(self, 0L, 0L, 0L);
     }
 
-    internal static unsafe void ConstructLocalInterfaceVectorValue(std.yq* self, long first, long last, long end)
+    internal static unsafe void ConstructLocalInterfaceVectorValue(std.LocalInterfaceVectorValue* self, long first, long last, long end)
     {
         SetVectorStorage(self, first, last, end);
     }
 
-    internal static unsafe void ConstructSubnetVectorValue(std.yr* self, long first, long last, long end)
+    internal static unsafe void ConstructSubnetVectorValue(std.SubnetVectorValue* self, long first, long last, long end)
     {
         SetVectorStorage(self, first, last, end);
     }
 
-    internal static unsafe void ConstructSubnetVectorValueEmpty(std.yr* self)
+    internal static unsafe void ConstructSubnetVectorValueEmpty(std.SubnetVectorValue* self)
     {
         SetVectorStorage(self, 0L, 0L, 0L);
     }
@@ -392,7 +392,7 @@ internal partial class Module1
     }
 
     internal static unsafe Galberio.Settings2D.Acquisition* UninitializedCopyAcquisitions2D(Galberio.Settings2D.Acquisition* _First,
-        Galberio.Settings2D.Acquisition* _Last, Galberio.Settings2D.Acquisition* _Dest, std.ol* _Al)
+        Galberio.Settings2D.Acquisition* _Last, Galberio.Settings2D.Acquisition* _Dest, std.Acquisition2DAllocator* _Al)
     {
         // Acquisitions hold plain values, so each is copied byte for byte.
         for (; _First != _Last; _First++, _Dest++)
@@ -406,7 +406,7 @@ internal partial class Module1
     internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* UninitializedCopySubnets(
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _First,
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Last,
-        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Dest, std.ov* _Al)
+        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Dest, std.SubnetAllocator* _Al)
     {
         for (; _First != _Last; _First++, _Dest++)
         {
@@ -418,22 +418,22 @@ internal partial class Module1
 
     // Strings: +0 the container proxy, +8 the buffer (characters in place below the small
     // capacity, else a pointer to them), +24 the size, +32 the capacity.
-    internal static unsafe void ConstructWideStringValue(std.db* self)
+    internal static unsafe void ConstructWideStringValue(std.WideStringValue* self)
     {
         InitializeStringValue(self, 7uL);
     }
 
-    internal static unsafe void ConstructNarrowStringValue(std.dc* self)
+    internal static unsafe void ConstructNarrowStringValue(std.NarrowStringValue* self)
     {
         InitializeStringValue(self, 15uL);
     }
 
-    internal static unsafe void ResetWideStringToEmpty(std.cj* self)
+    internal static unsafe void ResetWideStringToEmpty(std.WideString* self)
     {
         InitializeStringValue(self, 7uL, false);
     }
 
-    internal static unsafe void ResetNarrowStringToEmpty(std.ck* self)
+    internal static unsafe void ResetNarrowStringToEmpty(std.NarrowString* self)
     {
         InitializeStringValue(self, 15uL, false);
     }
@@ -452,27 +452,27 @@ internal partial class Module1
         *(ulong*)(value + 32) = smallCapacity;
     }
 
-    internal static unsafe bool IsLargeWideString(std.db* self)
+    internal static unsafe bool IsLargeWideString(std.WideStringValue* self)
     {
         return *(ulong*)((byte*)self + 32) > 7uL;
     }
 
-    internal static unsafe bool IsLargeNarrowString(std.dc* self)
+    internal static unsafe bool IsLargeNarrowString(std.NarrowStringValue* self)
     {
         return *(ulong*)((byte*)self + 32) > 15uL;
     }
 
-    internal static unsafe void CopyWideStringValueBytes(std.cj* self, std.cj* other)
+    internal static unsafe void CopyWideStringValueBytes(std.WideString* self, std.WideString* other)
     {
         memcpy((byte*)self + 8, (byte*)other + 8, 32uL);
     }
 
-    internal static unsafe void CopyNarrowStringValueBytes(std.ck* self, std.ck* other)
+    internal static unsafe void CopyNarrowStringValueBytes(std.NarrowString* self, std.NarrowString* other)
     {
         memcpy((byte*)self + 8, (byte*)other + 8, 32uL);
     }
 
-    internal static unsafe void DestroyWideStringValue(std.db* self)
+    internal static unsafe void DestroyWideStringValue(std.WideStringValue* self)
     {
         byte* value = (byte*)self;
         OrphanAllIterators((std._Container_base12*)self);
@@ -485,7 +485,7 @@ internal partial class Module1
         InitializeStringValue(self, 7uL);
     }
 
-    internal static unsafe void DestroyNarrowStringValue(std.dc* self)
+    internal static unsafe void DestroyNarrowStringValue(std.NarrowStringValue* self)
     {
         byte* value = (byte*)self;
         OrphanAllIterators((std._Container_base12*)self);
@@ -512,39 +512,39 @@ internal partial class Module1
     }
 
     // Locale facets: the vtable pointer, then the reference count.
-    internal static unsafe void ConstructLocaleFacet(std.nq* self)
+    internal static unsafe void ConstructLocaleFacet(std.LocaleFacet* self)
     {
         *(uint*)((byte*)self + 8) = 0u;
     }
 
-    internal static unsafe void DestroyLocaleFacet(std.nq* self)
+    internal static unsafe void DestroyLocaleFacet(std.LocaleFacet* self)
     {
     }
 
     // Stream bases: moving in swaps the stream state; the bases own nothing to release.
-    internal static unsafe void ClearInputStreamBase(std.qt* self)
+    internal static unsafe void ClearInputStreamBase(std.InputStreamBase* self)
     {
     }
 
-    internal static unsafe void SwapInputStreamBase(std.qt* self, std.qt* other)
+    internal static unsafe void SwapInputStreamBase(std.InputStreamBase* self, std.InputStreamBase* other)
     {
-        SwapBytes(self, other, sizeof(std.qt));
+        SwapBytes(self, other, sizeof(std.InputStreamBase));
     }
 
-    internal static unsafe void DestroyInputStreamBase(std.qt* self)
-    {
-    }
-
-    internal static unsafe void ClearOutputStreamBase(std.qu* self)
+    internal static unsafe void DestroyInputStreamBase(std.InputStreamBase* self)
     {
     }
 
-    internal static unsafe void SwapOutputStreamBase(std.qu* self, std.qu* other)
+    internal static unsafe void ClearOutputStreamBase(std.OutputStreamBase* self)
     {
-        SwapBytes(self, other, sizeof(std.qu));
     }
 
-    internal static unsafe void DestroyOutputStreamBase(std.qu* self)
+    internal static unsafe void SwapOutputStreamBase(std.OutputStreamBase* self, std.OutputStreamBase* other)
+    {
+        SwapBytes(self, other, sizeof(std.OutputStreamBase));
+    }
+
+    internal static unsafe void DestroyOutputStreamBase(std.OutputStreamBase* self)
     {
     }
 
@@ -560,18 +560,18 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void CopyAssignPlainMatrixBase(Eigen.tf* self, Eigen.tf* other)
+    internal static unsafe void CopyAssignPlainMatrixBase(Eigen.PlainMatrixBase* self, Eigen.PlainMatrixBase* other)
     {
         *self = *other;
     }
 
-    internal static unsafe void MoveAssignPlainMatrixBase(Eigen.tf* self, Eigen.tf* other)
+    internal static unsafe void MoveAssignPlainMatrixBase(Eigen.PlainMatrixBase* self, Eigen.PlainMatrixBase* other)
     {
         *self = *other;
     }
 
     // The owned object's innermost base has nothing to release.
-    internal static unsafe void DestroyOwnedObjectInnermostBase(std.yi* self)
+    internal static unsafe void DestroyOwnedObjectInnermostBase(std.OwnedObjectInnermostBase* self)
     {
     }
 
@@ -597,7 +597,7 @@ internal partial class Module1
 
     // Visits the alternative that the variant holds; the index is one past the stored one, so 0
     // means the variant holds nothing.
-    internal static unsafe void VisitPointCloudVariant(ulong _Idx, std.l.__l3.ze* _Func, std.zc* _Obj)
+    internal static unsafe void VisitPointCloudVariant(ulong _Idx, std.l.__l3.VariantDestroyVisitor* _Func, std.PointCloudVariantStorage* _Obj)
     {
         switch (_Idx)
         {
@@ -610,7 +610,7 @@ internal partial class Module1
                 break;
 
             default:
-                VisitorNoOp(_Func, default(std.kp));
+                VisitorNoOp(_Func, default(std.ValuelessVariantTag));
                 break;
         }
     }

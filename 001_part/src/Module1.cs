@@ -461,29 +461,29 @@ internal partial class Module1
         bbm = bbt;
     }
 
-    internal static unsafe void DestroyFacetLevel1(std.nl* self)
+    internal static unsafe void DestroyFacetLevel1(std.FacetLevel1* self)
     {
-        DestroyFacetLevel2((std.nm*)self);
+        DestroyFacetLevel2((std.FacetLevel2*)self);
     }
 
-    internal static unsafe void DestroyFacetLevel2(std.nm* self)
+    internal static unsafe void DestroyFacetLevel2(std.FacetLevel2* self)
     {
-        DestroyFacetLevel3((std.nn*)self);
+        DestroyFacetLevel3((std.FacetLevel3*)self);
     }
 
-    internal static unsafe void DestroyFacetLevel3(std.nn* self)
+    internal static unsafe void DestroyFacetLevel3(std.FacetLevel3* self)
     {
-        DestroyFacetLevel4((std.no*)self);
+        DestroyFacetLevel4((std.FacetLevel4*)self);
     }
 
-    internal static unsafe void DestroyFacetLevel4(std.no* self)
+    internal static unsafe void DestroyFacetLevel4(std.FacetLevel4* self)
     {
-        DestroyFacetLevel5((std.np*)self);
+        DestroyFacetLevel5((std.FacetLevel5*)self);
     }
 
-    internal static unsafe void DestroyFacetLevel5(std.np* self)
+    internal static unsafe void DestroyFacetLevel5(std.FacetLevel5* self)
     {
-        DestroyLocaleFacet((std.nq*)self);
+        DestroyLocaleFacet((std.LocaleFacet*)self);
     }
 
     internal static Galberio.RenderGL.ArcballCameraManipulator.Button ToManipulatorButton(MouseButtons button)
@@ -527,71 +527,71 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.nl* ConstructFacetLevel1(std.nl* self)
+    internal static unsafe std.FacetLevel1* ConstructFacetLevel1(std.FacetLevel1* self)
     {
-        ConstructFacetLevel2((std.nm*)self);
+        ConstructFacetLevel2((std.FacetLevel2*)self);
         return self;
     }
 
-    internal static unsafe std.nm* ConstructFacetLevel2(std.nm* self)
+    internal static unsafe std.FacetLevel2* ConstructFacetLevel2(std.FacetLevel2* self)
     {
-        ConstructFacetLevel3((std.nn*)self);
+        ConstructFacetLevel3((std.FacetLevel3*)self);
         return self;
     }
 
-    internal static unsafe std.nn* ConstructFacetLevel3(std.nn* self)
+    internal static unsafe std.FacetLevel3* ConstructFacetLevel3(std.FacetLevel3* self)
     {
-        ConstructFacetLevel4((std.no*)self);
+        ConstructFacetLevel4((std.FacetLevel4*)self);
         return self;
     }
 
-    internal static unsafe std.no* ConstructFacetLevel4(std.no* self)
+    internal static unsafe std.FacetLevel4* ConstructFacetLevel4(std.FacetLevel4* self)
     {
-        ConstructFacetLevel5((std.np*)self);
+        ConstructFacetLevel5((std.FacetLevel5*)self);
         return self;
     }
 
-    internal static unsafe std.np* ConstructFacetLevel5(std.np* self)
+    internal static unsafe std.FacetLevel5* ConstructFacetLevel5(std.FacetLevel5* self)
     {
-        ConstructLocaleFacet((std.nq*)self);
+        ConstructLocaleFacet((std.LocaleFacet*)self);
         return self;
     }
 
-    internal static unsafe void DestroyInputStream(std.nj* self)
+    internal static unsafe void DestroyInputStream(std.InputStream* self)
     {
-        DestroyInputStreamBase((std.qt*)self);
+        DestroyInputStreamBase((std.InputStreamBase*)self);
     }
 
-    internal static unsafe std.nj* MoveAssignInputStream(std.nj* self, std.nj* other)
+    internal static unsafe std.InputStream* MoveAssignInputStream(std.InputStream* self, std.InputStream* other)
     {
         // The target is cleared before the source's contents are moved in.
-        ClearInputStreamBase((std.qt*)self);
-        SwapInputStreamBase((std.qt*)self, (std.qt*)PassInputStream(other));
+        ClearInputStreamBase((std.InputStreamBase*)self);
+        SwapInputStreamBase((std.InputStreamBase*)self, (std.InputStreamBase*)PassInputStream(other));
         return self;
     }
 
-    internal static unsafe void DestroyOutputStream(std.nh* self)
+    internal static unsafe void DestroyOutputStream(std.OutputStream* self)
     {
-        DestroyOutputStreamBase((std.qu*)self);
+        DestroyOutputStreamBase((std.OutputStreamBase*)self);
     }
 
-    internal static unsafe std.nh* MoveAssignOutputStream(std.nh* self, std.nh* other)
+    internal static unsafe std.OutputStream* MoveAssignOutputStream(std.OutputStream* self, std.OutputStream* other)
     {
-        ClearOutputStreamBase((std.qu*)self);
-        SwapOutputStreamBase((std.qu*)self, (std.qu*)PassOutputStream(other));
+        ClearOutputStreamBase((std.OutputStreamBase*)self);
+        SwapOutputStreamBase((std.OutputStreamBase*)self, (std.OutputStreamBase*)PassOutputStream(other));
         return self;
     }
 
     [SpecialName]
-    internal static unsafe Eigen.pm* AssignMatrix(Eigen.pm* self, Eigen.pm* other)
+    internal static unsafe Eigen.Matrix* AssignMatrix(Eigen.Matrix* self, Eigen.Matrix* other)
     {
-        CopyAssignPlainMatrixBase((Eigen.tf*)self, (Eigen.tf*)other);
+        CopyAssignPlainMatrixBase((Eigen.PlainMatrixBase*)self, (Eigen.PlainMatrixBase*)other);
         return self;
     }
 
-    internal static unsafe Eigen.pm* AssignMatrixFrom(Eigen.pm* self, Eigen.pm* other)
+    internal static unsafe Eigen.Matrix* AssignMatrixFrom(Eigen.Matrix* self, Eigen.Matrix* other)
     {
-        MoveAssignPlainMatrixBase((Eigen.tf*)self, (Eigen.tf*)PassMatrix(other));
+        MoveAssignPlainMatrixBase((Eigen.PlainMatrixBase*)self, (Eigen.PlainMatrixBase*)PassMatrix(other));
         NoOpCheck();
         return self;
     }
@@ -601,19 +601,19 @@ internal partial class Module1
         return other;
     }
 
-    internal static unsafe Eigen.symbolic.pp* ConstructSymbol(Eigen.symbolic.pp* self)
+    internal static unsafe Eigen.symbolic.Symbol* ConstructSymbol(Eigen.symbolic.Symbol* self)
     {
         return self;
     }
 
-    internal static unsafe void DestroyWideStringPair(std.cx* self)
+    internal static unsafe void DestroyWideStringPair(std.WideStringPair* self)
     {
-        DestroyWideStringValue((std.db*)self);
+        DestroyWideStringValue((std.WideStringValue*)self);
     }
 
-    internal static unsafe void DestroyNarrowStringPair(std.cy* self)
+    internal static unsafe void DestroyNarrowStringPair(std.NarrowStringPair* self)
     {
-        DestroyNarrowStringValue((std.dc*)self);
+        DestroyNarrowStringValue((std.NarrowStringValue*)self);
     }
 
     internal static unsafe std._Basic_container_proxy_ptr12* ConstructProxyPtr(std._Basic_container_proxy_ptr12* self)
@@ -622,39 +622,39 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.og* GetAcquisitionAllocator(std.ms* self)
+    internal static unsafe std.AcquisitionAllocator* GetAcquisitionAllocator(std.AcquisitionVector* self)
     {
-        return AsAcquisitionAllocator((std.ue*)self);
+        return AsAcquisitionAllocator((std.AcquisitionVectorPair*)self);
     }
 
-    internal static unsafe std.ol* GetAcquisition2DAllocator(std.mn* self)
+    internal static unsafe std.Acquisition2DAllocator* GetAcquisition2DAllocator(std.Acquisition2DVector* self)
     {
-        return AsAcquisition2DAllocator((std.ui*)self);
+        return AsAcquisition2DAllocator((std.Acquisition2DVectorPair*)self);
     }
 
-    internal static unsafe std.ou* GetLocalInterfaceAllocator(std.me* self)
+    internal static unsafe std.LocalInterfaceAllocator* GetLocalInterfaceAllocator(std.LocalInterfaceVector* self)
     {
-        return AsLocalInterfaceAllocator((std.uo*)self);
+        return AsLocalInterfaceAllocator((std.LocalInterfaceVectorPair*)self);
     }
 
-    internal static unsafe std.ov* GetSubnetAllocator(std.md* self)
+    internal static unsafe std.SubnetAllocator* GetSubnetAllocator(std.SubnetVector* self)
     {
-        return AsSubnetAllocator((std.up*)self);
+        return AsSubnetAllocator((std.SubnetVectorPair*)self);
     }
 
     internal static void NoOpCheck()
     {
     }
 
-    internal static unsafe std.dh* GetWideStringAllocator(std.cj* self)
+    internal static unsafe std.WideCharAllocator* GetWideStringAllocator(std.WideString* self)
     {
-        return AsWideAllocator((std.cx*)self);
+        return AsWideAllocator((std.WideStringPair*)self);
     }
 
-    internal static unsafe void TakeWideStringContents(std.cj* self, std.cj* other)
+    internal static unsafe void TakeWideStringContents(std.WideString* self, std.WideString* other)
     {
-        std.db* otherValue;
-        otherValue = (std.db*)other;
+        std.WideStringValue* otherValue;
+        otherValue = (std.WideStringValue*)other;
         // The test on the source picks between swapping container proxies and orphaning the
         // source's iterators, and it is done before the contents move. The source is then left in
         // an emptied state.
@@ -671,24 +671,24 @@ internal partial class Module1
         ResetWideStringToEmpty(other);
     }
 
-    internal static unsafe void DestroyWideBuffer(std.db._Bxty* self)
+    internal static unsafe void DestroyWideBuffer(std.WideStringValue._Bxty* self)
     {
     }
 
-    internal static unsafe std.di* GetNarrowStringAllocator(std.ck* self)
+    internal static unsafe std.NarrowCharAllocator* GetNarrowStringAllocator(std.NarrowString* self)
     {
-        return AsNarrowAllocator((std.cy*)self);
+        return AsNarrowAllocator((std.NarrowStringPair*)self);
     }
 
-    internal static unsafe std.di* GetNarrowStringAllocatorConst(std.ck* self)
+    internal static unsafe std.NarrowCharAllocator* GetNarrowStringAllocatorConst(std.NarrowString* self)
     {
-        return AsNarrowAllocatorConst((std.cy*)self);
+        return AsNarrowAllocatorConst((std.NarrowStringPair*)self);
     }
 
-    internal static unsafe void TakeNarrowStringContents(std.ck* self, std.ck* other)
+    internal static unsafe void TakeNarrowStringContents(std.NarrowString* self, std.NarrowString* other)
     {
-        std.dc* otherValue;
-        otherValue = (std.dc*)other;
+        std.NarrowStringValue* otherValue;
+        otherValue = (std.NarrowStringValue*)other;
         // Same order as the wide version: deal with the proxy or iterators first, then move the
         // contents, then reset the source.
         if (IsLargeNarrowString(otherValue))
@@ -704,11 +704,11 @@ internal partial class Module1
         ResetNarrowStringToEmpty(other);
     }
 
-    internal static unsafe void DestroyNarrowBuffer(std.dc._Bxty* self)
+    internal static unsafe void DestroyNarrowBuffer(std.NarrowStringValue._Bxty* self)
     {
     }
 
-    internal static unsafe std.di* CopyNarrowAllocator(std.di* self, std.di* other)
+    internal static unsafe std.NarrowCharAllocator* CopyNarrowAllocator(std.NarrowCharAllocator* self, std.NarrowCharAllocator* other)
     {
         return self;
     }
@@ -747,7 +747,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std._Container_proxy* AllocateContainerProxies(std.de* self, ulong _Count)
+    internal static unsafe std._Container_proxy* AllocateContainerProxies(std.ContainerProxyAllocator* self, ulong _Count)
     {
         return (std._Container_proxy*)AllocateStorage(GetProxyByteCount(_Count));
     }
@@ -772,82 +772,82 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.og* AsAcquisitionAllocator(std.ue* self)
+    internal static unsafe std.AcquisitionAllocator* AsAcquisitionAllocator(std.AcquisitionVectorPair* self)
     {
-        return (std.og*)self;
+        return (std.AcquisitionAllocator*)self;
     }
 
-    internal static unsafe void DestroyAcquisitionRange(std.ms* self,
+    internal static unsafe void DestroyAcquisitionRange(std.AcquisitionVector* self,
         Galberio.Settings.Acquisition* _First, Galberio.Settings.Acquisition* _Last)
     {
         DestroyAcquisitions(_First, _Last, GetAcquisitionAllocator(self));
     }
 
-    internal static unsafe void DeallocateAcquisitions(std.og* self,
+    internal static unsafe void DeallocateAcquisitions(std.AcquisitionAllocator* self,
         Galberio.Settings.Acquisition* _Ptr, ulong _Count)
     {
         // Each acquisition element is 64 bytes, so this size must match what the allocation used.
         DeallocateStorage(_Ptr, _Count * 64uL);
     }
 
-    internal static unsafe std.ol* AsAcquisition2DAllocator(std.ui* self)
+    internal static unsafe std.Acquisition2DAllocator* AsAcquisition2DAllocator(std.Acquisition2DVectorPair* self)
     {
-        return (std.ol*)self;
+        return (std.Acquisition2DAllocator*)self;
     }
 
-    internal static unsafe std.ol* GetAcquisition2DAllocatorConst(std.mn* self)
+    internal static unsafe std.Acquisition2DAllocator* GetAcquisition2DAllocatorConst(std.Acquisition2DVector* self)
     {
-        return AsAcquisition2DAllocatorConst((std.ui*)self);
+        return AsAcquisition2DAllocatorConst((std.Acquisition2DVectorPair*)self);
     }
 
-    internal static unsafe void DestroyAcquisition2DRange(std.mn* self,
+    internal static unsafe void DestroyAcquisition2DRange(std.Acquisition2DVector* self,
         Galberio.Settings2D.Acquisition* _First, Galberio.Settings2D.Acquisition* _Last)
     {
         DestroyAcquisitions2D(_First, _Last, GetAcquisition2DAllocator(self));
     }
 
-    internal static unsafe void DeallocateAcquisitions2D(std.ol* self,
+    internal static unsafe void DeallocateAcquisitions2D(std.Acquisition2DAllocator* self,
         Galberio.Settings2D.Acquisition* _Ptr, ulong _Count)
     {
         DeallocateStorage(_Ptr, _Count * 64uL);
     }
 
-    internal static unsafe std.ou* AsLocalInterfaceAllocator(std.uo* self)
+    internal static unsafe std.LocalInterfaceAllocator* AsLocalInterfaceAllocator(std.LocalInterfaceVectorPair* self)
     {
-        return (std.ou*)self;
+        return (std.LocalInterfaceAllocator*)self;
     }
 
-    internal static unsafe void DestroyLocalInterfaceRange(std.me* self,
+    internal static unsafe void DestroyLocalInterfaceRange(std.LocalInterfaceVector* self,
         Galberio.CameraState.Network.LocalInterface* _First, Galberio.CameraState.Network.LocalInterface* _Last)
     {
         DestroyLocalInterfaces(_First, _Last, GetLocalInterfaceAllocator(self));
     }
 
-    internal static unsafe void DeallocateLocalInterfaces(std.ou* self,
+    internal static unsafe void DeallocateLocalInterfaces(std.LocalInterfaceAllocator* self,
         Galberio.CameraState.Network.LocalInterface* _Ptr, ulong _Count)
     {
         // Local interfaces are 80 bytes each; the size freed must match the size allocated.
         DeallocateStorage(_Ptr, _Count * 80uL);
     }
 
-    internal static unsafe std.ov* AsSubnetAllocator(std.up* self)
+    internal static unsafe std.SubnetAllocator* AsSubnetAllocator(std.SubnetVectorPair* self)
     {
-        return (std.ov*)self;
+        return (std.SubnetAllocator*)self;
     }
 
-    internal static unsafe std.ov* GetSubnetAllocatorConst(std.md* self)
+    internal static unsafe std.SubnetAllocator* GetSubnetAllocatorConst(std.SubnetVector* self)
     {
-        return AsSubnetAllocatorConst((std.up*)self);
+        return AsSubnetAllocatorConst((std.SubnetVectorPair*)self);
     }
 
-    internal static unsafe void DestroySubnetRange(std.md* self,
+    internal static unsafe void DestroySubnetRange(std.SubnetVector* self,
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _First,
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Last)
     {
         DestroySubnets(_First, _Last, GetSubnetAllocator(self));
     }
 
-    internal static unsafe void DeallocateSubnets(std.ov* self,
+    internal static unsafe void DeallocateSubnets(std.SubnetAllocator* self,
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Ptr, ulong _Count)
     {
         DeallocateStorage(_Ptr, _Count * 80uL);
@@ -858,52 +858,52 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.dh* AsWideAllocator(std.cx* self)
+    internal static unsafe std.WideCharAllocator* AsWideAllocator(std.WideStringPair* self)
     {
-        return (std.dh*)self;
+        return (std.WideCharAllocator*)self;
     }
 
-    internal static unsafe std.dh* GetWideStringAllocatorConst(std.cj* self)
+    internal static unsafe std.WideCharAllocator* GetWideStringAllocatorConst(std.WideString* self)
     {
-        return AsWideAllocatorConst((std.cx*)self);
+        return AsWideAllocatorConst((std.WideStringPair*)self);
     }
 
-    internal static unsafe void SwapWideStringProxy(std.cj* self, std.cj* other)
+    internal static unsafe void SwapWideStringProxy(std.WideString* self, std.WideString* other)
     {
         SwapContainerProxy((std._Container_base12*)self, (std._Container_base12*)other);
     }
 
-    internal static unsafe std.dh* CopyWideAllocator(std.dh* self, std.dh* other)
+    internal static unsafe std.WideCharAllocator* CopyWideAllocator(std.WideCharAllocator* self, std.WideCharAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe void DeallocateWideChars(std.dh* self, char* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateWideChars(std.WideCharAllocator* self, char* _Ptr, ulong _Count)
     {
         DeallocateStorage(_Ptr, _Count * 2uL);
     }
 
-    internal static unsafe std.di* AsNarrowAllocator(std.cy* self)
+    internal static unsafe std.NarrowCharAllocator* AsNarrowAllocator(std.NarrowStringPair* self)
     {
-        return (std.di*)self;
+        return (std.NarrowCharAllocator*)self;
     }
 
-    internal static unsafe std.di* AsNarrowAllocatorConst(std.cy* self)
+    internal static unsafe std.NarrowCharAllocator* AsNarrowAllocatorConst(std.NarrowStringPair* self)
     {
-        return (std.di*)self;
+        return (std.NarrowCharAllocator*)self;
     }
 
-    internal static unsafe void SwapNarrowStringProxy(std.ck* self, std.ck* other)
+    internal static unsafe void SwapNarrowStringProxy(std.NarrowString* self, std.NarrowString* other)
     {
         SwapContainerProxy((std._Container_base12*)self, (std._Container_base12*)other);
     }
 
-    internal static unsafe sbyte* AllocateNarrowChars(std.di* self, ulong _Count)
+    internal static unsafe sbyte* AllocateNarrowChars(std.NarrowCharAllocator* self, ulong _Count)
     {
         return (sbyte*)AllocateStorage(GetNarrowByteCount(_Count));
     }
 
-    internal static unsafe void DeallocateNarrowChars(std.di* self, sbyte* _Ptr, ulong _Count)
+    internal static unsafe void DeallocateNarrowChars(std.NarrowCharAllocator* self, sbyte* _Ptr, ulong _Count)
     {
         DeallocateStorage(_Ptr, _Count);
     }
@@ -932,27 +932,27 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.ol* AsAcquisition2DAllocatorConst(std.ui* self)
+    internal static unsafe std.Acquisition2DAllocator* AsAcquisition2DAllocatorConst(std.Acquisition2DVectorPair* self)
     {
-        return (std.ol*)self;
+        return (std.Acquisition2DAllocator*)self;
     }
 
-    internal static unsafe std.ov* AsSubnetAllocatorConst(std.up* self)
+    internal static unsafe std.SubnetAllocator* AsSubnetAllocatorConst(std.SubnetVectorPair* self)
     {
-        return (std.ov*)self;
+        return (std.SubnetAllocator*)self;
     }
 
-    internal static unsafe std.dh* AsWideAllocatorConst(std.cx* self)
+    internal static unsafe std.WideCharAllocator* AsWideAllocatorConst(std.WideStringPair* self)
     {
-        return (std.dh*)self;
+        return (std.WideCharAllocator*)self;
     }
 
-    internal static unsafe char* AllocateWideChars(std.dh* self, ulong _Count)
+    internal static unsafe char* AllocateWideChars(std.WideCharAllocator* self, ulong _Count)
     {
         return (char*)AllocateStorage(GetWideByteCount(_Count));
     }
 
-    internal static unsafe ulong MaxNarrowSize(std.di* self)
+    internal static unsafe ulong MaxNarrowSize(std.NarrowCharAllocator* self)
     {
         ulong result = ulong.MaxValue;
         // Narrow strings are capped at the full range, wide strings at half of it, because each
@@ -960,33 +960,33 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe ulong MaxWideSize(std.dh* self)
+    internal static unsafe ulong MaxWideSize(std.WideCharAllocator* self)
     {
         return 9223372036854775807uL;
     }
 
-    internal static unsafe std.nh* PassOutputStream(std.nh* _Arg)
+    internal static unsafe std.OutputStream* PassOutputStream(std.OutputStream* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.nj* PassInputStream(std.nj* _Arg)
+    internal static unsafe std.InputStream* PassInputStream(std.InputStream* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe void DestroyOwnedObjectInPlace(std.wk* _Obj)
+    internal static unsafe void DestroyOwnedObjectInPlace(std.OwnedObject* _Obj)
     {
         // Flag 0 destroys the object but does not free its memory.
         DeleteOwnedObject(_Obj, 0u);
     }
 
-    internal static unsafe void DeleteContainerProxy(std.de* _Al, std._Container_proxy* _Ptr)
+    internal static unsafe void DeleteContainerProxy(std.ContainerProxyAllocator* _Al, std._Container_proxy* _Ptr)
     {
         DeallocateOneContainerProxy(_Al, _Ptr);
     }
 
-    internal static unsafe std.de* RebindFromAcquisitionAllocator(std.de* self, std.og* other)
+    internal static unsafe std.ContainerProxyAllocator* RebindFromAcquisitionAllocator(std.ContainerProxyAllocator* self, std.AcquisitionAllocator* other)
     {
         return self;
     }
@@ -1000,7 +1000,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.og* PassAcquisitionAllocator(std.og* _Arg)
+    internal static unsafe std.AcquisitionAllocator* PassAcquisitionAllocator(std.AcquisitionAllocator* _Arg)
     {
         return _Arg;
     }
@@ -1015,8 +1015,8 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.ue* ConstructAcquisitionStorage(std.ue* self,
-        std._One_then_variadic_args_t tag, std.og* allocator, Galberio.Settings.Acquisition** first,
+    internal static unsafe std.AcquisitionVectorPair* ConstructAcquisitionStorage(std.AcquisitionVectorPair* self,
+        std._One_then_variadic_args_t tag, std.AcquisitionAllocator* allocator, Galberio.Settings.Acquisition** first,
         Galberio.Settings.Acquisition** last, Galberio.Settings.Acquisition** end)
     {
         ForwardAcquisitionAllocatorArg(allocator);
@@ -1026,16 +1026,16 @@ internal partial class Module1
         long endValue = *(long*)ForwardAcquisitionPointer(end);
         lastValue = *(long*)ForwardAcquisitionPointer(last);
         firstValue = *(long*)ForwardAcquisitionPointer(first);
-        ConstructAcquisitionVectorValue((std.yo*)self, firstValue, lastValue, endValue);
+        ConstructAcquisitionVectorValue((std.AcquisitionVectorValue*)self, firstValue, lastValue, endValue);
         return self;
     }
 
-    internal static unsafe std.de* RebindFromAcquisition2DAllocator(std.de* self, std.ol* other)
+    internal static unsafe std.ContainerProxyAllocator* RebindFromAcquisition2DAllocator(std.ContainerProxyAllocator* self, std.Acquisition2DAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe std.ol* PassAcquisition2DAllocator(std.ol* _Arg)
+    internal static unsafe std.Acquisition2DAllocator* PassAcquisition2DAllocator(std.Acquisition2DAllocator* _Arg)
     {
         return _Arg;
     }
@@ -1050,8 +1050,8 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.ui* ConstructAcquisition2DStorage(std.ui* self,
-        std._One_then_variadic_args_t tag, std.ol* allocator,
+    internal static unsafe std.Acquisition2DVectorPair* ConstructAcquisition2DStorage(std.Acquisition2DVectorPair* self,
+        std._One_then_variadic_args_t tag, std.Acquisition2DAllocator* allocator,
         Galberio.Settings2D.Acquisition** first, Galberio.Settings2D.Acquisition** last,
         Galberio.Settings2D.Acquisition** end)
     {
@@ -1060,16 +1060,16 @@ internal partial class Module1
         long endValue = *(long*)ForwardAcquisition2DPointer(end);
         lastValue = *(long*)ForwardAcquisition2DPointer(last);
         firstValue = *(long*)ForwardAcquisition2DPointer(first);
-        ConstructAcquisition2DVectorValue((std.yp*)self, firstValue, lastValue, endValue);
+        ConstructAcquisition2DVectorValue((std.Acquisition2DVectorValue*)self, firstValue, lastValue, endValue);
         return self;
     }
 
-    internal static unsafe std.de* RebindFromLocalInterfaceAllocator(std.de* self, std.ou* other)
+    internal static unsafe std.ContainerProxyAllocator* RebindFromLocalInterfaceAllocator(std.ContainerProxyAllocator* self, std.LocalInterfaceAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe std.ou* PassLocalInterfaceAllocator(std.ou* _Arg)
+    internal static unsafe std.LocalInterfaceAllocator* PassLocalInterfaceAllocator(std.LocalInterfaceAllocator* _Arg)
     {
         return _Arg;
     }
@@ -1084,8 +1084,8 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.uo* ConstructLocalInterfaceStorage(std.uo* self,
-        std._One_then_variadic_args_t tag, std.ou* allocator,
+    internal static unsafe std.LocalInterfaceVectorPair* ConstructLocalInterfaceStorage(std.LocalInterfaceVectorPair* self,
+        std._One_then_variadic_args_t tag, std.LocalInterfaceAllocator* allocator,
         Galberio.CameraState.Network.LocalInterface** first,
         Galberio.CameraState.Network.LocalInterface** last,
         Galberio.CameraState.Network.LocalInterface** end)
@@ -1095,16 +1095,16 @@ internal partial class Module1
         long endValue = *(long*)ForwardLocalInterfacePointer(end);
         lastValue = *(long*)ForwardLocalInterfacePointer(last);
         firstValue = *(long*)ForwardLocalInterfacePointer(first);
-        ConstructLocalInterfaceVectorValue((std.yq*)self, firstValue, lastValue, endValue);
+        ConstructLocalInterfaceVectorValue((std.LocalInterfaceVectorValue*)self, firstValue, lastValue, endValue);
         return self;
     }
 
-    internal static unsafe std.de* RebindFromSubnetAllocator(std.de* self, std.ov* other)
+    internal static unsafe std.ContainerProxyAllocator* RebindFromSubnetAllocator(std.ContainerProxyAllocator* self, std.SubnetAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe std.ov* PassSubnetAllocator(std.ov* _Arg)
+    internal static unsafe std.SubnetAllocator* PassSubnetAllocator(std.SubnetAllocator* _Arg)
     {
         return _Arg;
     }
@@ -1119,9 +1119,9 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.up* ConstructSubnetStorage(std.up* self,
+    internal static unsafe std.SubnetVectorPair* ConstructSubnetStorage(std.SubnetVectorPair* self,
         std._One_then_variadic_args_t tag,
-        std.ov* allocator,
+        std.SubnetAllocator* allocator,
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** first,
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** last,
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** end)
@@ -1131,11 +1131,11 @@ internal partial class Module1
         long endValue = *(long*)ForwardSubnetPointer(end);
         lastValue = *(long*)ForwardSubnetPointer(last);
         firstValue = *(long*)ForwardSubnetPointer(first);
-        ConstructSubnetVectorValue((std.yr*)self, firstValue, lastValue, endValue);
+        ConstructSubnetVectorValue((std.SubnetVectorValue*)self, firstValue, lastValue, endValue);
         return self;
     }
 
-    internal static unsafe Eigen.pm* PassMatrix(Eigen.pm* _Arg)
+    internal static unsafe Eigen.Matrix* PassMatrix(Eigen.Matrix* _Arg)
     {
         return _Arg;
     }
@@ -1155,37 +1155,37 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.de* RebindFromWideAllocator(std.de* self, std.dh* other)
+    internal static unsafe std.ContainerProxyAllocator* RebindFromWideAllocator(std.ContainerProxyAllocator* self, std.WideCharAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe std.dh* PassWideAllocator(std.dh* _Arg)
+    internal static unsafe std.WideCharAllocator* PassWideAllocator(std.WideCharAllocator* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.cx* ConstructWideStringPair(std.cx* self, std._One_then_variadic_args_t tag, std.dh* allocator)
+    internal static unsafe std.WideStringPair* ConstructWideStringPair(std.WideStringPair* self, std._One_then_variadic_args_t tag, std.WideCharAllocator* allocator)
     {
         ForwardWideAllocatorArg(allocator);
-        ConstructWideStringValue((std.db*)self);
+        ConstructWideStringValue((std.WideStringValue*)self);
         return self;
     }
 
-    internal static unsafe std.de* RebindFromNarrowAllocator(std.de* self, std.di* other)
+    internal static unsafe std.ContainerProxyAllocator* RebindFromNarrowAllocator(std.ContainerProxyAllocator* self, std.NarrowCharAllocator* other)
     {
         return self;
     }
 
-    internal static unsafe std.di* PassNarrowAllocator(std.di* _Arg)
+    internal static unsafe std.NarrowCharAllocator* PassNarrowAllocator(std.NarrowCharAllocator* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.cy* ConstructNarrowStringPair(std.cy* self, std._One_then_variadic_args_t tag, std.di* allocator)
+    internal static unsafe std.NarrowStringPair* ConstructNarrowStringPair(std.NarrowStringPair* self, std._One_then_variadic_args_t tag, std.NarrowCharAllocator* allocator)
     {
         ForwardNarrowAllocatorArg(allocator);
-        ConstructNarrowStringValue((std.dc*)self);
+        ConstructNarrowStringValue((std.NarrowStringValue*)self);
         return self;
     }
 
@@ -1280,16 +1280,16 @@ internal partial class Module1
     }
 
     internal static unsafe void DestroyAcquisitions(Galberio.Settings.Acquisition* _First,
-        Galberio.Settings.Acquisition* _Last, std.og* _Al)
+        Galberio.Settings.Acquisition* _Last, std.AcquisitionAllocator* _Al)
     {
     }
 
     internal static unsafe void DestroyAcquisitions2D(Galberio.Settings2D.Acquisition* _First,
-        Galberio.Settings2D.Acquisition* _Last, std.ol* _Al)
+        Galberio.Settings2D.Acquisition* _Last, std.Acquisition2DAllocator* _Al)
     {
     }
 
-    internal static unsafe std.db* PassWideStringValue(std.db* _Val)
+    internal static unsafe std.WideStringValue* PassWideStringValue(std.WideStringValue* _Val)
     {
         return _Val;
     }
@@ -1299,17 +1299,17 @@ internal partial class Module1
         *(long*)@new(8uL, WideCharPointerAddress(ForwardWideCharPointer(_Obj))) = *(long*)ForwardWideCharPointerArg2(value);
     }
 
-    internal static unsafe std.db* PassWideStringValue2(std.db* _Val)
+    internal static unsafe std.WideStringValue* PassWideStringValue2(std.WideStringValue* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.dc* PassNarrowStringValue(std.dc* _Val)
+    internal static unsafe std.NarrowStringValue* PassNarrowStringValue(std.NarrowStringValue* _Val)
     {
         return _Val;
     }
 
-    internal static unsafe std.dc* PassNarrowStringValue2(std.dc* _Val)
+    internal static unsafe std.NarrowStringValue* PassNarrowStringValue2(std.NarrowStringValue* _Val)
     {
         return _Val;
     }
@@ -1341,7 +1341,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void* DeleteOwnedObject(std.wk* self, uint flags)
+    internal static unsafe void* DeleteOwnedObject(std.OwnedObject* self, uint flags)
     {
         DestroyOwnedObject(self);
         if ((flags & 1u) != 0u)
@@ -1352,24 +1352,24 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DestroyOwnedObject(std.wk* self)
+    internal static unsafe void DestroyOwnedObject(std.OwnedObject* self)
     {
-        DestroyOwnedObjectLevel2((std.xt*)self);
+        DestroyOwnedObjectLevel2((std.OwnedObjectLevel2*)self);
     }
 
-    internal static unsafe void DestroyOwnedObjectLevel2(std.xt* self)
+    internal static unsafe void DestroyOwnedObjectLevel2(std.OwnedObjectLevel2* self)
     {
-        DestroyOwnedObjectLevel3((std.xu*)self);
+        DestroyOwnedObjectLevel3((std.OwnedObjectLevel3*)self);
     }
 
-    internal static unsafe void DestroyOwnedObjectLevel3(std.xu* self)
+    internal static unsafe void DestroyOwnedObjectLevel3(std.OwnedObjectLevel3* self)
     {
-        DestroyOwnedObjectLevel4((std.xv*)self);
+        DestroyOwnedObjectLevel4((std.OwnedObjectLevel4*)self);
     }
 
-    internal static unsafe void DestroyOwnedObjectLevel4(std.xv* self)
+    internal static unsafe void DestroyOwnedObjectLevel4(std.OwnedObjectLevel4* self)
     {
-        DestroyOwnedObjectInnermostBase((std.yi*)self);
+        DestroyOwnedObjectInnermostBase((std.OwnedObjectInnermostBase*)self);
     }
 
     internal static unsafe void ReleaseXw(std.xw* self)
@@ -1389,25 +1389,25 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe Eigen.symbolic.ys* ConstructSymbolicValue(Eigen.symbolic.ys* self)
+    internal static unsafe Eigen.symbolic.SymbolicValue* ConstructSymbolicValue(Eigen.symbolic.SymbolicValue* self)
     {
         return self;
     }
 
-    internal static unsafe Eigen.symbolic.vo* ConstructSymbolicExpression(Eigen.symbolic.vo* self, Eigen.symbolic.pp* arg0,
-        Eigen.symbolic.ys* arg1)
+    internal static unsafe Eigen.symbolic.SymbolicExpression* ConstructSymbolicExpression(Eigen.symbolic.SymbolicExpression* self, Eigen.symbolic.Symbol* arg0,
+        Eigen.symbolic.SymbolicValue* arg1)
     {
         return self;
     }
 
-    internal static unsafe Eigen.symbolic.pp* AsSymbol(Eigen.symbolic.vn* self)
+    internal static unsafe Eigen.symbolic.Symbol* AsSymbol(Eigen.symbolic.SymbolBase* self)
     {
-        return (Eigen.symbolic.pp*)self;
+        return (Eigen.symbolic.Symbol*)self;
     }
 
-    internal static unsafe void DestroyVariantStorage(std.yv* self)
+    internal static unsafe void DestroyVariantStorage(std.PointCloudDataVariant* self)
     {
-        DestroyVariantAlternative((std.zc*)self);
+        DestroyVariantAlternative((std.PointCloudVariantStorage*)self);
     }
 
     internal static unsafe std._Container_base12* ConstructContainerBase(std._Container_base12* self)
@@ -1416,69 +1416,69 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* GetOrganizedData(std.zc* _Obj)
+    internal static unsafe Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* GetOrganizedData(std.PointCloudVariantStorage* _Obj)
     {
         return AsOrganizedData(_Obj);
     }
 
-    internal static unsafe Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* GetUnorganizedData(std.zc* _Obj)
+    internal static unsafe Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* GetUnorganizedData(std.PointCloudVariantStorage* _Obj)
     {
-        return AsUnorganizedData((std.zj*)_Obj);
+        return AsUnorganizedData((std.UnorganizedVariantStorage*)_Obj);
     }
 
-    internal static unsafe void VisitorNoOp(std.l.__l3.ze* self, std.kp _Ref)
-    {
-    }
-
-    internal static unsafe void DestroyVariantAlternative(std.zc* self)
+    internal static unsafe void VisitorNoOp(std.l.__l3.VariantDestroyVisitor* self, std.ValuelessVariantTag _Ref)
     {
     }
 
-    internal static unsafe std.db._Bxty* ConstructWideBuffer(std.db._Bxty* self)
+    internal static unsafe void DestroyVariantAlternative(std.PointCloudVariantStorage* self)
     {
-        *(long*)self = 0L;
-        return self;
     }
 
-    internal static unsafe std.dc._Bxty* ConstructNarrowBuffer(std.dc._Bxty* self)
+    internal static unsafe std.WideStringValue._Bxty* ConstructWideBuffer(std.WideStringValue._Bxty* self)
     {
         *(long*)self = 0L;
         return self;
     }
 
-    internal static unsafe std.zc* AsVariantAlternative(std.yv* self)
+    internal static unsafe std.NarrowStringValue._Bxty* ConstructNarrowBuffer(std.NarrowStringValue._Bxty* self)
     {
-        return (std.zc*)self;
+        *(long*)self = 0L;
+        return self;
     }
 
-    internal static unsafe Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* AsOrganizedData(std.zc* self)
+    internal static unsafe std.PointCloudVariantStorage* AsVariantAlternative(std.PointCloudDataVariant* self)
+    {
+        return (std.PointCloudVariantStorage*)self;
+    }
+
+    internal static unsafe Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData* AsOrganizedData(std.PointCloudVariantStorage* self)
     {
         return (Galberio.NET.Visualization.RenderGLProxy.OrganizedPointCloudData*)self;
     }
 
-    internal static unsafe Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* AsUnorganizedData(std.zj* self)
+    internal static unsafe Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData* AsUnorganizedData(std.UnorganizedVariantStorage* self)
     {
         return (Galberio.NET.Visualization.RenderGLProxy.UnorganizedPointCloudData*)self;
     }
 
     internal static unsafe Galberio.Settings2D.Acquisition* AllocateAcquisitions2D(
-        std.ol* self, ulong _Count)
+        std.Acquisition2DAllocator* self, ulong _Count)
     {
         return (Galberio.Settings2D.Acquisition*)AllocateStorage(GetAcquisition2DByteCount(_Count));
     }
 
     internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* AllocateSubnets(
-        std.ov* self, ulong _Count)
+        std.SubnetAllocator* self, ulong _Count)
     {
         return (Galberio.CameraState.Network.LocalInterface.IPV4.Subnet*)AllocateStorage(GetSubnetByteCount(_Count));
     }
 
-    internal static unsafe void DeallocateOneContainerProxy(std.de* _Al, std._Container_proxy* _Ptr)
+    internal static unsafe void DeallocateOneContainerProxy(std.ContainerProxyAllocator* _Al, std._Container_proxy* _Ptr)
     {
         DeallocateContainerProxies(_Al, _Ptr, 1uL);
     }
 
-    internal static unsafe std.og* ForwardAcquisitionAllocatorArg(std.og* _Arg)
+    internal static unsafe std.AcquisitionAllocator* ForwardAcquisitionAllocatorArg(std.AcquisitionAllocator* _Arg)
     {
         return _Arg;
     }
@@ -1488,7 +1488,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.ol* ForwardAcquisition2DAllocatorArg(std.ol* _Arg)
+    internal static unsafe std.Acquisition2DAllocator* ForwardAcquisition2DAllocatorArg(std.Acquisition2DAllocator* _Arg)
     {
         return _Arg;
     }
@@ -1498,7 +1498,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.ou* ForwardLocalInterfaceAllocatorArg(std.ou* _Arg)
+    internal static unsafe std.LocalInterfaceAllocator* ForwardLocalInterfaceAllocatorArg(std.LocalInterfaceAllocator* _Arg)
     {
         return _Arg;
     }
@@ -1509,7 +1509,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.ov* ForwardSubnetAllocatorArg(std.ov* _Arg)
+    internal static unsafe std.SubnetAllocator* ForwardSubnetAllocatorArg(std.SubnetAllocator* _Arg)
     {
         return _Arg;
     }
@@ -1520,12 +1520,12 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe std.dh* ForwardWideAllocatorArg(std.dh* _Arg)
+    internal static unsafe std.WideCharAllocator* ForwardWideAllocatorArg(std.WideCharAllocator* _Arg)
     {
         return _Arg;
     }
 
-    internal static unsafe std.di* ForwardNarrowAllocatorArg(std.di* _Arg)
+    internal static unsafe std.NarrowCharAllocator* ForwardNarrowAllocatorArg(std.NarrowCharAllocator* _Arg)
     {
         return _Arg;
     }
@@ -1585,7 +1585,7 @@ internal partial class Module1
         return _Ptr;
     }
 
-    internal static unsafe void DestroyLocalInterfaceAt(std.ou* allocator,
+    internal static unsafe void DestroyLocalInterfaceAt(std.LocalInterfaceAllocator* allocator,
         Galberio.CameraState.Network.LocalInterface* _Ptr)
     {
         // Destroys the object in place only; the storage belongs to the container.
@@ -1597,7 +1597,7 @@ internal partial class Module1
         return _Ptr;
     }
 
-    internal static unsafe void DestroySubnetAt(std.ov* allocator, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Ptr)
+    internal static unsafe void DestroySubnetAt(std.SubnetAllocator* allocator, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Ptr)
     {
         DeleteSubnet(_Ptr, 0u);
     }
@@ -1612,7 +1612,7 @@ internal partial class Module1
         DeleteOrganizedData(_Obj, 0u);
     }
 
-    internal static unsafe void VisitNextIndex(ulong _Idx, std.zc* _Obj, std.l.__l3.ze* _Func)
+    internal static unsafe void VisitNextIndex(ulong _Idx, std.PointCloudVariantStorage* _Obj, std.l.__l3.VariantDestroyVisitor* _Func)
     {
         // Moves on to the next alternative index before handing off.
         _Idx += 1uL;
@@ -1695,7 +1695,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void DeallocateContainerProxies(std.de* _Al,
+    internal static unsafe void DeallocateContainerProxies(std.ContainerProxyAllocator* _Al,
         std._Container_proxy* _Ptr, ulong _Count)
     {
         // Container proxies are 16 bytes each, the same as in GetProxyByteCount.
@@ -1817,12 +1817,12 @@ internal partial class Module1
 
     internal static unsafe void DestroyBuffer(Galberio.RenderGL.Buffer* self)
     {
-        ReleaseBufferName((Galberio.RenderGL.Detail.afp*)self);
+        ReleaseBufferName((Galberio.RenderGL.Detail.BufferHandle*)self);
     }
 
     internal static unsafe void DestroyTexture(Galberio.RenderGL.Texture* self)
     {
-        ReleaseTextureName((Galberio.RenderGL.Detail.afo*)self);
+        ReleaseTextureName((Galberio.RenderGL.Detail.TextureHandle*)self);
     }
 
     internal static unsafe void DestroyNativeWrapper(Galberio.afk* self)
@@ -1830,7 +1830,7 @@ internal partial class Module1
         DestroyAfl((Galberio.afl*)self);
     }
 
-    internal static unsafe void ReleaseTextureName(Galberio.RenderGL.Detail.afo* self)
+    internal static unsafe void ReleaseTextureName(Galberio.RenderGL.Detail.TextureHandle* self)
     {
         // Zero is never passed to the GL delete call, and the name is zeroed afterwards so that a
         // second release does nothing.
@@ -1842,7 +1842,7 @@ internal partial class Module1
         *(int*)self = 0;
     }
 
-    internal static unsafe void ReleaseBufferName(Galberio.RenderGL.Detail.afp* self)
+    internal static unsafe void ReleaseBufferName(Galberio.RenderGL.Detail.BufferHandle* self)
     {
         // Zero is never passed to the GL delete call, and the name is zeroed afterwards so that a
         // second release does nothing.
@@ -1865,14 +1865,14 @@ internal partial class Module1
     }
 
     internal static unsafe Galberio.Settings2D.Acquisition* CopyAcquisitions2D(
-        std.mn* self, Galberio.Settings2D.Acquisition* _First,
+        std.Acquisition2DVector* self, Galberio.Settings2D.Acquisition* _First,
         Galberio.Settings2D.Acquisition* _Last, Galberio.Settings2D.Acquisition* _Dest)
     {
         return UninitializedCopyAcquisitions2D(_First, _Last, _Dest, GetAcquisition2DAllocator(self));
     }
 
     internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* CopySubnets(
-        std.md* self,
+        std.SubnetVector* self,
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _First,
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Last,
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Dest)
@@ -1892,21 +1892,21 @@ internal partial class Module1
         return *_It;
     }
 
-    internal static unsafe std.ol* CopyAcquisition2DAllocator(std.ol* self, std.ol* _Al)
+    internal static unsafe std.Acquisition2DAllocator* CopyAcquisition2DAllocator(std.Acquisition2DAllocator* self, std.Acquisition2DAllocator* _Al)
     {
         return self;
     }
 
-    internal static unsafe std.ui* ConstructAcquisition2DStorageEmpty(std.ui* self,
+    internal static unsafe std.Acquisition2DVectorPair* ConstructAcquisition2DStorageEmpty(std.Acquisition2DVectorPair* self,
         std._One_then_variadic_args_t tag,
-        std.ol* allocator)
+        std.Acquisition2DAllocator* allocator)
     {
         ForwardAcquisition2DAllocatorArg(allocator);
-        ConstructAcquisition2DVectorValueEmpty((std.yp*)self);
+        ConstructAcquisition2DVectorValueEmpty((std.Acquisition2DVectorValue*)self);
         return self;
     }
 
-    internal static unsafe std.ov* CopySubnetAllocator(std.ov* self, std.ov* _Al)
+    internal static unsafe std.SubnetAllocator* CopySubnetAllocator(std.SubnetAllocator* self, std.SubnetAllocator* _Al)
     {
         return self;
     }
@@ -1932,7 +1932,7 @@ internal partial class Module1
         return _Arg;
     }
 
-    internal static unsafe void ConstructSubnetAt(std.ov* allocator,
+    internal static unsafe void ConstructSubnetAt(std.SubnetAllocator* allocator,
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Ptr,
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* source)
     {
@@ -1940,12 +1940,12 @@ internal partial class Module1
         CopySubnet(ptr, PassSubnetArg(source));
     }
 
-    internal static unsafe std.up* ConstructSubnetStorageEmpty(std.up* self,
+    internal static unsafe std.SubnetVectorPair* ConstructSubnetStorageEmpty(std.SubnetVectorPair* self,
         std._One_then_variadic_args_t tag,
-        std.ov* allocator)
+        std.SubnetAllocator* allocator)
     {
         ForwardSubnetAllocatorArg(allocator);
-        ConstructSubnetVectorValueEmpty((std.yr*)self);
+        ConstructSubnetVectorValueEmpty((std.SubnetVectorValue*)self);
         return self;
     }
 
@@ -2076,7 +2076,7 @@ internal partial class Module1
     internal static unsafe void RunDefaultDomainInit(b.LanguageSupport* self)
     {
         // The text is set before the step so that a failure in it reports this stage.
-        SetHandleTarget((awg*)self,
+        SetHandleTarget((ManagedStringHandle*)self,
             "The C++ module failed to load while attempting to initialize the default appdomain.\n");
         InitializeDefaultDomain();
     }
@@ -2086,7 +2086,7 @@ internal partial class Module1
     internal static unsafe void RegisterUnloadEvents(b.LanguageSupport* self)
     {
         EventHandler handler = null;
-        SetHandleTarget((awg*)self,
+        SetHandleTarget((ManagedStringHandle*)self,
             "The C++ module failed to load during registration for the unload events.\n");
         handler = OnDomainUnload;
         AddUninitializeHandler(handler);
@@ -2194,14 +2194,14 @@ internal partial class Module1
     [SecurityCritical]
     internal static unsafe b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* self)
     {
-        AllocateHandle((awg*)self);
+        AllocateHandle((ManagedStringHandle*)self);
         return self;
     }
 
     [SecurityCritical]
     internal static unsafe void DestroyLanguageSupport(b.LanguageSupport* self)
     {
-        FreeHandle((awg*)self);
+        FreeHandle((ManagedStringHandle*)self);
     }
 
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
@@ -2214,7 +2214,7 @@ internal partial class Module1
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
-            SetHandleTarget((awg*)self,
+            SetHandleTarget((ManagedStringHandle*)self,
                 "The C++ module failed to load.\n");
             RuntimeHelpers.PrepareConstrainedRegions();
             try
@@ -2244,7 +2244,7 @@ internal partial class Module1
 
             // The message is read from the handle, so it names the last stage that set it before
             // the failure.
-            ThrowLoadFailure(GetHandleString((awg*)self), ex);
+            ThrowLoadFailure(GetHandleString((ManagedStringHandle*)self), ex);
         }
         catch
         {
@@ -2253,12 +2253,12 @@ internal partial class Module1
                 CleanupAfterFailure(self, null);
             }
 
-            ThrowLoadFailure(GetHandleString((awg*)self), null);
+            ThrowLoadFailure(GetHandleString((ManagedStringHandle*)self), null);
         }
     }
 
     [SecuritySafeCritical]
-    internal static unsafe string GetHandleString(awg* self)
+    internal static unsafe string GetHandleString(ManagedStringHandle* self)
     {
         string result;
         // The handle's address is kept in the first eight bytes of the native object, so this
@@ -2271,9 +2271,9 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe awg* SetHandleTarget(awg* self, string target)
+    internal static unsafe ManagedStringHandle* SetHandleTarget(ManagedStringHandle* self, string target)
     {
-        awg* result;
+        ManagedStringHandle* result;
         nint ptr = new IntPtr(*(long*)self);
         GCHandle gcHandle = (GCHandle)ptr;
         gcHandle.Target = target;
@@ -2283,7 +2283,7 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe void FreeHandle(awg* self)
+    internal static unsafe void FreeHandle(ManagedStringHandle* self)
     {
         nint ptr = new IntPtr(*(long*)self);
         GCHandle gcHandle = (GCHandle)ptr;
@@ -2294,7 +2294,7 @@ internal partial class Module1
 
     [SecuritySafeCritical]
     [DebuggerStepThrough]
-    internal static unsafe awg* AllocateHandle(awg* self)
+    internal static unsafe ManagedStringHandle* AllocateHandle(ManagedStringHandle* self)
     {
         // The handle is allocated with no target; the error text for each load stage is put into
         // it later through SetHandleTarget.

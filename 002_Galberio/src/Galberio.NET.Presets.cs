@@ -42,7 +42,7 @@ namespace Galberio
                 /// Points at the native preset block. The pointer is null once the preset has been
                 /// disposed.
                 /// </summary>
-                private unsafe Galberio.Presets.PresetBlock680* m_pClass;
+                private unsafe Galberio.Presets.Preset* m_pClass;
                 private bool m_isDisposed;
 
                 private void DisposeLocal()
@@ -62,7 +62,7 @@ namespace Galberio
                 /// </summary>
                 private unsafe void DisposeUnmanaged()
                 {
-                    Galberio.Presets.PresetBlock680* ownerPtr = m_pClass;
+                    Galberio.Presets.Preset* ownerPtr = m_pClass;
                     if (ownerPtr != null)
                     {
                         Module1.DeletePreset(ownerPtr, 1u);
@@ -145,7 +145,7 @@ namespace Galberio
                 /// <summary>
                 /// Points at the native category block, which is released through DeleteCategory.
                 /// </summary>
-                private unsafe Galberio.Presets.PresetBlock72B* m_pClass;
+                private unsafe Galberio.Presets.Category* m_pClass;
                 private bool m_isDisposed;
 
                 private void DisposeLocal()
@@ -161,7 +161,7 @@ namespace Galberio
 
                 private unsafe void DisposeUnmanaged()
                 {
-                    Galberio.Presets.PresetBlock72B* ownerPtr = m_pClass;
+                    Galberio.Presets.Category* ownerPtr = m_pClass;
                     if (ownerPtr != null)
                     {
                         Module1.DeleteCategory(ownerPtr, 1u);
@@ -242,7 +242,7 @@ namespace Galberio
                 /// The 2D counterpart of Preset, wrapping a separate native block type and its own
                 /// release call.
                 /// </summary>
-                private unsafe Galberio.Presets.PresetBlock200* m_pClass;
+                private unsafe Galberio.Presets.Preset2D* m_pClass;
                 private bool m_isDisposed;
 
                 private void DisposeLocal()
@@ -258,7 +258,7 @@ namespace Galberio
 
                 private unsafe void DisposeUnmanaged()
                 {
-                    Galberio.Presets.PresetBlock200* ownerPtr = m_pClass;
+                    Galberio.Presets.Preset2D* ownerPtr = m_pClass;
                     if (ownerPtr != null)
                     {
                         Module1.DeletePreset2D(ownerPtr, 1u);
@@ -332,7 +332,7 @@ namespace Galberio
                 /// <summary>
                 /// The 2D counterpart of Category, whose Presets property produces Preset2D items.
                 /// </summary>
-                private unsafe Galberio.Presets.PresetBlock72A* m_pClass;
+                private unsafe Galberio.Presets.Category2D* m_pClass;
                 private bool m_isDisposed;
 
                 private void DisposeLocal()
@@ -348,7 +348,7 @@ namespace Galberio
 
                 private unsafe void DisposeUnmanaged()
                 {
-                    Galberio.Presets.PresetBlock72A* ownerPtr = m_pClass;
+                    Galberio.Presets.Category2D* ownerPtr = m_pClass;
                     if (ownerPtr != null)
                     {
                         Module1.DeleteCategory2D(ownerPtr, 1u);

@@ -4,43 +4,43 @@ using System.Text;
 internal unsafe partial class Module1
 {
     // Image<T>::height(): the resolution's height, stored after the width.
-    internal static ulong GetColorBgraSrgbArray2DHeight(Galberio.rh* self)
+    internal static ulong GetColorBgraSrgbArray2DHeight(Galberio.ColorBgraSrgbArray2D* self)
     {
         return *(ulong*)((byte*)self + 8);
     }
 
-    internal static ulong GetColorSrgbArray2DHeight(Galberio.rg* self)
+    internal static ulong GetColorSrgbArray2DHeight(Galberio.ColorSrgbArray2D* self)
     {
         return *(ulong*)((byte*)self + 8);
     }
 
-    internal static ulong GetColorBgraArray2DHeight(Galberio.rf* self)
+    internal static ulong GetColorBgraArray2DHeight(Galberio.ColorBgraArray2D* self)
     {
         return *(ulong*)((byte*)self + 8);
     }
 
-    internal static ulong GetColorRgbaArray2DHeight(Galberio.re* self)
+    internal static ulong GetColorRgbaArray2DHeight(Galberio.ColorRgbaArray2D* self)
     {
         return *(ulong*)((byte*)self + 8);
     }
 
     // Image<T>::data(): the pixels, row after row.
-    internal static byte* GetColorBgraSrgbArray2DData(Galberio.rh* self)
+    internal static byte* GetColorBgraSrgbArray2DData(Galberio.ColorBgraSrgbArray2D* self)
     {
         return *(byte**)((byte*)self + 16);
     }
 
-    internal static byte* GetColorSrgbArray2DData(Galberio.rg* self)
+    internal static byte* GetColorSrgbArray2DData(Galberio.ColorSrgbArray2D* self)
     {
         return *(byte**)((byte*)self + 16);
     }
 
-    internal static byte* GetColorBgraArray2DData(Galberio.rf* self)
+    internal static byte* GetColorBgraArray2DData(Galberio.ColorBgraArray2D* self)
     {
         return *(byte**)((byte*)self + 16);
     }
 
-    internal static byte* GetColorRgbaArray2DData(Galberio.re* self)
+    internal static byte* GetColorRgbaArray2DData(Galberio.ColorRgbaArray2D* self)
     {
         return *(byte**)((byte*)self + 16);
     }
@@ -55,9 +55,9 @@ internal unsafe partial class Module1
 
     // new Image<T>(resolution, begin, end) and new Image<T>(Image<T>::load(fileName)): the block is
     // freed again when the image cannot be made.
-    internal static Galberio.fn* NewColorRgbaImageFromBytes(Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static Galberio.ColorRgbaImage* NewColorRgbaImageFromBytes(Galberio.Resolution* resolution, byte* begin, byte* end)
     {
-        Galberio.fn* image = (Galberio.fn*)@new(32uL);
+        Galberio.ColorRgbaImage* image = (Galberio.ColorRgbaImage*)@new(32uL);
         try
         {
             return AssignColorRgbaImageFromBytes(image, resolution, begin, end);
@@ -69,9 +69,9 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static Galberio.fo* NewColorBgraImageFromBytes(Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static Galberio.ColorBgraImage* NewColorBgraImageFromBytes(Galberio.Resolution* resolution, byte* begin, byte* end)
     {
-        Galberio.fo* image = (Galberio.fo*)@new(32uL);
+        Galberio.ColorBgraImage* image = (Galberio.ColorBgraImage*)@new(32uL);
         try
         {
             return AssignColorBgraImageFromBytes(image, resolution, begin, end);
@@ -83,9 +83,9 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static Galberio.fp* NewColorSrgbImageFromBytes(Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static Galberio.ColorSrgbImage* NewColorSrgbImageFromBytes(Galberio.Resolution* resolution, byte* begin, byte* end)
     {
-        Galberio.fp* image = (Galberio.fp*)@new(32uL);
+        Galberio.ColorSrgbImage* image = (Galberio.ColorSrgbImage*)@new(32uL);
         try
         {
             return AssignColorSrgbImageFromBytes(image, resolution, begin, end);
@@ -97,9 +97,9 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static Galberio.fq* NewColorBgraSrgbImageFromBytes(Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static Galberio.ColorBgraSrgbImage* NewColorBgraSrgbImageFromBytes(Galberio.Resolution* resolution, byte* begin, byte* end)
     {
-        Galberio.fq* image = (Galberio.fq*)@new(32uL);
+        Galberio.ColorBgraSrgbImage* image = (Galberio.ColorBgraSrgbImage*)@new(32uL);
         try
         {
             return AssignColorBgraSrgbImageFromBytes(image, resolution, begin, end);
@@ -111,14 +111,14 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static Galberio.fn* NewColorRgbaImageFromFile(string fileName)
+    internal static Galberio.ColorRgbaImage* NewColorRgbaImageFromFile(string fileName)
     {
         NativeLayouts.SignedByteString nativeFileName;
         MarshalToSignedByteString(&nativeFileName, fileName);
-        Galberio.fn* image = (Galberio.fn*)@new(32uL);
+        Galberio.ColorRgbaImage* image = (Galberio.ColorRgbaImage*)@new(32uL);
         try
         {
-            LoadImageFile((Galberio.re*)image, &nativeFileName);
+            LoadImageFile((Galberio.ColorRgbaArray2D*)image, &nativeFileName);
         }
         catch
         {
@@ -132,14 +132,14 @@ internal unsafe partial class Module1
         return image;
     }
 
-    internal static Galberio.fo* NewColorBgraImageFromFile(string fileName)
+    internal static Galberio.ColorBgraImage* NewColorBgraImageFromFile(string fileName)
     {
         NativeLayouts.SignedByteString nativeFileName;
         MarshalToSignedByteString(&nativeFileName, fileName);
-        Galberio.fo* image = (Galberio.fo*)@new(32uL);
+        Galberio.ColorBgraImage* image = (Galberio.ColorBgraImage*)@new(32uL);
         try
         {
-            LoadImageFile((Galberio.rf*)image, &nativeFileName);
+            LoadImageFile((Galberio.ColorBgraArray2D*)image, &nativeFileName);
         }
         catch
         {
@@ -153,14 +153,14 @@ internal unsafe partial class Module1
         return image;
     }
 
-    internal static Galberio.fp* NewColorSrgbImageFromFile(string fileName)
+    internal static Galberio.ColorSrgbImage* NewColorSrgbImageFromFile(string fileName)
     {
         NativeLayouts.SignedByteString nativeFileName;
         MarshalToSignedByteString(&nativeFileName, fileName);
-        Galberio.fp* image = (Galberio.fp*)@new(32uL);
+        Galberio.ColorSrgbImage* image = (Galberio.ColorSrgbImage*)@new(32uL);
         try
         {
-            LoadImageFile((Galberio.rg*)image, &nativeFileName);
+            LoadImageFile((Galberio.ColorSrgbArray2D*)image, &nativeFileName);
         }
         catch
         {
@@ -174,14 +174,14 @@ internal unsafe partial class Module1
         return image;
     }
 
-    internal static Galberio.fq* NewColorBgraSrgbImageFromFile(string fileName)
+    internal static Galberio.ColorBgraSrgbImage* NewColorBgraSrgbImageFromFile(string fileName)
     {
         NativeLayouts.SignedByteString nativeFileName;
         MarshalToSignedByteString(&nativeFileName, fileName);
-        Galberio.fq* image = (Galberio.fq*)@new(32uL);
+        Galberio.ColorBgraSrgbImage* image = (Galberio.ColorBgraSrgbImage*)@new(32uL);
         try
         {
-            LoadImageFile((Galberio.rh*)image, &nativeFileName);
+            LoadImageFile((Galberio.ColorBgraSrgbArray2D*)image, &nativeFileName);
         }
         catch
         {
@@ -241,42 +241,42 @@ internal unsafe partial class Module1
 
     // The allocators sit at the start of their vectors; 001_part holds the same casts for the std
     // names of these vectors.
-    internal static NativeLayouts.WideBuffer* AsAcquisitionAllocator(NativeLayouts.StdRecord_58* self)
+    internal static NativeLayouts.AllocatorAcquisition* AsAcquisitionAllocator(NativeLayouts.AcquisitionVectorPair* self)
     {
-        return (NativeLayouts.WideBuffer*)AsAcquisitionAllocator((std.ue*)self);
+        return (NativeLayouts.AllocatorAcquisition*)AsAcquisitionAllocator((std.AcquisitionVectorPair*)self);
     }
 
-    internal static NativeLayouts.WideBuffer* AsAcquisitionAllocatorConst(NativeLayouts.StdRecord_58* self)
+    internal static NativeLayouts.AllocatorAcquisition* AsAcquisitionAllocatorConst(NativeLayouts.AcquisitionVectorPair* self)
     {
-        return (NativeLayouts.WideBuffer*)AsAcquisitionAllocator((std.ue*)self);
+        return (NativeLayouts.AllocatorAcquisition*)AsAcquisitionAllocator((std.AcquisitionVectorPair*)self);
     }
 
-    internal static NativeLayouts.WideBufferAlt* AsAcquisition2DAllocator(NativeLayouts.StdRecord_57* self)
+    internal static NativeLayouts.AllocatorAcquisition2D* AsAcquisition2DAllocator(NativeLayouts.Acquisition2DVectorPair* self)
     {
-        return (NativeLayouts.WideBufferAlt*)AsAcquisition2DAllocator((std.ui*)self);
+        return (NativeLayouts.AllocatorAcquisition2D*)AsAcquisition2DAllocator((std.Acquisition2DVectorPair*)self);
     }
 
-    internal static NativeLayouts.WideBufferAlt* AsAcquisition2DAllocatorConst(NativeLayouts.StdRecord_57* self)
+    internal static NativeLayouts.AllocatorAcquisition2D* AsAcquisition2DAllocatorConst(NativeLayouts.Acquisition2DVectorPair* self)
     {
-        return (NativeLayouts.WideBufferAlt*)AsAcquisition2DAllocatorConst((std.ui*)self);
+        return (NativeLayouts.AllocatorAcquisition2D*)AsAcquisition2DAllocatorConst((std.Acquisition2DVectorPair*)self);
     }
 
-    internal static NativeLayouts.AllocatorLocalInterface* AsLocalInterfaceAllocator(NativeLayouts.StdRecord_48* self)
+    internal static NativeLayouts.AllocatorLocalInterface* AsLocalInterfaceAllocator(NativeLayouts.LocalInterfaceVectorPair* self)
     {
-        return (NativeLayouts.AllocatorLocalInterface*)AsLocalInterfaceAllocator((std.uo*)self);
+        return (NativeLayouts.AllocatorLocalInterface*)AsLocalInterfaceAllocator((std.LocalInterfaceVectorPair*)self);
     }
 
-    internal static NativeLayouts.AllocatorSubnet* AsSubnetAllocator(NativeLayouts.StdRecord_47* self)
+    internal static NativeLayouts.AllocatorSubnet* AsSubnetAllocator(NativeLayouts.SubnetVectorPair* self)
     {
-        return (NativeLayouts.AllocatorSubnet*)AsSubnetAllocator((std.up*)self);
+        return (NativeLayouts.AllocatorSubnet*)AsSubnetAllocator((std.SubnetVectorPair*)self);
     }
 
-    internal static NativeLayouts.AllocatorInt* AsIntAllocator(NativeLayouts.StdRecord_62* self)
+    internal static NativeLayouts.AllocatorInt* AsIntAllocator(NativeLayouts.IntVectorPair* self)
     {
         return (NativeLayouts.AllocatorInt*)self;
     }
 
-    internal static NativeLayouts.AllocatorInt* AsIntAllocatorConst(NativeLayouts.StdRecord_62* self)
+    internal static NativeLayouts.AllocatorInt* AsIntAllocatorConst(NativeLayouts.IntVectorPair* self)
     {
         return (NativeLayouts.AllocatorInt*)self;
     }

@@ -101,7 +101,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void DestroyProgressCallbackProxyUniquePtr(NativeLayouts.tg* self)
+    internal static void DestroyProgressCallbackProxyUniquePtr(NativeLayouts.ProgressCallbackProxyUniquePtr* self)
     {
         DestroyCallbackTable((NativeLayouts.CallbackTable*)self);
     }
@@ -110,18 +110,18 @@ internal unsafe partial class Module1
     {
         // The proxy's first eight bytes become the GCHandle slot; release it with
         // FreeProgressProxy, or the callback delegate is never collected.
-        AllocGcHandle((tq*)self, progressCallback);
+        AllocGcHandle((ProgressCallbackHandle*)self, progressCallback);
         return self;
     }
 
     internal static void FreeProgressProxy(Galberio.NET.Firmware.ProgressCallbackProxy* self)
     {
-        FreeGcHandle((tq*)self);
+        FreeGcHandle((ProgressCallbackHandle*)self);
     }
 
     internal static Galberio.NET.Firmware.ProgressCallbackProxy* CopyProgressProxy(Galberio.NET.Firmware.ProgressCallbackProxy* self, Galberio.NET.Firmware.ProgressCallbackProxy* other)
     {
-        CopyGcHandle((tq*)self, (tq*)other);
+        CopyGcHandle((ProgressCallbackHandle*)self, (ProgressCallbackHandle*)other);
         return self;
     }
 
@@ -153,7 +153,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void* DeletePreset(Galberio.Presets.PresetBlock680* self, uint flags)
+    internal static void* DeletePreset(Galberio.Presets.Preset* self, uint flags)
     {
         // Contents are always destroyed first; the 680-byte block is freed only when bit 0 of flags
         // is set.
@@ -165,7 +165,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static Galberio.NET.Presets.Preset[] ToPresetArray(NativeLayouts.th* native)
+    internal static Galberio.NET.Presets.Preset[] ToPresetArray(NativeLayouts.PresetVector* native)
     {
         ulong index = 0uL;
         Galberio.NET.Presets.Preset[] presets = null;
@@ -183,7 +183,7 @@ internal unsafe partial class Module1
         return presets;
     }
 
-    internal static void* DeleteCategory(Galberio.Presets.PresetBlock72B* self, uint flags)
+    internal static void* DeleteCategory(Galberio.Presets.Category* self, uint flags)
     {
         DestroyCategory(self);
         if ((flags & 1) != 0)
@@ -193,7 +193,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void* DeletePreset2D(Galberio.Presets.PresetBlock200* self, uint flags)
+    internal static void* DeletePreset2D(Galberio.Presets.Preset2D* self, uint flags)
     {
         DestroyPreset2D(self);
         if ((flags & 1) != 0)
@@ -203,7 +203,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static Galberio.NET.Presets.Preset2D[] ToPreset2DArray(NativeLayouts.ti* native)
+    internal static Galberio.NET.Presets.Preset2D[] ToPreset2DArray(NativeLayouts.Preset2DVector* native)
     {
         ulong index = 0uL;
         Galberio.NET.Presets.Preset2D[] presets = null;
@@ -219,7 +219,7 @@ internal unsafe partial class Module1
         return presets;
     }
 
-    internal static void* DeleteCategory2D(Galberio.Presets.PresetBlock72A* self, uint flags)
+    internal static void* DeleteCategory2D(Galberio.Presets.Category2D* self, uint flags)
     {
         DestroyCategory2D(self);
         if ((flags & 1) != 0)
@@ -229,7 +229,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static Galberio.NET.Presets.Category[] ToCategoryArray(NativeLayouts.tj* native)
+    internal static Galberio.NET.Presets.Category[] ToCategoryArray(NativeLayouts.CategoryVector* native)
     {
         ulong index = 0uL;
         Galberio.NET.Presets.Category[] categories = null;
@@ -245,7 +245,7 @@ internal unsafe partial class Module1
         return categories;
     }
 
-    internal static Galberio.NET.Presets.Category2D[] ToCategory2DArray(NativeLayouts.tk* native)
+    internal static Galberio.NET.Presets.Category2D[] ToCategory2DArray(NativeLayouts.Category2DVector* native)
     {
         ulong index = 0uL;
         Galberio.NET.Presets.Category2D[] categories = null;
@@ -271,17 +271,17 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static NativeLayouts.to* GetPointXYZVectorAllocator(NativeLayouts.tl* self)
+    internal static NativeLayouts.AllocatorPointXYZ* GetPointXYZVectorAllocator(NativeLayouts.PointXYZVector* self)
     {
-        return AsAllocatorPointXYZ((NativeLayouts.StdRecord_52*)self);
+        return AsAllocatorPointXYZ((NativeLayouts.PointXYZVectorPair*)self);
     }
 
-    internal static void AssignPointRange(NativeLayouts.tl* self, Galberio.PointXYZ* _First, Galberio.PointXYZ* _Last)
+    internal static void AssignPointRange(NativeLayouts.PointXYZVector* self, Galberio.PointXYZ* _First, Galberio.PointXYZ* _Last)
     {
         ReplacePointXYZElements(self, _First, _Last);
     }
 
-    internal static void ReserveCapacity(NativeLayouts.tl* self, ulong _Newcapacity)
+    internal static void ReserveCapacity(NativeLayouts.PointXYZVector* self, ulong _Newcapacity)
     {
         // Grows only when the request exceeds the current capacity. ThrowVectorTooLong is reached only when the
         // request also exceeds GetPointXYZVectorMaxSize, so the grow call ReallocatePointXYZVector assumes that limit holds.
@@ -296,7 +296,7 @@ internal unsafe partial class Module1
     }
 
     [System.Security.SecuritySafeCritical]
-    internal static Galberio.NET.Firmware.ProgressCallback GetProgressCallback(tq* self)
+    internal static Galberio.NET.Firmware.ProgressCallback GetProgressCallback(ProgressCallbackHandle* self)
     {
         // The slot holds the GCHandle written by AllocGcHandle or CopyGcHandle; the delegate is
         // recovered through the handle, so the slot must not be zero or already freed.
@@ -306,7 +306,7 @@ internal unsafe partial class Module1
 
     [System.Security.SecurityCritical]
     [System.Diagnostics.DebuggerStepThrough]
-    internal static void FreeGcHandle(tq* self)
+    internal static void FreeGcHandle(ProgressCallbackHandle* self)
     {
         // The slot holds a GCHandle stored as a 64-bit integer; it is freed and then zeroed so a
         // later read sees zero rather than a handle that no longer exists. Calling this twice on
@@ -317,7 +317,7 @@ internal unsafe partial class Module1
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static tq* CopyGcHandle(tq* self, tq* other)
+    internal static ProgressCallbackHandle* CopyGcHandle(ProgressCallbackHandle* self, ProgressCallbackHandle* other)
     {
         // Copying allocates a second, independent GCHandle to the same delegate rather than
         // sharing the source's handle, so each slot can be freed on its own without affecting the
@@ -328,7 +328,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static tq* AllocGcHandle(tq* self, Galberio.NET.Firmware.ProgressCallback progressCallback)
+    internal static ProgressCallbackHandle* AllocGcHandle(ProgressCallbackHandle* self, Galberio.NET.Firmware.ProgressCallback progressCallback)
     {
         // A normal GCHandle keeps the progress delegate alive while native code holds only the
         // integer, even when no managed reference remains. The handle stays live until
@@ -338,7 +338,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static NativeLayouts.tg* ResetProgressCallbackProxyUniquePtr(NativeLayouts.tg* self)
+    internal static NativeLayouts.ProgressCallbackProxyUniquePtr* ResetProgressCallbackProxyUniquePtr(NativeLayouts.ProgressCallbackProxyUniquePtr* self)
     {
         ResetCallbackTable((NativeLayouts.CallbackTable*)self);
         return self;
@@ -354,7 +354,7 @@ internal unsafe partial class Module1
         EmplaceBackFixedPlacement(self, _Val);
     }
 
-    internal static void InsertInfieldInput(NativeLayouts.InfieldCorrectionInputVectorRef* self, Galberio.Calibration.InfieldCorrectionInput* _Val)
+    internal static void InsertInfieldInput(NativeLayouts.InfieldCorrectionInputVector* self, Galberio.Calibration.InfieldCorrectionInput* _Val)
     {
         EmplaceBackInfieldCorrectionInput(self, _Val);
     }
@@ -385,19 +385,19 @@ internal unsafe partial class Module1
         DestroyPointXYVector((NativeLayouts.aca*)self);
     }
 
-    internal static Galberio.PointXY* GetPointXYData(Galberio.rr* self)
+    internal static Galberio.PointXY* GetPointXYData(Galberio.PointXYArray2D* self)
     {
         return GetPointXYArrayData(self);
     }
 
-    internal static ulong GetPointXYCount(Galberio.rr* self)
+    internal static ulong GetPointXYCount(Galberio.PointXYArray2D* self)
     {
         // Count is width times the height from GetPointXYArrayHeight; width is the first 64-bit field. For example
         // 640 x 480 gives 307200. The multiply is unchecked and wraps on overflow.
         return GetPointXYWidth(self) * GetPointXYArrayHeight(self);
     }
 
-    internal static ulong GetPointXYWidth(Galberio.rr* self)
+    internal static ulong GetPointXYWidth(Galberio.PointXYArray2D* self)
     {
         return (ulong)(*(long*)self);
     }
@@ -407,24 +407,24 @@ internal unsafe partial class Module1
         DestroyPointXYZVector((NativeLayouts.acb*)self);
     }
 
-    internal static Galberio.PointXYZ* GetPointXYZData(Galberio.rq* self)
+    internal static Galberio.PointXYZ* GetPointXYZData(Galberio.PointXYZArray2D* self)
     {
         return GetPointXYZArrayData(self);
     }
 
-    internal static ulong GetPointXYZCount(Galberio.rq* self)
+    internal static ulong GetPointXYZCount(Galberio.PointXYZArray2D* self)
     {
         // Same rule for XYZ points: 1920 x 1200 gives 2304000 elements.
         return GetPointXYZWidth(self) * GetPointXYZArrayHeight(self);
     }
 
-    internal static ulong GetPointXYZWidth(Galberio.rq* self)
+    internal static ulong GetPointXYZWidth(Galberio.PointXYZArray2D* self)
     {
         return (ulong)(*(long*)self);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static bool NotEqualVectorIterator(NativeLayouts.Chunk24Item51* self, NativeLayouts.Chunk24Item51* _Right)
+    internal static bool NotEqualVectorIterator(NativeLayouts.VectorIterator* self, NativeLayouts.VectorIterator* _Right)
     {
         // The result is the negation of IsEqualVectorIterator; it is marshalled as a one-byte bool for native
         // callers.
@@ -519,43 +519,43 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void ReleasePointCloudSharedPtr(NativeLayouts.uw* self)
+    internal static void ReleasePointCloudSharedPtr(NativeLayouts.PointCloudSharedPtr* self)
     {
-        ReleasePointCloudSharedPtrBase((NativeLayouts.zw*)self);
+        ReleasePointCloudSharedPtrBase((NativeLayouts.PointCloudSharedPtrBase*)self);
     }
 
-    internal static NativeLayouts.uw* AssignPointCloudSharedPtr(NativeLayouts.uw* self, NativeLayouts.uw* _Right)
+    internal static NativeLayouts.PointCloudSharedPtr* AssignPointCloudSharedPtr(NativeLayouts.PointCloudSharedPtr* self, NativeLayouts.PointCloudSharedPtr* _Right)
     {
-        ConstructEmptyPointCloudSharedPtrBase((NativeLayouts.zw*)self);
-        CopyConstructPointCloudSharedPtrBase((NativeLayouts.zw*)self, (NativeLayouts.zw*)ForwardPointCloudSharedPtrRef((NativeLayouts.OpaqueValueA*)_Right));
+        ConstructEmptyPointCloudSharedPtrBase((NativeLayouts.PointCloudSharedPtrBase*)self);
+        CopyConstructPointCloudSharedPtrBase((NativeLayouts.PointCloudSharedPtrBase*)self, (NativeLayouts.PointCloudSharedPtrBase*)ForwardPointCloudSharedPtrRef((NativeLayouts.PointCloudSharedPtrRef*)_Right));
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.uw* MoveAssignPointCloudSharedPtr(NativeLayouts.uw* self, NativeLayouts.uw* _Other)
+    internal static NativeLayouts.PointCloudSharedPtr* MoveAssignPointCloudSharedPtr(NativeLayouts.PointCloudSharedPtr* self, NativeLayouts.PointCloudSharedPtr* _Other)
     {
-        ConstructEmptyPointCloudSharedPtrBase((NativeLayouts.zw*)self);
-        MoveConstructPointCloudSharedPtrBase((NativeLayouts.zw*)self, _Other);
+        ConstructEmptyPointCloudSharedPtrBase((NativeLayouts.PointCloudSharedPtrBase*)self);
+        MoveConstructPointCloudSharedPtrBase((NativeLayouts.PointCloudSharedPtrBase*)self, _Other);
         return self;
     }
 
-    internal static void ReleaseUnorganizedPointCloudSharedPtr(NativeLayouts.ux* self)
+    internal static void ReleaseUnorganizedPointCloudSharedPtr(NativeLayouts.UnorganizedPointCloudSharedPtr* self)
     {
-        ReleaseUnorganizedPointCloudSharedPtrBase((NativeLayouts.zx*)self);
+        ReleaseUnorganizedPointCloudSharedPtrBase((NativeLayouts.UnorganizedPointCloudSharedPtrBase*)self);
     }
 
-    internal static NativeLayouts.ux* AssignUnorganizedPointCloudSharedPtr(NativeLayouts.ux* self, NativeLayouts.ux* _Right)
+    internal static NativeLayouts.UnorganizedPointCloudSharedPtr* AssignUnorganizedPointCloudSharedPtr(NativeLayouts.UnorganizedPointCloudSharedPtr* self, NativeLayouts.UnorganizedPointCloudSharedPtr* _Right)
     {
-        ConstructEmptyUnorganizedPointCloudSharedPtrBase((NativeLayouts.zx*)self);
-        CopyConstructUnorganizedPointCloudSharedPtrBase((NativeLayouts.zx*)self, (NativeLayouts.zx*)ForwardUnorganizedPointCloudSharedPtrRef((NativeLayouts.OpaqueValueB*)_Right));
+        ConstructEmptyUnorganizedPointCloudSharedPtrBase((NativeLayouts.UnorganizedPointCloudSharedPtrBase*)self);
+        CopyConstructUnorganizedPointCloudSharedPtrBase((NativeLayouts.UnorganizedPointCloudSharedPtrBase*)self, (NativeLayouts.UnorganizedPointCloudSharedPtrBase*)ForwardUnorganizedPointCloudSharedPtrRef((NativeLayouts.UnorganizedPointCloudSharedPtrRef*)_Right));
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    internal static NativeLayouts.ux* MoveAssignUnorganizedPointCloudSharedPtr(NativeLayouts.ux* self, NativeLayouts.ux* _Other)
+    internal static NativeLayouts.UnorganizedPointCloudSharedPtr* MoveAssignUnorganizedPointCloudSharedPtr(NativeLayouts.UnorganizedPointCloudSharedPtr* self, NativeLayouts.UnorganizedPointCloudSharedPtr* _Other)
     {
-        ConstructEmptyUnorganizedPointCloudSharedPtrBase((NativeLayouts.zx*)self);
-        MoveConstructUnorganizedPointCloudSharedPtrBase((NativeLayouts.zx*)self, _Other);
+        ConstructEmptyUnorganizedPointCloudSharedPtrBase((NativeLayouts.UnorganizedPointCloudSharedPtrBase*)self);
+        MoveConstructUnorganizedPointCloudSharedPtrBase((NativeLayouts.UnorganizedPointCloudSharedPtrBase*)self, _Other);
         return self;
     }
 
@@ -577,7 +577,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static ulong GetMaskArray2DWidth(Galberio.ri* self)
+    internal static ulong GetMaskArray2DWidth(Galberio.MaskArray2D* self)
     {
         return (ulong)(*(long*)self);
     }
@@ -612,19 +612,19 @@ internal unsafe partial class Module1
         EmplaceBackInt(self, _Val);
     }
 
-    internal static void ReleaseScalarBase(NativeLayouts.ScalarBase* self)
+    internal static void ReleaseScalarBase(NativeLayouts.HandleSharedPtr* self)
     {
-        ReleaseHandleSharedPtrBase((NativeLayouts.ScalarCore*)self);
+        ReleaseHandleSharedPtrBase((NativeLayouts.HandleSharedPtrBase*)self);
     }
 
-    internal static NativeLayouts.ScalarBase* AssignScalarBase(NativeLayouts.ScalarBase* self, NativeLayouts.ScalarBase* _Right)
+    internal static NativeLayouts.HandleSharedPtr* AssignScalarBase(NativeLayouts.HandleSharedPtr* self, NativeLayouts.HandleSharedPtr* _Right)
     {
-        ConstructEmptyHandleSharedPtrBase((NativeLayouts.ScalarCore*)self);
-        CopyConstructHandleSharedPtrBase((NativeLayouts.ScalarCore*)self, (NativeLayouts.ScalarCore*)ForwardHandleSharedPtr(_Right));
+        ConstructEmptyHandleSharedPtrBase((NativeLayouts.HandleSharedPtrBase*)self);
+        CopyConstructHandleSharedPtrBase((NativeLayouts.HandleSharedPtrBase*)self, (NativeLayouts.HandleSharedPtrBase*)ForwardHandleSharedPtr(_Right));
         return self;
     }
 
-    internal static sbyte* ReleaseNarrowCharBufferPointer(msclr.interop.details.InteropHandle8A* self)
+    internal static sbyte* ReleaseNarrowCharBufferPointer(msclr.interop.details.NarrowCharBuffer* self)
     {
         sbyte* result;
         // Ownership passes to the caller: the slot is zeroed after the pointer is read, so FreeNarrowCharBuffer
@@ -635,19 +635,19 @@ internal unsafe partial class Module1
         return result;
     }
 
-    internal static sbyte* GetNarrowCharBufferPointer(msclr.interop.details.InteropHandle8A* self)
+    internal static sbyte* GetNarrowCharBufferPointer(msclr.interop.details.NarrowCharBuffer* self)
     {
         return (sbyte*)(*(long*)self);
     }
 
-    internal static void FreeNarrowCharBuffer(msclr.interop.details.InteropHandle8A* self)
+    internal static void FreeNarrowCharBuffer(msclr.interop.details.NarrowCharBuffer* self)
     {
         // Frees whatever pointer the slot holds and leaves it unchanged, so the holder must not be
         // freed twice or read afterwards.
         DeleteCharBuffer((void*)(*(long*)self));
     }
 
-    internal static msclr.interop.details.InteropHandle8A* AllocNarrowCharBuffer(msclr.interop.details.InteropHandle8A* self, ulong _size)
+    internal static msclr.interop.details.NarrowCharBuffer* AllocNarrowCharBuffer(msclr.interop.details.NarrowCharBuffer* self, ulong _size)
     {
         // The size is in bytes, one per sbyte, so unlike AllocWideCharBuffer no scaling is applied.
         sbyte* buffer = (sbyte*)AllocateCharBuffer(_size);
@@ -655,17 +655,17 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static char* GetWideCharBufferPointer(msclr.interop.details.InteropHandle8B* self)
+    internal static char* GetWideCharBufferPointer(msclr.interop.details.WideCharBuffer* self)
     {
         return (char*)(*(long*)self);
     }
 
-    internal static void FreeWideCharBuffer(msclr.interop.details.InteropHandle8B* self)
+    internal static void FreeWideCharBuffer(msclr.interop.details.WideCharBuffer* self)
     {
         DeleteCharBuffer((void*)(*(long*)self));
     }
 
-    internal static msclr.interop.details.InteropHandle8B* AllocWideCharBuffer(msclr.interop.details.InteropHandle8B* self, ulong _size)
+    internal static msclr.interop.details.WideCharBuffer* AllocWideCharBuffer(msclr.interop.details.WideCharBuffer* self, ulong _size)
     {
         ulong byteCount;
         ulong doubledCount;
@@ -714,7 +714,7 @@ internal unsafe partial class Module1
 
     internal static sbyte* GetStringData(NativeLayouts.SignedByteString* self)
     {
-        return GetNarrowStringData((NativeLayouts.PairBase*)self);
+        return GetNarrowStringData((NativeLayouts.NarrowStringValue*)self);
     }
 
     internal static NativeLayouts.SignedByteString* AppendCString(NativeLayouts.SignedByteString* self, sbyte* _Ptr)
@@ -723,12 +723,12 @@ internal unsafe partial class Module1
         return AppendNarrowChars(self, _Ptr, ForwardLength(GetCStringLength(_Ptr)));
     }
 
-    internal static NativeLayouts.ElementBase* ConstructElementBase(NativeLayouts.ElementBase* self)
+    internal static NativeLayouts.AllocatorNarrowChar* ConstructElementBase(NativeLayouts.AllocatorNarrowChar* self)
     {
         return self;
     }
 
-    internal static void* DeleteColorBgraSrgbImage(Galberio.fq* self, uint flags)
+    internal static void* DeleteColorBgraSrgbImage(Galberio.ColorBgraSrgbImage* self, uint flags)
     {
         DestroyColorBgraSrgbImage(self);
         if ((flags & 1) != 0)
@@ -738,7 +738,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void* DeleteColorSrgbImage(Galberio.fp* self, uint flags)
+    internal static void* DeleteColorSrgbImage(Galberio.ColorSrgbImage* self, uint flags)
     {
         DestroyColorSrgbImage(self);
         if ((flags & 1) != 0)
@@ -748,7 +748,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void* DeleteColorBgraImage(Galberio.fo* self, uint flags)
+    internal static void* DeleteColorBgraImage(Galberio.ColorBgraImage* self, uint flags)
     {
         DestroyColorBgraImage(self);
         if ((flags & 1) != 0)
@@ -758,7 +758,7 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void* DeleteColorRgbaImage(Galberio.fn* self, uint flags)
+    internal static void* DeleteColorRgbaImage(Galberio.ColorRgbaImage* self, uint flags)
     {
         DestroyColorRgbaImage(self);
         if ((flags & 1) != 0)
@@ -768,14 +768,14 @@ internal unsafe partial class Module1
         return self;
     }
 
-    internal static void DestroyWideStringPair(NativeLayouts.StdRecord_99* self)
+    internal static void DestroyWideStringPair(NativeLayouts.WideStringPair* self)
     {
-        DestroyWideStringValue((NativeLayouts.aah*)self);
+        DestroyWideStringValue((NativeLayouts.WideStringValue*)self);
     }
 
-    internal static void DestroyNarrowStringPair(NativeLayouts.StdRecord_61* self)
+    internal static void DestroyNarrowStringPair(NativeLayouts.NarrowStringPair* self)
     {
-        DestroyNarrowStringValue((NativeLayouts.PairBase*)self);
+        DestroyNarrowStringValue((NativeLayouts.NarrowStringValue*)self);
     }
 
     internal static void DestroyAak(NativeLayouts.aak* self)
@@ -863,47 +863,47 @@ internal unsafe partial class Module1
         return GetAllocatorOfStdRecord_51((NativeLayouts.StdRecord_51*)self);
     }
 
-    internal static NativeLayouts.to* AsAllocatorPointXYZ(NativeLayouts.StdRecord_52* self)
+    internal static NativeLayouts.AllocatorPointXYZ* AsAllocatorPointXYZ(NativeLayouts.PointXYZVectorPair* self)
     {
-        return (NativeLayouts.to*)self;
+        return (NativeLayouts.AllocatorPointXYZ*)self;
     }
 
-    internal static NativeLayouts.AllocatorSetting* GetCategory2DVectorAllocator(NativeLayouts.tk* self)
+    internal static NativeLayouts.AllocatorCategory2D* GetCategory2DVectorAllocator(NativeLayouts.Category2DVector* self)
     {
-        return GetAllocatorOfCategory2DVectorPair((NativeLayouts.StdRecord_53*)self);
+        return GetAllocatorOfCategory2DVectorPair((NativeLayouts.Category2DVectorPair*)self);
     }
 
-    internal static NativeLayouts.AllocatorProfile* GetCategoryVectorAllocator(NativeLayouts.tj* self)
+    internal static NativeLayouts.AllocatorCategory* GetCategoryVectorAllocator(NativeLayouts.CategoryVector* self)
     {
-        return GetAllocatorOfCategoryVectorPair((NativeLayouts.StdRecord_54*)self);
+        return GetAllocatorOfCategoryVectorPair((NativeLayouts.CategoryVectorPair*)self);
     }
 
-    internal static NativeLayouts.AllocatorBundle* GetPreset2DVectorAllocator(NativeLayouts.ti* self)
+    internal static NativeLayouts.AllocatorPreset2D* GetPreset2DVectorAllocator(NativeLayouts.Preset2DVector* self)
     {
-        return GetAllocatorOfPreset2DVectorPair((NativeLayouts.StdRecord_55*)self);
+        return GetAllocatorOfPreset2DVectorPair((NativeLayouts.Preset2DVectorPair*)self);
     }
 
-    internal static NativeLayouts.AllocatorBundle* GetPreset2DVectorAllocatorConst(NativeLayouts.ti* self)
+    internal static NativeLayouts.AllocatorPreset2D* GetPreset2DVectorAllocatorConst(NativeLayouts.Preset2DVector* self)
     {
-        return GetAllocatorOfPreset2DVectorPairForCopy((NativeLayouts.StdRecord_55*)self);
+        return GetAllocatorOfPreset2DVectorPairForCopy((NativeLayouts.Preset2DVectorPair*)self);
     }
 
-    internal static NativeLayouts.AllocatorBundle* CopyAllocatorBundle(NativeLayouts.AllocatorBundle* self, NativeLayouts.AllocatorBundle* _Al)
+    internal static NativeLayouts.AllocatorPreset2D* CopyAllocatorBundle(NativeLayouts.AllocatorPreset2D* self, NativeLayouts.AllocatorPreset2D* _Al)
     {
         return self;
     }
 
-    internal static NativeLayouts.AllocatorCollection* GetPresetVectorAllocator(NativeLayouts.th* self)
+    internal static NativeLayouts.AllocatorPreset* GetPresetVectorAllocator(NativeLayouts.PresetVector* self)
     {
-        return GetAllocatorOfPresetVectorPair((NativeLayouts.StdRecord_56*)self);
+        return GetAllocatorOfPresetVectorPair((NativeLayouts.PresetVectorPair*)self);
     }
 
-    internal static NativeLayouts.AllocatorCollection* GetPresetVectorAllocatorConst(NativeLayouts.th* self)
+    internal static NativeLayouts.AllocatorPreset* GetPresetVectorAllocatorConst(NativeLayouts.PresetVector* self)
     {
-        return GetAllocatorOfPresetVectorPairForCopy((NativeLayouts.StdRecord_56*)self);
+        return GetAllocatorOfPresetVectorPairForCopy((NativeLayouts.PresetVectorPair*)self);
     }
 
-    internal static NativeLayouts.AllocatorCollection* CopyAllocatorCollection(NativeLayouts.AllocatorCollection* self, NativeLayouts.AllocatorCollection* _Al)
+    internal static NativeLayouts.AllocatorPreset* CopyAllocatorCollection(NativeLayouts.AllocatorPreset* self, NativeLayouts.AllocatorPreset* _Al)
     {
         return self;
     }
@@ -917,7 +917,7 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.AllocatorFixedPlacement* GetFiducialMarkerVectorAllocator(NativeLayouts.FiducialMarkerVector* self)
     {
-        return GetAllocatorOfFiducialMarkerVectorPair((NativeLayouts.StdRecord_49*)self);
+        return GetAllocatorOfFiducialMarkerVectorPair((NativeLayouts.FiducialMarkerVectorPair*)self);
     }
 
     internal static void AssignFixedPlacementRange(NativeLayouts.FiducialMarkerVector* self, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _First, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Last)
@@ -925,19 +925,19 @@ internal unsafe partial class Module1
         ReplaceFixedPlacementElements(self, _First, _Last);
     }
 
-    internal static NativeLayouts.AllocatorInfield* GetInfieldCorrectionInputVectorAllocator(NativeLayouts.InfieldCorrectionInputVectorRef* self)
+    internal static NativeLayouts.AllocatorInfield* GetInfieldCorrectionInputVectorAllocator(NativeLayouts.InfieldCorrectionInputVector* self)
     {
-        return GetAllocatorOfInfieldCorrectionInputVectorPair((NativeLayouts.StdRecord_43*)self);
+        return GetAllocatorOfInfieldCorrectionInputVectorPair((NativeLayouts.InfieldCorrectionInputVectorPair*)self);
     }
 
-    internal static void AssignInfieldRange(NativeLayouts.InfieldCorrectionInputVectorRef* self, Galberio.Calibration.InfieldCorrectionInput* _First, Galberio.Calibration.InfieldCorrectionInput* _Last)
+    internal static void AssignInfieldRange(NativeLayouts.InfieldCorrectionInputVector* self, Galberio.Calibration.InfieldCorrectionInput* _First, Galberio.Calibration.InfieldCorrectionInput* _Last)
     {
         ReplaceInfieldCorrectionInputElements(self, _First, _Last);
     }
 
     internal static NativeLayouts.AllocatorDetection* GetDetectionResultVectorAllocator(NativeLayouts.DetectionResultVector* self)
     {
-        return GetAllocatorOfDetectionResultVectorPair((NativeLayouts.StdRecord_40*)self);
+        return GetAllocatorOfDetectionResultVectorPair((NativeLayouts.DetectionResultVectorPair*)self);
     }
 
     internal static void AssignDetectionRange(NativeLayouts.DetectionResultVector* self, Galberio.Calibration.DetectionResult* _First, Galberio.Calibration.DetectionResult* _Last)
@@ -947,7 +947,7 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.AllocatorHandEye* GetHandEyeInputVectorAllocator(NativeLayouts.HandEyeInputVector* self)
     {
-        return GetAllocatorOfHandEyeInputVectorPair((NativeLayouts.StdRecord_41*)self);
+        return GetAllocatorOfHandEyeInputVectorPair((NativeLayouts.HandEyeInputVectorPair*)self);
     }
 
     internal static void AssignHandEyeRange(NativeLayouts.HandEyeInputVector* self, Galberio.Calibration.HandEyeInput* _First, Galberio.Calibration.HandEyeInput* _Last)
@@ -955,59 +955,59 @@ internal unsafe partial class Module1
         ReplaceHandEyeInputElements(self, _First, _Last);
     }
 
-    internal static NativeLayouts.OpaqueSlotHandle* GetMultiCameraResidualVectorAllocator(NativeLayouts.ry* self)
+    internal static NativeLayouts.AllocatorMultiCameraResidual* GetMultiCameraResidualVectorAllocator(NativeLayouts.MultiCameraResidualVector* self)
     {
-        return GetAllocatorOfMultiCameraResidualVectorPair((NativeLayouts.StdRecord_45*)self);
+        return GetAllocatorOfMultiCameraResidualVectorPair((NativeLayouts.MultiCameraResidualVectorPair*)self);
     }
 
-    internal static NativeLayouts.OpaqueSlotHandle* GetMultiCameraResidualVectorAllocatorConst(NativeLayouts.ry* self)
+    internal static NativeLayouts.AllocatorMultiCameraResidual* GetMultiCameraResidualVectorAllocatorConst(NativeLayouts.MultiCameraResidualVector* self)
     {
-        return GetAllocatorOfMultiCameraResidualVectorPairForCopy((NativeLayouts.StdRecord_45*)self);
+        return GetAllocatorOfMultiCameraResidualVectorPairForCopy((NativeLayouts.MultiCameraResidualVectorPair*)self);
     }
 
-    internal static NativeLayouts.OpaqueSlotHandle* CopyOpaqueSlotHandle(NativeLayouts.OpaqueSlotHandle* self, NativeLayouts.OpaqueSlotHandle* _Al)
+    internal static NativeLayouts.AllocatorMultiCameraResidual* CopyOpaqueSlotHandle(NativeLayouts.AllocatorMultiCameraResidual* self, NativeLayouts.AllocatorMultiCameraResidual* _Al)
     {
         return self;
     }
 
-    internal static NativeLayouts.OpaqueCellHandle* GetFloatMatrix4VectorAllocator(NativeLayouts.uc* self)
+    internal static NativeLayouts.AllocatorFloatMatrix4* GetFloatMatrix4VectorAllocator(NativeLayouts.FloatMatrix4Vector* self)
     {
-        return GetAllocatorOfFloatMatrix4VectorPair((NativeLayouts.StdRecord_50*)self);
+        return GetAllocatorOfFloatMatrix4VectorPair((NativeLayouts.FloatMatrix4VectorPair*)self);
     }
 
-    internal static NativeLayouts.OpaqueCellHandle* GetFloatMatrix4VectorAllocatorConst(NativeLayouts.uc* self)
+    internal static NativeLayouts.AllocatorFloatMatrix4* GetFloatMatrix4VectorAllocatorConst(NativeLayouts.FloatMatrix4Vector* self)
     {
-        return GetAllocatorOfFloatMatrix4VectorPairForCopy((NativeLayouts.StdRecord_50*)self);
+        return GetAllocatorOfFloatMatrix4VectorPairForCopy((NativeLayouts.FloatMatrix4VectorPair*)self);
     }
 
-    internal static NativeLayouts.OpaqueCellHandle* CopyOpaqueCellHandle(NativeLayouts.OpaqueCellHandle* self, NativeLayouts.OpaqueCellHandle* _Al)
+    internal static NativeLayouts.AllocatorFloatMatrix4* CopyOpaqueCellHandle(NativeLayouts.AllocatorFloatMatrix4* self, NativeLayouts.AllocatorFloatMatrix4* _Al)
     {
         return self;
     }
 
-    internal static NativeLayouts.OpaqueTokenHandle* GetHandEyeResidualVectorAllocator(NativeLayouts.rw* self)
+    internal static NativeLayouts.AllocatorHandEyeResidual* GetHandEyeResidualVectorAllocator(NativeLayouts.HandEyeResidualVector* self)
     {
-        return GetAllocatorOfHandEyeResidualVectorPair((NativeLayouts.StdRecord_42*)self);
+        return GetAllocatorOfHandEyeResidualVectorPair((NativeLayouts.HandEyeResidualVectorPair*)self);
     }
 
-    internal static NativeLayouts.OpaqueTokenHandle* GetHandEyeResidualVectorAllocatorConst(NativeLayouts.rw* self)
+    internal static NativeLayouts.AllocatorHandEyeResidual* GetHandEyeResidualVectorAllocatorConst(NativeLayouts.HandEyeResidualVector* self)
     {
-        return GetAllocatorOfHandEyeResidualVectorPairForCopy((NativeLayouts.StdRecord_42*)self);
+        return GetAllocatorOfHandEyeResidualVectorPairForCopy((NativeLayouts.HandEyeResidualVectorPair*)self);
     }
 
-    internal static NativeLayouts.OpaqueTokenHandle* CopyOpaqueTokenHandle(NativeLayouts.OpaqueTokenHandle* self, NativeLayouts.OpaqueTokenHandle* _Al)
+    internal static NativeLayouts.AllocatorHandEyeResidual* CopyOpaqueTokenHandle(NativeLayouts.AllocatorHandEyeResidual* self, NativeLayouts.AllocatorHandEyeResidual* _Al)
     {
         return self;
     }
 
-    internal static NativeLayouts.AllocatorMarkerShape* GetMarkerShapeVectorAllocator(NativeLayouts.rt* self)
+    internal static NativeLayouts.AllocatorMarkerShape* GetMarkerShapeVectorAllocator(NativeLayouts.MarkerShapeVector* self)
     {
-        return GetAllocatorOfMarkerShapeVectorPair((NativeLayouts.StdRecord_44*)self);
+        return GetAllocatorOfMarkerShapeVectorPair((NativeLayouts.MarkerShapeVectorPair*)self);
     }
 
-    internal static NativeLayouts.AllocatorMarkerShape* GetMarkerShapeVectorAllocatorConst(NativeLayouts.rt* self)
+    internal static NativeLayouts.AllocatorMarkerShape* GetMarkerShapeVectorAllocatorConst(NativeLayouts.MarkerShapeVector* self)
     {
-        return GetAllocatorOfMarkerShapeVectorPairForCopy((NativeLayouts.StdRecord_44*)self);
+        return GetAllocatorOfMarkerShapeVectorPairForCopy((NativeLayouts.MarkerShapeVectorPair*)self);
     }
 
     internal static NativeLayouts.AllocatorMarkerShape* CopyAllocatorMarkerShape(NativeLayouts.AllocatorMarkerShape* self, NativeLayouts.AllocatorMarkerShape* _Al)
@@ -1022,7 +1022,7 @@ internal unsafe partial class Module1
 
     internal static NativeLayouts.AllocatorByte* GetByteVectorAllocator(NativeLayouts.ByteVector* self)
     {
-        return GetAllocatorOfByteVectorPair((NativeLayouts.StdRecord_98*)self);
+        return GetAllocatorOfByteVectorPair((NativeLayouts.ByteVectorPair*)self);
     }
 
     internal static void AssignByteRange(NativeLayouts.ByteVector* self, byte* _First, byte* _Last)
@@ -1030,175 +1030,175 @@ internal unsafe partial class Module1
         CopyIntoByteVector(self, _First, _Last);
     }
 
-    internal static void SaveColorBgraSrgbImageToFile(Galberio.fq* self, NativeLayouts.SignedByteString* fileName)
+    internal static void SaveColorBgraSrgbImageToFile(Galberio.ColorBgraSrgbImage* self, NativeLayouts.SignedByteString* fileName)
     {
-        SaveImageFile((Galberio.rh*)self, fileName);
+        SaveImageFile((Galberio.ColorBgraSrgbArray2D*)self, fileName);
     }
 
-    internal static Galberio.Resolution* GetColorBgraSrgbImageResolution(Galberio.fq* self, Galberio.Resolution* resolution)
+    internal static Galberio.Resolution* GetColorBgraSrgbImageResolution(Galberio.ColorBgraSrgbImage* self, Galberio.Resolution* resolution)
     {
         // Width and height are read from the image and written into the caller's buffer b, which
         // is returned so calls can be chained.
-        ulong width = GetColorBgraSrgbArray2DWidth((Galberio.rh*)self);
-        ulong height = GetColorBgraSrgbArray2DHeight((Galberio.rh*)self);
+        ulong width = GetColorBgraSrgbArray2DWidth((Galberio.ColorBgraSrgbArray2D*)self);
+        ulong height = GetColorBgraSrgbArray2DHeight((Galberio.ColorBgraSrgbArray2D*)self);
         SetResolutionDimensions(resolution, width, height);
         return resolution;
     }
 
-    internal static Galberio.fq* AssignColorBgraSrgbImageFromBytes(Galberio.fq* self, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static Galberio.ColorBgraSrgbImage* AssignColorBgraSrgbImageFromBytes(Galberio.ColorBgraSrgbImage* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
         // Fills the image from the bytes in [begin, end) at the given resolution; the range is
         // expected to match that resolution.
-        ConstructImageFromBytes((Galberio.rh*)self, resolution, begin, end);
+        ConstructImageFromBytes((Galberio.ColorBgraSrgbArray2D*)self, resolution, begin, end);
         return self;
     }
 
-    internal static ulong GetColorBgraSrgbArray2DPixelCount(Galberio.rh* self)
+    internal static ulong GetColorBgraSrgbArray2DPixelCount(Galberio.ColorBgraSrgbArray2D* self)
     {
         // Pixel count is the width read from the first 64-bit field times GetColorBgraSrgbArray2DHeight; for example 1280 x
         // 720 gives 921600. The multiply is unchecked.
         return GetColorBgraSrgbArray2DWidth(self) * GetColorBgraSrgbArray2DHeight(self);
     }
 
-    internal static ulong GetColorBgraSrgbArray2DWidth(Galberio.rh* self)
+    internal static ulong GetColorBgraSrgbArray2DWidth(Galberio.ColorBgraSrgbArray2D* self)
     {
         return (ulong)(*(long*)self);
     }
 
-    internal static void SaveColorSrgbImageToFile(Galberio.fp* self, NativeLayouts.SignedByteString* fileName)
+    internal static void SaveColorSrgbImageToFile(Galberio.ColorSrgbImage* self, NativeLayouts.SignedByteString* fileName)
     {
-        SaveImageFile((Galberio.rg*)self, fileName);
+        SaveImageFile((Galberio.ColorSrgbArray2D*)self, fileName);
     }
 
-    internal static Galberio.Resolution* GetColorSrgbImageResolution(Galberio.fp* self, Galberio.Resolution* resolution)
+    internal static Galberio.Resolution* GetColorSrgbImageResolution(Galberio.ColorSrgbImage* self, Galberio.Resolution* resolution)
     {
-        ulong width = GetColorSrgbArray2DWidth((Galberio.rg*)self);
-        ulong height = GetColorSrgbArray2DHeight((Galberio.rg*)self);
+        ulong width = GetColorSrgbArray2DWidth((Galberio.ColorSrgbArray2D*)self);
+        ulong height = GetColorSrgbArray2DHeight((Galberio.ColorSrgbArray2D*)self);
         SetResolutionDimensions(resolution, width, height);
         return resolution;
     }
 
-    internal static Galberio.fp* AssignColorSrgbImageFromBytes(Galberio.fp* self, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static Galberio.ColorSrgbImage* AssignColorSrgbImageFromBytes(Galberio.ColorSrgbImage* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
-        ConstructImageFromBytes((Galberio.rg*)self, resolution, begin, end);
+        ConstructImageFromBytes((Galberio.ColorSrgbArray2D*)self, resolution, begin, end);
         return self;
     }
 
-    internal static ulong GetColorSrgbArray2DPixelCount(Galberio.rg* self)
+    internal static ulong GetColorSrgbArray2DPixelCount(Galberio.ColorSrgbArray2D* self)
     {
         return GetColorSrgbArray2DWidth(self) * GetColorSrgbArray2DHeight(self);
     }
 
-    internal static ulong GetColorSrgbArray2DWidth(Galberio.rg* self)
+    internal static ulong GetColorSrgbArray2DWidth(Galberio.ColorSrgbArray2D* self)
     {
         return (ulong)(*(long*)self);
     }
 
-    internal static void SaveColorBgraImageToFile(Galberio.fo* self, NativeLayouts.SignedByteString* fileName)
+    internal static void SaveColorBgraImageToFile(Galberio.ColorBgraImage* self, NativeLayouts.SignedByteString* fileName)
     {
-        SaveImageFile((Galberio.rf*)self, fileName);
+        SaveImageFile((Galberio.ColorBgraArray2D*)self, fileName);
     }
 
-    internal static Galberio.Resolution* GetColorBgraImageResolution(Galberio.fo* self, Galberio.Resolution* resolution)
+    internal static Galberio.Resolution* GetColorBgraImageResolution(Galberio.ColorBgraImage* self, Galberio.Resolution* resolution)
     {
-        ulong width = GetColorBgraArray2DWidth((Galberio.rf*)self);
-        ulong height = GetColorBgraArray2DHeight((Galberio.rf*)self);
+        ulong width = GetColorBgraArray2DWidth((Galberio.ColorBgraArray2D*)self);
+        ulong height = GetColorBgraArray2DHeight((Galberio.ColorBgraArray2D*)self);
         SetResolutionDimensions(resolution, width, height);
         return resolution;
     }
 
-    internal static Galberio.fo* AssignColorBgraImageFromBytes(Galberio.fo* self, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static Galberio.ColorBgraImage* AssignColorBgraImageFromBytes(Galberio.ColorBgraImage* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
-        ConstructImageFromBytes((Galberio.rf*)self, resolution, begin, end);
+        ConstructImageFromBytes((Galberio.ColorBgraArray2D*)self, resolution, begin, end);
         return self;
     }
 
-    internal static ulong GetColorBgraArray2DPixelCount(Galberio.rf* self)
+    internal static ulong GetColorBgraArray2DPixelCount(Galberio.ColorBgraArray2D* self)
     {
         return GetColorBgraArray2DWidth(self) * GetColorBgraArray2DHeight(self);
     }
 
-    internal static ulong GetColorBgraArray2DWidth(Galberio.rf* self)
+    internal static ulong GetColorBgraArray2DWidth(Galberio.ColorBgraArray2D* self)
     {
         return (ulong)(*(long*)self);
     }
 
-    internal static void SaveColorRgbaImageToFile(Galberio.fn* self, NativeLayouts.SignedByteString* fileName)
+    internal static void SaveColorRgbaImageToFile(Galberio.ColorRgbaImage* self, NativeLayouts.SignedByteString* fileName)
     {
-        SaveImageFile((Galberio.re*)self, fileName);
+        SaveImageFile((Galberio.ColorRgbaArray2D*)self, fileName);
     }
 
-    internal static Galberio.Resolution* GetColorRgbaImageResolution(Galberio.fn* self, Galberio.Resolution* resolution)
+    internal static Galberio.Resolution* GetColorRgbaImageResolution(Galberio.ColorRgbaImage* self, Galberio.Resolution* resolution)
     {
-        ulong width = GetColorRgbaArray2DWidth((Galberio.re*)self);
-        ulong height = GetColorRgbaArray2DHeight((Galberio.re*)self);
+        ulong width = GetColorRgbaArray2DWidth((Galberio.ColorRgbaArray2D*)self);
+        ulong height = GetColorRgbaArray2DHeight((Galberio.ColorRgbaArray2D*)self);
         SetResolutionDimensions(resolution, width, height);
         return resolution;
     }
 
-    internal static Galberio.fn* AssignColorRgbaImageFromBytes(Galberio.fn* self, Galberio.Resolution* resolution, byte* begin, byte* end)
+    internal static Galberio.ColorRgbaImage* AssignColorRgbaImageFromBytes(Galberio.ColorRgbaImage* self, Galberio.Resolution* resolution, byte* begin, byte* end)
     {
-        ConstructImageFromBytes((Galberio.re*)self, resolution, begin, end);
+        ConstructImageFromBytes((Galberio.ColorRgbaArray2D*)self, resolution, begin, end);
         return self;
     }
 
-    internal static ulong GetColorRgbaArray2DPixelCount(Galberio.re* self)
+    internal static ulong GetColorRgbaArray2DPixelCount(Galberio.ColorRgbaArray2D* self)
     {
         return GetColorRgbaArray2DWidth(self) * GetColorRgbaArray2DHeight(self);
     }
 
-    internal static ulong GetColorRgbaArray2DWidth(Galberio.re* self)
+    internal static ulong GetColorRgbaArray2DWidth(Galberio.ColorRgbaArray2D* self)
     {
         return (ulong)(*(long*)self);
     }
 
-    internal static NativeLayouts.WideBuffer* GetAcquisitionVectorAllocator(NativeLayouts.AcquisitionVector* self)
+    internal static NativeLayouts.AllocatorAcquisition* GetAcquisitionVectorAllocator(NativeLayouts.AcquisitionVector* self)
     {
-        return AsAcquisitionAllocator((NativeLayouts.StdRecord_58*)self);
+        return AsAcquisitionAllocator((NativeLayouts.AcquisitionVectorPair*)self);
     }
 
-    internal static NativeLayouts.WideBuffer* GetAcquisitionVectorAllocatorConst(NativeLayouts.AcquisitionVector* self)
+    internal static NativeLayouts.AllocatorAcquisition* GetAcquisitionVectorAllocatorConst(NativeLayouts.AcquisitionVector* self)
     {
-        return AsAcquisitionAllocatorConst((NativeLayouts.StdRecord_58*)self);
+        return AsAcquisitionAllocatorConst((NativeLayouts.AcquisitionVectorPair*)self);
     }
 
-    internal static NativeLayouts.WideBuffer* CopyWideBuffer(NativeLayouts.WideBuffer* self, NativeLayouts.WideBuffer* _Al)
+    internal static NativeLayouts.AllocatorAcquisition* CopyWideBuffer(NativeLayouts.AllocatorAcquisition* self, NativeLayouts.AllocatorAcquisition* _Al)
     {
         return self;
     }
 
-    internal static NativeLayouts.WideBufferAlt* GetAcquisition2DVectorAllocator(NativeLayouts.Acquisition2DVector* self)
+    internal static NativeLayouts.AllocatorAcquisition2D* GetAcquisition2DVectorAllocator(NativeLayouts.Acquisition2DVector* self)
     {
-        return AsAcquisition2DAllocator((NativeLayouts.StdRecord_57*)self);
+        return AsAcquisition2DAllocator((NativeLayouts.Acquisition2DVectorPair*)self);
     }
 
-    internal static NativeLayouts.WideBufferAlt* GetAcquisition2DVectorAllocatorConst(NativeLayouts.Acquisition2DVector* self)
+    internal static NativeLayouts.AllocatorAcquisition2D* GetAcquisition2DVectorAllocatorConst(NativeLayouts.Acquisition2DVector* self)
     {
-        return AsAcquisition2DAllocatorConst((NativeLayouts.StdRecord_57*)self);
+        return AsAcquisition2DAllocatorConst((NativeLayouts.Acquisition2DVectorPair*)self);
     }
 
-    internal static NativeLayouts.WideBufferAlt* CopyAllocatorAcquisition2D(NativeLayouts.WideBufferAlt* self, NativeLayouts.WideBufferAlt* _Al)
+    internal static NativeLayouts.AllocatorAcquisition2D* CopyAllocatorAcquisition2D(NativeLayouts.AllocatorAcquisition2D* self, NativeLayouts.AllocatorAcquisition2D* _Al)
     {
         return self;
     }
 
     internal static NativeLayouts.AllocatorLocalInterface* GetLocalInterfaceVectorAllocator(NativeLayouts.LocalInterfaceVector* self)
     {
-        return AsLocalInterfaceAllocator((NativeLayouts.StdRecord_48*)self);
+        return AsLocalInterfaceAllocator((NativeLayouts.LocalInterfaceVectorPair*)self);
     }
 
     internal static NativeLayouts.AllocatorSubnet* GetSubnetVectorAllocator(NativeLayouts.SubnetVector* self)
     {
-        return AsSubnetAllocator((NativeLayouts.StdRecord_47*)self);
+        return AsSubnetAllocator((NativeLayouts.SubnetVectorPair*)self);
     }
 
     internal static NativeLayouts.AllocatorInt* GetIntVectorAllocator(NativeLayouts.IntVector* self)
     {
-        return AsIntAllocator((NativeLayouts.StdRecord_62*)self);
+        return AsIntAllocator((NativeLayouts.IntVectorPair*)self);
     }
 
     internal static NativeLayouts.AllocatorInt* GetIntVectorAllocatorConst(NativeLayouts.IntVector* self)
     {
-        return AsIntAllocatorConst((NativeLayouts.StdRecord_62*)self);
+        return AsIntAllocatorConst((NativeLayouts.IntVectorPair*)self);
     }
 }

@@ -298,7 +298,7 @@ float zValue = *(ForwardFloatPointer(z));
 float yValue = *(ForwardFloatPointer(y));
 float xValue = *(ForwardFloatPointer(x));
 ConstructPointXYZ((global::Galberio.PointXYZ*)(storage), xValue, yValue, zValue);
-}internal static global::NativeLayouts.AllocatorBase* ReturnSameAllocatorHandle(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorRebind* other)
+}internal static global::NativeLayouts.AllocatorContainerProxy* ReturnSameAllocatorHandle(global::NativeLayouts.AllocatorContainerProxy* allocator, global::NativeLayouts.AllocatorRebind* other)
 {
 return allocator;
 }internal static global::NativeLayouts._Container_proxy* ExchangeContainerProxy(global::NativeLayouts._Container_proxy** _Val, void** _New_val)
@@ -307,43 +307,43 @@ return allocator;
 var result = (global::NativeLayouts._Container_proxy*)(*(sbyte **)(_Val));
 *(sbyte **)(_Val) = *(sbyte **)(_New_val);
 return result;
-}internal static void InitializeAllocatorProxy(global::NativeLayouts.AllocatorBase* _Al, global::NativeLayouts._Container_proxy* _Ptr)
+}internal static void InitializeAllocatorProxy(global::NativeLayouts.AllocatorContainerProxy* _Al, global::NativeLayouts._Container_proxy* _Ptr)
 {
 ReleaseContainerProxy(_Al, _Ptr);
-}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorFromPointXYZ(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.PointXYZAllocator* other)
+}internal static global::NativeLayouts.AllocatorContainerProxy* PassThroughAllocatorFromPointXYZ(global::NativeLayouts.AllocatorContainerProxy* allocator, global::NativeLayouts.PointXYZAllocator* other)
 {
 return allocator;
-}internal static global::NativeLayouts.StdRecord_52* ConstructEmptyAggregate(global::NativeLayouts.StdRecord_52* pair, global::NativeLayouts._Zero_then_variadic_args_t tag)
+}internal static global::NativeLayouts.PointXYZVectorPair* ConstructEmptyAggregate(global::NativeLayouts.PointXYZVectorPair* pair, global::NativeLayouts._Zero_then_variadic_args_t tag)
 {
 PassPointXYZAllocator((global::NativeLayouts.PointXYZAllocator*)(pair));
-InitializeEmptyPointXYZVectorValue((global::NativeLayouts.Frame32Item13*)(pair));
+InitializeEmptyPointXYZVectorValue((global::NativeLayouts.PointXYZVectorValue*)(pair));
 return pair;
-}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorFromSetting(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorSetting* other)
+}internal static global::NativeLayouts.AllocatorContainerProxy* PassThroughAllocatorFromSetting(global::NativeLayouts.AllocatorContainerProxy* allocator, global::NativeLayouts.AllocatorCategory2D* other)
 {
 return allocator;
-}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorFromProfile(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorProfile* other)
+}internal static global::NativeLayouts.AllocatorContainerProxy* PassThroughAllocatorFromProfile(global::NativeLayouts.AllocatorContainerProxy* allocator, global::NativeLayouts.AllocatorCategory* other)
 {
 return allocator;
-}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorFromBundle(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorBundle* other)
+}internal static global::NativeLayouts.AllocatorContainerProxy* PassThroughAllocatorFromBundle(global::NativeLayouts.AllocatorContainerProxy* allocator, global::NativeLayouts.AllocatorPreset2D* other)
 {
 return allocator;
-}internal static global::NativeLayouts.StdRecord_55* ConstructPreset2DVectorPairWithAllocator(global::NativeLayouts.StdRecord_55* pair, global::NativeLayouts._One_then_variadic_args_t tag, global::NativeLayouts.AllocatorBundle* _Val1)
+}internal static global::NativeLayouts.Preset2DVectorPair* ConstructPreset2DVectorPairWithAllocator(global::NativeLayouts.Preset2DVectorPair* pair, global::NativeLayouts._One_then_variadic_args_t tag, global::NativeLayouts.AllocatorPreset2D* _Val1)
 {
 ForwardPreset2DAllocator(_Val1);
-InitializeEmptyPreset2DVectorValue((global::NativeLayouts.Frame32Item16*)(pair));
+InitializeEmptyPreset2DVectorValue((global::NativeLayouts.Preset2DVectorValue*)(pair));
 return pair;
-}internal static global::Galberio.Presets.PresetBlock200* CopyPreset2DRange(global::NativeLayouts.ti* allocator, global::Galberio.Presets.PresetBlock200* _First, global::Galberio.Presets.PresetBlock200* _Last, global::Galberio.Presets.PresetBlock200* _Dest)
+}internal static global::Galberio.Presets.Preset2D* CopyPreset2DRange(global::NativeLayouts.Preset2DVector* allocator, global::Galberio.Presets.Preset2D* _First, global::Galberio.Presets.Preset2D* _Last, global::Galberio.Presets.Preset2D* _Dest)
 {
 return UninitializedCopyPresets2D(_First, _Last, _Dest, GetPreset2DVectorAllocatorConst((allocator)));
-}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorFromCollection(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorCollection* other)
+}internal static global::NativeLayouts.AllocatorContainerProxy* PassThroughAllocatorFromCollection(global::NativeLayouts.AllocatorContainerProxy* allocator, global::NativeLayouts.AllocatorPreset* other)
 {
 return allocator;
-}internal static global::NativeLayouts.StdRecord_56* ConstructPresetVectorPairWithAllocator(global::NativeLayouts.StdRecord_56* pair, global::NativeLayouts._One_then_variadic_args_t tag, global::NativeLayouts.AllocatorCollection* _Val1)
+}internal static global::NativeLayouts.PresetVectorPair* ConstructPresetVectorPairWithAllocator(global::NativeLayouts.PresetVectorPair* pair, global::NativeLayouts._One_then_variadic_args_t tag, global::NativeLayouts.AllocatorPreset* _Val1)
 {
 ForwardPresetAllocator(_Val1);
-InitializeEmptyPresetVectorValue((global::NativeLayouts.Frame32Item17*)(pair));
+InitializeEmptyPresetVectorValue((global::NativeLayouts.PresetVectorValue*)(pair));
 return pair;
-}internal static global::Galberio.Presets.PresetBlock680* CopyPresetRange(global::NativeLayouts.th* allocator, global::Galberio.Presets.PresetBlock680* _First, global::Galberio.Presets.PresetBlock680* _Last, global::Galberio.Presets.PresetBlock680* _Dest)
+}internal static global::Galberio.Presets.Preset* CopyPresetRange(global::NativeLayouts.PresetVector* allocator, global::Galberio.Presets.Preset* _First, global::Galberio.Presets.Preset* _Last, global::Galberio.Presets.Preset* _Dest)
 {
 return UninitializedCopyPresets(_First, _Last, _Dest, GetPresetVectorAllocatorConst((allocator)));
 }internal static global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* ForwardFixedPlacementPointer(global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Arg)
@@ -355,7 +355,7 @@ return _Ptr;
 }internal static void AppendFixedPlacement(global::NativeLayouts.AllocatorFixedPlacement* allocator, global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* _Ptr, global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* source)
 {
 ConstructFixedPlacementCopy((global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker*)(PlacementNew(8, (FiducialMarkerIteratorToVoid(_Ptr)))), ForwardFixedPlacementPointer(source));
-}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorFromFixedPlacement(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorFixedPlacement* other)
+}internal static global::NativeLayouts.AllocatorContainerProxy* PassThroughAllocatorFromFixedPlacement(global::NativeLayouts.AllocatorContainerProxy* allocator, global::NativeLayouts.AllocatorFixedPlacement* other)
 {
 return allocator;
 }internal static global::NativeLayouts.AllocatorFixedPlacement* ForwardFixedPlacementAllocatorPointer(global::NativeLayouts.AllocatorFixedPlacement* _Arg)
@@ -366,7 +366,7 @@ return _Arg;
 var result = (global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker*)(*(sbyte **)(_Val));
 *(sbyte **)(_Val) = *(sbyte **)(_New_val);
 return result;
-}internal static global::NativeLayouts.StdRecord_49* ConstructFixedPlacementRange(global::NativeLayouts.StdRecord_49* pair, global::NativeLayouts._One_then_variadic_args_t tag, global::NativeLayouts.AllocatorFixedPlacement* _Val1, global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker** first, global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker** last, global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker** end)
+}internal static global::NativeLayouts.FiducialMarkerVectorPair* ConstructFixedPlacementRange(global::NativeLayouts.FiducialMarkerVectorPair* pair, global::NativeLayouts._One_then_variadic_args_t tag, global::NativeLayouts.AllocatorFixedPlacement* _Val1, global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker** first, global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker** last, global::Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker** end)
 {
 ForwardFixedPlacementAllocator(_Val1);
 // Reads run end, last, then first. The initializer still receives first, last, end in that order,
@@ -374,12 +374,12 @@ ForwardFixedPlacementAllocator(_Val1);
 long endValue = *(long*)(ForwardFiducialMarkerIteratorRef(end));
 long lastValue = *(long*)(ForwardFiducialMarkerIteratorRef(last));
 long firstValue = *(long*)(ForwardFiducialMarkerIteratorRef(first));
-InitializeFiducialMarkerVectorValueFromRange((global::NativeLayouts.Frame32Item10*)(pair), firstValue, lastValue, endValue);
+InitializeFiducialMarkerVectorValueFromRange((global::NativeLayouts.FiducialMarkerVectorValue*)(pair), firstValue, lastValue, endValue);
 return pair;
-}internal static global::NativeLayouts.StdRecord_49* ConstructEmptyRangeAggregate(global::NativeLayouts.StdRecord_49* pair, global::NativeLayouts._Zero_then_variadic_args_t tag)
+}internal static global::NativeLayouts.FiducialMarkerVectorPair* ConstructEmptyRangeAggregate(global::NativeLayouts.FiducialMarkerVectorPair* pair, global::NativeLayouts._Zero_then_variadic_args_t tag)
 {
 PassFixedPlacementAllocator((global::NativeLayouts.AllocatorFixedPlacement*)(pair));
-InitializeEmptyFiducialMarkerVectorValue((global::NativeLayouts.Frame32Item10*)(pair));
+InitializeEmptyFiducialMarkerVectorValue((global::NativeLayouts.FiducialMarkerVectorValue*)(pair));
 return pair;
 }internal static global::Galberio.Calibration.InfieldCorrectionInput* ForwardInfieldCorrectionInputPointer(global::Galberio.Calibration.InfieldCorrectionInput* _Arg)
 {
@@ -390,13 +390,13 @@ return _Ptr;
 }internal static void AppendInfieldCorrectionInput(global::NativeLayouts.AllocatorInfield* allocator, global::Galberio.Calibration.InfieldCorrectionInput* _Ptr, global::Galberio.Calibration.InfieldCorrectionInput* source)
 {
 ConstructInfieldCorrectionInputCopy((global::Galberio.Calibration.InfieldCorrectionInput*)(PlacementNew(16, (InfieldIteratorToVoid(_Ptr)))), ForwardInfieldCorrectionInputPointer(source));
-}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorFromInfield(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorInfield* other)
+}internal static global::NativeLayouts.AllocatorContainerProxy* PassThroughAllocatorFromInfield(global::NativeLayouts.AllocatorContainerProxy* allocator, global::NativeLayouts.AllocatorInfield* other)
 {
 return allocator;
-}internal static global::NativeLayouts.StdRecord_43* ConstructEmptyInfieldAggregate(global::NativeLayouts.StdRecord_43* pair, global::NativeLayouts._Zero_then_variadic_args_t tag)
+}internal static global::NativeLayouts.InfieldCorrectionInputVectorPair* ConstructEmptyInfieldAggregate(global::NativeLayouts.InfieldCorrectionInputVectorPair* pair, global::NativeLayouts._Zero_then_variadic_args_t tag)
 {
 ConstructInfieldCorrectionInputAllocator((global::NativeLayouts.AllocatorInfield*)(pair));
-InitializeEmptyInfieldCorrectionInputVectorValue((global::NativeLayouts.Frame32Item04*)(pair));
+InitializeEmptyInfieldCorrectionInputVectorValue((global::NativeLayouts.InfieldCorrectionInputVectorValue*)(pair));
 return pair;
 }internal static global::Galberio.Calibration.DetectionResult* ForwardDetectionResultPointer(global::Galberio.Calibration.DetectionResult* _Arg)
 {
@@ -407,7 +407,7 @@ return _Ptr;
 }internal static void AppendDetectionResult(global::NativeLayouts.AllocatorDetection* allocator, global::Galberio.Calibration.DetectionResult* _Ptr, global::Galberio.Calibration.DetectionResult* source)
 {
 ConstructDetectionResultCopy((global::Galberio.Calibration.DetectionResult*)(PlacementNew(8, (DetectionIteratorToVoid(_Ptr)))), ForwardDetectionResultPointer(source));
-}internal static global::NativeLayouts.AllocatorBase* PassThroughAllocatorFromDetection(global::NativeLayouts.AllocatorBase* allocator, global::NativeLayouts.AllocatorDetection* other)
+}internal static global::NativeLayouts.AllocatorContainerProxy* PassThroughAllocatorFromDetection(global::NativeLayouts.AllocatorContainerProxy* allocator, global::NativeLayouts.AllocatorDetection* other)
 {
 return allocator;
 }internal static global::NativeLayouts.AllocatorDetection* ForwardDetectionAllocatorPointer(global::NativeLayouts.AllocatorDetection* _Arg)
@@ -418,12 +418,12 @@ return _Arg;
 var result = (global::Galberio.Calibration.DetectionResult*)(*(sbyte **)(_Val));
 *(sbyte **)(_Val) = *(sbyte **)(_New_val);
 return result;
-}internal static global::NativeLayouts.StdRecord_40* ConstructDetectionResultRange(global::NativeLayouts.StdRecord_40* pair, global::NativeLayouts._One_then_variadic_args_t tag, global::NativeLayouts.AllocatorDetection* _Val1, global::Galberio.Calibration.DetectionResult** first, global::Galberio.Calibration.DetectionResult** last, global::Galberio.Calibration.DetectionResult** end)
+}internal static global::NativeLayouts.DetectionResultVectorPair* ConstructDetectionResultRange(global::NativeLayouts.DetectionResultVectorPair* pair, global::NativeLayouts._One_then_variadic_args_t tag, global::NativeLayouts.AllocatorDetection* _Val1, global::Galberio.Calibration.DetectionResult** first, global::Galberio.Calibration.DetectionResult** last, global::Galberio.Calibration.DetectionResult** end)
 {
 ForwardDetectionResultAllocator(_Val1);
 long endValue = *(long*)(ForwardDetectionResultIteratorRef(end));
 long lastValue = *(long*)(ForwardDetectionResultIteratorRef(last));
 long firstValue = *(long*)(ForwardDetectionResultIteratorRef(first));
-InitializeDetectionResultVectorValueFromRange((global::NativeLayouts.Frame32Item01*)(pair), firstValue, lastValue, endValue);
+InitializeDetectionResultVectorValueFromRange((global::NativeLayouts.DetectionResultVectorValue*)(pair), firstValue, lastValue, endValue);
 return pair;
 }}

@@ -1,10 +1,10 @@
 using NativeLayouts;
 using AllocatorPointXyz = NativeLayouts.PointXYZAllocator;
-using FloatMatrixVector = NativeLayouts.uc;
-using HandEyeResidualVector = NativeLayouts.rw;
-using MarkerShapeVector = NativeLayouts.rt;
-using MultiCameraResidualVector = NativeLayouts.ry;
-using PointXyzVector = NativeLayouts.tl;
+using FloatMatrixVector = NativeLayouts.FloatMatrix4Vector;
+using HandEyeResidualVector = NativeLayouts.HandEyeResidualVector;
+using MarkerShapeVector = NativeLayouts.MarkerShapeVector;
+using MultiCameraResidualVector = NativeLayouts.MultiCameraResidualVector;
+using PointXyzVector = NativeLayouts.PointXYZVector;
 
 internal partial class Module1
 {
@@ -12,10 +12,10 @@ internal partial class Module1
     /// Treats the same record address first as the allocator part and then as the frame part, and
     /// sets up each in that order.
     /// </summary>
-    internal static unsafe StdRecord_40* ResetDetectionResultRange(StdRecord_40* record, _Zero_then_variadic_args_t tag)
+    internal static unsafe DetectionResultVectorPair* ResetDetectionResultRange(DetectionResultVectorPair* record, _Zero_then_variadic_args_t tag)
     {
         ConstructDetectionResultAllocator((AllocatorDetection*)record);
-        ConstructEmptyDetectionResultVectorValue((Frame32Item01*)record);
+        ConstructEmptyDetectionResultVectorValue((DetectionResultVectorValue*)record);
         return record;
     }
 
@@ -36,7 +36,7 @@ internal partial class Module1
         CopyConstructHandEyeInput((Galberio.Calibration.HandEyeInput*)PlacementNew(8ul, HandEyeIteratorToVoid(pointer)), ForwardHandEyeInput(source));
     }
 
-    internal static unsafe AllocatorBase* RebindFromHandEyeInputAllocator(AllocatorBase* allocator, AllocatorHandEye* source)
+    internal static unsafe AllocatorContainerProxy* RebindFromHandEyeInputAllocator(AllocatorContainerProxy* allocator, AllocatorHandEye* source)
     {
         return allocator;
     }
@@ -62,13 +62,13 @@ internal partial class Module1
     /// read before InitializeHandEyeInputVectorValueFromRange is called, and they are passed to it in the order first,
     /// last, end.
     /// </summary>
-    internal static unsafe StdRecord_41* MoveHandEyeInputRange(StdRecord_41* record, _One_then_variadic_args_t tag, AllocatorHandEye* allocator, Galberio.Calibration.HandEyeInput** first, Galberio.Calibration.HandEyeInput** last, Galberio.Calibration.HandEyeInput** end)
+    internal static unsafe HandEyeInputVectorPair* MoveHandEyeInputRange(HandEyeInputVectorPair* record, _One_then_variadic_args_t tag, AllocatorHandEye* allocator, Galberio.Calibration.HandEyeInput** first, Galberio.Calibration.HandEyeInput** last, Galberio.Calibration.HandEyeInput** end)
     {
         ForwardHandEyeInputAllocator(allocator);
         Galberio.Calibration.HandEyeInput* endValue = *ForwardHandEyeInputIteratorRef(end);
         Galberio.Calibration.HandEyeInput* lastValue = *ForwardHandEyeInputIteratorRef(last);
         Galberio.Calibration.HandEyeInput* firstValue = *ForwardHandEyeInputIteratorRef(first);
-        InitializeHandEyeInputVectorValueFromRange((Frame32Item02*)record, firstValue, lastValue, endValue);
+        InitializeHandEyeInputVectorValueFromRange((HandEyeInputVectorValue*)record, firstValue, lastValue, endValue);
         return record;
     }
 
@@ -76,19 +76,19 @@ internal partial class Module1
     /// Sets up the allocator part of the record and then its empty range. The same record address
     /// is reinterpreted as both parts.
     /// </summary>
-    internal static unsafe StdRecord_41* ResetHandEyeInputRange(StdRecord_41* record, _Zero_then_variadic_args_t tag)
+    internal static unsafe HandEyeInputVectorPair* ResetHandEyeInputRange(HandEyeInputVectorPair* record, _Zero_then_variadic_args_t tag)
     {
         ConstructHandEyeInputAllocator((AllocatorHandEye*)record);
-        InitializeEmptyHandEyeInputVectorValue((Frame32Item02*)record);
+        InitializeEmptyHandEyeInputVectorValue((HandEyeInputVectorValue*)record);
         return record;
     }
 
-    internal static unsafe AllocatorBase* RebindFromMultiCameraResidualAllocator(AllocatorBase* allocator, OpaqueSlotHandle* source)
+    internal static unsafe AllocatorContainerProxy* RebindFromMultiCameraResidualAllocator(AllocatorContainerProxy* allocator, AllocatorMultiCameraResidual* source)
     {
         return allocator;
     }
 
-    internal static unsafe OpaqueSlotHandle* PassMultiCameraResidualAllocator(OpaqueSlotHandle* argument)
+    internal static unsafe AllocatorMultiCameraResidual* PassMultiCameraResidualAllocator(AllocatorMultiCameraResidual* argument)
     {
         return argument;
     }
@@ -100,20 +100,20 @@ internal partial class Module1
         return previous;
     }
 
-    internal static unsafe StdRecord_45* MoveMultiCameraResidualRange(StdRecord_45* record, _One_then_variadic_args_t tag, OpaqueSlotHandle* allocator, Galberio.Calibration.MultiCameraResidual** first, Galberio.Calibration.MultiCameraResidual** last, Galberio.Calibration.MultiCameraResidual** end)
+    internal static unsafe MultiCameraResidualVectorPair* MoveMultiCameraResidualRange(MultiCameraResidualVectorPair* record, _One_then_variadic_args_t tag, AllocatorMultiCameraResidual* allocator, Galberio.Calibration.MultiCameraResidual** first, Galberio.Calibration.MultiCameraResidual** last, Galberio.Calibration.MultiCameraResidual** end)
     {
         ForwardMultiCameraResidualAllocator(allocator);
         Galberio.Calibration.MultiCameraResidual* endValue = *ForwardMultiCameraResidualRef(end);
         Galberio.Calibration.MultiCameraResidual* lastValue = *ForwardMultiCameraResidualRef(last);
         Galberio.Calibration.MultiCameraResidual* firstValue = *ForwardMultiCameraResidualRef(first);
-        InitializeMultiCameraResidualVectorValueFromRange((Frame32Item06*)record, firstValue, lastValue, endValue);
+        InitializeMultiCameraResidualVectorValueFromRange((MultiCameraResidualVectorValue*)record, firstValue, lastValue, endValue);
         return record;
     }
 
-    internal static unsafe StdRecord_45* ResetMultiCameraResidualRange(StdRecord_45* record, _One_then_variadic_args_t tag, OpaqueSlotHandle* allocator)
+    internal static unsafe MultiCameraResidualVectorPair* ResetMultiCameraResidualRange(MultiCameraResidualVectorPair* record, _One_then_variadic_args_t tag, AllocatorMultiCameraResidual* allocator)
     {
         ForwardMultiCameraResidualAllocator(allocator);
-        InitializeEmptyMultiCameraResidualVectorValue((Frame32Item06*)record);
+        InitializeEmptyMultiCameraResidualVectorValue((MultiCameraResidualVectorValue*)record);
         return record;
     }
 
@@ -124,12 +124,12 @@ internal partial class Module1
         return UninitializedCopyMultiCameraResiduals(first, last, destination, GetMultiCameraResidualVectorAllocatorConst(vector));
     }
 
-    internal static unsafe AllocatorBase* RebindFromFloatMatrixAllocator(AllocatorBase* allocator, OpaqueCellHandle* source)
+    internal static unsafe AllocatorContainerProxy* RebindFromFloatMatrixAllocator(AllocatorContainerProxy* allocator, AllocatorFloatMatrix4* source)
     {
         return allocator;
     }
 
-    internal static unsafe OpaqueCellHandle* PassFloatMatrixAllocator(OpaqueCellHandle* argument)
+    internal static unsafe AllocatorFloatMatrix4* PassFloatMatrixAllocator(AllocatorFloatMatrix4* argument)
     {
         return argument;
     }
@@ -141,20 +141,20 @@ internal partial class Module1
         return previous;
     }
 
-    internal static unsafe StdRecord_50* MoveFloatMatrixRange(StdRecord_50* record, _One_then_variadic_args_t tag, OpaqueCellHandle* allocator, Galberio.FloatMatrix4** first, Galberio.FloatMatrix4** last, Galberio.FloatMatrix4** end)
+    internal static unsafe FloatMatrix4VectorPair* MoveFloatMatrixRange(FloatMatrix4VectorPair* record, _One_then_variadic_args_t tag, AllocatorFloatMatrix4* allocator, Galberio.FloatMatrix4** first, Galberio.FloatMatrix4** last, Galberio.FloatMatrix4** end)
     {
         ForwardFloatMatrixAllocator(allocator);
         Galberio.FloatMatrix4* endValue = *ForwardFloatMatrixRef(end);
         Galberio.FloatMatrix4* lastValue = *ForwardFloatMatrixRef(last);
         Galberio.FloatMatrix4* firstValue = *ForwardFloatMatrixRef(first);
-        InitializeFloatMatrix4VectorValueFromRange((Frame32Item11*)record, firstValue, lastValue, endValue);
+        InitializeFloatMatrix4VectorValueFromRange((FloatMatrix4VectorValue*)record, firstValue, lastValue, endValue);
         return record;
     }
 
-    internal static unsafe StdRecord_50* ResetFloatMatrixRange(StdRecord_50* record, _One_then_variadic_args_t tag, OpaqueCellHandle* allocator)
+    internal static unsafe FloatMatrix4VectorPair* ResetFloatMatrixRange(FloatMatrix4VectorPair* record, _One_then_variadic_args_t tag, AllocatorFloatMatrix4* allocator)
     {
         ForwardFloatMatrixAllocator(allocator);
-        InitializeEmptyFloatMatrix4VectorValue((Frame32Item11*)record);
+        InitializeEmptyFloatMatrix4VectorValue((FloatMatrix4VectorValue*)record);
         return record;
     }
 
@@ -163,15 +163,15 @@ internal partial class Module1
         return UninitializedCopyFloatMatrices(first, last, destination, GetFloatMatrix4VectorAllocatorConst(vector));
     }
 
-    internal static unsafe AllocatorBase* RebindFromHandEyeResidualAllocator(AllocatorBase* allocator, OpaqueTokenHandle* source)
+    internal static unsafe AllocatorContainerProxy* RebindFromHandEyeResidualAllocator(AllocatorContainerProxy* allocator, AllocatorHandEyeResidual* source)
     {
         return allocator;
     }
 
-    internal static unsafe StdRecord_42* ResetHandEyeResidualRange(StdRecord_42* record, _One_then_variadic_args_t tag, OpaqueTokenHandle* allocator)
+    internal static unsafe HandEyeResidualVectorPair* ResetHandEyeResidualRange(HandEyeResidualVectorPair* record, _One_then_variadic_args_t tag, AllocatorHandEyeResidual* allocator)
     {
         ForwardHandEyeResidualAllocator(allocator);
-        InitializeEmptyHandEyeResidualVectorValue((Frame32Item03*)record);
+        InitializeEmptyHandEyeResidualVectorValue((HandEyeResidualVectorValue*)record);
         return record;
     }
 
@@ -180,15 +180,15 @@ internal partial class Module1
         return UninitializedCopyHandEyeResiduals(first, last, destination, GetHandEyeResidualVectorAllocatorConst(vector));
     }
 
-    internal static unsafe AllocatorBase* RebindFromMarkerShapeAllocator(AllocatorBase* allocator, AllocatorMarkerShape* source)
+    internal static unsafe AllocatorContainerProxy* RebindFromMarkerShapeAllocator(AllocatorContainerProxy* allocator, AllocatorMarkerShape* source)
     {
         return allocator;
     }
 
-    internal static unsafe StdRecord_44* ResetMarkerShapeRange(StdRecord_44* record, _One_then_variadic_args_t tag, AllocatorMarkerShape* allocator)
+    internal static unsafe MarkerShapeVectorPair* ResetMarkerShapeRange(MarkerShapeVectorPair* record, _One_then_variadic_args_t tag, AllocatorMarkerShape* allocator)
     {
         ForwardMarkerShapeAllocator(allocator);
-        InitializeEmptyMarkerShapeVectorValue((Frame32Item05*)record);
+        InitializeEmptyMarkerShapeVectorValue((MarkerShapeVectorValue*)record);
         return record;
     }
 
@@ -197,12 +197,12 @@ internal partial class Module1
         return UninitializedCopyMarkerShapes(first, last, destination, GetMarkerShapeVectorAllocatorConst(vector));
     }
 
-    internal static unsafe AllocatorBase* RebindFromAllocatorCamera(AllocatorBase* allocator, AllocatorCamera* source)
+    internal static unsafe AllocatorContainerProxy* RebindFromAllocatorCamera(AllocatorContainerProxy* allocator, AllocatorCamera* source)
     {
         return allocator;
     }
 
-    internal static unsafe ByteStorage* ForwardByteVectorValue(ByteStorage* value)
+    internal static unsafe ByteVectorValue* ForwardByteVectorValue(ByteVectorValue* value)
     {
         return value;
     }
@@ -225,15 +225,15 @@ internal partial class Module1
         *(byte*)PlacementNew(1ul, ByteIteratorToVoid(pointer)) = *ForwardBytePtr(source);
     }
 
-    internal static unsafe AllocatorBase* RebindFromByteAllocator(AllocatorBase* allocator, AllocatorByte* source)
+    internal static unsafe AllocatorContainerProxy* RebindFromByteAllocator(AllocatorContainerProxy* allocator, AllocatorByte* source)
     {
         return allocator;
     }
 
-    internal static unsafe StdRecord_98* ResetByteRange(StdRecord_98* record, _Zero_then_variadic_args_t tag)
+    internal static unsafe ByteVectorPair* ResetByteRange(ByteVectorPair* record, _Zero_then_variadic_args_t tag)
     {
         ConstructByteAllocator((AllocatorByte*)record);
-        InitializeByteStorage((ByteStorage*)record);
+        InitializeByteStorage((ByteVectorValue*)record);
         return record;
     }
 
@@ -322,12 +322,12 @@ internal partial class Module1
         return resolution;
     }
 
-    internal static unsafe OpaqueValueA* ForwardPointCloudSharedPtrRef(OpaqueValueA* argument)
+    internal static unsafe PointCloudSharedPtrRef* ForwardPointCloudSharedPtrRef(PointCloudSharedPtrRef* argument)
     {
         return argument;
     }
 
-    internal static unsafe OpaqueValueB* ForwardUnorganizedPointCloudSharedPtrRef(OpaqueValueB* argument)
+    internal static unsafe UnorganizedPointCloudSharedPtrRef* ForwardUnorganizedPointCloudSharedPtrRef(UnorganizedPointCloudSharedPtrRef* argument)
     {
         return argument;
     }
@@ -347,30 +347,30 @@ internal partial class Module1
         DeleteSettings2D(settings, 0u);
     }
 
-    internal static unsafe AllocatorBase* RebindFromAcquisitionAllocator(AllocatorBase* allocator, WideBuffer* source)
+    internal static unsafe AllocatorContainerProxy* RebindFromAcquisitionAllocator(AllocatorContainerProxy* allocator, AllocatorAcquisition* source)
     {
         return allocator;
     }
 
-    internal static unsafe WideBuffer* PassAcquisitionAllocator(WideBuffer* argument)
+    internal static unsafe AllocatorAcquisition* PassAcquisitionAllocator(AllocatorAcquisition* argument)
     {
         return argument;
     }
 
-    internal static unsafe StdRecord_58* MoveAcquisitionRange(StdRecord_58* record, _One_then_variadic_args_t tag, WideBuffer* allocator, Galberio.Settings.Acquisition** first, Galberio.Settings.Acquisition** last, Galberio.Settings.Acquisition** end)
+    internal static unsafe AcquisitionVectorPair* MoveAcquisitionRange(AcquisitionVectorPair* record, _One_then_variadic_args_t tag, AllocatorAcquisition* allocator, Galberio.Settings.Acquisition** first, Galberio.Settings.Acquisition** last, Galberio.Settings.Acquisition** end)
     {
         ForwardAcquisitionAllocator(allocator);
         Galberio.Settings.Acquisition* endValue = *ForwardSettingsAcquisitionRef(end);
         Galberio.Settings.Acquisition* lastValue = *ForwardSettingsAcquisitionRef(last);
         Galberio.Settings.Acquisition* firstValue = *ForwardSettingsAcquisitionRef(first);
-        InitializeAcquisitionVectorValueFromRange((Frame32Item19*)record, firstValue, lastValue, endValue);
+        InitializeAcquisitionVectorValueFromRange((AcquisitionVectorValue*)record, firstValue, lastValue, endValue);
         return record;
     }
 
-    internal static unsafe StdRecord_58* ResetAcquisitionRange(StdRecord_58* record, _One_then_variadic_args_t tag, WideBuffer* allocator)
+    internal static unsafe AcquisitionVectorPair* ResetAcquisitionRange(AcquisitionVectorPair* record, _One_then_variadic_args_t tag, AllocatorAcquisition* allocator)
     {
         ForwardAcquisitionAllocator(allocator);
-        InitializeEmptyAcquisitionVectorValue((Frame32Item19*)record);
+        InitializeEmptyAcquisitionVectorValue((AcquisitionVectorValue*)record);
         return record;
     }
 
@@ -384,30 +384,30 @@ internal partial class Module1
         return argument;
     }
 
-    internal static unsafe AllocatorBase* RebindFromAcquisition2DAllocator(AllocatorBase* allocator, WideBufferAlt* source)
+    internal static unsafe AllocatorContainerProxy* RebindFromAcquisition2DAllocator(AllocatorContainerProxy* allocator, AllocatorAcquisition2D* source)
     {
         return allocator;
     }
 
-    internal static unsafe WideBufferAlt* PassAcquisition2DAllocator(WideBufferAlt* argument)
+    internal static unsafe AllocatorAcquisition2D* PassAcquisition2DAllocator(AllocatorAcquisition2D* argument)
     {
         return argument;
     }
 
-    internal static unsafe StdRecord_57* MoveAcquisition2DRange(StdRecord_57* record, _One_then_variadic_args_t tag, WideBufferAlt* allocator, Galberio.Settings2D.Acquisition** first, Galberio.Settings2D.Acquisition** last, Galberio.Settings2D.Acquisition** end)
+    internal static unsafe Acquisition2DVectorPair* MoveAcquisition2DRange(Acquisition2DVectorPair* record, _One_then_variadic_args_t tag, AllocatorAcquisition2D* allocator, Galberio.Settings2D.Acquisition** first, Galberio.Settings2D.Acquisition** last, Galberio.Settings2D.Acquisition** end)
     {
         ForwardAcquisition2DAllocator(allocator);
         Galberio.Settings2D.Acquisition* endValue = *ForwardSettings2DAcquisitionRef(end);
         Galberio.Settings2D.Acquisition* lastValue = *ForwardSettings2DAcquisitionRef(last);
         Galberio.Settings2D.Acquisition* firstValue = *ForwardSettings2DAcquisitionRef(first);
-        InitializeAcquisition2DVectorValueFromRange((Frame32Item18*)record, firstValue, lastValue, endValue);
+        InitializeAcquisition2DVectorValueFromRange((Acquisition2DVectorValue*)record, firstValue, lastValue, endValue);
         return record;
     }
 
-    internal static unsafe StdRecord_57* ResetAcquisition2DRange(StdRecord_57* record, _One_then_variadic_args_t tag, WideBufferAlt* allocator)
+    internal static unsafe Acquisition2DVectorPair* ResetAcquisition2DRange(Acquisition2DVectorPair* record, _One_then_variadic_args_t tag, AllocatorAcquisition2D* allocator)
     {
         ForwardAcquisition2DAllocator(allocator);
-        InitializeEmptyAcquisition2DVectorValue((Frame32Item18*)record);
+        InitializeEmptyAcquisition2DVectorValue((Acquisition2DVectorValue*)record);
         return record;
     }
 
@@ -416,7 +416,7 @@ internal partial class Module1
         return UninitializedCopyAcquisitions2D(first, last, destination, GetAcquisition2DVectorAllocatorConst(vector));
     }
 
-    internal static unsafe AllocatorBase* RebindFromLocalInterfaceAllocator(AllocatorBase* allocator, AllocatorLocalInterface* source)
+    internal static unsafe AllocatorContainerProxy* RebindFromLocalInterfaceAllocator(AllocatorContainerProxy* allocator, AllocatorLocalInterface* source)
     {
         return allocator;
     }
@@ -426,17 +426,17 @@ internal partial class Module1
         return argument;
     }
 
-    internal static unsafe StdRecord_48* MoveLocalInterfaceRange(StdRecord_48* record, _One_then_variadic_args_t tag, AllocatorLocalInterface* allocator, Galberio.CameraState.Network.LocalInterface** first, Galberio.CameraState.Network.LocalInterface** last, Galberio.CameraState.Network.LocalInterface** end)
+    internal static unsafe LocalInterfaceVectorPair* MoveLocalInterfaceRange(LocalInterfaceVectorPair* record, _One_then_variadic_args_t tag, AllocatorLocalInterface* allocator, Galberio.CameraState.Network.LocalInterface** first, Galberio.CameraState.Network.LocalInterface** last, Galberio.CameraState.Network.LocalInterface** end)
     {
         ForwardLocalInterfaceAllocator(allocator);
         Galberio.CameraState.Network.LocalInterface* endValue = *ForwardLocalInterfaceRef(end);
         Galberio.CameraState.Network.LocalInterface* lastValue = *ForwardLocalInterfaceRef(last);
         Galberio.CameraState.Network.LocalInterface* firstValue = *ForwardLocalInterfaceRef(first);
-        InitializeLocalInterfaceVectorValueFromRange((Frame32Item09*)record, firstValue, lastValue, endValue);
+        InitializeLocalInterfaceVectorValueFromRange((LocalInterfaceVectorValue*)record, firstValue, lastValue, endValue);
         return record;
     }
 
-    internal static unsafe AllocatorBase* RebindFromSubnetAllocator(AllocatorBase* allocator, AllocatorSubnet* source)
+    internal static unsafe AllocatorContainerProxy* RebindFromSubnetAllocator(AllocatorContainerProxy* allocator, AllocatorSubnet* source)
     {
         return allocator;
     }
@@ -446,13 +446,13 @@ internal partial class Module1
         return argument;
     }
 
-    internal static unsafe StdRecord_47* MoveSubnetRange(StdRecord_47* record, _One_then_variadic_args_t tag, AllocatorSubnet* allocator, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** first, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** last, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** end)
+    internal static unsafe SubnetVectorPair* MoveSubnetRange(SubnetVectorPair* record, _One_then_variadic_args_t tag, AllocatorSubnet* allocator, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** first, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** last, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** end)
     {
         ForwardSubnetAllocator(allocator);
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* endValue = *ForwardSubnetRef(end);
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* lastValue = *ForwardSubnetRef(last);
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* firstValue = *ForwardSubnetRef(first);
-        InitializeSubnetVectorValueFromRange((Frame32Item08*)record, firstValue, lastValue, endValue);
+        InitializeSubnetVectorValueFromRange((SubnetVectorValue*)record, firstValue, lastValue, endValue);
         return record;
     }
 
@@ -484,7 +484,7 @@ internal partial class Module1
         *(int*)PlacementNew(4ul, IntIteratorToVoid(pointer)) = *ForwardIntArg(source);
     }
 
-    internal static unsafe AllocatorBase* RebindFromIntAllocator(AllocatorBase* allocator, AllocatorInt* source)
+    internal static unsafe AllocatorContainerProxy* RebindFromIntAllocator(AllocatorContainerProxy* allocator, AllocatorInt* source)
     {
         return allocator;
     }
@@ -501,20 +501,20 @@ internal partial class Module1
         return previous;
     }
 
-    internal static unsafe StdRecord_62* MoveIntRange(StdRecord_62* record, _One_then_variadic_args_t tag, AllocatorInt* allocator, int** first, int** last, int** end)
+    internal static unsafe IntVectorPair* MoveIntRange(IntVectorPair* record, _One_then_variadic_args_t tag, AllocatorInt* allocator, int** first, int** last, int** end)
     {
         ForwardIntAllocator(allocator);
         int* endValue = *ForwardIntRef(end);
         int* lastValue = *ForwardIntRef(last);
         int* firstValue = *ForwardIntRef(first);
-        InitializeIntVectorValueFromRange((Frame32Item20*)record, firstValue, lastValue, endValue);
+        InitializeIntVectorValueFromRange((IntVectorValue*)record, firstValue, lastValue, endValue);
         return record;
     }
 
-    internal static unsafe StdRecord_62* ResetIntRange(StdRecord_62* record, _One_then_variadic_args_t tag, AllocatorInt* allocator)
+    internal static unsafe IntVectorPair* ResetIntRange(IntVectorPair* record, _One_then_variadic_args_t tag, AllocatorInt* allocator)
     {
         ForwardIntAllocator(allocator);
-        InitializeEmptyIntVectorValue((Frame32Item20*)record);
+        InitializeEmptyIntVectorValue((IntVectorValue*)record);
         return record;
     }
 
@@ -523,14 +523,14 @@ internal partial class Module1
         return UninitializedCopyInts(first, last, destination, GetIntVectorAllocatorConst(vector));
     }
 
-    internal static unsafe StdRecord_62* ResetIntContainer(StdRecord_62* record, _Zero_then_variadic_args_t tag)
+    internal static unsafe IntVectorPair* ResetIntContainer(IntVectorPair* record, _Zero_then_variadic_args_t tag)
     {
         ConstructIntAllocator((AllocatorInt*)record);
-        InitializeEmptyIntVectorValue((Frame32Item20*)record);
+        InitializeEmptyIntVectorValue((IntVectorValue*)record);
         return record;
     }
 
-    internal static unsafe ScalarBase* ForwardHandleSharedPtr(ScalarBase* argument)
+    internal static unsafe HandleSharedPtr* ForwardHandleSharedPtr(HandleSharedPtr* argument)
     {
         return argument;
     }
@@ -563,24 +563,24 @@ internal partial class Module1
         return value;
     }
 
-    internal static unsafe AllocatorBase* RebindFromWideAllocator(AllocatorBase* allocator, ValueMarkerOne* source)
+    internal static unsafe AllocatorContainerProxy* RebindFromWideAllocator(AllocatorContainerProxy* allocator, AllocatorWideChar* source)
     {
         return allocator;
     }
 
-    internal static unsafe ValueMarkerOne* PassWideAllocator(ValueMarkerOne* argument)
+    internal static unsafe AllocatorWideChar* PassWideAllocator(AllocatorWideChar* argument)
     {
         return argument;
     }
 
-    internal static unsafe StdRecord_99* ConstructWideStringPair(StdRecord_99* record, _One_then_variadic_args_t tag, ValueMarkerOne* marker)
+    internal static unsafe WideStringPair* ConstructWideStringPair(WideStringPair* record, _One_then_variadic_args_t tag, AllocatorWideChar* marker)
     {
         ForwardWideStringAllocator(marker);
         InitializeCompressedPairOne((CompressedPairOne*)record);
         return record;
     }
 
-    internal static unsafe PairBase* PassNarrowStringValue(PairBase* value)
+    internal static unsafe NarrowStringValue* PassNarrowStringValue(NarrowStringValue* value)
     {
         return value;
     }
@@ -590,7 +590,7 @@ internal partial class Module1
         return length;
     }
 
-    internal static unsafe AllocatorBase* RebindFromNarrowAllocator(AllocatorBase* allocator, ElementBase* source)
+    internal static unsafe AllocatorContainerProxy* RebindFromNarrowAllocator(AllocatorContainerProxy* allocator, AllocatorNarrowChar* source)
     {
         return allocator;
     }
@@ -600,22 +600,22 @@ internal partial class Module1
         return value;
     }
 
-    internal static unsafe ElementBase* PassNarrowAllocator(ElementBase* argument)
+    internal static unsafe AllocatorNarrowChar* PassNarrowAllocator(AllocatorNarrowChar* argument)
     {
         return argument;
     }
 
-    internal static unsafe StdRecord_61* ConstructNarrowStringPair(StdRecord_61* record, _One_then_variadic_args_t tag, ElementBase* element)
+    internal static unsafe NarrowStringPair* ConstructNarrowStringPair(NarrowStringPair* record, _One_then_variadic_args_t tag, AllocatorNarrowChar* element)
     {
         ForwardNarrowStringAllocator(element);
-        InitializePairBase((PairBase*)record);
+        InitializePairBase((NarrowStringValue*)record);
         return record;
     }
 
-    internal static unsafe StdRecord_61* ConstructDefaultNarrowStringPair(StdRecord_61* record, _Zero_then_variadic_args_t tag)
+    internal static unsafe NarrowStringPair* ConstructDefaultNarrowStringPair(NarrowStringPair* record, _Zero_then_variadic_args_t tag)
     {
-        ConstructElementBase((ElementBase*)record);
-        InitializePairBase((PairBase*)record);
+        ConstructElementBase((AllocatorNarrowChar*)record);
+        InitializePairBase((NarrowStringValue*)record);
         return record;
     }
 
@@ -747,7 +747,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe void DestroyPointXYs(Galberio.PointXY* first, Galberio.PointXY* last, AllocatorPointXy* allocator)
+    internal static unsafe void DestroyPointXYs(Galberio.PointXY* first, Galberio.PointXY* last, AllocatorPointXY* allocator)
     {
     }
 
@@ -792,7 +792,7 @@ internal partial class Module1
         return count * 680ul;
     }
 
-    internal static unsafe void DestroyMultiCameraResiduals(Galberio.Calibration.MultiCameraResidual* first, Galberio.Calibration.MultiCameraResidual* last, OpaqueSlotHandle* allocator)
+    internal static unsafe void DestroyMultiCameraResiduals(Galberio.Calibration.MultiCameraResidual* first, Galberio.Calibration.MultiCameraResidual* last, AllocatorMultiCameraResidual* allocator)
     {
     }
 
@@ -808,7 +808,7 @@ internal partial class Module1
         return count * 4ul;
     }
 
-    internal static unsafe void DestroyFloatMatrices(Galberio.FloatMatrix4* first, Galberio.FloatMatrix4* last, OpaqueCellHandle* allocator)
+    internal static unsafe void DestroyFloatMatrices(Galberio.FloatMatrix4* first, Galberio.FloatMatrix4* last, AllocatorFloatMatrix4* allocator)
     {
     }
 
@@ -824,7 +824,7 @@ internal partial class Module1
         return count * 64ul;
     }
 
-    internal static unsafe void DestroyHandEyeResiduals(Galberio.Calibration.HandEyeResidual* first, Galberio.Calibration.HandEyeResidual* last, OpaqueTokenHandle* allocator)
+    internal static unsafe void DestroyHandEyeResiduals(Galberio.Calibration.HandEyeResidual* first, Galberio.Calibration.HandEyeResidual* last, AllocatorHandEyeResidual* allocator)
     {
     }
 
@@ -845,11 +845,11 @@ internal partial class Module1
     {
     }
 
-    internal static unsafe void DestroyAcquisitions(Galberio.Settings.Acquisition* first, Galberio.Settings.Acquisition* last, WideBuffer* allocator)
+    internal static unsafe void DestroyAcquisitions(Galberio.Settings.Acquisition* first, Galberio.Settings.Acquisition* last, AllocatorAcquisition* allocator)
     {
     }
 
-    internal static unsafe void DestroyAcquisitions2D(Galberio.Settings2D.Acquisition* first, Galberio.Settings2D.Acquisition* last, WideBufferAlt* allocator)
+    internal static unsafe void DestroyAcquisitions2D(Galberio.Settings2D.Acquisition* first, Galberio.Settings2D.Acquisition* last, AllocatorAcquisition2D* allocator)
     {
     }
 
@@ -869,7 +869,7 @@ internal partial class Module1
         return count * 2ul;
     }
 
-    internal static unsafe PairBase* ForwardAaiAlt(PairBase* value)
+    internal static unsafe NarrowStringValue* ForwardAaiAlt(NarrowStringValue* value)
     {
         return value;
     }
@@ -884,10 +884,10 @@ internal partial class Module1
         return *iterator;
     }
 
-    internal static unsafe StdRecord_61* ResetAaeRangeAlt(StdRecord_61* record, _One_then_variadic_args_t tag, ElementBase* element)
+    internal static unsafe NarrowStringPair* ResetAaeRangeAlt(NarrowStringPair* record, _One_then_variadic_args_t tag, AllocatorNarrowChar* element)
     {
         PassNarrowStringAllocator(element);
-        InitializePairBase((PairBase*)record);
+        InitializePairBase((NarrowStringValue*)record);
         return record;
     }
 
@@ -1079,7 +1079,7 @@ internal partial class Module1
     /// Uses the same 1.5x growth, capped at the maximum, as GrowPointCapacity, here applied to the
     /// infield correction input vector.
     /// </summary>
-    internal static unsafe ulong GrowInfieldCorrectionCapacity(InfieldCorrectionInputVectorRef* vector, ulong newSize)
+    internal static unsafe ulong GrowInfieldCorrectionCapacity(InfieldCorrectionInputVector* vector, ulong newSize)
     {
         ulong result;
         ulong oldCapacity = GetInfieldCorrectionCapacity(vector);
@@ -1103,7 +1103,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe Galberio.Calibration.InfieldCorrectionInput* CopyInfieldCorrectionInputs(InfieldCorrectionInputVectorRef* vector, Galberio.Calibration.InfieldCorrectionInput* first, Galberio.Calibration.InfieldCorrectionInput* last, Galberio.Calibration.InfieldCorrectionInput* destination)
+    internal static unsafe Galberio.Calibration.InfieldCorrectionInput* CopyInfieldCorrectionInputs(InfieldCorrectionInputVector* vector, Galberio.Calibration.InfieldCorrectionInput* first, Galberio.Calibration.InfieldCorrectionInput* last, Galberio.Calibration.InfieldCorrectionInput* destination)
     {
         return UninitializedCopyInfieldCorrectionInputs(first, last, destination, GetInfieldCorrectionInputVectorAllocator(vector));
     }

@@ -121,7 +121,7 @@ internal partial class Module1
 		Module1.SharedPtrRelease(self);
 	}
 
-	internal static unsafe void ConstructColorRgbaBase(Galberio.zh* self, byte red, byte green, byte blue, byte alpha)
+	internal static unsafe void ConstructColorRgbaBase(Galberio.ColorRgbaBase* self, byte red, byte green, byte blue, byte alpha)
 	{
 		byte* color = (byte*)self;
 		color[0] = red;
@@ -140,22 +140,22 @@ internal partial class Module1
 		return Module1.VectorElement<int>(self, _Pos);
 	}
 
-	internal static unsafe ulong GetHandEyeResidualVectorSize(NativeLayouts.rw* self)
+	internal static unsafe ulong GetHandEyeResidualVectorSize(NativeLayouts.HandEyeResidualVector* self)
 	{
 		return Module1.VectorSize<Galberio.Calibration.HandEyeResidual>(self);
 	}
 
-	internal static unsafe Galberio.Calibration.HandEyeResidual* GetHandEyeResidualVectorElement(NativeLayouts.rw* self, ulong _Pos)
+	internal static unsafe Galberio.Calibration.HandEyeResidual* GetHandEyeResidualVectorElement(NativeLayouts.HandEyeResidualVector* self, ulong _Pos)
 	{
 		return Module1.VectorElement<Galberio.Calibration.HandEyeResidual>(self, _Pos);
 	}
 
-	internal static unsafe ulong GetMultiCameraResidualVectorSize(NativeLayouts.ry* self)
+	internal static unsafe ulong GetMultiCameraResidualVectorSize(NativeLayouts.MultiCameraResidualVector* self)
 	{
 		return Module1.VectorSize<Galberio.Calibration.MultiCameraResidual>(self);
 	}
 
-	internal static unsafe Galberio.Calibration.MultiCameraResidual* GetMultiCameraResidualVectorElement(NativeLayouts.ry* self, ulong _Pos)
+	internal static unsafe Galberio.Calibration.MultiCameraResidual* GetMultiCameraResidualVectorElement(NativeLayouts.MultiCameraResidualVector* self, ulong _Pos)
 	{
 		return Module1.VectorElement<Galberio.Calibration.MultiCameraResidual>(self, _Pos);
 	}
@@ -167,7 +167,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroySignedByteString(NativeLayouts.SignedByteString* self)
 	{
-		Module1.DestroyNarrowStringValue((std.dc*)self);
+		Module1.DestroyNarrowStringValue((std.NarrowStringValue*)self);
 	}
 
 	/// <summary>
@@ -176,7 +176,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void CopySignedByteString(NativeLayouts.SignedByteString* self, NativeLayouts.SignedByteString* other)
 	{
-		Module1.ConstructNarrowStringValue((std.dc*)self);
+		Module1.ConstructNarrowStringValue((std.NarrowStringValue*)self);
 		std._Container_proxy* proxy = Module1.AllocateContainerProxies(null, 1UL);
 		Module1.ConstructContainerProxy(proxy, (std._Container_base12*)self);
 		*(std._Container_proxy**)self = proxy;
@@ -205,14 +205,14 @@ internal partial class Module1
 	}
 
 	// A filesystem path is its text, a wide string.
-	internal static unsafe void DestroyWideString(NativeLayouts.ot* self)
+	internal static unsafe void DestroyWideString(NativeLayouts.WideString* self)
 	{
-		Module1.DestroyWideStringValue((std.db*)self);
+		Module1.DestroyWideStringValue((std.WideStringValue*)self);
 	}
 
-	internal static unsafe void CopyWideString(NativeLayouts.ot* self, NativeLayouts.ot* other)
+	internal static unsafe void CopyWideString(NativeLayouts.WideString* self, NativeLayouts.WideString* other)
 	{
-		Module1.ConstructWideStringValue((std.db*)self);
+		Module1.ConstructWideStringValue((std.WideStringValue*)self);
 		std._Container_proxy* proxy = Module1.AllocateContainerProxies(null, 1UL);
 		Module1.ConstructContainerProxy(proxy, (std._Container_base12*)self);
 		*(std._Container_proxy**)self = proxy;
@@ -223,7 +223,7 @@ internal partial class Module1
 	/// Wide string assignment: the characters of other replace those of self, in place while they
 	/// fit its capacity, else in a new block (capacity grown by half at least), the old one freed.
 	/// </summary>
-	internal static unsafe void AssignWideString(NativeLayouts.ot* self, NativeLayouts.ot* other)
+	internal static unsafe void AssignWideString(NativeLayouts.WideString* self, NativeLayouts.WideString* other)
 	{
 		byte* target = (byte*)self;
 		byte* source = (byte*)other;
@@ -232,15 +232,15 @@ internal partial class Module1
 			return;
 		}
 		ulong size = *(ulong*)(source + 24);
-		char* chars = Module1.IsLargeWideString((std.db*)other) ? *(char**)(source + 8) : (char*)(source + 8);
+		char* chars = Module1.IsLargeWideString((std.WideStringValue*)other) ? *(char**)(source + 8) : (char*)(source + 8);
 		ulong capacity = *(ulong*)(target + 32);
-		char* buffer = Module1.IsLargeWideString((std.db*)self) ? *(char**)(target + 8) : (char*)(target + 8);
+		char* buffer = Module1.IsLargeWideString((std.WideStringValue*)self) ? *(char**)(target + 8) : (char*)(target + 8);
 		if (size > capacity)
 		{
 			ulong newCapacity = Math.Max(size | 7UL, capacity + capacity / 2UL);
 			char* block = Module1.AllocateWideChars(null, newCapacity + 1UL);
 			Module1.OrphanAllContainer((std._Container_base12*)self);
-			if (Module1.IsLargeWideString((std.db*)self))
+			if (Module1.IsLargeWideString((std.WideStringValue*)self))
 			{
 				Module1.DeallocateWideChars(null, buffer, capacity + 1UL);
 			}

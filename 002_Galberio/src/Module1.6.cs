@@ -17,70 +17,70 @@ internal unsafe partial class Module1
     }
 
     // A vector iterator: the debug base (16 bytes), then the element pointer.
-    internal static bool IsEqualVectorIterator(NativeLayouts.Chunk24Item51* self, NativeLayouts.Chunk24Item51* _Right)
+    internal static bool IsEqualVectorIterator(NativeLayouts.VectorIterator* self, NativeLayouts.VectorIterator* _Right)
     {
         return ((long*)self)[2] == ((long*)_Right)[2];
     }
 
     // size() and operator[] of the preset lists (vectors of Preset, Preset2D, Category and
     // Category2D); the element layouts carry their sizes.
-    internal static ulong GetPresetCount(NativeLayouts.th* self)
+    internal static ulong GetPresetCount(NativeLayouts.PresetVector* self)
     {
-        Galberio.Presets.PresetBlock680** storage = (Galberio.Presets.PresetBlock680**)((byte*)self + 8);
+        Galberio.Presets.Preset** storage = (Galberio.Presets.Preset**)((byte*)self + 8);
         return (ulong)(storage[1] - storage[0]);
     }
 
-    internal static Galberio.Presets.PresetBlock680* GetPresetAt(NativeLayouts.th* self, ulong _Pos)
+    internal static Galberio.Presets.Preset* GetPresetAt(NativeLayouts.PresetVector* self, ulong _Pos)
     {
-        return *(Galberio.Presets.PresetBlock680**)((byte*)self + 8) + _Pos;
+        return *(Galberio.Presets.Preset**)((byte*)self + 8) + _Pos;
     }
 
-    internal static ulong GetPreset2DCount(NativeLayouts.ti* self)
+    internal static ulong GetPreset2DCount(NativeLayouts.Preset2DVector* self)
     {
-        Galberio.Presets.PresetBlock200** storage = (Galberio.Presets.PresetBlock200**)((byte*)self + 8);
+        Galberio.Presets.Preset2D** storage = (Galberio.Presets.Preset2D**)((byte*)self + 8);
         return (ulong)(storage[1] - storage[0]);
     }
 
-    internal static Galberio.Presets.PresetBlock200* GetPreset2DAt(NativeLayouts.ti* self, ulong _Pos)
+    internal static Galberio.Presets.Preset2D* GetPreset2DAt(NativeLayouts.Preset2DVector* self, ulong _Pos)
     {
-        return *(Galberio.Presets.PresetBlock200**)((byte*)self + 8) + _Pos;
+        return *(Galberio.Presets.Preset2D**)((byte*)self + 8) + _Pos;
     }
 
-    internal static ulong GetCategoryCount(NativeLayouts.tj* self)
+    internal static ulong GetCategoryCount(NativeLayouts.CategoryVector* self)
     {
-        Galberio.Presets.PresetBlock72B** storage = (Galberio.Presets.PresetBlock72B**)((byte*)self + 8);
+        Galberio.Presets.Category** storage = (Galberio.Presets.Category**)((byte*)self + 8);
         return (ulong)(storage[1] - storage[0]);
     }
 
-    internal static Galberio.Presets.PresetBlock72B* GetCategoryAt(NativeLayouts.tj* self, ulong _Pos)
+    internal static Galberio.Presets.Category* GetCategoryAt(NativeLayouts.CategoryVector* self, ulong _Pos)
     {
-        return *(Galberio.Presets.PresetBlock72B**)((byte*)self + 8) + _Pos;
+        return *(Galberio.Presets.Category**)((byte*)self + 8) + _Pos;
     }
 
-    internal static ulong GetCategory2DCount(NativeLayouts.tk* self)
+    internal static ulong GetCategory2DCount(NativeLayouts.Category2DVector* self)
     {
-        Galberio.Presets.PresetBlock72A** storage = (Galberio.Presets.PresetBlock72A**)((byte*)self + 8);
+        Galberio.Presets.Category2D** storage = (Galberio.Presets.Category2D**)((byte*)self + 8);
         return (ulong)(storage[1] - storage[0]);
     }
 
-    internal static Galberio.Presets.PresetBlock72A* GetCategory2DAt(NativeLayouts.tk* self, ulong _Pos)
+    internal static Galberio.Presets.Category2D* GetCategory2DAt(NativeLayouts.Category2DVector* self, ulong _Pos)
     {
-        return *(Galberio.Presets.PresetBlock72A**)((byte*)self + 8) + _Pos;
+        return *(Galberio.Presets.Category2D**)((byte*)self + 8) + _Pos;
     }
 
     // vector<PointXYZ>: assign, capacity, max_size, the length error and the exact reallocation.
-    internal static void ReplacePointXYZElements(NativeLayouts.tl* self, Galberio.PointXYZ* _First, Galberio.PointXYZ* _Last)
+    internal static void ReplacePointXYZElements(NativeLayouts.PointXYZVector* self, Galberio.PointXYZ* _First, Galberio.PointXYZ* _Last)
     {
         VectorStorageAssign(self, (byte*)_First, (byte*)_Last, 12uL, null, null);
     }
 
-    internal static ulong GetPointXYZVectorCapacity(NativeLayouts.tl* self)
+    internal static ulong GetPointXYZVectorCapacity(NativeLayouts.PointXYZVector* self)
     {
         byte** storage = (byte**)((byte*)self + 8);
         return (ulong)(storage[2] - storage[0]) / 12uL;
     }
 
-    internal static ulong GetPointXYZVectorMaxSize(NativeLayouts.tl* self)
+    internal static ulong GetPointXYZVectorMaxSize(NativeLayouts.PointXYZVector* self)
     {
         return VectorStorageMaxSize(12uL);
     }
@@ -90,7 +90,7 @@ internal unsafe partial class Module1
         throw new System.Runtime.InteropServices.SEHException("vector too long");
     }
 
-    internal static void ReallocatePointXYZVector(NativeLayouts.tl* self, ulong _Newcapacity)
+    internal static void ReallocatePointXYZVector(NativeLayouts.PointXYZVector* self, ulong _Newcapacity)
     {
         VectorStorageReallocate(self, _Newcapacity, 12uL, null, null, null);
     }
@@ -107,12 +107,12 @@ internal unsafe partial class Module1
         VectorStorageAssign(self, (byte*)_First, (byte*)_Last, 8uL, &CopyFixedPlacementElement, &DestroyFixedPlacementElement);
     }
 
-    internal static void EmplaceBackInfieldCorrectionInput(NativeLayouts.InfieldCorrectionInputVectorRef* self, Galberio.Calibration.InfieldCorrectionInput* _Val)
+    internal static void EmplaceBackInfieldCorrectionInput(NativeLayouts.InfieldCorrectionInputVector* self, Galberio.Calibration.InfieldCorrectionInput* _Val)
     {
         VectorStoragePushBack(self, _Val, 16uL, &CopyInfieldElement, &DestroyInfieldElement);
     }
 
-    internal static void ReplaceInfieldCorrectionInputElements(NativeLayouts.InfieldCorrectionInputVectorRef* self, Galberio.Calibration.InfieldCorrectionInput* _First, Galberio.Calibration.InfieldCorrectionInput* _Last)
+    internal static void ReplaceInfieldCorrectionInputElements(NativeLayouts.InfieldCorrectionInputVector* self, Galberio.Calibration.InfieldCorrectionInput* _First, Galberio.Calibration.InfieldCorrectionInput* _Last)
     {
         VectorStorageAssign(self, (byte*)_First, (byte*)_Last, 16uL, &CopyInfieldElement, &DestroyInfieldElement);
     }
@@ -200,22 +200,22 @@ internal unsafe partial class Module1
     }
 
     // Array2D<PointXY> and Array2D<PointXYZ>: +0 width, +8 height, +16 the points, row after row.
-    internal static ulong GetPointXYArrayHeight(Galberio.rr* self)
+    internal static ulong GetPointXYArrayHeight(Galberio.PointXYArray2D* self)
     {
         return *(ulong*)((byte*)self + 8);
     }
 
-    internal static Galberio.PointXY* GetPointXYArrayData(Galberio.rr* self)
+    internal static Galberio.PointXY* GetPointXYArrayData(Galberio.PointXYArray2D* self)
     {
         return *(Galberio.PointXY**)((byte*)self + 16);
     }
 
-    internal static ulong GetPointXYZArrayHeight(Galberio.rq* self)
+    internal static ulong GetPointXYZArrayHeight(Galberio.PointXYZArray2D* self)
     {
         return *(ulong*)((byte*)self + 8);
     }
 
-    internal static Galberio.PointXYZ* GetPointXYZArrayData(Galberio.rq* self)
+    internal static Galberio.PointXYZ* GetPointXYZArrayData(Galberio.PointXYZArray2D* self)
     {
         return *(Galberio.PointXYZ**)((byte*)self + 16);
     }
@@ -242,12 +242,12 @@ internal unsafe partial class Module1
         SharedPtrZero(self);
     }
 
-    internal static void ConstructEmptyPointCloudSharedPtrBase(NativeLayouts.zw* self)
+    internal static void ConstructEmptyPointCloudSharedPtrBase(NativeLayouts.PointCloudSharedPtrBase* self)
     {
         SharedPtrZero(self);
     }
 
-    internal static void ConstructEmptyUnorganizedPointCloudSharedPtrBase(NativeLayouts.zx* self)
+    internal static void ConstructEmptyUnorganizedPointCloudSharedPtrBase(NativeLayouts.UnorganizedPointCloudSharedPtrBase* self)
     {
         SharedPtrZero(self);
     }
@@ -257,7 +257,7 @@ internal unsafe partial class Module1
         SharedPtrZero(self);
     }
 
-    internal static void ConstructEmptyHandleSharedPtrBase(NativeLayouts.ScalarCore* self)
+    internal static void ConstructEmptyHandleSharedPtrBase(NativeLayouts.HandleSharedPtrBase* self)
     {
         SharedPtrZero(self);
     }
@@ -287,12 +287,12 @@ internal unsafe partial class Module1
         SharedPtrRelease(self);
     }
 
-    internal static void ReleasePointCloudSharedPtrBase(NativeLayouts.zw* self)
+    internal static void ReleasePointCloudSharedPtrBase(NativeLayouts.PointCloudSharedPtrBase* self)
     {
         SharedPtrRelease(self);
     }
 
-    internal static void ReleaseUnorganizedPointCloudSharedPtrBase(NativeLayouts.zx* self)
+    internal static void ReleaseUnorganizedPointCloudSharedPtrBase(NativeLayouts.UnorganizedPointCloudSharedPtrBase* self)
     {
         SharedPtrRelease(self);
     }
@@ -302,7 +302,7 @@ internal unsafe partial class Module1
         SharedPtrRelease(self);
     }
 
-    internal static void ReleaseHandleSharedPtrBase(NativeLayouts.ScalarCore* self)
+    internal static void ReleaseHandleSharedPtrBase(NativeLayouts.HandleSharedPtrBase* self)
     {
         SharedPtrRelease(self);
     }
@@ -327,12 +327,12 @@ internal unsafe partial class Module1
         SharedPtrCopy(self, _Other);
     }
 
-    internal static void CopyConstructPointCloudSharedPtrBase(NativeLayouts.zw* self, NativeLayouts.zw* _Other)
+    internal static void CopyConstructPointCloudSharedPtrBase(NativeLayouts.PointCloudSharedPtrBase* self, NativeLayouts.PointCloudSharedPtrBase* _Other)
     {
         SharedPtrCopy(self, _Other);
     }
 
-    internal static void CopyConstructUnorganizedPointCloudSharedPtrBase(NativeLayouts.zx* self, NativeLayouts.zx* _Other)
+    internal static void CopyConstructUnorganizedPointCloudSharedPtrBase(NativeLayouts.UnorganizedPointCloudSharedPtrBase* self, NativeLayouts.UnorganizedPointCloudSharedPtrBase* _Other)
     {
         SharedPtrCopy(self, _Other);
     }
@@ -342,7 +342,7 @@ internal unsafe partial class Module1
         SharedPtrCopy(self, _Other);
     }
 
-    internal static void CopyConstructHandleSharedPtrBase(NativeLayouts.ScalarCore* self, NativeLayouts.ScalarCore* _Other)
+    internal static void CopyConstructHandleSharedPtrBase(NativeLayouts.HandleSharedPtrBase* self, NativeLayouts.HandleSharedPtrBase* _Other)
     {
         SharedPtrCopy(self, _Other);
     }
@@ -367,12 +367,12 @@ internal unsafe partial class Module1
         SharedPtrMove(self, _Right);
     }
 
-    internal static void MoveConstructPointCloudSharedPtrBase(NativeLayouts.zw* self, NativeLayouts.uw* _Right)
+    internal static void MoveConstructPointCloudSharedPtrBase(NativeLayouts.PointCloudSharedPtrBase* self, NativeLayouts.PointCloudSharedPtr* _Right)
     {
         SharedPtrMove(self, _Right);
     }
 
-    internal static void MoveConstructUnorganizedPointCloudSharedPtrBase(NativeLayouts.zx* self, NativeLayouts.ux* _Right)
+    internal static void MoveConstructUnorganizedPointCloudSharedPtrBase(NativeLayouts.UnorganizedPointCloudSharedPtrBase* self, NativeLayouts.UnorganizedPointCloudSharedPtr* _Right)
     {
         SharedPtrMove(self, _Right);
     }
@@ -466,14 +466,14 @@ internal unsafe partial class Module1
     }
 
     // Destructors of the string values (wide and narrow): their buffer unions own nothing.
-    internal static void DestroyWideStringValue(NativeLayouts.aah* self)
+    internal static void DestroyWideStringValue(NativeLayouts.WideStringValue* self)
     {
-        DestroyWideBuffer((std.db._Bxty*)((byte*)self + 8));
+        DestroyWideBuffer((std.WideStringValue._Bxty*)((byte*)self + 8));
     }
 
-    internal static void DestroyNarrowStringValue(NativeLayouts.PairBase* self)
+    internal static void DestroyNarrowStringValue(NativeLayouts.NarrowStringValue* self)
     {
-        DestroyNarrowBuffer((std.dc._Bxty*)((byte*)self + 8));
+        DestroyNarrowBuffer((std.NarrowStringValue._Bxty*)((byte*)self + 8));
     }
 
     // std::string: size(), data(), _Eos(), append(count, ch), append(ptr, count), and
@@ -483,15 +483,15 @@ internal unsafe partial class Module1
         return *(ulong*)((byte*)self + 24);
     }
 
-    internal static sbyte* GetNarrowStringData(NativeLayouts.PairBase* self)
+    internal static sbyte* GetNarrowStringData(NativeLayouts.NarrowStringValue* self)
     {
-        return IsLargeNarrowString((std.dc*)self) ? *(sbyte**)((byte*)self + 8) : (sbyte*)self + 8;
+        return IsLargeNarrowString((std.NarrowStringValue*)self) ? *(sbyte**)((byte*)self + 8) : (sbyte*)self + 8;
     }
 
     internal static void SetNarrowStringSize(NativeLayouts.SignedByteString* self, ulong _Newsize)
     {
         *(ulong*)((byte*)self + 24) = _Newsize;
-        GetNarrowStringData((NativeLayouts.PairBase*)self)[_Newsize] = 0;
+        GetNarrowStringData((NativeLayouts.NarrowStringValue*)self)[_Newsize] = 0;
     }
 
     internal static NativeLayouts.SignedByteString* AppendRepeatedNarrowChar(NativeLayouts.SignedByteString* self, ulong _Count, sbyte _Ch)
@@ -519,7 +519,7 @@ internal unsafe partial class Module1
         byte* value = (byte*)self;
         ulong size = *(ulong*)(value + 24);
         ulong capacity = *(ulong*)(value + 32);
-        sbyte* data = GetNarrowStringData((NativeLayouts.PairBase*)self);
+        sbyte* data = GetNarrowStringData((NativeLayouts.NarrowStringValue*)self);
         sbyte* target = data;
         ulong newCapacity = capacity;
         if (_Count > capacity - size)
@@ -545,7 +545,7 @@ internal unsafe partial class Module1
         if (target != data)
         {
             OrphanAllContainer((std._Container_base12*)self);
-            if (IsLargeNarrowString((std.dc*)self))
+            if (IsLargeNarrowString((std.NarrowStringValue*)self))
             {
                 DeallocateNarrowChars(null, data, capacity + 1uL);
             }
@@ -561,92 +561,92 @@ internal unsafe partial class Module1
         return (NativeLayouts.aax*)self;
     }
 
-    internal static NativeLayouts.AllocatorSetting* GetAllocatorOfCategory2DVectorPair(NativeLayouts.StdRecord_53* self)
+    internal static NativeLayouts.AllocatorCategory2D* GetAllocatorOfCategory2DVectorPair(NativeLayouts.Category2DVectorPair* self)
     {
-        return (NativeLayouts.AllocatorSetting*)self;
+        return (NativeLayouts.AllocatorCategory2D*)self;
     }
 
-    internal static NativeLayouts.AllocatorProfile* GetAllocatorOfCategoryVectorPair(NativeLayouts.StdRecord_54* self)
+    internal static NativeLayouts.AllocatorCategory* GetAllocatorOfCategoryVectorPair(NativeLayouts.CategoryVectorPair* self)
     {
-        return (NativeLayouts.AllocatorProfile*)self;
+        return (NativeLayouts.AllocatorCategory*)self;
     }
 
-    internal static NativeLayouts.AllocatorBundle* GetAllocatorOfPreset2DVectorPair(NativeLayouts.StdRecord_55* self)
+    internal static NativeLayouts.AllocatorPreset2D* GetAllocatorOfPreset2DVectorPair(NativeLayouts.Preset2DVectorPair* self)
     {
-        return (NativeLayouts.AllocatorBundle*)self;
+        return (NativeLayouts.AllocatorPreset2D*)self;
     }
 
-    internal static NativeLayouts.AllocatorBundle* GetAllocatorOfPreset2DVectorPairForCopy(NativeLayouts.StdRecord_55* self)
+    internal static NativeLayouts.AllocatorPreset2D* GetAllocatorOfPreset2DVectorPairForCopy(NativeLayouts.Preset2DVectorPair* self)
     {
-        return (NativeLayouts.AllocatorBundle*)self;
+        return (NativeLayouts.AllocatorPreset2D*)self;
     }
 
-    internal static NativeLayouts.AllocatorCollection* GetAllocatorOfPresetVectorPair(NativeLayouts.StdRecord_56* self)
+    internal static NativeLayouts.AllocatorPreset* GetAllocatorOfPresetVectorPair(NativeLayouts.PresetVectorPair* self)
     {
-        return (NativeLayouts.AllocatorCollection*)self;
+        return (NativeLayouts.AllocatorPreset*)self;
     }
 
-    internal static NativeLayouts.AllocatorCollection* GetAllocatorOfPresetVectorPairForCopy(NativeLayouts.StdRecord_56* self)
+    internal static NativeLayouts.AllocatorPreset* GetAllocatorOfPresetVectorPairForCopy(NativeLayouts.PresetVectorPair* self)
     {
-        return (NativeLayouts.AllocatorCollection*)self;
+        return (NativeLayouts.AllocatorPreset*)self;
     }
 
-    internal static NativeLayouts.AllocatorFixedPlacement* GetAllocatorOfFiducialMarkerVectorPair(NativeLayouts.StdRecord_49* self)
+    internal static NativeLayouts.AllocatorFixedPlacement* GetAllocatorOfFiducialMarkerVectorPair(NativeLayouts.FiducialMarkerVectorPair* self)
     {
         return (NativeLayouts.AllocatorFixedPlacement*)self;
     }
 
-    internal static NativeLayouts.AllocatorInfield* GetAllocatorOfInfieldCorrectionInputVectorPair(NativeLayouts.StdRecord_43* self)
+    internal static NativeLayouts.AllocatorInfield* GetAllocatorOfInfieldCorrectionInputVectorPair(NativeLayouts.InfieldCorrectionInputVectorPair* self)
     {
         return (NativeLayouts.AllocatorInfield*)self;
     }
 
-    internal static NativeLayouts.AllocatorDetection* GetAllocatorOfDetectionResultVectorPair(NativeLayouts.StdRecord_40* self)
+    internal static NativeLayouts.AllocatorDetection* GetAllocatorOfDetectionResultVectorPair(NativeLayouts.DetectionResultVectorPair* self)
     {
         return (NativeLayouts.AllocatorDetection*)self;
     }
 
-    internal static NativeLayouts.AllocatorHandEye* GetAllocatorOfHandEyeInputVectorPair(NativeLayouts.StdRecord_41* self)
+    internal static NativeLayouts.AllocatorHandEye* GetAllocatorOfHandEyeInputVectorPair(NativeLayouts.HandEyeInputVectorPair* self)
     {
         return (NativeLayouts.AllocatorHandEye*)self;
     }
 
-    internal static NativeLayouts.OpaqueSlotHandle* GetAllocatorOfMultiCameraResidualVectorPair(NativeLayouts.StdRecord_45* self)
+    internal static NativeLayouts.AllocatorMultiCameraResidual* GetAllocatorOfMultiCameraResidualVectorPair(NativeLayouts.MultiCameraResidualVectorPair* self)
     {
-        return (NativeLayouts.OpaqueSlotHandle*)self;
+        return (NativeLayouts.AllocatorMultiCameraResidual*)self;
     }
 
-    internal static NativeLayouts.OpaqueSlotHandle* GetAllocatorOfMultiCameraResidualVectorPairForCopy(NativeLayouts.StdRecord_45* self)
+    internal static NativeLayouts.AllocatorMultiCameraResidual* GetAllocatorOfMultiCameraResidualVectorPairForCopy(NativeLayouts.MultiCameraResidualVectorPair* self)
     {
-        return (NativeLayouts.OpaqueSlotHandle*)self;
+        return (NativeLayouts.AllocatorMultiCameraResidual*)self;
     }
 
-    internal static NativeLayouts.OpaqueCellHandle* GetAllocatorOfFloatMatrix4VectorPair(NativeLayouts.StdRecord_50* self)
+    internal static NativeLayouts.AllocatorFloatMatrix4* GetAllocatorOfFloatMatrix4VectorPair(NativeLayouts.FloatMatrix4VectorPair* self)
     {
-        return (NativeLayouts.OpaqueCellHandle*)self;
+        return (NativeLayouts.AllocatorFloatMatrix4*)self;
     }
 
-    internal static NativeLayouts.OpaqueCellHandle* GetAllocatorOfFloatMatrix4VectorPairForCopy(NativeLayouts.StdRecord_50* self)
+    internal static NativeLayouts.AllocatorFloatMatrix4* GetAllocatorOfFloatMatrix4VectorPairForCopy(NativeLayouts.FloatMatrix4VectorPair* self)
     {
-        return (NativeLayouts.OpaqueCellHandle*)self;
+        return (NativeLayouts.AllocatorFloatMatrix4*)self;
     }
 
-    internal static NativeLayouts.OpaqueTokenHandle* GetAllocatorOfHandEyeResidualVectorPair(NativeLayouts.StdRecord_42* self)
+    internal static NativeLayouts.AllocatorHandEyeResidual* GetAllocatorOfHandEyeResidualVectorPair(NativeLayouts.HandEyeResidualVectorPair* self)
     {
-        return (NativeLayouts.OpaqueTokenHandle*)self;
+        return (NativeLayouts.AllocatorHandEyeResidual*)self;
     }
 
-    internal static NativeLayouts.OpaqueTokenHandle* GetAllocatorOfHandEyeResidualVectorPairForCopy(NativeLayouts.StdRecord_42* self)
+    internal static NativeLayouts.AllocatorHandEyeResidual* GetAllocatorOfHandEyeResidualVectorPairForCopy(NativeLayouts.HandEyeResidualVectorPair* self)
     {
-        return (NativeLayouts.OpaqueTokenHandle*)self;
+        return (NativeLayouts.AllocatorHandEyeResidual*)self;
     }
 
-    internal static NativeLayouts.AllocatorMarkerShape* GetAllocatorOfMarkerShapeVectorPair(NativeLayouts.StdRecord_44* self)
+    internal static NativeLayouts.AllocatorMarkerShape* GetAllocatorOfMarkerShapeVectorPair(NativeLayouts.MarkerShapeVectorPair* self)
     {
         return (NativeLayouts.AllocatorMarkerShape*)self;
     }
 
-    internal static NativeLayouts.AllocatorMarkerShape* GetAllocatorOfMarkerShapeVectorPairForCopy(NativeLayouts.StdRecord_44* self)
+    internal static NativeLayouts.AllocatorMarkerShape* GetAllocatorOfMarkerShapeVectorPairForCopy(NativeLayouts.MarkerShapeVectorPair* self)
     {
         return (NativeLayouts.AllocatorMarkerShape*)self;
     }
@@ -656,7 +656,7 @@ internal unsafe partial class Module1
         return (NativeLayouts.AllocatorCamera*)self;
     }
 
-    internal static NativeLayouts.AllocatorByte* GetAllocatorOfByteVectorPair(NativeLayouts.StdRecord_98* self)
+    internal static NativeLayouts.AllocatorByte* GetAllocatorOfByteVectorPair(NativeLayouts.ByteVectorPair* self)
     {
         return (NativeLayouts.AllocatorByte*)self;
     }

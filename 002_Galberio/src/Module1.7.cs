@@ -157,9 +157,9 @@ internal partial class Module1
         return proxy;
     }
 
-    internal static unsafe void ReleaseContainerProxy(AllocatorBase* allocator, _Container_proxy* proxy)
+    internal static unsafe void ReleaseContainerProxy(AllocatorContainerProxy* allocator, _Container_proxy* proxy)
     {
-        DeleteContainerProxy((std.de*)allocator, (std._Container_proxy*)proxy);
+        DeleteContainerProxy((std.ContainerProxyAllocator*)allocator, (std._Container_proxy*)proxy);
     }
 
     internal static unsafe AllocatorDetection* ForwardDetectionResultAllocator(AllocatorDetection* argument)
@@ -192,27 +192,27 @@ internal partial class Module1
         return PassSubnetAllocator(argument);
     }
 
-    internal static unsafe WideBuffer* ForwardAcquisitionAllocator(WideBuffer* argument)
+    internal static unsafe AllocatorAcquisition* ForwardAcquisitionAllocator(AllocatorAcquisition* argument)
     {
         return PassAcquisitionAllocator(argument);
     }
 
-    internal static unsafe WideBufferAlt* ForwardAcquisition2DAllocator(WideBufferAlt* argument)
+    internal static unsafe AllocatorAcquisition2D* ForwardAcquisition2DAllocator(AllocatorAcquisition2D* argument)
     {
         return PassAcquisition2DAllocator(argument);
     }
 
-    internal static unsafe OpaqueSlotHandle* ForwardMultiCameraResidualAllocator(OpaqueSlotHandle* argument)
+    internal static unsafe AllocatorMultiCameraResidual* ForwardMultiCameraResidualAllocator(AllocatorMultiCameraResidual* argument)
     {
         return PassMultiCameraResidualAllocator(argument);
     }
 
-    internal static unsafe OpaqueCellHandle* ForwardFloatMatrixAllocator(OpaqueCellHandle* argument)
+    internal static unsafe AllocatorFloatMatrix4* ForwardFloatMatrixAllocator(AllocatorFloatMatrix4* argument)
     {
         return PassFloatMatrixAllocator(argument);
     }
 
-    internal static unsafe OpaqueTokenHandle* ForwardHandEyeResidualAllocator(OpaqueTokenHandle* argument)
+    internal static unsafe AllocatorHandEyeResidual* ForwardHandEyeResidualAllocator(AllocatorHandEyeResidual* argument)
     {
         return argument;
     }
@@ -222,27 +222,27 @@ internal partial class Module1
         return argument;
     }
 
-    internal static unsafe AllocatorBundle* ForwardPreset2DAllocator(AllocatorBundle* argument)
+    internal static unsafe AllocatorPreset2D* ForwardPreset2DAllocator(AllocatorPreset2D* argument)
     {
         return argument;
     }
 
-    internal static unsafe AllocatorCollection* ForwardPresetAllocator(AllocatorCollection* argument)
+    internal static unsafe AllocatorPreset* ForwardPresetAllocator(AllocatorPreset* argument)
     {
         return argument;
     }
 
-    internal static unsafe ValueMarkerOne* ForwardWideStringAllocator(ValueMarkerOne* argument)
+    internal static unsafe AllocatorWideChar* ForwardWideStringAllocator(AllocatorWideChar* argument)
     {
         return PassWideAllocator(argument);
     }
 
-    internal static unsafe ElementBase* ForwardNarrowStringAllocator(ElementBase* argument)
+    internal static unsafe AllocatorNarrowChar* ForwardNarrowStringAllocator(AllocatorNarrowChar* argument)
     {
         return PassNarrowAllocator(argument);
     }
 
-    internal static unsafe ElementBase* PassNarrowStringAllocator(ElementBase* element)
+    internal static unsafe AllocatorNarrowChar* PassNarrowStringAllocator(AllocatorNarrowChar* element)
     {
         return ConstructElementBase(element);
     }
@@ -309,128 +309,128 @@ internal partial class Module1
 
     // Vector storage (+0 container proxy, +8 first, +16 last, +24 end): the empty forms leave all
     // four null, the others take the range they are given.
-    internal static unsafe Frame32Item01* ConstructEmptyDetectionResultVectorValue(Frame32Item01* storage)
+    internal static unsafe DetectionResultVectorValue* ConstructEmptyDetectionResultVectorValue(DetectionResultVectorValue* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
         return storage;
     }
 
-    internal static unsafe void InitializeDetectionResultVectorValueFromRange(Frame32Item01* storage, long first, long last, long end)
+    internal static unsafe void InitializeDetectionResultVectorValueFromRange(DetectionResultVectorValue* storage, long first, long last, long end)
     {
         SetVectorStorage(storage, first, last, end);
     }
 
-    internal static unsafe void InitializeEmptyHandEyeInputVectorValue(Frame32Item02* storage)
+    internal static unsafe void InitializeEmptyHandEyeInputVectorValue(HandEyeInputVectorValue* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeHandEyeInputVectorValueFromRange(Frame32Item02* storage, Galberio.Calibration.HandEyeInput* first, Galberio.Calibration.HandEyeInput* last, Galberio.Calibration.HandEyeInput* end)
+    internal static unsafe void InitializeHandEyeInputVectorValueFromRange(HandEyeInputVectorValue* storage, Galberio.Calibration.HandEyeInput* first, Galberio.Calibration.HandEyeInput* last, Galberio.Calibration.HandEyeInput* end)
     {
         SetVectorStorage(storage, (long)first, (long)last, (long)end);
     }
 
-    internal static unsafe void InitializeEmptyHandEyeResidualVectorValue(Frame32Item03* storage)
+    internal static unsafe void InitializeEmptyHandEyeResidualVectorValue(HandEyeResidualVectorValue* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeEmptyInfieldCorrectionInputVectorValue(Frame32Item04* storage)
+    internal static unsafe void InitializeEmptyInfieldCorrectionInputVectorValue(InfieldCorrectionInputVectorValue* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeEmptyMarkerShapeVectorValue(Frame32Item05* storage)
+    internal static unsafe void InitializeEmptyMarkerShapeVectorValue(MarkerShapeVectorValue* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeEmptyMultiCameraResidualVectorValue(Frame32Item06* storage)
+    internal static unsafe void InitializeEmptyMultiCameraResidualVectorValue(MultiCameraResidualVectorValue* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeMultiCameraResidualVectorValueFromRange(Frame32Item06* storage, Galberio.Calibration.MultiCameraResidual* first, Galberio.Calibration.MultiCameraResidual* last, Galberio.Calibration.MultiCameraResidual* end)
+    internal static unsafe void InitializeMultiCameraResidualVectorValueFromRange(MultiCameraResidualVectorValue* storage, Galberio.Calibration.MultiCameraResidual* first, Galberio.Calibration.MultiCameraResidual* last, Galberio.Calibration.MultiCameraResidual* end)
     {
         SetVectorStorage(storage, (long)first, (long)last, (long)end);
     }
 
-    internal static unsafe void InitializeSubnetVectorValueFromRange(Frame32Item08* storage, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* first, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* last, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* end)
+    internal static unsafe void InitializeSubnetVectorValueFromRange(SubnetVectorValue* storage, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* first, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* last, Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* end)
     {
         SetVectorStorage(storage, (long)first, (long)last, (long)end);
     }
 
-    internal static unsafe void InitializeLocalInterfaceVectorValueFromRange(Frame32Item09* storage, Galberio.CameraState.Network.LocalInterface* first, Galberio.CameraState.Network.LocalInterface* last, Galberio.CameraState.Network.LocalInterface* end)
+    internal static unsafe void InitializeLocalInterfaceVectorValueFromRange(LocalInterfaceVectorValue* storage, Galberio.CameraState.Network.LocalInterface* first, Galberio.CameraState.Network.LocalInterface* last, Galberio.CameraState.Network.LocalInterface* end)
     {
         SetVectorStorage(storage, (long)first, (long)last, (long)end);
     }
 
-    internal static unsafe void InitializeEmptyFiducialMarkerVectorValue(Frame32Item10* storage)
+    internal static unsafe void InitializeEmptyFiducialMarkerVectorValue(FiducialMarkerVectorValue* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeFiducialMarkerVectorValueFromRange(Frame32Item10* storage, long first, long last, long end)
+    internal static unsafe void InitializeFiducialMarkerVectorValueFromRange(FiducialMarkerVectorValue* storage, long first, long last, long end)
     {
         SetVectorStorage(storage, first, last, end);
     }
 
-    internal static unsafe void InitializeEmptyFloatMatrix4VectorValue(Frame32Item11* storage)
+    internal static unsafe void InitializeEmptyFloatMatrix4VectorValue(FloatMatrix4VectorValue* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeFloatMatrix4VectorValueFromRange(Frame32Item11* storage, Galberio.FloatMatrix4* first, Galberio.FloatMatrix4* last, Galberio.FloatMatrix4* end)
+    internal static unsafe void InitializeFloatMatrix4VectorValueFromRange(FloatMatrix4VectorValue* storage, Galberio.FloatMatrix4* first, Galberio.FloatMatrix4* last, Galberio.FloatMatrix4* end)
     {
         SetVectorStorage(storage, (long)first, (long)last, (long)end);
     }
 
-    internal static unsafe void InitializeEmptyPointXYZVectorValue(Frame32Item13* storage)
+    internal static unsafe void InitializeEmptyPointXYZVectorValue(PointXYZVectorValue* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeEmptyPreset2DVectorValue(Frame32Item16* storage)
+    internal static unsafe void InitializeEmptyPreset2DVectorValue(Preset2DVectorValue* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeEmptyPresetVectorValue(Frame32Item17* storage)
+    internal static unsafe void InitializeEmptyPresetVectorValue(PresetVectorValue* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeEmptyAcquisition2DVectorValue(Frame32Item18* storage)
+    internal static unsafe void InitializeEmptyAcquisition2DVectorValue(Acquisition2DVectorValue* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeAcquisition2DVectorValueFromRange(Frame32Item18* storage, Galberio.Settings2D.Acquisition* first, Galberio.Settings2D.Acquisition* last, Galberio.Settings2D.Acquisition* end)
+    internal static unsafe void InitializeAcquisition2DVectorValueFromRange(Acquisition2DVectorValue* storage, Galberio.Settings2D.Acquisition* first, Galberio.Settings2D.Acquisition* last, Galberio.Settings2D.Acquisition* end)
     {
         SetVectorStorage(storage, (long)first, (long)last, (long)end);
     }
 
-    internal static unsafe void InitializeEmptyAcquisitionVectorValue(Frame32Item19* storage)
+    internal static unsafe void InitializeEmptyAcquisitionVectorValue(AcquisitionVectorValue* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeAcquisitionVectorValueFromRange(Frame32Item19* storage, Galberio.Settings.Acquisition* first, Galberio.Settings.Acquisition* last, Galberio.Settings.Acquisition* end)
+    internal static unsafe void InitializeAcquisitionVectorValueFromRange(AcquisitionVectorValue* storage, Galberio.Settings.Acquisition* first, Galberio.Settings.Acquisition* last, Galberio.Settings.Acquisition* end)
     {
         SetVectorStorage(storage, (long)first, (long)last, (long)end);
     }
 
-    internal static unsafe void InitializeEmptyIntVectorValue(Frame32Item20* storage)
+    internal static unsafe void InitializeEmptyIntVectorValue(IntVectorValue* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    internal static unsafe void InitializeIntVectorValueFromRange(Frame32Item20* storage, int* first, int* last, int* end)
+    internal static unsafe void InitializeIntVectorValueFromRange(IntVectorValue* storage, int* first, int* last, int* end)
     {
         SetVectorStorage(storage, (long)first, (long)last, (long)end);
     }
 
-    internal static unsafe void InitializeByteStorage(ByteStorage* storage)
+    internal static unsafe void InitializeByteStorage(ByteVectorValue* storage)
     {
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
@@ -438,12 +438,12 @@ internal partial class Module1
     // String values: the same empty wide and narrow strings that 001_part builds.
     internal static unsafe void InitializeCompressedPairOne(CompressedPairOne* value)
     {
-        ConstructWideStringValue((std.db*)value);
+        ConstructWideStringValue((std.WideStringValue*)value);
     }
 
-    internal static unsafe void InitializePairBase(PairBase* value)
+    internal static unsafe void InitializePairBase(NarrowStringValue* value)
     {
-        ConstructNarrowStringValue((std.dc*)value);
+        ConstructNarrowStringValue((std.NarrowStringValue*)value);
     }
 
     internal static unsafe Galberio.PointXYZ* ConstructPointXYZ(Galberio.PointXYZ* point, float x, float y, float z)
@@ -460,12 +460,12 @@ internal partial class Module1
         return SetResolutionDimensions(resolution, width, height);
     }
 
-    internal static unsafe ulong GetPointCapacity(tl* vector)
+    internal static unsafe ulong GetPointCapacity(PointXYZVector* vector)
     {
         return GetPointXYZVectorCapacity(vector);
     }
 
-    internal static unsafe ulong GetPointMaxSize(tl* vector)
+    internal static unsafe ulong GetPointMaxSize(PointXYZVector* vector)
     {
         return GetPointXYZVectorMaxSize(vector);
     }
@@ -481,20 +481,20 @@ internal partial class Module1
         return VectorStorageMaxSize(8uL);
     }
 
-    internal static unsafe ulong GetInfieldCorrectionCapacity(InfieldCorrectionInputVectorRef* vector)
+    internal static unsafe ulong GetInfieldCorrectionCapacity(InfieldCorrectionInputVector* vector)
     {
         Galberio.Calibration.InfieldCorrectionInput** storage = (Galberio.Calibration.InfieldCorrectionInput**)((byte*)vector + 8);
         return (ulong)(storage[2] - storage[0]);
     }
 
-    internal static unsafe ulong GetInfieldCorrectionMaxSize(InfieldCorrectionInputVectorRef* vector)
+    internal static unsafe ulong GetInfieldCorrectionMaxSize(InfieldCorrectionInputVector* vector)
     {
         return VectorStorageMaxSize(16uL);
     }
 
     // Uninitialized copies: plain values are copied byte for byte, the others through their copy
     // constructors. Each returns the position just past the last element written.
-    internal static unsafe Galberio.Settings.Acquisition* UninitializedCopyAcquisitions(Galberio.Settings.Acquisition* first, Galberio.Settings.Acquisition* last, Galberio.Settings.Acquisition* destination, WideBuffer* allocator)
+    internal static unsafe Galberio.Settings.Acquisition* UninitializedCopyAcquisitions(Galberio.Settings.Acquisition* first, Galberio.Settings.Acquisition* last, Galberio.Settings.Acquisition* destination, AllocatorAcquisition* allocator)
     {
         return CopyPlainValues(first, last, destination);
     }
@@ -508,12 +508,12 @@ internal partial class Module1
         return destination;
     }
 
-    internal static unsafe Galberio.Settings2D.Acquisition* UninitializedCopyAcquisitions2D(Galberio.Settings2D.Acquisition* first, Galberio.Settings2D.Acquisition* last, Galberio.Settings2D.Acquisition* destination, WideBufferAlt* allocator)
+    internal static unsafe Galberio.Settings2D.Acquisition* UninitializedCopyAcquisitions2D(Galberio.Settings2D.Acquisition* first, Galberio.Settings2D.Acquisition* last, Galberio.Settings2D.Acquisition* destination, AllocatorAcquisition2D* allocator)
     {
-        return UninitializedCopyAcquisitions2D(first, last, destination, (std.ol*)allocator);
+        return UninitializedCopyAcquisitions2D(first, last, destination, (std.Acquisition2DAllocator*)allocator);
     }
 
-    internal static unsafe Galberio.PointXYZ* UninitializedCopyPointXyz(Galberio.PointXYZ* first, Galberio.PointXYZ* last, Galberio.PointXYZ* destination, to* allocator)
+    internal static unsafe Galberio.PointXYZ* UninitializedCopyPointXyz(Galberio.PointXYZ* first, Galberio.PointXYZ* last, Galberio.PointXYZ* destination, AllocatorPointXYZ* allocator)
     {
         return CopyPlainValues(first, last, destination);
     }
@@ -523,17 +523,17 @@ internal partial class Module1
         return CopyPlainValues(first, last, destination);
     }
 
-    internal static unsafe Galberio.FloatMatrix4* UninitializedCopyFloatMatrices(Galberio.FloatMatrix4* first, Galberio.FloatMatrix4* last, Galberio.FloatMatrix4* destination, OpaqueCellHandle* allocator)
+    internal static unsafe Galberio.FloatMatrix4* UninitializedCopyFloatMatrices(Galberio.FloatMatrix4* first, Galberio.FloatMatrix4* last, Galberio.FloatMatrix4* destination, AllocatorFloatMatrix4* allocator)
     {
         return CopyPlainValues(first, last, destination);
     }
 
-    internal static unsafe Galberio.Calibration.HandEyeResidual* UninitializedCopyHandEyeResiduals(Galberio.Calibration.HandEyeResidual* first, Galberio.Calibration.HandEyeResidual* last, Galberio.Calibration.HandEyeResidual* destination, OpaqueTokenHandle* allocator)
+    internal static unsafe Galberio.Calibration.HandEyeResidual* UninitializedCopyHandEyeResiduals(Galberio.Calibration.HandEyeResidual* first, Galberio.Calibration.HandEyeResidual* last, Galberio.Calibration.HandEyeResidual* destination, AllocatorHandEyeResidual* allocator)
     {
         return CopyPlainValues(first, last, destination);
     }
 
-    internal static unsafe Galberio.Calibration.MultiCameraResidual* UninitializedCopyMultiCameraResiduals(Galberio.Calibration.MultiCameraResidual* first, Galberio.Calibration.MultiCameraResidual* last, Galberio.Calibration.MultiCameraResidual* destination, OpaqueSlotHandle* allocator)
+    internal static unsafe Galberio.Calibration.MultiCameraResidual* UninitializedCopyMultiCameraResiduals(Galberio.Calibration.MultiCameraResidual* first, Galberio.Calibration.MultiCameraResidual* last, Galberio.Calibration.MultiCameraResidual* destination, AllocatorMultiCameraResidual* allocator)
     {
         return CopyPlainValues(first, last, destination);
     }
@@ -565,7 +565,7 @@ internal partial class Module1
         return destination;
     }
 
-    internal static unsafe Galberio.Presets.PresetBlock200* UninitializedCopyPresets2D(Galberio.Presets.PresetBlock200* first, Galberio.Presets.PresetBlock200* last, Galberio.Presets.PresetBlock200* destination, AllocatorBundle* allocator)
+    internal static unsafe Galberio.Presets.Preset2D* UninitializedCopyPresets2D(Galberio.Presets.Preset2D* first, Galberio.Presets.Preset2D* last, Galberio.Presets.Preset2D* destination, AllocatorPreset2D* allocator)
     {
         for (; first != last; first++, destination++)
         {
@@ -574,7 +574,7 @@ internal partial class Module1
         return destination;
     }
 
-    internal static unsafe Galberio.Presets.PresetBlock680* UninitializedCopyPresets(Galberio.Presets.PresetBlock680* first, Galberio.Presets.PresetBlock680* last, Galberio.Presets.PresetBlock680* destination, AllocatorCollection* allocator)
+    internal static unsafe Galberio.Presets.Preset* UninitializedCopyPresets(Galberio.Presets.Preset* first, Galberio.Presets.Preset* last, Galberio.Presets.Preset* destination, AllocatorPreset* allocator)
     {
         for (; first != last; first++, destination++)
         {

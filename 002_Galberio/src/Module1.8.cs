@@ -413,65 +413,65 @@ internal partial class Module1
     // Presets: a preset is its name (40) and its settings at 40 (680 = 40 + 640, 200 = 40 + 160);
     // a category is its name and the vector of its presets at 40 (72).
 
-    internal static unsafe SignedByteString* GetPresetName(Galberio.Presets.PresetBlock680* preset)
+    internal static unsafe SignedByteString* GetPresetName(Galberio.Presets.Preset* preset)
     {
         return (SignedByteString*)preset;
     }
 
-    internal static unsafe Galberio.Settings* GetPresetSettings(Galberio.Presets.PresetBlock680* preset)
+    internal static unsafe Galberio.Settings* GetPresetSettings(Galberio.Presets.Preset* preset)
     {
         return (Galberio.Settings*)((byte*)preset + 40);
     }
 
-    internal static unsafe SignedByteString* GetPreset2DName(Galberio.Presets.PresetBlock200* preset)
+    internal static unsafe SignedByteString* GetPreset2DName(Galberio.Presets.Preset2D* preset)
     {
         return (SignedByteString*)preset;
     }
 
-    internal static unsafe Galberio.Settings2D* GetPreset2DSettings(Galberio.Presets.PresetBlock200* preset)
+    internal static unsafe Galberio.Settings2D* GetPreset2DSettings(Galberio.Presets.Preset2D* preset)
     {
         return (Galberio.Settings2D*)((byte*)preset + 40);
     }
 
-    internal static unsafe SignedByteString* GetCategoryName(Galberio.Presets.PresetBlock72B* category)
+    internal static unsafe SignedByteString* GetCategoryName(Galberio.Presets.Category* category)
     {
         return (SignedByteString*)category;
     }
 
-    internal static unsafe th* GetCategoryPresets(Galberio.Presets.PresetBlock72B* category)
+    internal static unsafe PresetVector* GetCategoryPresets(Galberio.Presets.Category* category)
     {
-        return (th*)((byte*)category + 40);
+        return (PresetVector*)((byte*)category + 40);
     }
 
-    internal static unsafe SignedByteString* GetCategory2DName(Galberio.Presets.PresetBlock72A* category)
+    internal static unsafe SignedByteString* GetCategory2DName(Galberio.Presets.Category2D* category)
     {
         return (SignedByteString*)category;
     }
 
-    internal static unsafe ti* GetCategory2DPresets(Galberio.Presets.PresetBlock72A* category)
+    internal static unsafe Preset2DVector* GetCategory2DPresets(Galberio.Presets.Category2D* category)
     {
-        return (ti*)((byte*)category + 40);
+        return (Preset2DVector*)((byte*)category + 40);
     }
 
     /// <summary>
     /// Category copy constructor: the name, then a vector of copies of the presets, made through
     /// CopyPresetRange as the vector copy constructor does.
     /// </summary>
-    internal static unsafe Galberio.Presets.PresetBlock72B* CopyConstructCategory(Galberio.Presets.PresetBlock72B* self, Galberio.Presets.PresetBlock72B* other)
+    internal static unsafe Galberio.Presets.Category* CopyConstructCategory(Galberio.Presets.Category* self, Galberio.Presets.Category* other)
     {
         CopySignedByteString(GetCategoryName(self), GetCategoryName(other));
-        ulong count = VectorSize<Galberio.Presets.PresetBlock680>(GetCategoryPresets(other));
-        Galberio.Presets.PresetBlock680* first = VectorElement<Galberio.Presets.PresetBlock680>(GetCategoryPresets(other), 0uL);
-        CopyPresetRange(GetCategoryPresets(self), first, first + count, ConstructVectorStorage<Galberio.Presets.PresetBlock680>(GetCategoryPresets(self), count));
+        ulong count = VectorSize<Galberio.Presets.Preset>(GetCategoryPresets(other));
+        Galberio.Presets.Preset* first = VectorElement<Galberio.Presets.Preset>(GetCategoryPresets(other), 0uL);
+        CopyPresetRange(GetCategoryPresets(self), first, first + count, ConstructVectorStorage<Galberio.Presets.Preset>(GetCategoryPresets(self), count));
         return self;
     }
 
-    internal static unsafe Galberio.Presets.PresetBlock72A* CopyConstructCategory2D(Galberio.Presets.PresetBlock72A* self, Galberio.Presets.PresetBlock72A* other)
+    internal static unsafe Galberio.Presets.Category2D* CopyConstructCategory2D(Galberio.Presets.Category2D* self, Galberio.Presets.Category2D* other)
     {
         CopySignedByteString(GetCategory2DName(self), GetCategory2DName(other));
-        ulong count = VectorSize<Galberio.Presets.PresetBlock200>(GetCategory2DPresets(other));
-        Galberio.Presets.PresetBlock200* first = VectorElement<Galberio.Presets.PresetBlock200>(GetCategory2DPresets(other), 0uL);
-        CopyPreset2DRange(GetCategory2DPresets(self), first, first + count, ConstructVectorStorage<Galberio.Presets.PresetBlock200>(GetCategory2DPresets(self), count));
+        ulong count = VectorSize<Galberio.Presets.Preset2D>(GetCategory2DPresets(other));
+        Galberio.Presets.Preset2D* first = VectorElement<Galberio.Presets.Preset2D>(GetCategory2DPresets(other), 0uL);
+        CopyPreset2DRange(GetCategory2DPresets(self), first, first + count, ConstructVectorStorage<Galberio.Presets.Preset2D>(GetCategory2DPresets(self), count));
         return self;
     }
 }

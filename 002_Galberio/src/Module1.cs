@@ -619,74 +619,74 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe Galberio.fn* AssignColorRgbaImage(Galberio.fn* self, Galberio.fn* other)
+	internal static unsafe Galberio.ColorRgbaImage* AssignColorRgbaImage(Galberio.ColorRgbaImage* self, Galberio.ColorRgbaImage* other)
 	{
-		Module1.AssignColorRgbaArray2D((Galberio.re*)self, (Galberio.re*)other);
+		Module1.AssignColorRgbaArray2D((Galberio.ColorRgbaArray2D*)self, (Galberio.ColorRgbaArray2D*)other);
 		return self;
 	}
 
-	internal static unsafe void DestroyColorRgbaImage(Galberio.fn* self)
+	internal static unsafe void DestroyColorRgbaImage(Galberio.ColorRgbaImage* self)
 	{
-		Module1.DestroyColorRgbaArray2D((Galberio.re*)self);
+		Module1.DestroyColorRgbaArray2D((Galberio.ColorRgbaArray2D*)self);
 	}
 
-	internal static unsafe Galberio.fn* CopyColorRgbaImage(Galberio.fn* self, Galberio.fn* other)
+	internal static unsafe Galberio.ColorRgbaImage* CopyColorRgbaImage(Galberio.ColorRgbaImage* self, Galberio.ColorRgbaImage* other)
 	{
-		Module1.CopyColorRgbaArray2D((Galberio.re*)self, (Galberio.re*)other);
-		return self;
-	}
-
-	[SpecialName]
-	internal static unsafe Galberio.fo* AssignColorBgraImage(Galberio.fo* self, Galberio.fo* other)
-	{
-		Module1.AssignColorBgraArray2D((Galberio.rf*)self, (Galberio.rf*)other);
-		return self;
-	}
-
-	internal static unsafe void DestroyColorBgraImage(Galberio.fo* self)
-	{
-		Module1.DestroyColorBgraArray2D((Galberio.rf*)self);
-	}
-
-	internal static unsafe Galberio.fo* CopyColorBgraImage(Galberio.fo* self, Galberio.fo* other)
-	{
-		Module1.CopyColorBgraArray2D((Galberio.rf*)self, (Galberio.rf*)other);
+		Module1.CopyColorRgbaArray2D((Galberio.ColorRgbaArray2D*)self, (Galberio.ColorRgbaArray2D*)other);
 		return self;
 	}
 
 	[SpecialName]
-	internal static unsafe Galberio.fp* AssignColorSrgbImage(Galberio.fp* self, Galberio.fp* other)
+	internal static unsafe Galberio.ColorBgraImage* AssignColorBgraImage(Galberio.ColorBgraImage* self, Galberio.ColorBgraImage* other)
 	{
-		Module1.AssignColorSrgbArray2D((Galberio.rg*)self, (Galberio.rg*)other);
+		Module1.AssignColorBgraArray2D((Galberio.ColorBgraArray2D*)self, (Galberio.ColorBgraArray2D*)other);
 		return self;
 	}
 
-	internal static unsafe void DestroyColorSrgbImage(Galberio.fp* self)
+	internal static unsafe void DestroyColorBgraImage(Galberio.ColorBgraImage* self)
 	{
-		Module1.DestroyColorSrgbArray2D((Galberio.rg*)self);
+		Module1.DestroyColorBgraArray2D((Galberio.ColorBgraArray2D*)self);
 	}
 
-	internal static unsafe Galberio.fp* CopyColorSrgbImage(Galberio.fp* self, Galberio.fp* other)
+	internal static unsafe Galberio.ColorBgraImage* CopyColorBgraImage(Galberio.ColorBgraImage* self, Galberio.ColorBgraImage* other)
 	{
-		Module1.CopyColorSrgbArray2D((Galberio.rg*)self, (Galberio.rg*)other);
+		Module1.CopyColorBgraArray2D((Galberio.ColorBgraArray2D*)self, (Galberio.ColorBgraArray2D*)other);
 		return self;
 	}
 
 	[SpecialName]
-	internal static unsafe Galberio.fq* AssignColorBgraSrgbImage(Galberio.fq* self, Galberio.fq* other)
+	internal static unsafe Galberio.ColorSrgbImage* AssignColorSrgbImage(Galberio.ColorSrgbImage* self, Galberio.ColorSrgbImage* other)
 	{
-		Module1.AssignColorBgraSrgbArray2D((Galberio.rh*)self, (Galberio.rh*)other);
+		Module1.AssignColorSrgbArray2D((Galberio.ColorSrgbArray2D*)self, (Galberio.ColorSrgbArray2D*)other);
 		return self;
 	}
 
-	internal static unsafe void DestroyColorBgraSrgbImage(Galberio.fq* self)
+	internal static unsafe void DestroyColorSrgbImage(Galberio.ColorSrgbImage* self)
 	{
-		Module1.DestroyColorBgraSrgbArray2D((Galberio.rh*)self);
+		Module1.DestroyColorSrgbArray2D((Galberio.ColorSrgbArray2D*)self);
 	}
 
-	internal static unsafe Galberio.fq* CopyColorBgraSrgbImage(Galberio.fq* self, Galberio.fq* other)
+	internal static unsafe Galberio.ColorSrgbImage* CopyColorSrgbImage(Galberio.ColorSrgbImage* self, Galberio.ColorSrgbImage* other)
 	{
-		Module1.CopyColorBgraSrgbArray2D((Galberio.rh*)self, (Galberio.rh*)other);
+		Module1.CopyColorSrgbArray2D((Galberio.ColorSrgbArray2D*)self, (Galberio.ColorSrgbArray2D*)other);
+		return self;
+	}
+
+	[SpecialName]
+	internal static unsafe Galberio.ColorBgraSrgbImage* AssignColorBgraSrgbImage(Galberio.ColorBgraSrgbImage* self, Galberio.ColorBgraSrgbImage* other)
+	{
+		Module1.AssignColorBgraSrgbArray2D((Galberio.ColorBgraSrgbArray2D*)self, (Galberio.ColorBgraSrgbArray2D*)other);
+		return self;
+	}
+
+	internal static unsafe void DestroyColorBgraSrgbImage(Galberio.ColorBgraSrgbImage* self)
+	{
+		Module1.DestroyColorBgraSrgbArray2D((Galberio.ColorBgraSrgbArray2D*)self);
+	}
+
+	internal static unsafe Galberio.ColorBgraSrgbImage* CopyColorBgraSrgbImage(Galberio.ColorBgraSrgbImage* self, Galberio.ColorBgraSrgbImage* other)
+	{
+		Module1.CopyColorBgraSrgbArray2D((Galberio.ColorBgraSrgbArray2D*)self, (Galberio.ColorBgraSrgbArray2D*)other);
 		return self;
 	}
 
@@ -709,56 +709,56 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void DestroyModelHandleWrapper(Galberio.ModelHandleWrapper* self)
 	{
-		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.HandleSharedPtr*)self);
 	}
 
 	internal static unsafe void DestroyCalibrationHandleWrapper(Galberio.CalibrationHandleWrapper* self)
 	{
-		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.HandleSharedPtr*)self);
 	}
 
 	internal static unsafe void DestroyConfigHandleWrapper(Galberio.ConfigHandleWrapper* self)
 	{
-		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.HandleSharedPtr*)self);
 	}
 
 	internal static unsafe void DestroyProfileHandleWrapper(Galberio.ProfileHandleWrapper* self)
 	{
-		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.HandleSharedPtr*)self);
 	}
 
 	internal static unsafe void DestroyDeviceHandleWrapper(Galberio.DeviceHandleWrapper* self)
 	{
-		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.HandleSharedPtr*)self);
 	}
 
 	internal static unsafe Galberio.ModelHandleWrapper* CopyModelHandleWrapper(Galberio.ModelHandleWrapper* self, Galberio.ModelHandleWrapper* other)
 	{
-		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.HandleSharedPtr*)self, (NativeLayouts.HandleSharedPtr*)other);
 		return self;
 	}
 
 	internal static unsafe Galberio.CalibrationHandleWrapper* CopyCalibrationHandleWrapper(Galberio.CalibrationHandleWrapper* self, Galberio.CalibrationHandleWrapper* other)
 	{
-		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.HandleSharedPtr*)self, (NativeLayouts.HandleSharedPtr*)other);
 		return self;
 	}
 
 	internal static unsafe Galberio.ConfigHandleWrapper* CopyConfigHandleWrapper(Galberio.ConfigHandleWrapper* self, Galberio.ConfigHandleWrapper* other)
 	{
-		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.HandleSharedPtr*)self, (NativeLayouts.HandleSharedPtr*)other);
 		return self;
 	}
 
 	internal static unsafe Galberio.ProfileHandleWrapper* CopyProfileHandleWrapper(Galberio.ProfileHandleWrapper* self, Galberio.ProfileHandleWrapper* other)
 	{
-		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.HandleSharedPtr*)self, (NativeLayouts.HandleSharedPtr*)other);
 		return self;
 	}
 
 	internal static unsafe Galberio.DeviceHandleWrapper* CopyDeviceHandleWrapper(Galberio.DeviceHandleWrapper* self, Galberio.DeviceHandleWrapper* other)
 	{
-		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.HandleSharedPtr*)self, (NativeLayouts.HandleSharedPtr*)other);
 		return self;
 	}
 
@@ -778,13 +778,13 @@ internal partial class Module1
 
 	internal static unsafe Galberio.Mask* CopyMask(Galberio.Mask* self, Galberio.Mask* other)
 	{
-		Module1.CopyMaskArray2D((Galberio.ri*)self, (Galberio.ri*)other);
+		Module1.CopyMaskArray2D((Galberio.MaskArray2D*)self, (Galberio.MaskArray2D*)other);
 		return self;
 	}
 
 	internal static unsafe void DestroyMask(Galberio.Mask* self)
 	{
-		Module1.DestroyMaskArray2D((Galberio.ri*)self);
+		Module1.DestroyMaskArray2D((Galberio.MaskArray2D*)self);
 	}
 
 	internal static unsafe void* DeleteUnorganizedPointCloud(Galberio.UnorganizedPointCloud* self, uint flags)
@@ -802,18 +802,18 @@ internal partial class Module1
 
 	internal static unsafe void DestroyUnorganizedPointCloud(Galberio.UnorganizedPointCloud* self)
 	{
-		Module1.ReleaseUnorganizedPointCloudSharedPtr((NativeLayouts.ux*)self);
+		Module1.ReleaseUnorganizedPointCloudSharedPtr((NativeLayouts.UnorganizedPointCloudSharedPtr*)self);
 	}
 
 	internal static unsafe Galberio.UnorganizedPointCloud* CopyUnorganizedPointCloud(Galberio.UnorganizedPointCloud* self, Galberio.UnorganizedPointCloud* other)
 	{
-		Module1.AssignUnorganizedPointCloudSharedPtr((NativeLayouts.ux*)self, (NativeLayouts.ux*)other);
+		Module1.AssignUnorganizedPointCloudSharedPtr((NativeLayouts.UnorganizedPointCloudSharedPtr*)self, (NativeLayouts.UnorganizedPointCloudSharedPtr*)other);
 		return self;
 	}
 
 	internal static unsafe Galberio.ColorRGBA* SetColorRgba(Galberio.ColorRGBA* self, byte red, byte green, byte blue, byte alpha)
 	{
-		Module1.ConstructColorRgbaBase((Galberio.zh*)self, red, green, blue, alpha);
+		Module1.ConstructColorRgbaBase((Galberio.ColorRgbaBase*)self, red, green, blue, alpha);
 		return self;
 	}
 
@@ -822,40 +822,40 @@ internal partial class Module1
 	{
 		// Move assignment, which uses a different routine from the copy in
 		// CopyUnorganizedPointCloud. The source may be left emptied afterwards.
-		Module1.MoveAssignUnorganizedPointCloudSharedPtr((NativeLayouts.ux*)self, (NativeLayouts.ux*)other);
+		Module1.MoveAssignUnorganizedPointCloudSharedPtr((NativeLayouts.UnorganizedPointCloudSharedPtr*)self, (NativeLayouts.UnorganizedPointCloudSharedPtr*)other);
 		return self;
 	}
 
 	internal static unsafe void DestroySessionHandleWrapper(Galberio.SessionHandleWrapper* self)
 	{
-		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.HandleSharedPtr*)self);
 	}
 
 	internal static unsafe void DestroyCaptureHandleWrapper(Galberio.CaptureHandleWrapper* self)
 	{
-		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.HandleSharedPtr*)self);
 	}
 
 	internal static unsafe void DestroyFrameHandleWrapper(Galberio.FrameHandleWrapper* self)
 	{
-		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.HandleSharedPtr*)self);
 	}
 
 	internal static unsafe Galberio.SessionHandleWrapper* CopySessionHandleWrapper(Galberio.SessionHandleWrapper* self, Galberio.SessionHandleWrapper* other)
 	{
-		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.HandleSharedPtr*)self, (NativeLayouts.HandleSharedPtr*)other);
 		return self;
 	}
 
 	internal static unsafe Galberio.CaptureHandleWrapper* CopyCaptureHandleWrapper(Galberio.CaptureHandleWrapper* self, Galberio.CaptureHandleWrapper* other)
 	{
-		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.HandleSharedPtr*)self, (NativeLayouts.HandleSharedPtr*)other);
 		return self;
 	}
 
 	internal static unsafe Galberio.FrameHandleWrapper* CopyFrameHandleWrapper(Galberio.FrameHandleWrapper* self, Galberio.FrameHandleWrapper* other)
 	{
-		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.HandleSharedPtr*)self, (NativeLayouts.HandleSharedPtr*)other);
 		return self;
 	}
 
@@ -874,13 +874,13 @@ internal partial class Module1
 
 	internal static unsafe Galberio.PointCloud* CopyPointCloud(Galberio.PointCloud* self, Galberio.PointCloud* other)
 	{
-		Module1.AssignPointCloudSharedPtr((NativeLayouts.uw*)self, (NativeLayouts.uw*)other);
+		Module1.AssignPointCloudSharedPtr((NativeLayouts.PointCloudSharedPtr*)self, (NativeLayouts.PointCloudSharedPtr*)other);
 		return self;
 	}
 
 	internal static unsafe void DestroyPointCloud(Galberio.PointCloud* self)
 	{
-		Module1.ReleasePointCloudSharedPtr((NativeLayouts.uw*)self);
+		Module1.ReleasePointCloudSharedPtr((NativeLayouts.PointCloudSharedPtr*)self);
 	}
 
 	[SpecialName]
@@ -888,29 +888,29 @@ internal partial class Module1
 	{
 		// Move assignment, separate from CopyPointCloud's copy. The source may be left emptied
 		// afterwards.
-		Module1.MoveAssignPointCloudSharedPtr((NativeLayouts.uw*)self, (NativeLayouts.uw*)other);
+		Module1.MoveAssignPointCloudSharedPtr((NativeLayouts.PointCloudSharedPtr*)self, (NativeLayouts.PointCloudSharedPtr*)other);
 		return self;
 	}
 
 	internal static unsafe void DestroyResultHandleWrapper(Galberio.ResultHandleWrapper* self)
 	{
-		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.HandleSharedPtr*)self);
 	}
 
 	internal static unsafe void DestroySettingsHandleWrapper(Galberio.SettingsHandleWrapper* self)
 	{
-		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.HandleSharedPtr*)self);
 	}
 
 	internal static unsafe Galberio.ResultHandleWrapper* CopyResultHandleWrapper(Galberio.ResultHandleWrapper* self, Galberio.ResultHandleWrapper* other)
 	{
-		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.HandleSharedPtr*)self, (NativeLayouts.HandleSharedPtr*)other);
 		return self;
 	}
 
 	internal static unsafe Galberio.SettingsHandleWrapper* CopySettingsHandleWrapper(Galberio.SettingsHandleWrapper* self, Galberio.SettingsHandleWrapper* other)
 	{
-		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.HandleSharedPtr*)self, (NativeLayouts.HandleSharedPtr*)other);
 		return self;
 	}
 
@@ -1012,7 +1012,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void DestroyVectorIterator(NativeLayouts.Chunk24Item51* self)
+	internal static unsafe void DestroyVectorIterator(NativeLayouts.VectorIterator* self)
 	{
 		Module1.DestroyIteratorBase((NativeLayouts._Iterator_base12*)self);
 	}
@@ -1060,12 +1060,12 @@ internal partial class Module1
 
 	internal static unsafe void DestroyPointCloudHandleWrapper(Galberio.PointCloudHandleWrapper* self)
 	{
-		Module1.ReleaseScalarBase((NativeLayouts.ScalarBase*)self);
+		Module1.ReleaseScalarBase((NativeLayouts.HandleSharedPtr*)self);
 	}
 
 	internal static unsafe Galberio.PointCloudHandleWrapper* CopyPointCloudHandleWrapper(Galberio.PointCloudHandleWrapper* self, Galberio.PointCloudHandleWrapper* other)
 	{
-		Module1.AssignScalarBase((NativeLayouts.ScalarBase*)self, (NativeLayouts.ScalarBase*)other);
+		Module1.AssignScalarBase((NativeLayouts.HandleSharedPtr*)self, (NativeLayouts.HandleSharedPtr*)other);
 		return self;
 	}
 
@@ -1174,7 +1174,7 @@ internal partial class Module1
 	/// Wraps each native residual in a managed HandEyeResidual, preserving the original order. An
 	/// empty vector gives an empty array.
 	/// </summary>
-	internal unsafe static HandEyeResidual[] ConvertHandEyeResiduals(NativeLayouts.rw* vector)
+	internal unsafe static HandEyeResidual[] ConvertHandEyeResiduals(NativeLayouts.HandEyeResidualVector* vector)
 	{
 		HandEyeResidual[] result = null;
 		result = new HandEyeResidual[(int)Module1.GetHandEyeResidualVectorSize(vector)];
@@ -1208,7 +1208,7 @@ internal partial class Module1
 	/// Wraps each native residual in a managed MultiCameraResidual, preserving the original order.
 	/// An empty vector gives an empty array.
 	/// </summary>
-	internal unsafe static MultiCameraResidual[] ConvertMultiCameraResiduals(NativeLayouts.ry* vector)
+	internal unsafe static MultiCameraResidual[] ConvertMultiCameraResiduals(NativeLayouts.MultiCameraResidualVector* vector)
 	{
 		MultiCameraResidual[] result = null;
 		result = new MultiCameraResidual[(int)Module1.GetMultiCameraResidualVectorSize(vector)];
@@ -1378,7 +1378,7 @@ internal partial class Module1
 
 	internal static unsafe void DisposeFilesystemPathBase(NativeLayouts.filesystem.path* self)
 	{
-		Module1.DestroyWideString((NativeLayouts.ot*)self);
+		Module1.DestroyWideString((NativeLayouts.WideString*)self);
 	}
 
 	internal static unsafe void DisposeSp(NativeLayouts.sp* self)
@@ -1407,14 +1407,14 @@ internal partial class Module1
 
 	internal static unsafe NativeLayouts.filesystem.path* CopyFilesystemPath(NativeLayouts.filesystem.path* self, NativeLayouts.filesystem.path* other)
 	{
-		Module1.CopyWideString((NativeLayouts.ot*)self, (NativeLayouts.ot*)other);
+		Module1.CopyWideString((NativeLayouts.WideString*)self, (NativeLayouts.WideString*)other);
 		return self;
 	}
 
 	[SpecialName]
 	internal static unsafe NativeLayouts.filesystem.path* AssignFilesystemPath(NativeLayouts.filesystem.path* self, NativeLayouts.filesystem.path* other)
 	{
-		Module1.AssignWideString((NativeLayouts.ot*)self, (NativeLayouts.ot*)other);
+		Module1.AssignWideString((NativeLayouts.WideString*)self, (NativeLayouts.WideString*)other);
 		return self;
 	}
 

@@ -3,12 +3,12 @@ namespace Eigen
     using System.Runtime.InteropServices;
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct pm
+    internal struct Matrix
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct tf
+    internal struct PlainMatrixBase
     {
     }
 
@@ -63,22 +63,22 @@ namespace Eigen.symbolic
     using System.Runtime.InteropServices;
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct pp
+    internal struct Symbol
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct vn
+    internal struct SymbolBase
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct vo
+    internal struct SymbolicExpression
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ys
+    internal struct SymbolicValue
     {
     }
 }

@@ -91,12 +91,12 @@ namespace Galberio.RenderGL.Detail
     using System.Runtime.InteropServices;
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct afo
+    internal struct TextureHandle
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct afp
+    internal struct BufferHandle
     {
     }
 }

@@ -41,7 +41,7 @@ internal struct _s__ThrowInfo
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct awg
+internal struct ManagedStringHandle
 {
 }
 

@@ -153,36 +153,27 @@ namespace std
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct cj
+    internal struct WideString
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ck
+    internal struct NarrowString
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct cx
+    internal struct WideStringPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct cy
+    internal struct NarrowStringPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct db
-    {
-        [StructLayout(LayoutKind.Sequential, Size = 8)]
-        internal struct _Bxty
-        {
-        }
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct dc
+    internal struct WideStringValue
     {
         [StructLayout(LayoutKind.Sequential, Size = 8)]
         internal struct _Bxty
@@ -191,17 +182,26 @@ namespace std
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct de
+    internal struct NarrowStringValue
+    {
+        [StructLayout(LayoutKind.Sequential, Size = 8)]
+        internal struct _Bxty
+        {
+        }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct ContainerProxyAllocator
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct dh
+    internal struct WideCharAllocator
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct di
+    internal struct NarrowCharAllocator
     {
     }
 
@@ -221,7 +221,7 @@ namespace std
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct kp
+    internal struct ValuelessVariantTag
     {
     }
 
@@ -231,77 +231,77 @@ namespace std
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct md
+    internal struct SubnetVector
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct me
+    internal struct LocalInterfaceVector
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct mn
+    internal struct Acquisition2DVector
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ms
+    internal struct AcquisitionVector
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct nh
+    internal struct OutputStream
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct nj
+    internal struct InputStream
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct nl
+    internal struct FacetLevel1
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct nm
+    internal struct FacetLevel2
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct nn
+    internal struct FacetLevel3
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct no
+    internal struct FacetLevel4
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct np
+    internal struct FacetLevel5
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct nq
+    internal struct LocaleFacet
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct og
+    internal struct AcquisitionAllocator
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ol
+    internal struct Acquisition2DAllocator
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ou
+    internal struct LocalInterfaceAllocator
     {
     }
 
@@ -311,17 +311,17 @@ namespace std
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ov
+    internal struct SubnetAllocator
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct qt
+    internal struct InputStreamBase
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct qu
+    internal struct OutputStreamBase
     {
     }
 
@@ -361,42 +361,42 @@ namespace std
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ue
+    internal struct AcquisitionVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ui
+    internal struct Acquisition2DVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct uo
+    internal struct LocalInterfaceVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct up
+    internal struct SubnetVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 40)]
-    internal struct wk
+    internal struct OwnedObject
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct xt
+    internal struct OwnedObjectLevel2
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct xu
+    internal struct OwnedObjectLevel3
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct xv
+    internal struct OwnedObjectLevel4
     {
     }
 
@@ -411,42 +411,42 @@ namespace std
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct yi
+    internal struct OwnedObjectInnermostBase
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct yo
+    internal struct AcquisitionVectorValue
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct yp
+    internal struct Acquisition2DVectorValue
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct yq
+    internal struct LocalInterfaceVectorValue
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct yr
+    internal struct SubnetVectorValue
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct yv
+    internal struct PointCloudDataVariant
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct zc
+    internal struct PointCloudVariantStorage
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct zj
+    internal struct UnorganizedVariantStorage
     {
     }
 }
@@ -456,7 +456,7 @@ namespace std.l.__l3
     using System.Runtime.InteropServices;
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ze
+    internal struct VariantDestroyVisitor
     {
     }
 }

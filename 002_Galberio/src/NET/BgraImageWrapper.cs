@@ -58,7 +58,7 @@ namespace Galberio.NET
             NativeBgraImage* ownerPtr = m_pClass;
             if (ownerPtr != null)
             {
-                Module1.DeleteColorBgraImage((Galberio.fo*)ownerPtr, 1u);
+                Module1.DeleteColorBgraImage((Galberio.ColorBgraImage*)ownerPtr, 1u);
             }
             // Clearing the pointer stops a later call from releasing the same native image twice.
             m_pClass = null;
@@ -71,7 +71,7 @@ namespace Galberio.NET
         {
             get
             {
-                nint data = (nint)Module1.GetColorBgraArray2DData((Galberio.rf*)m_pClass);
+                nint data = (nint)Module1.GetColorBgraArray2DData((Galberio.ColorBgraArray2D*)m_pClass);
                 GC.KeepAlive(this);
                 return data;
             }
@@ -82,7 +82,7 @@ namespace Galberio.NET
             get
             {
                 Galberio.Resolution* resolution = (Galberio.Resolution*)Module1.@new(16uL);
-                Module1.GetColorBgraImageResolution((Galberio.fo*)m_pClass, resolution);
+                Module1.GetColorBgraImageResolution((Galberio.ColorBgraImage*)m_pClass, resolution);
                 GC.KeepAlive(this);
                 return new Resolution(resolution);
             }
@@ -97,7 +97,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong width = Module1.GetColorBgraArray2DWidth((Galberio.rf*)m_pClass);
+                ulong width = Module1.GetColorBgraArray2DWidth((Galberio.ColorBgraArray2D*)m_pClass);
                 GC.KeepAlive(this);
                 return width;
             }
@@ -107,7 +107,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong height = Module1.GetColorBgraArray2DHeight((Galberio.rf*)m_pClass);
+                ulong height = Module1.GetColorBgraArray2DHeight((Galberio.ColorBgraArray2D*)m_pClass);
                 GC.KeepAlive(this);
                 return height;
             }
@@ -117,7 +117,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong size = Module1.GetColorBgraArray2DPixelCount((Galberio.rf*)m_pClass);
+                ulong size = Module1.GetColorBgraArray2DPixelCount((Galberio.ColorBgraArray2D*)m_pClass);
                 GC.KeepAlive(this);
                 return size;
             }
@@ -129,7 +129,7 @@ namespace Galberio.NET
             Module1.MarshalToSignedByteString(&nativeFileName, fileName);
             try
             {
-                Module1.SaveColorBgraImageToFile((Galberio.fo*)m_pClass, &nativeFileName);
+                Module1.SaveColorBgraImageToFile((Galberio.ColorBgraImage*)m_pClass, &nativeFileName);
             }
             finally
             {

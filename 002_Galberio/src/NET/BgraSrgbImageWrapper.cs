@@ -58,7 +58,7 @@ namespace Galberio.NET
             NativeBgraSrgbImage* ownerPtr = m_pClass;
             if (ownerPtr != null)
             {
-                Module1.DeleteColorBgraSrgbImage((Galberio.fq*)ownerPtr, 1u);
+                Module1.DeleteColorBgraSrgbImage((Galberio.ColorBgraSrgbImage*)ownerPtr, 1u);
             }
             // Clearing the pointer stops a later call from releasing the same native image twice.
             m_pClass = null;
@@ -71,7 +71,7 @@ namespace Galberio.NET
         {
             get
             {
-                nint data = (nint)Module1.GetColorBgraSrgbArray2DData((Galberio.rh*)m_pClass);
+                nint data = (nint)Module1.GetColorBgraSrgbArray2DData((Galberio.ColorBgraSrgbArray2D*)m_pClass);
                 GC.KeepAlive(this);
                 return data;
             }
@@ -82,7 +82,7 @@ namespace Galberio.NET
             get
             {
                 Galberio.Resolution* resolution = (Galberio.Resolution*)Module1.@new(16uL);
-                Module1.GetColorBgraSrgbImageResolution((Galberio.fq*)m_pClass, resolution);
+                Module1.GetColorBgraSrgbImageResolution((Galberio.ColorBgraSrgbImage*)m_pClass, resolution);
                 GC.KeepAlive(this);
                 return new Resolution(resolution);
             }
@@ -97,7 +97,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong width = Module1.GetColorBgraSrgbArray2DWidth((Galberio.rh*)m_pClass);
+                ulong width = Module1.GetColorBgraSrgbArray2DWidth((Galberio.ColorBgraSrgbArray2D*)m_pClass);
                 GC.KeepAlive(this);
                 return width;
             }
@@ -107,7 +107,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong height = Module1.GetColorBgraSrgbArray2DHeight((Galberio.rh*)m_pClass);
+                ulong height = Module1.GetColorBgraSrgbArray2DHeight((Galberio.ColorBgraSrgbArray2D*)m_pClass);
                 GC.KeepAlive(this);
                 return height;
             }
@@ -117,7 +117,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong size = Module1.GetColorBgraSrgbArray2DPixelCount((Galberio.rh*)m_pClass);
+                ulong size = Module1.GetColorBgraSrgbArray2DPixelCount((Galberio.ColorBgraSrgbArray2D*)m_pClass);
                 GC.KeepAlive(this);
                 return size;
             }
@@ -129,7 +129,7 @@ namespace Galberio.NET
             Module1.MarshalToSignedByteString(&nativeFileName, fileName);
             try
             {
-                Module1.SaveColorBgraSrgbImageToFile((Galberio.fq*)m_pClass, &nativeFileName);
+                Module1.SaveColorBgraSrgbImageToFile((Galberio.ColorBgraSrgbImage*)m_pClass, &nativeFileName);
             }
             finally
             {

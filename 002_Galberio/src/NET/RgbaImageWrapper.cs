@@ -58,7 +58,7 @@ namespace Galberio.NET
             NativeRgbaImage* ownerPtr = m_pClass;
             if (ownerPtr != null)
             {
-                Module1.DeleteColorRgbaImage((Galberio.fn*)ownerPtr, 1u);
+                Module1.DeleteColorRgbaImage((Galberio.ColorRgbaImage*)ownerPtr, 1u);
             }
             // Clearing the pointer stops a later call from releasing the same native image twice.
             m_pClass = null;
@@ -71,7 +71,7 @@ namespace Galberio.NET
         {
             get
             {
-                nint data = (nint)Module1.GetColorRgbaArray2DData((Galberio.re*)m_pClass);
+                nint data = (nint)Module1.GetColorRgbaArray2DData((Galberio.ColorRgbaArray2D*)m_pClass);
                 GC.KeepAlive(this);
                 return data;
             }
@@ -82,7 +82,7 @@ namespace Galberio.NET
             get
             {
                 Galberio.Resolution* resolution = (Galberio.Resolution*)Module1.@new(16uL);
-                Module1.GetColorRgbaImageResolution((Galberio.fn*)m_pClass, resolution);
+                Module1.GetColorRgbaImageResolution((Galberio.ColorRgbaImage*)m_pClass, resolution);
                 GC.KeepAlive(this);
                 return new Resolution(resolution);
             }
@@ -97,7 +97,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong width = Module1.GetColorRgbaArray2DWidth((Galberio.re*)m_pClass);
+                ulong width = Module1.GetColorRgbaArray2DWidth((Galberio.ColorRgbaArray2D*)m_pClass);
                 GC.KeepAlive(this);
                 return width;
             }
@@ -107,7 +107,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong height = Module1.GetColorRgbaArray2DHeight((Galberio.re*)m_pClass);
+                ulong height = Module1.GetColorRgbaArray2DHeight((Galberio.ColorRgbaArray2D*)m_pClass);
                 GC.KeepAlive(this);
                 return height;
             }
@@ -117,7 +117,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong size = Module1.GetColorRgbaArray2DPixelCount((Galberio.re*)m_pClass);
+                ulong size = Module1.GetColorRgbaArray2DPixelCount((Galberio.ColorRgbaArray2D*)m_pClass);
                 GC.KeepAlive(this);
                 return size;
             }
@@ -129,7 +129,7 @@ namespace Galberio.NET
             Module1.MarshalToSignedByteString(&nativeFileName, fileName);
             try
             {
-                Module1.SaveColorRgbaImageToFile((Galberio.fn*)m_pClass, &nativeFileName);
+                Module1.SaveColorRgbaImageToFile((Galberio.ColorRgbaImage*)m_pClass, &nativeFileName);
             }
             finally
             {

@@ -58,7 +58,7 @@ namespace Galberio.NET
             NativeSrgbImage* ownerPtr = m_pClass;
             if (ownerPtr != null)
             {
-                Module1.DeleteColorSrgbImage((Galberio.fp*)ownerPtr, 1u);
+                Module1.DeleteColorSrgbImage((Galberio.ColorSrgbImage*)ownerPtr, 1u);
             }
             // Clearing the pointer stops a later call from releasing the same native image twice.
             m_pClass = null;
@@ -71,7 +71,7 @@ namespace Galberio.NET
         {
             get
             {
-                nint data = (nint)Module1.GetColorSrgbArray2DData((Galberio.rg*)m_pClass);
+                nint data = (nint)Module1.GetColorSrgbArray2DData((Galberio.ColorSrgbArray2D*)m_pClass);
                 GC.KeepAlive(this);
                 return data;
             }
@@ -82,7 +82,7 @@ namespace Galberio.NET
             get
             {
                 Galberio.Resolution* resolution = (Galberio.Resolution*)Module1.@new(16uL);
-                Module1.GetColorSrgbImageResolution((Galberio.fp*)m_pClass, resolution);
+                Module1.GetColorSrgbImageResolution((Galberio.ColorSrgbImage*)m_pClass, resolution);
                 GC.KeepAlive(this);
                 return new Resolution(resolution);
             }
@@ -97,7 +97,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong width = Module1.GetColorSrgbArray2DWidth((Galberio.rg*)m_pClass);
+                ulong width = Module1.GetColorSrgbArray2DWidth((Galberio.ColorSrgbArray2D*)m_pClass);
                 GC.KeepAlive(this);
                 return width;
             }
@@ -107,7 +107,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong height = Module1.GetColorSrgbArray2DHeight((Galberio.rg*)m_pClass);
+                ulong height = Module1.GetColorSrgbArray2DHeight((Galberio.ColorSrgbArray2D*)m_pClass);
                 GC.KeepAlive(this);
                 return height;
             }
@@ -117,7 +117,7 @@ namespace Galberio.NET
         {
             get
             {
-                ulong size = Module1.GetColorSrgbArray2DPixelCount((Galberio.rg*)m_pClass);
+                ulong size = Module1.GetColorSrgbArray2DPixelCount((Galberio.ColorSrgbArray2D*)m_pClass);
                 GC.KeepAlive(this);
                 return size;
             }
@@ -129,7 +129,7 @@ namespace Galberio.NET
             Module1.MarshalToSignedByteString(&nativeFileName, fileName);
             try
             {
-                Module1.SaveColorSrgbImageToFile((Galberio.fp*)m_pClass, &nativeFileName);
+                Module1.SaveColorSrgbImageToFile((Galberio.ColorSrgbImage*)m_pClass, &nativeFileName);
             }
             finally
             {

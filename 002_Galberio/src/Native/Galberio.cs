@@ -950,62 +950,62 @@ namespace Galberio
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 32)]
-    internal struct fn
+    internal struct ColorRgbaImage
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 32)]
-    internal struct fo
+    internal struct ColorBgraImage
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 32)]
-    internal struct fp
+    internal struct ColorSrgbImage
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 32)]
-    internal struct fq
+    internal struct ColorBgraSrgbImage
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct re
+    internal struct ColorRgbaArray2D
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct rf
+    internal struct ColorBgraArray2D
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct rg
+    internal struct ColorSrgbArray2D
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct rh
+    internal struct ColorBgraSrgbArray2D
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ri
+    internal struct MaskArray2D
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct rq
+    internal struct PointXYZArray2D
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct rr
+    internal struct PointXYArray2D
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct zh
+    internal struct ColorRgbaBase
     {
     }
 }
@@ -1383,22 +1383,22 @@ namespace Galberio.Presets
     using System.Runtime.InteropServices;
 
     [StructLayout(LayoutKind.Sequential, Size = 200)]
-    internal struct PresetBlock200
+    internal struct Preset2D
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 680)]
-    internal struct PresetBlock680
+    internal struct Preset
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 72)]
-    internal struct PresetBlock72A
+    internal struct Category2D
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 72)]
-    internal struct PresetBlock72B
+    internal struct Category
     {
     }
 }

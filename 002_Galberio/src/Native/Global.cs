@@ -66,6 +66,6 @@ internal struct tm
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 8)]
-internal struct tq
+internal struct ProgressCallbackHandle
 {
 }

@@ -13,12 +13,12 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct AllocatorBase
+    internal struct AllocatorContainerProxy
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct AllocatorBundle
+    internal struct AllocatorPreset2D
     {
     }
 
@@ -33,7 +33,7 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct AllocatorCollection
+    internal struct AllocatorPreset
     {
     }
 
@@ -73,12 +73,12 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct AllocatorPointXy
+    internal struct AllocatorPointXY
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct AllocatorProfile
+    internal struct AllocatorCategory
     {
     }
 
@@ -88,7 +88,7 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct AllocatorSetting
+    internal struct AllocatorCategory2D
     {
     }
 
@@ -108,7 +108,7 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ByteStorage
+    internal struct ByteVectorValue
     {
     }
 
@@ -123,7 +123,7 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 24)]
-    internal struct Chunk24Item51
+    internal struct VectorIterator
     {
     }
 
@@ -148,7 +148,7 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ElementBase
+    internal struct AllocatorNarrowChar
     {
     }
 
@@ -158,82 +158,82 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct Frame32Item01
+    internal struct DetectionResultVectorValue
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct Frame32Item02
+    internal struct HandEyeInputVectorValue
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct Frame32Item03
+    internal struct HandEyeResidualVectorValue
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct Frame32Item04
+    internal struct InfieldCorrectionInputVectorValue
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct Frame32Item05
+    internal struct MarkerShapeVectorValue
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct Frame32Item06
+    internal struct MultiCameraResidualVectorValue
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct Frame32Item08
+    internal struct SubnetVectorValue
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct Frame32Item09
+    internal struct LocalInterfaceVectorValue
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct Frame32Item10
+    internal struct FiducialMarkerVectorValue
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct Frame32Item11
+    internal struct FloatMatrix4VectorValue
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct Frame32Item13
+    internal struct PointXYZVectorValue
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct Frame32Item16
+    internal struct Preset2DVectorValue
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct Frame32Item17
+    internal struct PresetVectorValue
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct Frame32Item18
+    internal struct Acquisition2DVectorValue
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct Frame32Item19
+    internal struct AcquisitionVectorValue
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct Frame32Item20
+    internal struct IntVectorValue
     {
     }
 
@@ -248,7 +248,7 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct InfieldCorrectionInputVectorRef
+    internal struct InfieldCorrectionInputVector
     {
     }
 
@@ -263,7 +263,7 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct OpaqueCellHandle
+    internal struct AllocatorFloatMatrix4
     {
     }
 
@@ -273,7 +273,7 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct OpaqueSlotHandle
+    internal struct AllocatorMultiCameraResidual
     {
     }
 
@@ -283,17 +283,17 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct OpaqueTokenHandle
+    internal struct AllocatorHandEyeResidual
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct OpaqueValueA
+    internal struct PointCloudSharedPtrRef
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct OpaqueValueB
+    internal struct UnorganizedPointCloudSharedPtrRef
     {
     }
 
@@ -308,7 +308,7 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct PairBase
+    internal struct NarrowStringValue
     {
     }
 
@@ -328,12 +328,12 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ScalarBase
+    internal struct HandleSharedPtr
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ScalarCore
+    internal struct HandleSharedPtrBase
     {
     }
 
@@ -348,32 +348,32 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_40
+    internal struct DetectionResultVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_41
+    internal struct HandEyeInputVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_42
+    internal struct HandEyeResidualVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_43
+    internal struct InfieldCorrectionInputVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_44
+    internal struct MarkerShapeVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_45
+    internal struct MultiCameraResidualVectorPair
     {
     }
 
@@ -383,22 +383,22 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_47
+    internal struct SubnetVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_48
+    internal struct LocalInterfaceVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_49
+    internal struct FiducialMarkerVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_50
+    internal struct FloatMatrix4VectorPair
     {
     }
 
@@ -408,57 +408,57 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_52
+    internal struct PointXYZVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_53
+    internal struct Category2DVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_54
+    internal struct CategoryVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_55
+    internal struct Preset2DVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_56
+    internal struct PresetVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_57
+    internal struct Acquisition2DVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_58
+    internal struct AcquisitionVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_61
+    internal struct NarrowStringPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_62
+    internal struct IntVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_98
+    internal struct ByteVectorPair
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct StdRecord_99
+    internal struct WideStringPair
     {
     }
 
@@ -468,7 +468,7 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ValueMarkerOne
+    internal struct AllocatorWideChar
     {
     }
 
@@ -513,12 +513,12 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct WideBuffer
+    internal struct AllocatorAcquisition
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct WideBufferAlt
+    internal struct AllocatorAcquisition2D
     {
     }
 
@@ -568,7 +568,7 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct aah
+    internal struct WideStringValue
     {
     }
 
@@ -698,7 +698,7 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ot
+    internal struct WideString
     {
     }
 
@@ -768,7 +768,7 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct rt
+    internal struct MarkerShapeVector
     {
     }
 
@@ -778,12 +778,12 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct rw
+    internal struct HandEyeResidualVector
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ry
+    internal struct MultiCameraResidualVector
     {
     }
 
@@ -848,32 +848,32 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct tg
+    internal struct ProgressCallbackProxyUniquePtr
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct th
+    internal struct PresetVector
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ti
+    internal struct Preset2DVector
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct tj
+    internal struct CategoryVector
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct tk
+    internal struct Category2DVector
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct tl
+    internal struct PointXYZVector
     {
     }
 
@@ -883,12 +883,12 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct to
+    internal struct AllocatorPointXYZ
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct uc
+    internal struct FloatMatrix4Vector
     {
     }
 
@@ -913,12 +913,12 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct uw
+    internal struct PointCloudSharedPtr
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct ux
+    internal struct UnorganizedPointCloudSharedPtr
     {
     }
 
@@ -933,12 +933,12 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct zw
+    internal struct PointCloudSharedPtrBase
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct zx
+    internal struct UnorganizedPointCloudSharedPtrBase
     {
     }
 

@@ -3,12 +3,12 @@ namespace msclr.interop.details
     using System.Runtime.InteropServices;
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct InteropHandle8A
+    internal struct NarrowCharBuffer
     {
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct InteropHandle8B
+    internal struct WideCharBuffer
     {
     }
 }

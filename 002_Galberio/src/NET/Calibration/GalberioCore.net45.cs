@@ -33,11 +33,16 @@ namespace Galberio.NET.Calibration
         {
             // Repeated Dispose calls return here, so the native object is freed at most once
             // through this path.
-            if (m_isDisposed) { return;
-            }ReleaseNative();
+            if (m_isDisposed)
+            {
+                return;
+            }
+
+            ReleaseNative();
             // The flag is set only after ReleaseNative returns. If the release throws, the wrapper
             // still reports itself as not disposed, and a later Dispose tries again.
-            m_isDisposed = true;}
+            m_isDisposed = true;
+        }
 
         /// <summary>
         /// Performs disposal of the class.
@@ -134,9 +139,14 @@ namespace Galberio.NET.Calibration
         {
             // Repeated Dispose calls return here; the flag is set only after a release that did
             // not throw.
-            if (m_isDisposed) { return;
-            }ReleaseNative();
-            m_isDisposed = true;}
+            if (m_isDisposed)
+            {
+                return;
+            }
+
+            ReleaseNative();
+            m_isDisposed = true;
+        }
 
         /// <summary>
         /// Performs disposal of the class.
@@ -198,9 +208,14 @@ namespace Galberio.NET.Calibration
         private void SafeRelease()
         {
             // Repeated Dispose calls return here; a release that throws leaves the flag false.
-            if (m_isDisposed) { return;
-            }ReleaseNative();
-            m_isDisposed = true;}
+            if (m_isDisposed)
+            {
+                return;
+            }
+
+            ReleaseNative();
+            m_isDisposed = true;
+        }
 
         /// <summary>
         /// Performs disposal of the class.
@@ -302,9 +317,14 @@ namespace Galberio.NET.Calibration
         private void SafeRelease()
         {
             // Repeated Dispose calls return here; the flag is set only after the release.
-            if (m_isDisposed) { return;
-            }ReleaseNative();
-            m_isDisposed = true;}
+            if (m_isDisposed)
+            {
+                return;
+            }
+
+            ReleaseNative();
+            m_isDisposed = true;
+        }
 
         /// <summary>
         /// Performs disposal of the class.
@@ -366,9 +386,14 @@ namespace Galberio.NET.Calibration
         private void SafeRelease()
         {
             // Repeated Dispose calls return here; a release that throws leaves the flag false.
-            if (m_isDisposed) { return;
-            }ReleaseNative();
-            m_isDisposed = true;}
+            if (m_isDisposed)
+            {
+                return;
+            }
+
+            ReleaseNative();
+            m_isDisposed = true;
+        }
 
         /// <summary>
         /// Performs disposal of the class.
@@ -433,9 +458,14 @@ namespace Galberio.NET.Calibration
         private void SafeRelease()
         {
             // Repeated Dispose calls return here; the flag is set only after the release.
-            if (m_isDisposed) { return;
-            }ReleaseNative();
-            m_isDisposed = true;}
+            if (m_isDisposed)
+            {
+                return;
+            }
+
+            ReleaseNative();
+            m_isDisposed = true;
+        }
 
         /// <summary>
         /// Performs disposal of the class.
@@ -528,9 +558,14 @@ namespace Galberio.NET.Calibration
         private void SafeRelease()
         {
             // Repeated Dispose calls return here; the flag is set only after the release.
-            if (m_isDisposed) { return;
-            }ReleaseNative();
-            m_isDisposed = true;}
+            if (m_isDisposed)
+            {
+                return;
+            }
+
+            ReleaseNative();
+            m_isDisposed = true;
+        }
 
         /// <summary>
         /// Performs disposal of the class.
@@ -604,9 +639,14 @@ namespace Galberio.NET.Calibration
         private void SafeRelease()
         {
             // Repeated Dispose calls return here; the flag is set only after the release.
-            if (m_isDisposed) { return;
-            }ReleaseNative();
-            m_isDisposed = true;}
+            if (m_isDisposed)
+            {
+                return;
+            }
+
+            ReleaseNative();
+            m_isDisposed = true;
+        }
 
         /// <summary>
         /// Performs disposal of the class.
@@ -680,9 +720,14 @@ namespace Galberio.NET.Calibration
         private void SafeRelease()
         {
             // Repeated Dispose calls return here; the flag is set only after the release.
-            if (m_isDisposed) { return;
-            }ReleaseNative();
-            m_isDisposed = true;}
+            if (m_isDisposed)
+            {
+                return;
+            }
+
+            ReleaseNative();
+            m_isDisposed = true;
+        }
 
         /// <summary>
         /// Performs disposal of the class.
@@ -774,9 +819,14 @@ namespace Galberio.NET.CaptureAssistant
             private void SafeRelease()
             {
                 // Repeated Dispose calls return here; the flag is set only after the release.
-                if (m_isDisposed) { return;
-                }ReleaseNative();
-                m_isDisposed = true;}
+                if (m_isDisposed)
+                {
+                    return;
+                }
+
+                ReleaseNative();
+                m_isDisposed = true;
+            }
 
             /// <summary>
             /// Performs disposal of the class.
@@ -838,9 +888,14 @@ namespace Galberio.NET.CaptureAssistant
             private void SafeRelease()
             {
                 // Repeated Dispose calls return here; the flag is set only after the release.
-                if (m_isDisposed) { return;
-                }ReleaseNative();
-                m_isDisposed = true;}
+                if (m_isDisposed)
+                {
+                    return;
+                }
+
+                ReleaseNative();
+                m_isDisposed = true;
+            }
 
             /// <summary>
             /// Performs disposal of the class.
@@ -941,9 +996,14 @@ namespace Galberio.NET.Experimental.Calibration.HandEyeLowDOF
         private void SafeRelease()
         {
             // Repeated Dispose calls return here; a release that throws leaves the flag false.
-            if (m_isDisposed) { return;
-            }ReleaseNative();
-            m_isDisposed = true;}
+            if (m_isDisposed)
+            {
+                return;
+            }
+
+            ReleaseNative();
+            m_isDisposed = true;
+        }
 
         /// <summary>
         /// Performs disposal of the class.
@@ -1016,9 +1076,14 @@ namespace Galberio.NET.Experimental.Calibration.HandEyeLowDOF
         private void SafeRelease()
         {
             // Repeated Dispose calls return here; the flag is set only after the release.
-            if (m_isDisposed) { return;
-            }ReleaseNative();
-            m_isDisposed = true;}
+            if (m_isDisposed)
+            {
+                return;
+            }
+
+            ReleaseNative();
+            m_isDisposed = true;
+        }
 
         /// <summary>
         /// Performs disposal of the class.
@@ -1091,9 +1156,14 @@ namespace Galberio.NET.Experimental.Calibration.HandEyeLowDOF
         private void SafeRelease()
         {
             // Repeated Dispose calls return here; the flag is set only after the release.
-            if (m_isDisposed) { return;
-            }ReleaseNative();
-            m_isDisposed = true;}
+            if (m_isDisposed)
+            {
+                return;
+            }
+
+            ReleaseNative();
+            m_isDisposed = true;
+        }
 
         /// <summary>
         /// Performs disposal of the class.
@@ -1166,9 +1236,14 @@ namespace Galberio.NET.Experimental.Calibration.HandEyeLowDOF
         private void SafeRelease()
         {
             // Repeated Dispose calls return here; the flag is set only after the release.
-            if (m_isDisposed) { return;
-            }ReleaseNative();
-            m_isDisposed = true;}
+            if (m_isDisposed)
+            {
+                return;
+            }
+
+            ReleaseNative();
+            m_isDisposed = true;
+        }
 
         /// <summary>
         /// Performs disposal of the class.
@@ -1248,9 +1323,14 @@ namespace Galberio.NET.Experimental
                 {
                     // Repeated Dispose calls return here; a release that throws leaves the flag
                     // false.
-                    if (m_isDisposed) { return;
-                    }ReleaseNative();
-                    m_isDisposed = true;}
+                    if (m_isDisposed)
+                    {
+                        return;
+                    }
+
+                    ReleaseNative();
+                    m_isDisposed = true;
+                }
 
                 private unsafe void ReleaseNative()
                 {
@@ -1295,9 +1375,14 @@ namespace Galberio.NET.Experimental
                 }
                 private void SafeRelease()
                 {
-                    if (m_isDisposed) { return;
-                    }ReleaseNative();
-                    m_isDisposed = true;}
+                    if (m_isDisposed)
+                    {
+                        return;
+                    }
+
+                    ReleaseNative();
+                    m_isDisposed = true;
+                }
 
                 private unsafe void ReleaseNative()
                 {
@@ -1358,9 +1443,14 @@ namespace Galberio.NET.Experimental
                 }
                 private void SafeRelease()
                 {
-                    if (m_isDisposed) { return;
-                    }ReleaseNative();
-                    m_isDisposed = true;}
+                    if (m_isDisposed)
+                    {
+                        return;
+                    }
+
+                    ReleaseNative();
+                    m_isDisposed = true;
+                }
 
                 private unsafe void ReleaseNative()
                 {
@@ -1405,9 +1495,14 @@ namespace Galberio.NET.Experimental
                 }
                 private void SafeRelease()
                 {
-                    if (m_isDisposed) { return;
-                    }ReleaseNative();
-                    m_isDisposed = true;}
+                    if (m_isDisposed)
+                    {
+                        return;
+                    }
+
+                    ReleaseNative();
+                    m_isDisposed = true;
+                }
 
                 private unsafe void ReleaseNative()
                 {

@@ -653,8 +653,7 @@ internal partial class Module1
 
     internal static unsafe void TakeWideStringContents(std.WideString* self, std.WideString* other)
     {
-        std.WideStringValue* otherValue;
-        otherValue = (std.WideStringValue*)other;
+        std.WideStringValue* otherValue = (std.WideStringValue*)other;
         // The test on the source picks between swapping container proxies and orphaning the
         // source's iterators, and it is done before the contents move. The source is then left in
         // an emptied state.
@@ -687,8 +686,7 @@ internal partial class Module1
 
     internal static unsafe void TakeNarrowStringContents(std.NarrowString* self, std.NarrowString* other)
     {
-        std.NarrowStringValue* otherValue;
-        otherValue = (std.NarrowStringValue*)other;
+        std.NarrowStringValue* otherValue = (std.NarrowStringValue*)other;
         // Same order as the wide version: deal with the proxy or iterators first, then move the
         // contents, then reset the source.
         if (IsLargeNarrowString(otherValue))
@@ -993,11 +991,9 @@ internal partial class Module1
 
     internal static unsafe std._Container_proxy* ExchangeContainerProxy(std._Container_proxy** _Val, void** _New_val)
     {
-        std._Container_proxy* result;
         std._Container_proxy* _Old_val = *_Val;
         *_Val = (std._Container_proxy*)*_New_val;
-        result = _Old_val;
-        return result;
+        return _Old_val;
     }
 
     internal static unsafe std.AcquisitionAllocator* PassAcquisitionAllocator(std.AcquisitionAllocator* _Arg)
@@ -1008,11 +1004,9 @@ internal partial class Module1
     internal static unsafe Galberio.Settings.Acquisition* ExchangeAcquisition(
         Galberio.Settings.Acquisition** _Val, void** _New_val)
     {
-        Galberio.Settings.Acquisition* result;
         Galberio.Settings.Acquisition* _Old_val = *_Val;
         *_Val = (Galberio.Settings.Acquisition*)*_New_val;
-        result = _Old_val;
-        return result;
+        return _Old_val;
     }
 
     internal static unsafe std.AcquisitionVectorPair* ConstructAcquisitionStorage(std.AcquisitionVectorPair* self,
@@ -1020,12 +1014,11 @@ internal partial class Module1
         Galberio.Settings.Acquisition** last, Galberio.Settings.Acquisition** end)
     {
         ForwardAcquisitionAllocatorArg(allocator);
-        long firstValue, lastValue;
         // All three pointers are read before the storage is built; the values are passed on
         // unchanged.
         long endValue = *(long*)ForwardAcquisitionPointer(end);
-        lastValue = *(long*)ForwardAcquisitionPointer(last);
-        firstValue = *(long*)ForwardAcquisitionPointer(first);
+        long lastValue = *(long*)ForwardAcquisitionPointer(last);
+        long firstValue = *(long*)ForwardAcquisitionPointer(first);
         ConstructAcquisitionVectorValue((std.AcquisitionVectorValue*)self, firstValue, lastValue, endValue);
         return self;
     }
@@ -1043,11 +1036,9 @@ internal partial class Module1
     internal static unsafe Galberio.Settings2D.Acquisition* ExchangeAcquisition2D(
         Galberio.Settings2D.Acquisition** _Val, void** _New_val)
     {
-        Galberio.Settings2D.Acquisition* result;
         Galberio.Settings2D.Acquisition* _Old_val = *_Val;
         *_Val = (Galberio.Settings2D.Acquisition*)*_New_val;
-        result = _Old_val;
-        return result;
+        return _Old_val;
     }
 
     internal static unsafe std.Acquisition2DVectorPair* ConstructAcquisition2DStorage(std.Acquisition2DVectorPair* self,
@@ -1056,10 +1047,9 @@ internal partial class Module1
         Galberio.Settings2D.Acquisition** end)
     {
         ForwardAcquisition2DAllocatorArg(allocator);
-        long firstValue, lastValue;
         long endValue = *(long*)ForwardAcquisition2DPointer(end);
-        lastValue = *(long*)ForwardAcquisition2DPointer(last);
-        firstValue = *(long*)ForwardAcquisition2DPointer(first);
+        long lastValue = *(long*)ForwardAcquisition2DPointer(last);
+        long firstValue = *(long*)ForwardAcquisition2DPointer(first);
         ConstructAcquisition2DVectorValue((std.Acquisition2DVectorValue*)self, firstValue, lastValue, endValue);
         return self;
     }
@@ -1077,11 +1067,9 @@ internal partial class Module1
     internal static unsafe Galberio.CameraState.Network.LocalInterface* ExchangeLocalInterface(
         Galberio.CameraState.Network.LocalInterface** _Val, void** _New_val)
     {
-        Galberio.CameraState.Network.LocalInterface* result;
         Galberio.CameraState.Network.LocalInterface* _Old_val = *_Val;
         *_Val = (Galberio.CameraState.Network.LocalInterface*)*_New_val;
-        result = _Old_val;
-        return result;
+        return _Old_val;
     }
 
     internal static unsafe std.LocalInterfaceVectorPair* ConstructLocalInterfaceStorage(std.LocalInterfaceVectorPair* self,
@@ -1091,10 +1079,9 @@ internal partial class Module1
         Galberio.CameraState.Network.LocalInterface** end)
     {
         ForwardLocalInterfaceAllocatorArg(allocator);
-        long firstValue, lastValue;
         long endValue = *(long*)ForwardLocalInterfacePointer(end);
-        lastValue = *(long*)ForwardLocalInterfacePointer(last);
-        firstValue = *(long*)ForwardLocalInterfacePointer(first);
+        long lastValue = *(long*)ForwardLocalInterfacePointer(last);
+        long firstValue = *(long*)ForwardLocalInterfacePointer(first);
         ConstructLocalInterfaceVectorValue((std.LocalInterfaceVectorValue*)self, firstValue, lastValue, endValue);
         return self;
     }
@@ -1112,11 +1099,9 @@ internal partial class Module1
     internal static unsafe Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* ExchangeSubnet(
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** _Val, void** _New_val)
     {
-        Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* result;
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet* _Old_val = *_Val;
         *_Val = (Galberio.CameraState.Network.LocalInterface.IPV4.Subnet*)*_New_val;
-        result = _Old_val;
-        return result;
+        return _Old_val;
     }
 
     internal static unsafe std.SubnetVectorPair* ConstructSubnetStorage(std.SubnetVectorPair* self,
@@ -1127,10 +1112,9 @@ internal partial class Module1
         Galberio.CameraState.Network.LocalInterface.IPV4.Subnet** end)
     {
         ForwardSubnetAllocatorArg(allocator);
-        long firstValue, lastValue;
         long endValue = *(long*)ForwardSubnetPointer(end);
-        lastValue = *(long*)ForwardSubnetPointer(last);
-        firstValue = *(long*)ForwardSubnetPointer(first);
+        long lastValue = *(long*)ForwardSubnetPointer(last);
+        long firstValue = *(long*)ForwardSubnetPointer(first);
         ConstructSubnetVectorValue((std.SubnetVectorValue*)self, firstValue, lastValue, endValue);
         return self;
     }

@@ -319,13 +319,13 @@ internal partial class Module1
                 "There can only be one Visualizer instance per thread. Any previous Visualizer created on this thread must be disposed before a new one can be created.");
         }
 
-        *(sbyte*)GetVisualizerExistsFlag() = 1;
+        *GetVisualizerExistsFlag() = true;
         return self;
     }
 
     internal static unsafe void DestroySingleVisualizerCheck(Galberio.NET.Visualization.Detail.SingleVisualizerPerThreadCheck* self)
     {
-        *(sbyte*)GetVisualizerExistsFlag() = 0;
+        *GetVisualizerExistsFlag() = false;
     }
 
     internal static unsafe void* DeleteSingleVisualizerCheck(Galberio.NET.Visualization.Detail.SingleVisualizerPerThreadCheck* self, uint flags)
@@ -952,10 +952,9 @@ internal partial class Module1
 
     internal static unsafe ulong MaxNarrowSize(std.NarrowCharAllocator* self)
     {
-        ulong result = ulong.MaxValue;
         // Narrow strings are capped at the full range, wide strings at half of it, because each
         // wide character takes two bytes.
-        return result;
+        return ulong.MaxValue;
     }
 
     internal static unsafe ulong MaxWideSize(std.WideCharAllocator* self)
@@ -1230,7 +1229,6 @@ internal partial class Module1
 
     internal static ulong GetProxyByteCount(ulong _Count)
     {
-        ulong result;
         // Guards the multiplication by 16: 1152921504606846975 × 16 is the largest product that
         // fits in 64 bits, so any larger count would wrap.
         if (_Count > 1152921504606846975uL)
@@ -1238,8 +1236,7 @@ internal partial class Module1
             RaiseBadArrayNewLength();
         }
 
-        result = _Count * 16uL;
-        return result;
+        return _Count * 16uL;
     }
 
     internal static unsafe void* AllocateStorage(ulong _Bytes)
@@ -1257,7 +1254,7 @@ internal partial class Module1
         }
         else
         {
-            result = (void*)null;
+            result = null;
         }
 
         return result;
@@ -1300,15 +1297,12 @@ internal partial class Module1
 
     internal static ulong GetNarrowByteCount(ulong _Count)
     {
-        ulong result;
         // Narrow characters are one byte each, so no overflow check is needed.
-        result = _Count;
-        return result;
+        return _Count;
     }
 
     internal static ulong GetWideByteCount(ulong _Count)
     {
-        ulong result;
         // The limit is ulong.MaxValue / 2, so multiplying by 2 cannot overflow; for example 10
         // characters need 20 bytes.
         if (_Count > 9223372036854775807uL)
@@ -1316,8 +1310,7 @@ internal partial class Module1
             RaiseBadArrayNewLength();
         }
 
-        result = _Count * 2uL;
-        return result;
+        return _Count * 2uL;
     }
 
     internal static unsafe Eigen.@internal.gl* PassGl(Eigen.@internal.gl* self)
@@ -1610,20 +1603,17 @@ internal partial class Module1
 
     internal static ulong GetAcquisition2DByteCount(ulong _Count)
     {
-        ulong result;
         // 288230376151711743 is ulong.MaxValue / 64, which keeps _Count × 64 inside 64 bits.
         if (_Count > 288230376151711743uL)
         {
             RaiseBadArrayNewLength();
         }
 
-        result = _Count * 64uL;
-        return result;
+        return _Count * 64uL;
     }
 
     internal static ulong GetSubnetByteCount(ulong _Count)
     {
-        ulong result;
         // 230584300921369395 is ulong.MaxValue / 80, which keeps _Count × 80 inside 64 bits; for
         // example 3 subnets need 240 bytes.
         if (_Count > 230584300921369395uL)
@@ -1631,8 +1621,7 @@ internal partial class Module1
             RaiseBadArrayNewLength();
         }
 
-        result = _Count * 80uL;
-        return result;
+        return _Count * 80uL;
     }
 
     internal static unsafe void* DeleteLocalInterface(Galberio.CameraState.Network.LocalInterface* self, uint flags)
@@ -1746,12 +1735,10 @@ internal partial class Module1
     internal static unsafe void DeleteUnorganizedBuffersWith(std.afd* self,
         Galberio.RenderGL.UnorganizedPointCloudBuffers* _Ptr)
     {
-        Galberio.RenderGL.UnorganizedPointCloudBuffers* unorganizedPointCloudBuffers =
-            _Ptr;
         // Deleting with flag 1 both destroys the buffers and frees their 40 bytes.
-        if (unorganizedPointCloudBuffers != null)
+        if (_Ptr != null)
         {
-            DeleteUnorganizedBuffers(unorganizedPointCloudBuffers, 1u);
+            DeleteUnorganizedBuffers(_Ptr, 1u);
         }
     }
 
@@ -1768,11 +1755,10 @@ internal partial class Module1
     internal static unsafe void DeleteTexturesWith(std.afh* self,
         Galberio.RenderGL.PointCloudTextures* _Ptr)
     {
-        Galberio.RenderGL.PointCloudTextures* pointCloudTextures = _Ptr;
-        if (pointCloudTextures != null)
+        if (_Ptr != null)
         {
             // Deleting with flag 1 both destroys the textures and frees their 120 bytes.
-            DeleteTextures(pointCloudTextures, 1u);
+            DeleteTextures(_Ptr, 1u);
         }
     }
 

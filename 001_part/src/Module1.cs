@@ -2055,11 +2055,9 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe void RegisterUnloadEvents(b.LanguageSupport* self)
     {
-        EventHandler handler = null;
         SetHandleTarget((ManagedStringHandle*)self,
             "The C++ module failed to load during registration for the unload events.\n");
-        handler = OnDomainUnload;
-        AddUninitializeHandler(handler);
+        AddUninitializeHandler(OnDomainUnload);
     }
 
     [SecurityCritical]
@@ -2071,7 +2069,6 @@ internal partial class Module1
     [SecurityCritical]
     internal static unsafe int UninitializeDefaultDomain(void* cookie)
     {
-        int result;
         // Process-wide native teardown belongs only to the default domain; the assert catches
         // calls from any other domain in debug builds.
         bool isDefaultAppDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
@@ -2088,8 +2085,7 @@ internal partial class Module1
         }
 
         s_nativeInitialized = false;
-        result = 0;
-        return result;
+        return 0;
     }
 
     [SecurityCritical]
@@ -2101,19 +2097,9 @@ internal partial class Module1
         // through, and nothing runs if the domain never finished initializing.
         if (s_domainInitialized != 0 && Interlocked.Exchange(ref s_domainUnloaded, 1) == 0)
         {
-            int num;
             // Only the call that drops the shared count to zero does the process-wide teardown;
             // earlier domains run only their own exit callbacks.
-            if (Interlocked.Decrement(ref s_loadedDomainCount) == 0)
-            {
-                num = 1;
-            }
-            else
-            {
-                num = 0;
-            }
-
-            bool isLastDomain = num != 0;
+            bool isLastDomain = Interlocked.Decrement(ref s_loadedDomainCount) == 0;
             // Per-domain exit callbacks run before the process-wide teardown so they still see
             // native state alive.
             InvokeAppExitCallback();
@@ -2129,20 +2115,9 @@ internal partial class Module1
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     internal static unsafe void CleanupAfterFailure(b.LanguageSupport* self, Exception innerException)
     {
-        bool isLastDomain;
         try
         {
-            int num;
-            if (Interlocked.Decrement(ref s_loadedDomainCount) == 0)
-            {
-                num = 1;
-            }
-            else
-            {
-                num = 0;
-            }
-
-            isLastDomain = num != 0;
+            bool isLastDomain = Interlocked.Decrement(ref s_loadedDomainCount) == 0;
             InvokeAppExitCallback();
             if (isLastDomain)
             {
@@ -2179,8 +2154,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static unsafe void InitializeLanguageSupport(b.LanguageSupport* self)
     {
-        bool countIncremented;
-        countIncremented = false;
+        bool countIncremented = false;
         RuntimeHelpers.PrepareConstrainedRegions();
         try
         {
@@ -2230,25 +2204,21 @@ internal partial class Module1
     [SecuritySafeCritical]
     internal static unsafe string GetHandleString(ManagedStringHandle* self)
     {
-        string result;
         // The handle's address is kept in the first eight bytes of the native object, so this
         // object has to outlive the handle.
         nint ptr = new IntPtr(*(long*)self);
         GCHandle gcHandle = (GCHandle)ptr;
-        result = (string)gcHandle.Target;
-        return result;
+        return (string)gcHandle.Target;
     }
 
     [SecurityCritical]
     [DebuggerStepThrough]
     internal static unsafe ManagedStringHandle* SetHandleTarget(ManagedStringHandle* self, string target)
     {
-        ManagedStringHandle* result;
         nint ptr = new IntPtr(*(long*)self);
         GCHandle gcHandle = (GCHandle)ptr;
         gcHandle.Target = target;
-        result = self;
-        return result;
+        return self;
     }
 
     [DebuggerStepThrough]
@@ -2485,13 +2455,11 @@ internal partial class Module1
     [SecurityCritical]
     internal static unsafe delegate*<void*> ResolveMethodPointer(delegate*<void*> methodToken)
     {
-        delegate*<void*> result;
         ModuleHandle moduleHandle = GetThisModuleHandle();
         // The method token is packed into the pointer value and turned back into an int before
         // being resolved against this module.
         RuntimeMethodHandle methodHandle = moduleHandle.ResolveMethodHandle((int)(nint)methodToken);
         IntPtr functionPointer = methodHandle.GetFunctionPointer();
-        result = (delegate*<void*>)functionPointer.ToPointer();
-        return result;
+        return (delegate*<void*>)functionPointer.ToPointer();
     }
 }

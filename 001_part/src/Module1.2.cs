@@ -187,25 +187,25 @@ internal partial class Module1
     {
         unsafe
         {
-            Module1.s_lockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+            s_lockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
         }
     }
 
     internal static object GetLockObject()
     {
-        System.ValueType handle = GetLockObjectHandle();
-        return handle == null ? null : ((GCHandle)handle).Target;
+        GCHandle? handle = GetLockObjectHandle();
+        return handle == null ? null : handle.Value.Target;
     }
 
     internal static void FreeLockHandle()
     {
-        System.ValueType handle = GetLockObjectHandle();
+        GCHandle? handle = GetLockObjectHandle();
         if (handle != null)
         {
-            ((GCHandle)handle).Free();
+            handle.Value.Free();
             unsafe
             {
-                Module1.s_lockHandle = null;
+                s_lockHandle = null;
             }
         }
     }

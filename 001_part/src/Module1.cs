@@ -2245,12 +2245,12 @@ internal partial class Module1
 
     [DebuggerStepThrough]
     [SecurityCritical]
-    internal static unsafe System.ValueType GetLockObjectHandle()
+    internal static unsafe GCHandle? GetLockObjectHandle()
     {
-        System.ValueType result;
-        if (Module1.s_lockHandle != (void*)null)
+        GCHandle? result;
+        if (s_lockHandle != null)
         {
-            nint ptr = new IntPtr(Module1.s_lockHandle);
+            nint ptr = new IntPtr(s_lockHandle);
             result = GCHandle.FromIntPtr(ptr);
         }
         else
@@ -2267,7 +2267,7 @@ internal partial class Module1
     {
         // The old handle is cleared before the new object is stored; the old handle is not freed
         // here.
-        Module1.s_lockHandle = (void*)null;
+        s_lockHandle = null;
         AllocateLockHandle(value);
     }
 
@@ -2276,17 +2276,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static bool IsLockInitialized()
     {
-        int result;
-        if (GetLockObject() != null)
-        {
-            result = 1;
-        }
-        else
-        {
-            result = 0;
-        }
-
-        return result != 0;
+        return GetLockObject() != null;
     }
 
     [DebuggerStepThrough]
@@ -2298,38 +2288,25 @@ internal partial class Module1
         if (!IsLockInitialized())
         {
             SetLockObject(new object());
-            Module1.s_lockRefCount = 0;
+            s_lockRefCount = 0;
         }
 
-        Module1.s_lockRefCount++;
+        s_lockRefCount++;
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
     internal static void ReleaseLockReference()
     {
-        string message = "Reference count must be greater than zero";
-        int hasReferences;
         // Releasing with no references held is a caller error; it is asserted in debug builds, but
         // the count is still decremented.
-        if (Module1.s_lockRefCount > 0)
-        {
-            hasReferences = 1;
-        }
-        else
-        {
-            hasReferences = 0;
-        }
-
-        Debug.Assert((byte)hasReferences != 0, message);
-        Module1.s_lockRefCount--;
+        Debug.Assert(s_lockRefCount > 0, "Reference count must be greater than zero");
+        s_lockRefCount--;
         // Only the last release reaches the lock-teardown call, and by then the lock must still
         // exist.
-        if (Module1.s_lockRefCount == 0)
+        if (s_lockRefCount == 0)
         {
-            string message2 = "Lock must be initialized";
-            int isInitialized = IsLockInitialized() ? 1 : 0;
-            Debug.Assert((byte)isInitialized != 0, message2);
+            Debug.Assert(IsLockInitialized(), "Lock must be initialized");
             FreeLockHandle();
         }
     }
@@ -2400,49 +2377,43 @@ internal partial class Module1
     [SecurityCritical]
     internal static unsafe int _initatexit_m()
     {
-        bool value = true;
-        int result;
         bool isDefaultAppDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
         Debug.Assert(isDefaultAppDomain, "This function must be called in the default domain");
         int num = 0;
         // Allocation happens only while the shared lock is in place; if the lock cannot be set up,
         // 0 is returned and no list exists.
-        if (AddLockReference() == value)
+        if (AddLockReference())
         {
             // 256 bytes holds 32 pointer-sized slots on a 64-bit process, which is why the list
             // size below is 32.
             IntPtr list = Marshal.AllocHGlobal(256);
             // The list head is stored encoded, so it has to be decoded before use; the end starts
             // equal to the start, meaning the list is empty.
-            Module1.__onexitbegin_m = (void**)(long)EncodePointer(list.ToPointer());
-            Module1.__onexitend_m = Module1.__onexitbegin_m;
-            Module1.__exit_list_size = 32uL;
+            __onexitbegin_m = (void**)EncodePointer(list.ToPointer());
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size = 32uL;
             num = 1;
         }
 
-        result = num;
-        return result;
+        return num;
     }
 
     [DebuggerStepThrough]
     [SecurityCritical]
     internal static unsafe int _initatexit_app_domain()
     {
-        bool value = true;
-        int result;
         // Unlike the default-domain version this returns 1 even when the lock was not set up and
         // no list was allocated.
-        if (AddLockReference() == value)
+        if (AddLockReference())
         {
             IntPtr list = Marshal.AllocHGlobal(256);
             // 256 bytes gives 32 eight-byte slots, which matches the size of 32 set below.
-            Module1.__onexitbegin_app_domain = (void**)(long)EncodePointer(list.ToPointer());
-            Module1.__onexitend_app_domain = Module1.__onexitbegin_app_domain;
-            Module1.__exit_list_size_app_domain = 32uL;
+            __onexitbegin_app_domain = (void**)EncodePointer(list.ToPointer());
+            __onexitend_app_domain = __onexitbegin_app_domain;
+            __exit_list_size_app_domain = 32uL;
         }
 
-        result = 1;
-        return result;
+        return 1;
     }
 
     [DebuggerStepThrough]

@@ -168,16 +168,14 @@ internal unsafe partial class Module1
     internal static Galberio.NET.Presets.Preset[] ToPresetArray(NativeLayouts.PresetVector* native)
     {
         ulong index = 0uL;
-        Galberio.NET.Presets.Preset[] presets = null;
         // The native count is read again on every pass. The array is sized from the first read, so
         // the count must not change during the loop or indexing goes out of range. Casting to int
         // limits the list to int.MaxValue elements, and an empty list gives an empty array, not
         // null.
-        presets = new Galberio.NET.Presets.Preset[(int)GetPresetCount(native)];
+        Galberio.NET.Presets.Preset[] presets = new Galberio.NET.Presets.Preset[(int)GetPresetCount(native)];
         while (index != GetPresetCount(native))
         {
-            Galberio.NET.Presets.Preset preset = new Galberio.NET.Presets.Preset(GetPresetAt(native, index));
-            presets[(int)index] = preset;
+            presets[(int)index] = new Galberio.NET.Presets.Preset(GetPresetAt(native, index));
             index++;
         }
         return presets;
@@ -206,14 +204,12 @@ internal unsafe partial class Module1
     internal static Galberio.NET.Presets.Preset2D[] ToPreset2DArray(NativeLayouts.Preset2DVector* native)
     {
         ulong index = 0uL;
-        Galberio.NET.Presets.Preset2D[] presets = null;
         // The same contract as ToPresetArray: the size is taken once, the count is re-read each
         // pass, and each element is wrapped in a new managed object in native order.
-        presets = new Galberio.NET.Presets.Preset2D[(int)GetPreset2DCount(native)];
+        Galberio.NET.Presets.Preset2D[] presets = new Galberio.NET.Presets.Preset2D[(int)GetPreset2DCount(native)];
         while (index != GetPreset2DCount(native))
         {
-            Galberio.NET.Presets.Preset2D preset2D = new Galberio.NET.Presets.Preset2D(GetPreset2DAt(native, index));
-            presets[(int)index] = preset2D;
+            presets[(int)index] = new Galberio.NET.Presets.Preset2D(GetPreset2DAt(native, index));
             index++;
         }
         return presets;
@@ -232,14 +228,12 @@ internal unsafe partial class Module1
     internal static Galberio.NET.Presets.Category[] ToCategoryArray(NativeLayouts.CategoryVector* native)
     {
         ulong index = 0uL;
-        Galberio.NET.Presets.Category[] categories = null;
         // Element i of the native list maps to index i, and zero elements yield a zero-length
         // array.
-        categories = new Galberio.NET.Presets.Category[(int)GetCategoryCount(native)];
+        Galberio.NET.Presets.Category[] categories = new Galberio.NET.Presets.Category[(int)GetCategoryCount(native)];
         while (index != GetCategoryCount(native))
         {
-            Galberio.NET.Presets.Category category = new Galberio.NET.Presets.Category(GetCategoryAt(native, index));
-            categories[(int)index] = category;
+            categories[(int)index] = new Galberio.NET.Presets.Category(GetCategoryAt(native, index));
             index++;
         }
         return categories;
@@ -248,14 +242,12 @@ internal unsafe partial class Module1
     internal static Galberio.NET.Presets.Category2D[] ToCategory2DArray(NativeLayouts.Category2DVector* native)
     {
         ulong index = 0uL;
-        Galberio.NET.Presets.Category2D[] categories = null;
         // The array length and the loop bound both come from GetCategory2DCount, so they must agree throughout
         // the loop.
-        categories = new Galberio.NET.Presets.Category2D[(int)GetCategory2DCount(native)];
+        Galberio.NET.Presets.Category2D[] categories = new Galberio.NET.Presets.Category2D[(int)GetCategory2DCount(native)];
         while (index != GetCategory2DCount(native))
         {
-            Galberio.NET.Presets.Category2D category2D = new Galberio.NET.Presets.Category2D(GetCategory2DAt(native, index));
-            categories[(int)index] = category2D;
+            categories[(int)index] = new Galberio.NET.Presets.Category2D(GetCategory2DAt(native, index));
             index++;
         }
         return categories;
@@ -300,7 +292,7 @@ internal unsafe partial class Module1
     {
         // The slot holds the GCHandle written by AllocGcHandle or CopyGcHandle; the delegate is
         // recovered through the handle, so the slot must not be zero or already freed.
-        System.IntPtr handle = new System.IntPtr((void*)(*(long*)self));
+        System.IntPtr handle = new System.IntPtr(*(long*)self);
         return (Galberio.NET.Firmware.ProgressCallback)System.Runtime.InteropServices.GCHandle.FromIntPtr(handle).Target;
     }
 
@@ -311,7 +303,7 @@ internal unsafe partial class Module1
         // The slot holds a GCHandle stored as a 64-bit integer; it is freed and then zeroed so a
         // later read sees zero rather than a handle that no longer exists. Calling this twice on
         // the same slot passes zero to FromIntPtr, which throws.
-        System.IntPtr handle = new System.IntPtr((void*)(*(long*)self));
+        System.IntPtr handle = new System.IntPtr(*(long*)self);
         System.Runtime.InteropServices.GCHandle.FromIntPtr(handle).Free();
         *(long*)self = 0L;
     }
@@ -322,7 +314,7 @@ internal unsafe partial class Module1
         // Copying allocates a second, independent GCHandle to the same delegate rather than
         // sharing the source's handle, so each slot can be freed on its own without affecting the
         // other. Both must be freed, or the delegate stays rooted.
-        System.IntPtr source = new System.IntPtr((void*)(*(long*)other));
+        System.IntPtr source = new System.IntPtr(*(long*)other);
         System.IntPtr newHandle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(System.Runtime.InteropServices.GCHandle.FromIntPtr(source).Target);
         *(long*)self = (long)newHandle.ToPointer();
         return self;
@@ -428,7 +420,7 @@ internal unsafe partial class Module1
     {
         // The result is the negation of IsEqualVectorIterator; it is marshalled as a one-byte bool for native
         // callers.
-        return IsEqualVectorIterator(self, _Right) ? false : true;
+        return !IsEqualVectorIterator(self, _Right);
     }
 
     internal static void PushBackByte(NativeLayouts.ByteVector* self, byte* _Val)
@@ -626,13 +618,11 @@ internal unsafe partial class Module1
 
     internal static sbyte* ReleaseNarrowCharBufferPointer(msclr.interop.details.NarrowCharBuffer* self)
     {
-        sbyte* result;
         // Ownership passes to the caller: the slot is zeroed after the pointer is read, so FreeNarrowCharBuffer
         // on this holder afterwards frees zero rather than the returned buffer.
         sbyte* value = (sbyte*)(*(long*)self);
         *(long*)self = 0L;
-        result = value;
-        return result;
+        return value;
     }
 
     internal static sbyte* GetNarrowCharBufferPointer(msclr.interop.details.NarrowCharBuffer* self)
@@ -668,7 +658,6 @@ internal unsafe partial class Module1
     internal static msclr.interop.details.WideCharBuffer* AllocWideCharBuffer(msclr.interop.details.WideCharBuffer* self, ulong _size)
     {
         ulong byteCount;
-        ulong doubledCount;
         // Doubles the count to get a byte size for two-byte chars, saturating at UInt64.MaxValue
         // instead of wrapping. Any count above 2^63-1 would otherwise overflow; for example 5
         // chars become 10 bytes, while 2^63 chars request UInt64.MaxValue bytes.
@@ -678,8 +667,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            doubledCount = _size * 2;
-            byteCount = doubledCount;
+            byteCount = _size * 2;
         }
         char* buffer = (char*)AllocateCharBuffer(byteCount);
         *(long*)self = (long)buffer;
@@ -1037,7 +1025,7 @@ internal unsafe partial class Module1
 
     internal static Galberio.Resolution* GetColorBgraSrgbImageResolution(Galberio.ColorBgraSrgbImage* self, Galberio.Resolution* resolution)
     {
-        // Width and height are read from the image and written into the caller's buffer b, which
+        // Width and height are read from the image and written into the caller's resolution, which
         // is returned so calls can be chained.
         ulong width = GetColorBgraSrgbArray2DWidth((Galberio.ColorBgraSrgbArray2D*)self);
         ulong height = GetColorBgraSrgbArray2DHeight((Galberio.ColorBgraSrgbArray2D*)self);

@@ -437,185 +437,143 @@ internal partial class Module1
 	internal static unsafe void* DeleteFirmwareVersion(Galberio.CameraInfo.FirmwareVersion* self, uint flags)
 	{
 		Module1.DestroyFirmwareVersion(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				// This size must match the native object's allocation size. Each Delete method
-				// passes its own size (8, 16, 32, 40, 48 or 64).
-				Module1.delete(self, 40UL);
-			}
-			return self;
+			// This size must match the native object's allocation size. Each Delete method
+			// passes its own size (8, 16, 32, 40, 48 or 64).
+			Module1.delete(self, 40UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteHardwareRevision(Galberio.CameraInfo.HardwareRevision* self, uint flags)
 	{
 		Module1.DestroyHardwareRevision(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 40UL);
-			}
-			return self;
+			Module1.delete(self, 40UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteModelName(Galberio.CameraInfo.ModelName* self, uint flags)
 	{
 		Module1.DestroyModelName(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 40UL);
-			}
-			return self;
+			Module1.delete(self, 40UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteSerialNumber(Galberio.CameraInfo.SerialNumber* self, uint flags)
 	{
 		Module1.DestroySerialNumber(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 40UL);
-			}
-			return self;
+			Module1.delete(self, 40UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteSubnetAddress(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet.Address* self, uint flags)
 	{
 		Module1.DestroySubnetAddress(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 40UL);
-			}
-			return self;
+			Module1.delete(self, 40UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteSubnetMask(Galberio.CameraState.Network.LocalInterface.IPV4.Subnet.Mask* self, uint flags)
 	{
 		Module1.DestroySubnetMask(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 40UL);
-			}
-			return self;
+			Module1.delete(self, 40UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteInterfaceName(Galberio.CameraState.Network.LocalInterface.InterfaceName* self, uint flags)
 	{
 		Module1.DestroyInterfaceName(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 40UL);
-			}
-			return self;
+			Module1.delete(self, 40UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteHostname(Galberio.CameraState.Network.Hostname* self, uint flags)
 	{
 		Module1.DestroyHostname(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 40UL);
-			}
-			return self;
+			Module1.delete(self, 40UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteIpv4Address(Galberio.CameraState.Network.IPV4.Address* self, uint flags)
 	{
 		Module1.DestroyIpv4Address(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 40UL);
-			}
-			return self;
+			Module1.delete(self, 40UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteSoftwareVersionCore(Galberio.FrameInfo.SoftwareVersion.Core* self, uint flags)
 	{
 		Module1.DestroySoftwareVersionCore(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 40UL);
-			}
-			return self;
+			Module1.delete(self, 40UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteCpuModel(Galberio.FrameInfo.SystemInfo.CPU.Model* self, uint flags)
 	{
 		Module1.DestroyCpuModel(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 40UL);
-			}
-			return self;
+			Module1.delete(self, 40UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteComputeDeviceModel(Galberio.FrameInfo.SystemInfo.ComputeDevice.Model* self, uint flags)
 	{
 		Module1.DestroyComputeDeviceModel(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 40UL);
-			}
-			return self;
+			Module1.delete(self, 40UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteComputeDeviceVendor(Galberio.FrameInfo.SystemInfo.ComputeDevice.Vendor* self, uint flags)
 	{
 		Module1.DestroyComputeDeviceVendor(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 40UL);
-			}
-			return self;
+			Module1.delete(self, 40UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteOperatingSystem(Galberio.FrameInfo.SystemInfo.OperatingSystem* self, uint flags)
 	{
 		Module1.DestroyOperatingSystem(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 40UL);
-			}
-			return self;
+			Module1.delete(self, 40UL);
 		}
+		return self;
 	}
 
 	[SpecialName]
@@ -693,14 +651,11 @@ internal partial class Module1
 	internal static unsafe void* DeleteFrame2D(Galberio.Frame2D* self, uint flags)
 	{
 		Module1.ReleaseFrame2D(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 16UL);
-			}
-			return self;
+			Module1.delete(self, 16UL);
 		}
+		return self;
 	}
 
 	/// <summary>
@@ -766,14 +721,11 @@ internal partial class Module1
 	{
 		// Destroys first, then frees. Reversing the order would touch freed memory.
 		Module1.DestroyMask(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 32UL);
-			}
-			return self;
+			Module1.delete(self, 32UL);
 		}
+		return self;
 	}
 
 	internal static unsafe Galberio.Mask* CopyMask(Galberio.Mask* self, Galberio.Mask* other)
@@ -790,14 +742,11 @@ internal partial class Module1
 	internal static unsafe void* DeleteUnorganizedPointCloud(Galberio.UnorganizedPointCloud* self, uint flags)
 	{
 		Module1.DestroyUnorganizedPointCloud(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 16UL);
-			}
-			return self;
+			Module1.delete(self, 16UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void DestroyUnorganizedPointCloud(Galberio.UnorganizedPointCloud* self)
@@ -862,14 +811,11 @@ internal partial class Module1
 	internal static unsafe void* DeletePointCloud(Galberio.PointCloud* self, uint flags)
 	{
 		Module1.DestroyPointCloud(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 16UL);
-			}
-			return self;
+			Module1.delete(self, 16UL);
 		}
+		return self;
 	}
 
 	internal static unsafe Galberio.PointCloud* CopyPointCloud(Galberio.PointCloud* self, Galberio.PointCloud* other)
@@ -917,14 +863,11 @@ internal partial class Module1
 	internal static unsafe void* DeleteFrame(Galberio.Frame* self, uint flags)
 	{
 		Module1.ReleaseFrame(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 16UL);
-			}
-			return self;
+			Module1.delete(self, 16UL);
 		}
+		return self;
 	}
 
 	/// <summary>
@@ -963,53 +906,41 @@ internal partial class Module1
 	internal static unsafe void* DeleteNetworkConfigurationHostname(Galberio.NetworkConfiguration.Hostname* self, uint flags)
 	{
 		Module1.DestroyNetworkConfigurationHostname(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 48UL);
-			}
-			return self;
+			Module1.delete(self, 48UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteNetworkConfigurationIpv4Address(Galberio.NetworkConfiguration.IPV4.Address* self, uint flags)
 	{
 		Module1.DestroyNetworkConfigurationIpv4Address(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 40UL);
-			}
-			return self;
+			Module1.delete(self, 40UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteNetworkConfigurationSubnetMask(Galberio.NetworkConfiguration.IPV4.SubnetMask* self, uint flags)
 	{
 		Module1.DestroyNetworkConfigurationSubnetMask(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 40UL);
-			}
-			return self;
+			Module1.delete(self, 40UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteCamera(Galberio.Camera* self, uint flags)
 	{
 		Module1.ReleaseCamera(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 16UL);
-			}
-			return self;
+			Module1.delete(self, 16UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void DestroyVectorIterator(NativeLayouts.VectorIterator* self)
@@ -1020,14 +951,11 @@ internal partial class Module1
 	internal static unsafe void* DeleteCameraAddress(Galberio.CameraAddress* self, uint flags)
 	{
 		Module1.DestroyCameraAddress(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 40UL);
-			}
-			return self;
+			Module1.delete(self, 40UL);
 		}
+		return self;
 	}
 
 	/// <summary>
@@ -1048,14 +976,11 @@ internal partial class Module1
 	internal static unsafe void* DeleteComputeDevice(Galberio.ComputeDevice* self, uint flags)
 	{
 		Module1.ReleaseComputeDevice(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 16UL);
-			}
-			return self;
+			Module1.delete(self, 16UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void DestroyPointCloudHandleWrapper(Galberio.PointCloudHandleWrapper* self)
@@ -1072,40 +997,31 @@ internal partial class Module1
 	internal static unsafe void* DeleteApplication(Galberio.Application* self, uint flags)
 	{
 		Module1.DestroyApplication(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 8UL);
-			}
-			return self;
+			Module1.delete(self, 8UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteDetectionResult(Galberio.Calibration.DetectionResult* self, uint flags)
 	{
 		Module1.DestroyDetectionResult(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 8UL);
-			}
-			return self;
+			Module1.delete(self, 8UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteMarkerShape(Galberio.Calibration.MarkerShape* self, uint flags)
 	{
 		Module1.DestroyMarkerShape(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 8UL);
-			}
-			return self;
+			Module1.delete(self, 8UL);
 		}
+		return self;
 	}
 
 	/// <summary>
@@ -1134,40 +1050,31 @@ internal partial class Module1
 	internal static unsafe void* DeleteDetectionResultFiducialMarkers(Galberio.Calibration.DetectionResultFiducialMarkers* self, uint flags)
 	{
 		Module1.DestroyDetectionResultFiducialMarkers(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 8UL);
-			}
-			return self;
+			Module1.delete(self, 8UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteMarkerDictionary(Galberio.Calibration.MarkerDictionary* self, uint flags)
 	{
 		Module1.DestroyMarkerDictionary(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 8UL);
-			}
-			return self;
+			Module1.delete(self, 8UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteHandEyeInput(Galberio.Calibration.HandEyeInput* self, uint flags)
 	{
 		Module1.DestroyHandEyeInput(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 8UL);
-			}
-			return self;
+			Module1.delete(self, 8UL);
 		}
+		return self;
 	}
 
 	/// <summary>
@@ -1194,14 +1101,11 @@ internal partial class Module1
 	internal static unsafe void* DeleteHandEyeOutput(Galberio.Calibration.HandEyeOutput* self, uint flags)
 	{
 		Module1.DestroyHandEyeOutput(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 8UL);
-			}
-			return self;
+			Module1.delete(self, 8UL);
 		}
+		return self;
 	}
 
 	/// <summary>
@@ -1228,27 +1132,21 @@ internal partial class Module1
 	internal static unsafe void* DeleteMultiCameraOutput(Galberio.Calibration.MultiCameraOutput* self, uint flags)
 	{
 		Module1.DestroyMultiCameraOutput(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 64UL);
-			}
-			return self;
+			Module1.delete(self, 64UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteInfieldCorrectionInput(Galberio.Calibration.InfieldCorrectionInput* self, uint flags)
 	{
 		Module1.DestroyInfieldCorrectionInput(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 16UL);
-			}
-			return self;
+			Module1.delete(self, 16UL);
 		}
+		return self;
 	}
 
 	/// <summary>
@@ -1263,92 +1161,71 @@ internal partial class Module1
 	internal static unsafe void* DeleteCameraVerification(Galberio.Calibration.CameraVerification* self, uint flags)
 	{
 		Module1.DestroyCameraVerification(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 8UL);
-			}
-			return self;
+			Module1.delete(self, 8UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteAccuracyEstimate(Galberio.Calibration.AccuracyEstimate* self, uint flags)
 	{
 		Module1.DestroyAccuracyEstimate(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 8UL);
-			}
-			return self;
+			Module1.delete(self, 8UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteCameraCorrection(Galberio.Calibration.CameraCorrection* self, uint flags)
 	{
 		Module1.DestroyCameraCorrection(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 8UL);
-			}
-			return self;
+			Module1.delete(self, 8UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteFixedPlacementOfFiducialMarker(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* self, uint flags)
 	{
 		Module1.DestroyFixedPlacementOfFiducialMarker(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 8UL);
-			}
-			return self;
+			Module1.delete(self, 8UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteFixedPlacementOfFiducialMarkers(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarkers* self, uint flags)
 	{
 		Module1.DestroyFixedPlacementOfFiducialMarkers(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 8UL);
-			}
-			return self;
+			Module1.delete(self, 8UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteFixedPlacementOfCalibrationBoard(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfCalibrationBoard* self, uint flags)
 	{
 		Module1.DestroyFixedPlacementOfCalibrationBoard(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 8UL);
-			}
-			return self;
+			Module1.delete(self, 8UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void* DeleteFixedPlacementOfCalibrationObjects(Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfCalibrationObjects* self, uint flags)
 	{
 		Module1.DestroyFixedPlacementOfCalibrationObjects(self);
-		checked
+		if ((flags & 1U) != 0U)
 		{
-			if ((flags & 1U) != 0U)
-			{
-				Module1.delete(self, 8UL);
-			}
-			return self;
+			Module1.delete(self, 8UL);
 		}
+		return self;
 	}
 
 	internal static unsafe void DisposeSk(NativeLayouts.sk* self)

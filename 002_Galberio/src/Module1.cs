@@ -44,20 +44,18 @@ internal partial class Module1
 	/// </summary>
 	internal static Galberio.NET.ComputeBackend ToNetComputeBackend(Galberio.ComputeBackend backend)
 	{
-		Galberio.NET.ComputeBackend result;
 		if (backend == Galberio.ComputeBackend.Cuda)
 		{
-			result = Galberio.NET.ComputeBackend.Cuda;
+			return Galberio.NET.ComputeBackend.Cuda;
 		}
 		else if (backend == Galberio.ComputeBackend.OpenCL)
 		{
-			result = Galberio.NET.ComputeBackend.OpenCL;
+			return Galberio.NET.ComputeBackend.OpenCL;
 		}
 		else
 		{
 			throw new ArgumentException("Unknown native ComputeBackend value");
 		}
-		return result;
 	}
 
 	/// <summary>
@@ -66,20 +64,18 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe Galberio.StreamOrQueue* ConvertStreamOrQueue(Galberio.StreamOrQueue* self, Galberio.NET.StreamOrQueue streamOrQueue)
 	{
-		Galberio.StreamOrQueue* result;
 		if (streamOrQueue.CommandQueue.CommandQueue != IntPtr.Zero)
 		{
 			Galberio.OpenCLCommandQueuePtr commandQueue = Module1.ConvertCommandQueue(streamOrQueue.CommandQueue);
 			Module1.SetCommandQueue(self, commandQueue);
-			result = self;
+			return self;
 		}
 		else
 		{
 			Galberio.CUDAStreamPtr stream = Module1.ConvertCudaStream(streamOrQueue.Stream);
 			Module1.SetCudaStream(self, stream);
-			result = self;
+			return self;
 		}
-		return result;
 	}
 
 	/// <summary>
@@ -97,12 +93,11 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe int SafeMemcpyS(void* _Destination, ulong _DestinationSize, void* _Source, ulong _SourceSize)
 	{
-		int result;
 		// This check must stay first. Moving the null checks ahead of it would turn empty copies
 		// into errors.
 		if (_SourceSize == 0UL)
 		{
-			result = 0;
+			return 0;
 		}
 		else
 		{
@@ -110,58 +105,45 @@ internal partial class Module1
 			// memory untouched.
 			if (_Destination == null)
 			{
-				checked
-				{
-					*Module1._errno() = 22;
-					Module1._invalid_parameter_noinfo();
-					result = 22;
-				}
+				*Module1._errno() = 22;
+				Module1._invalid_parameter_noinfo();
+				return 22;
 			}
 			else if (_Source == null || _DestinationSize < _SourceSize)
 			{
 				// This runs before the error is chosen, so the destination is cleared even when
 				// the source is null.
 				Module1.memset(_Destination, 0, _DestinationSize);
-				bool sourceIsNull = _Source == null;
-				int errorCode;
-				if (sourceIsNull)
+				if (_Source == null)
 				{
-					checked
-					{
-						*Module1._errno() = 22;
-						Module1._invalid_parameter_noinfo();
-						errorCode = 22;
-					}
+					*Module1._errno() = 22;
+					Module1._invalid_parameter_noinfo();
+					return 22;
 				}
 				else
 				{
-					checked
+					if (_DestinationSize < _SourceSize)
 					{
-						if (_DestinationSize < _SourceSize)
-						{
-							*Module1._errno() = 34;
-							Module1._invalid_parameter_noinfo();
-							errorCode = 34;
-						}
-						else
-						{
-							// Only reachable if neither failure condition holds, which the
-							// enclosing condition rules out.
-							errorCode = 22;
-						}
+						*Module1._errno() = 34;
+						Module1._invalid_parameter_noinfo();
+						return 34;
+					}
+					else
+					{
+						// Only reachable if neither failure condition holds, which the
+						// enclosing condition rules out.
+						return 22;
 					}
 				}
-				result = errorCode;
 			}
 			else
 			{
 				// Only reached with a non-null destination and source, and a destination at least
 				// as large as the source.
 				Module1.memcpy(_Destination, _Source, _SourceSize);
-				result = 0;
+				return 0;
 			}
 		}
-		return result;
 	}
 
 	/// <summary>
@@ -1030,17 +1012,15 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static int[] ConvertIntVectorToArray(NativeLayouts.IntVector* native)
 	{
-		int[] result = null;
 		// The cast to int assumes fewer than 2^31 elements. The loop indexes with checked
 		// conversion, so a larger index would throw.
-		result = new int[(int)Module1.GetIntVectorSize(native)];
+		int[] result = new int[(int)Module1.GetIntVectorSize(native)];
 		ulong index = 0UL;
 		checked
 		{
 			while (index < Module1.GetIntVectorSize(native))
 			{
-				int value = *Module1.GetIntVectorElement(native, index);
-				result[(int)index] = value;
+				result[(int)index] = *Module1.GetIntVectorElement(native, index);
 				index += 1UL;
 			}
 			return result;
@@ -1083,15 +1063,13 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static HandEyeResidual[] ConvertHandEyeResiduals(NativeLayouts.HandEyeResidualVector* vector)
 	{
-		HandEyeResidual[] result = null;
-		result = new HandEyeResidual[(int)Module1.GetHandEyeResidualVectorSize(vector)];
+		HandEyeResidual[] result = new HandEyeResidual[(int)Module1.GetHandEyeResidualVectorSize(vector)];
 		ulong index = 0UL;
 		checked
 		{
 			while (index < Module1.GetHandEyeResidualVectorSize(vector))
 			{
-				HandEyeResidual handEyeResidual = new HandEyeResidual(*Module1.GetHandEyeResidualVectorElement(vector, index));
-				result[(int)index] = handEyeResidual;
+				result[(int)index] = new HandEyeResidual(*Module1.GetHandEyeResidualVectorElement(vector, index));
 				index += 1UL;
 			}
 			return result;
@@ -1114,15 +1092,13 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static MultiCameraResidual[] ConvertMultiCameraResiduals(NativeLayouts.MultiCameraResidualVector* vector)
 	{
-		MultiCameraResidual[] result = null;
-		result = new MultiCameraResidual[(int)Module1.GetMultiCameraResidualVectorSize(vector)];
+		MultiCameraResidual[] result = new MultiCameraResidual[(int)Module1.GetMultiCameraResidualVectorSize(vector)];
 		ulong index = 0UL;
 		checked
 		{
 			while (index < Module1.GetMultiCameraResidualVectorSize(vector))
 			{
-				MultiCameraResidual multiCameraResidual = new MultiCameraResidual(*Module1.GetMultiCameraResidualVectorElement(vector, index));
-				result[(int)index] = multiCameraResidual;
+				result[(int)index] = new MultiCameraResidual(*Module1.GetMultiCameraResidualVectorElement(vector, index));
 				index += 1UL;
 			}
 			return result;

@@ -536,21 +536,16 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Despite its name, this returns the pointer to the smaller value: right only when *right &lt;
-    /// *left, otherwise left. When the values are equal it returns left.
+    /// Returns the pointer to the smaller value: right only when *right &lt; *left, otherwise
+    /// left. When the values are equal it returns left.
     /// </summary>
     internal static unsafe ulong* MinUnsignedPtr(ulong* left, ulong* right)
     {
-        ulong* result;
         if (*right < *left)
         {
-            result = right;
+            return right;
         }
-        else
-        {
-            result = left;
-        }
-        return result;
+        return left;
     }
 
     internal static unsafe CompressedPairOne* PassWideStringValue(CompressedPairOne* value)
@@ -625,16 +620,11 @@ internal partial class Module1
     /// </summary>
     internal static unsafe sbyte** MaxSbytePtrPtr(sbyte** left, sbyte** right)
     {
-        sbyte** result;
         if (*left < *right)
         {
-            result = right;
+            return right;
         }
-        else
-        {
-            result = left;
-        }
-        return result;
+        return left;
     }
 
     internal static unsafe sbyte* ForwardSbytePtr(sbyte* pointer)
@@ -731,20 +721,15 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void* AllocateElementStorage(ulong bytes)
     {
-        void* result;
         if (bytes >= 4096ul)
         {
-            result = AllocateLargeBytes(bytes);
+            return AllocateLargeBytes(bytes);
         }
-        else if (bytes != 0ul)
+        if (bytes != 0ul)
         {
-            result = AllocateBytes(bytes);
+            return AllocateBytes(bytes);
         }
-        else
-        {
-            result = null;
-        }
-        return result;
+        return null;
     }
 
     internal static unsafe void DestroyPointXYs(Galberio.PointXY* first, Galberio.PointXY* last, AllocatorPointXY* allocator)
@@ -990,7 +975,6 @@ internal partial class Module1
     /// </summary>
     internal static unsafe ulong GrowPointCapacity(PointXyzVector* vector, ulong newSize)
     {
-        ulong result;
         ulong oldCapacity = GetPointCapacity(vector);
         ulong maxSize = GetPointMaxSize(vector);
         // Written as oldCapacity > maxSize - oldCapacity/2 rather than oldCapacity + oldCapacity/2
@@ -998,22 +982,15 @@ internal partial class Module1
         // maximum, the result is maxSize even if newSize is larger.
         if (oldCapacity > maxSize - oldCapacity / 2ul)
         {
-            result = maxSize;
+            return maxSize;
         }
-        else
+        // This sum cannot overflow, because the check above has ruled that case out.
+        ulong geometric = oldCapacity + oldCapacity / 2ul;
+        if (geometric < newSize)
         {
-            // This sum cannot overflow, because the check above has ruled that case out.
-            ulong geometric = oldCapacity + oldCapacity / 2ul;
-            if (geometric < newSize)
-            {
-                result = newSize;
-            }
-            else
-            {
-                result = geometric;
-            }
+            return newSize;
         }
-        return result;
+        return geometric;
     }
 
     /// <summary>
@@ -1036,26 +1013,18 @@ internal partial class Module1
     /// </summary>
     internal static unsafe ulong GrowFiducialMarkerCapacity(FiducialMarkerVector* vector, ulong newSize)
     {
-        ulong result;
         ulong oldCapacity = GetFiducialMarkerCapacity(vector);
         ulong maxSize = GetFiducialMarkerMaxSize(vector);
         if (oldCapacity > maxSize - oldCapacity / 2ul)
         {
-            result = maxSize;
+            return maxSize;
         }
-        else
+        ulong geometric = oldCapacity + oldCapacity / 2ul;
+        if (geometric < newSize)
         {
-            ulong geometric = oldCapacity + oldCapacity / 2ul;
-            if (geometric < newSize)
-            {
-                result = newSize;
-            }
-            else
-            {
-                result = geometric;
-            }
+            return newSize;
         }
-        return result;
+        return geometric;
     }
 
     internal static unsafe Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* CopyFixedPlacementMarkers(FiducialMarkerVector* vector, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* first, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* last, Galberio.Experimental.Calibration.HandEyeLowDOF.FixedPlacementOfFiducialMarker* destination)
@@ -1081,26 +1050,18 @@ internal partial class Module1
     /// </summary>
     internal static unsafe ulong GrowInfieldCorrectionCapacity(InfieldCorrectionInputVector* vector, ulong newSize)
     {
-        ulong result;
         ulong oldCapacity = GetInfieldCorrectionCapacity(vector);
         ulong maxSize = GetInfieldCorrectionMaxSize(vector);
         if (oldCapacity > maxSize - oldCapacity / 2ul)
         {
-            result = maxSize;
+            return maxSize;
         }
-        else
+        ulong geometric = oldCapacity + oldCapacity / 2ul;
+        if (geometric < newSize)
         {
-            ulong geometric = oldCapacity + oldCapacity / 2ul;
-            if (geometric < newSize)
-            {
-                result = newSize;
-            }
-            else
-            {
-                result = geometric;
-            }
+            return newSize;
         }
-        return result;
+        return geometric;
     }
 
     internal static unsafe Galberio.Calibration.InfieldCorrectionInput* CopyInfieldCorrectionInputs(InfieldCorrectionInputVector* vector, Galberio.Calibration.InfieldCorrectionInput* first, Galberio.Calibration.InfieldCorrectionInput* last, Galberio.Calibration.InfieldCorrectionInput* destination)

@@ -9,7 +9,7 @@ using PointXyzVector = NativeLayouts.PointXYZVector;
 internal partial class Module1
 {
     /// <summary>
-    /// Treats the same record address first as the allocator part and then as the frame part, and
+    /// Treats the same record address first as the allocator part and then as the empty range, and
     /// sets up each in that order.
     /// </summary>
     internal static unsafe DetectionResultVectorPair* ResetDetectionResultRange(DetectionResultVectorPair* record, _Zero_then_variadic_args_t tag)
@@ -266,9 +266,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The locals are named the other way round: ConstructResolution takes width, then height, so
-    /// dimension 1 of the array becomes the width and dimension 0 the height. For example, a [480,
-    /// 640, 4] array gives width 640 and height 480. The third dimension is not used.
+    /// ConstructResolution takes width, then height, so dimension 1 of the array (its columns)
+    /// becomes the width and dimension 0 (its rows) the height. For example, a [480, 640, 4] array
+    /// gives width 640 and height 480. The third dimension is not used.
     /// </summary>
     internal static unsafe Galberio.Resolution* SetResolutionFromByteArray(Galberio.Resolution* resolution, byte[,,] array)
     {

@@ -37,7 +37,7 @@ internal partial class Module1
 
 	internal static unsafe void DisposeException(NativeLayouts.exception* self)
 	{
-		Module1.DestroyException((std.exception*)self);
+		DestroyException((std.exception*)self);
 	}
 
 	/// <summary>
@@ -48,14 +48,14 @@ internal partial class Module1
 	{
 		if (*(long*)self != *(long*)_Right)
 		{
-			Module1.DestroyIteratorBase((std._Iterator_base12*)self);
-			Module1.CopyIteratorBase((std._Iterator_base12*)self, (std._Iterator_base12*)_Right);
+			DestroyIteratorBase((std._Iterator_base12*)self);
+			CopyIteratorBase((std._Iterator_base12*)self, (std._Iterator_base12*)_Right);
 		}
 	}
 
 	internal static unsafe void OrphanIteratorBase(NativeLayouts._Iterator_base12* self)
 	{
-		Module1.DestroyIteratorBase((std._Iterator_base12*)self);
+		DestroyIteratorBase((std._Iterator_base12*)self);
 	}
 
 	/// <summary>
@@ -66,12 +66,12 @@ internal partial class Module1
 		long* iterator = (long*)self;
 		if (_Parent == null)
 		{
-			Module1.DestroyIteratorBase((std._Iterator_base12*)self);
+			DestroyIteratorBase((std._Iterator_base12*)self);
 		}
 		else if (iterator[0] != *(long*)_Parent)
 		{
 			long* proxy = *(long**)_Parent;
-			Module1.DestroyIteratorBase((std._Iterator_base12*)self);
+			DestroyIteratorBase((std._Iterator_base12*)self);
 			iterator[1] = proxy[1];
 			proxy[1] = (long)self;
 			iterator[0] = (long)proxy;
@@ -80,32 +80,32 @@ internal partial class Module1
 
 	internal static unsafe void OrphanAllContainer(NativeLayouts._Container_base12* self)
 	{
-		Module1.OrphanAllContainer((std._Container_base12*)self);
+		OrphanAllContainer((std._Container_base12*)self);
 	}
 
 	internal static unsafe void SwapContainerProxy(NativeLayouts._Container_base12* self, NativeLayouts._Container_base12* other)
 	{
-		Module1.SwapContainerProxy((std._Container_base12*)self, (std._Container_base12*)other);
+		SwapContainerProxy((std._Container_base12*)self, (std._Container_base12*)other);
 	}
 
 	internal static unsafe void AssignSr(NativeLayouts.sr* self, NativeLayouts.sr* other)
 	{
-		Module1.RelinkIteratorBase((NativeLayouts._Iterator_base12*)self, (NativeLayouts._Iterator_base12*)other);
+		RelinkIteratorBase((NativeLayouts._Iterator_base12*)self, (NativeLayouts._Iterator_base12*)other);
 	}
 
 	internal static unsafe void CopySl(NativeLayouts.sl* self, NativeLayouts.sl* other)
 	{
-		Module1.CopyIteratorBase((std._Iterator_base12*)self, (std._Iterator_base12*)other);
+		CopyIteratorBase((std._Iterator_base12*)self, (std._Iterator_base12*)other);
 	}
 
 	internal static unsafe void CopySs(NativeLayouts.ss* self, NativeLayouts.ss* other)
 	{
-		Module1.CopyIteratorBase((std._Iterator_base12*)self, (std._Iterator_base12*)other);
+		CopyIteratorBase((std._Iterator_base12*)self, (std._Iterator_base12*)other);
 	}
 
 	internal static unsafe void CopySt(NativeLayouts.st* self, NativeLayouts.st* other)
 	{
-		Module1.CopyIteratorBase((std._Iterator_base12*)self, (std._Iterator_base12*)other);
+		CopyIteratorBase((std._Iterator_base12*)self, (std._Iterator_base12*)other);
 	}
 
 	/// <summary>
@@ -113,12 +113,12 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void ReleaseVx(NativeLayouts.vx* self)
 	{
-		Module1.SharedPtrRelease(self);
+		SharedPtrRelease(self);
 	}
 
 	internal static unsafe void ReleaseUh(NativeLayouts.uh* self)
 	{
-		Module1.SharedPtrRelease(self);
+		SharedPtrRelease(self);
 	}
 
 	internal static unsafe void ConstructColorRgbaBase(Galberio.ColorRgbaBase* self, byte red, byte green, byte blue, byte alpha)
@@ -132,42 +132,42 @@ internal partial class Module1
 
 	internal static unsafe ulong GetIntVectorSize(NativeLayouts.IntVector* self)
 	{
-		return Module1.VectorSize<int>(self);
+		return VectorSize<int>(self);
 	}
 
 	internal static unsafe int* GetIntVectorElement(NativeLayouts.IntVector* self, ulong _Pos)
 	{
-		return Module1.VectorElement<int>(self, _Pos);
+		return VectorElement<int>(self, _Pos);
 	}
 
 	internal static unsafe ulong GetHandEyeResidualVectorSize(NativeLayouts.HandEyeResidualVector* self)
 	{
-		return Module1.VectorSize<Galberio.Calibration.HandEyeResidual>(self);
+		return VectorSize<Galberio.Calibration.HandEyeResidual>(self);
 	}
 
 	internal static unsafe Galberio.Calibration.HandEyeResidual* GetHandEyeResidualVectorElement(NativeLayouts.HandEyeResidualVector* self, ulong _Pos)
 	{
-		return Module1.VectorElement<Galberio.Calibration.HandEyeResidual>(self, _Pos);
+		return VectorElement<Galberio.Calibration.HandEyeResidual>(self, _Pos);
 	}
 
 	internal static unsafe ulong GetMultiCameraResidualVectorSize(NativeLayouts.MultiCameraResidualVector* self)
 	{
-		return Module1.VectorSize<Galberio.Calibration.MultiCameraResidual>(self);
+		return VectorSize<Galberio.Calibration.MultiCameraResidual>(self);
 	}
 
 	internal static unsafe Galberio.Calibration.MultiCameraResidual* GetMultiCameraResidualVectorElement(NativeLayouts.MultiCameraResidualVector* self, ulong _Pos)
 	{
-		return Module1.VectorElement<Galberio.Calibration.MultiCameraResidual>(self, _Pos);
+		return VectorElement<Galberio.Calibration.MultiCameraResidual>(self, _Pos);
 	}
 
 	internal static unsafe ulong GetStringLength(NativeLayouts.SignedByteString* self)
 	{
-		return Module1.GetNarrowStringSize(self);
+		return GetNarrowStringSize(self);
 	}
 
 	internal static unsafe void DestroySignedByteString(NativeLayouts.SignedByteString* self)
 	{
-		Module1.DestroyNarrowStringValue((std.NarrowStringValue*)self);
+		DestroyNarrowStringValue((std.NarrowStringValue*)self);
 	}
 
 	/// <summary>
@@ -176,11 +176,11 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe void CopySignedByteString(NativeLayouts.SignedByteString* self, NativeLayouts.SignedByteString* other)
 	{
-		Module1.ConstructNarrowStringValue((std.NarrowStringValue*)self);
-		std._Container_proxy* proxy = Module1.AllocateContainerProxies(null, 1UL);
-		Module1.ConstructContainerProxy(proxy, (std._Container_base12*)self);
+		ConstructNarrowStringValue((std.NarrowStringValue*)self);
+		std._Container_proxy* proxy = AllocateContainerProxies(null, 1UL);
+		ConstructContainerProxy(proxy, (std._Container_base12*)self);
 		*(std._Container_proxy**)self = proxy;
-		Module1.AppendNarrowChars(self, Module1.GetStringData(other), Module1.GetNarrowStringSize(other));
+		AppendNarrowChars(self, GetStringData(other), GetNarrowStringSize(other));
 	}
 
 	/// <summary>
@@ -188,7 +188,7 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe string MarshalNarrowCharsToString(sbyte* _src, ulong _size)
 	{
-		ulong destSize = Module1.GetWideCharCount(_src, _size);
+		ulong destSize = GetWideCharCount(_src, _size);
 		if (destSize == 1UL)
 		{
 			return string.Empty;
@@ -196,7 +196,7 @@ internal partial class Module1
 		char[] buffer = new char[destSize];
 		fixed (char* dest = buffer)
 		{
-			if (Module1.MultiByteToWideChar(3U, 0U, _src, (int)_size, (long)dest, (int)destSize) == 0)
+			if (MultiByteToWideChar(3U, 0U, _src, (int)_size, (long)dest, (int)destSize) == 0)
 			{
 				throw new ArgumentException("Conversion from MultiByte to WideChar failed.  Please check the content of the string and/or locale settings.");
 			}
@@ -207,16 +207,16 @@ internal partial class Module1
 	// A filesystem path is its text, a wide string.
 	internal static unsafe void DestroyWideString(NativeLayouts.WideString* self)
 	{
-		Module1.DestroyWideStringValue((std.WideStringValue*)self);
+		DestroyWideStringValue((std.WideStringValue*)self);
 	}
 
 	internal static unsafe void CopyWideString(NativeLayouts.WideString* self, NativeLayouts.WideString* other)
 	{
-		Module1.ConstructWideStringValue((std.WideStringValue*)self);
-		std._Container_proxy* proxy = Module1.AllocateContainerProxies(null, 1UL);
-		Module1.ConstructContainerProxy(proxy, (std._Container_base12*)self);
+		ConstructWideStringValue((std.WideStringValue*)self);
+		std._Container_proxy* proxy = AllocateContainerProxies(null, 1UL);
+		ConstructContainerProxy(proxy, (std._Container_base12*)self);
 		*(std._Container_proxy**)self = proxy;
-		Module1.AssignWideString(self, other);
+		AssignWideString(self, other);
 	}
 
 	/// <summary>
@@ -232,23 +232,23 @@ internal partial class Module1
 			return;
 		}
 		ulong size = *(ulong*)(source + 24);
-		char* chars = Module1.IsLargeWideString((std.WideStringValue*)other) ? *(char**)(source + 8) : (char*)(source + 8);
+		char* chars = IsLargeWideString((std.WideStringValue*)other) ? *(char**)(source + 8) : (char*)(source + 8);
 		ulong capacity = *(ulong*)(target + 32);
-		char* buffer = Module1.IsLargeWideString((std.WideStringValue*)self) ? *(char**)(target + 8) : (char*)(target + 8);
+		char* buffer = IsLargeWideString((std.WideStringValue*)self) ? *(char**)(target + 8) : (char*)(target + 8);
 		if (size > capacity)
 		{
 			ulong newCapacity = Math.Max(size | 7UL, capacity + capacity / 2UL);
-			char* block = Module1.AllocateWideChars(null, newCapacity + 1UL);
-			Module1.OrphanAllContainer((std._Container_base12*)self);
-			if (Module1.IsLargeWideString((std.WideStringValue*)self))
+			char* block = AllocateWideChars(null, newCapacity + 1UL);
+			OrphanAllContainer((std._Container_base12*)self);
+			if (IsLargeWideString((std.WideStringValue*)self))
 			{
-				Module1.DeallocateWideChars(null, buffer, capacity + 1UL);
+				DeallocateWideChars(null, buffer, capacity + 1UL);
 			}
 			*(char**)(target + 8) = block;
 			*(ulong*)(target + 32) = newCapacity;
 			buffer = block;
 		}
-		Module1.CopyWideChars(buffer, chars, size);
+		CopyWideChars(buffer, chars, size);
 		buffer[size] = '\0';
 		*(ulong*)(target + 24) = size;
 	}

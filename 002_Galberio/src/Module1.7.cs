@@ -3,8 +3,8 @@ using NativeLayouts;
 internal partial class Module1
 {
     /// <summary>
-    /// Allocation path for blocks of 4096 bytes or more; 001_part's AllocateAlignedLargeBlock aligns them and DeallocateStorage frees
-    /// them again.
+    /// Allocation path for blocks of 4096 bytes or more; 001_part's AllocateAlignedLargeBlock
+    /// aligns them and DeallocateStorage frees them again.
     /// </summary>
     internal static unsafe void* AllocateLargeBytes(ulong bytes)
     {
@@ -586,7 +586,7 @@ internal partial class Module1
     /// <summary>
     /// vector&lt;Acquisition&gt;::push_back: the 64-byte acquisitions are plain values. With no room
     /// left the storage grows by half (at least by one), the new element is placed first, the old
-    /// ones are copied behind it and their storage is freed.
+    /// ones are copied in front of it and their storage is freed.
     /// </summary>
     internal static unsafe void PushBackSettingsAcquisition(AcquisitionVector* vector, Galberio.Settings.Acquisition* acquisition)
     {

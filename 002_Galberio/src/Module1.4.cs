@@ -222,7 +222,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructByte(AllocatorByte* allocator, byte* pointer, byte* source)
     {
-        *(byte*)PlacementNew(1ul, ByteIteratorToVoid(pointer)) = *ForwardBytePtr(source);
+        *(byte*)PlacementNew(sizeof(byte), ByteIteratorToVoid(pointer)) = *ForwardBytePtr(source);
     }
 
     internal static unsafe AllocatorContainerProxy* RebindFromByteAllocator(AllocatorContainerProxy* allocator, AllocatorByte* source)
@@ -481,7 +481,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void ConstructInt(AllocatorInt* allocator, int* pointer, int* source)
     {
-        *(int*)PlacementNew(4ul, IntIteratorToVoid(pointer)) = *ForwardIntArg(source);
+        *(int*)PlacementNew(sizeof(int), IntIteratorToVoid(pointer)) = *ForwardIntArg(source);
     }
 
     internal static unsafe AllocatorContainerProxy* RebindFromIntAllocator(AllocatorContainerProxy* allocator, AllocatorInt* source)
@@ -707,7 +707,7 @@ internal partial class Module1
     {
         // Checking before multiplying is what keeps the product from overflowing; once the
         // multiply has wrapped, the result can no longer be told apart from a valid size.
-        if (count > 1152921504606846975ul)
+        if (count > ulong.MaxValue / 16ul)
         {
             ThrowBadArrayNewLength();
         }
@@ -746,7 +746,7 @@ internal partial class Module1
     /// </summary>
     internal static ulong ComputeAllocSize12(ulong count)
     {
-        if (count > 1537228672809129301ul)
+        if (count > ulong.MaxValue / 12ul)
         {
             ThrowBadArrayNewLength();
         }
@@ -758,7 +758,7 @@ internal partial class Module1
     /// </summary>
     internal static ulong ComputeAllocSize200(ulong count)
     {
-        if (count > 92233720368547758ul)
+        if (count > ulong.MaxValue / 200ul)
         {
             ThrowBadArrayNewLength();
         }
@@ -770,7 +770,7 @@ internal partial class Module1
     /// </summary>
     internal static ulong ComputeAllocSize680(ulong count)
     {
-        if (count > 27127564814278752ul)
+        if (count > ulong.MaxValue / 680ul)
         {
             ThrowBadArrayNewLength();
         }
@@ -786,7 +786,7 @@ internal partial class Module1
     /// </summary>
     internal static ulong ComputeAllocSize4(ulong count)
     {
-        if (count > 4611686018427387903ul)
+        if (count > ulong.MaxValue / 4ul)
         {
             ThrowBadArrayNewLength();
         }
@@ -802,7 +802,7 @@ internal partial class Module1
     /// </summary>
     internal static ulong ComputeAllocSize64(ulong count)
     {
-        if (count > 288230376151711743ul)
+        if (count > ulong.MaxValue / 64ul)
         {
             ThrowBadArrayNewLength();
         }
@@ -819,7 +819,7 @@ internal partial class Module1
     /// </summary>
     internal static ulong ComputeAllocSize8(ulong count)
     {
-        if (count > 2305843009213693951ul)
+        if (count > ulong.MaxValue / 8ul)
         {
             ThrowBadArrayNewLength();
         }
@@ -847,7 +847,7 @@ internal partial class Module1
     /// </summary>
     internal static ulong ComputeAllocSize2(ulong count)
     {
-        if (count > 9223372036854775807ul)
+        if (count > long.MaxValue)
         {
             ThrowBadArrayNewLength();
         }

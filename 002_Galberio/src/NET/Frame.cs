@@ -40,31 +40,15 @@ namespace Galberio.NET
                 return;
             }
 
-            var existingPointCloud = m_pointCloud;
-            
-            if(existingPointCloud != null)
+            if(m_pointCloud != null)
             {
-                var pointCloud = m_pointCloud;
-                
-                if(pointCloud != null)
-                {
-                    pointCloud.Dispose();
-                }
-                
+                m_pointCloud.Dispose();
                 m_pointCloud = null;
             }
 
-            var existingFrame2D = m_frame2D;
-            
-            if(existingFrame2D != null)
+            if(m_frame2D != null)
             {
-                var frame2D = m_frame2D;
-                
-                if(frame2D != null)
-                {
-                    ((IDisposable)frame2D).Dispose();
-                }
-                
+                m_frame2D.Dispose();
                 m_frame2D = null;
             }
 
@@ -79,18 +63,12 @@ namespace Galberio.NET
             {
                 var ownerPtr = m_pClass;
 
-                void* deletedPtr;
-                
                 if(ownerPtr != null)
                 {
-                    deletedPtr = Module1.DeleteFrame(ownerPtr, 1U);
-                }
-                else
-                {
-                    deletedPtr = (void*)0L;
+                    Module1.DeleteFrame(ownerPtr, 1U);
                 }
                 
-                m_pClass = (Galberio.Frame*)0L;
+                m_pClass = null;
             
                 GC.KeepAlive(this);
             }

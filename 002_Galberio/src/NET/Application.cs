@@ -55,18 +55,12 @@ namespace Galberio.NET
 
                 Galberio.Application* ownerPtr = m_pClass;
 
-                void* deletedPtr;
-                
                 if(ownerPtr != null)
                 {
-                    deletedPtr = Module1.DeleteApplication(ownerPtr, 1U);
-                }
-                else
-                {
-                    deletedPtr = (void*)0L;
+                    Module1.DeleteApplication(ownerPtr, 1U);
                 }
                 
-                m_pClass = (Galberio.Application*)0L;
+                m_pClass = null;
             
                 m_isDisposed = true;
             }

@@ -46,18 +46,12 @@ namespace Galberio.NET
             {
                 var ownerPtr = m_pClass;
 
-                void* deletedPtr;
-                
                 if(ownerPtr != null)
                 {
-                    deletedPtr = Module1.DeleteCamera(ownerPtr, 1U);
-                }
-                else
-                {
-                    deletedPtr = (void*)0L;
+                    Module1.DeleteCamera(ownerPtr, 1U);
                 }
                 
-                m_pClass = (Galberio.Camera*)0L;
+                m_pClass = null;
             
                 GC.KeepAlive(this);
             }

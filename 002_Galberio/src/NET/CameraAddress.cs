@@ -43,18 +43,12 @@ namespace Galberio.NET
             {
                 var ownerPtr = m_pClass;
 
-                void* deletedPtr;
-                
                 if(ownerPtr != null)
                 {
-                    deletedPtr = Module1.DeleteCameraAddress(ownerPtr, 1U);
-                }
-                else
-                {
-                    deletedPtr = (void*)0L;
+                    Module1.DeleteCameraAddress(ownerPtr, 1U);
                 }
                 
-                m_pClass = (Galberio.CameraAddress*)0L;
+                m_pClass = null;
             
                 GC.KeepAlive(this);
             }

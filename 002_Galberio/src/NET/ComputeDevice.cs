@@ -55,18 +55,12 @@ namespace Galberio.NET
             {
                 var ownerPtr = m_pClass;
 
-                void* deletedPtr;
-                
                 if(ownerPtr != null)
                 {
-                    deletedPtr = Module1.DeleteComputeDevice(ownerPtr, 1U);
-                }
-                else
-                {
-                    deletedPtr = (void*)0L;
+                    Module1.DeleteComputeDevice(ownerPtr, 1U);
                 }
                 
-                m_pClass = (Galberio.ComputeDevice*)0L;
+                m_pClass = null;
             
                 GC.KeepAlive(this);
             }

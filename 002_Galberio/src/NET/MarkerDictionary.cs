@@ -32,18 +32,12 @@ namespace Galberio.NET
             {
                 var ownerPtr = m_pClass;
 
-                void* deletedPtr;
-                
                 if(ownerPtr != null)
                 {
-                    deletedPtr = Module1.DeleteMarkerDictionary(ownerPtr, 1U);
-                }
-                else
-                {
-                    deletedPtr = (void*)0L;
+                    Module1.DeleteMarkerDictionary(ownerPtr, 1U);
                 }
                 
-                m_pClass = (Galberio.Calibration.MarkerDictionary*)0L;
+                m_pClass = null;
             
                 GC.KeepAlive(this);
             }

@@ -50,18 +50,12 @@ namespace Galberio.NET
             {
                 var ownerPtr = m_pClass;
 
-                void* deletedPtr;
-                
                 if(ownerPtr != null)
                 {
-                    deletedPtr = Module1.DeletePointCloud(ownerPtr, 1U);
-                }
-                else
-                {
-                    deletedPtr = (void*)0L;
+                    Module1.DeletePointCloud(ownerPtr, 1U);
                 }
                 
-                m_pClass = (Galberio.PointCloud*)0L;
+                m_pClass = null;
             
                 GC.KeepAlive(this);
             }

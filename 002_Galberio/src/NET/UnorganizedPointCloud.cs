@@ -43,18 +43,12 @@ namespace Galberio.NET
             {
                 var ownerPtr = m_pClass;
 
-                void* deletedPtr;
-                
                 if(ownerPtr != null)
                 {
-                    deletedPtr = Module1.DeleteUnorganizedPointCloud(ownerPtr, 1U);
-                }
-                else
-                {
-                    deletedPtr = (void*)0L;
+                    Module1.DeleteUnorganizedPointCloud(ownerPtr, 1U);
                 }
                 
-                m_pClass = (Galberio.UnorganizedPointCloud*)0L;
+                m_pClass = null;
             
                 GC.KeepAlive(this);
             }

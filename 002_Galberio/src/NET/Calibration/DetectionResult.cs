@@ -65,18 +65,12 @@ namespace Galberio.NET.Calibration
             {
                 var ownerPtr = m_pClass;
 
-                void* deletedPtr;
-                
                 if(ownerPtr != null)
                 {
-                    deletedPtr = Module1.DeleteDetectionResult(ownerPtr, 1U);
-                }
-                else
-                {
-                    deletedPtr = (void*)0L;
+                    Module1.DeleteDetectionResult(ownerPtr, 1U);
                 }
                 
-                m_pClass = (Galberio.Calibration.DetectionResult*)0L;
+                m_pClass = null;
             
                 GC.KeepAlive(this);
             }

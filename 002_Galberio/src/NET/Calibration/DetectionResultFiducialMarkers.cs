@@ -55,18 +55,12 @@ namespace Galberio.NET.Calibration
             {
                 var ownerPtr = m_pClass;
 
-                void* deletedPtr;
-                
                 if(ownerPtr != null)
                 {
-                    deletedPtr = Module1.DeleteDetectionResultFiducialMarkers(ownerPtr, 1U);
-                }
-                else
-                {
-                    deletedPtr = (void*)0L;
+                    Module1.DeleteDetectionResultFiducialMarkers(ownerPtr, 1U);
                 }
                 
-                m_pClass = (Galberio.Calibration.DetectionResultFiducialMarkers*)0L;
+                m_pClass = null;
             
                 GC.KeepAlive(this);
             }

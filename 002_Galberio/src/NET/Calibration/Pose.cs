@@ -13,13 +13,7 @@ namespace Galberio.NET.Calibration
         {
             if (poseArray.Length != 16)
             {
-                int elementCount = poseArray.Length;
-                
-                string closingParenthesis = ")";
-                
-                string message = "Given pose array should have 16 elements (Got " + elementCount + closingParenthesis;
-                
-                throw new System.ArgumentException(message);
+                throw new System.ArgumentException("Given pose array should have 16 elements (Got " + poseArray.Length + ")");
             }
         }
         
@@ -27,12 +21,7 @@ namespace Galberio.NET.Calibration
         {
             if (poseArray.Length != 16)
             {
-                string closingParenthesis = ")";
-                int elementCount = poseArray.Length;
-                
-                string message = "Given pose array should have 16 elements (Got " + elementCount + closingParenthesis;
-                
-                throw new System.ArgumentException(message);
+                throw new System.ArgumentException("Given pose array should have 16 elements (Got " + poseArray.Length + ")");
             }
         }
 
@@ -82,7 +71,7 @@ namespace Galberio.NET.Calibration
             {
                 Module1.delete(m_pClass, 64U);
             
-                m_pClass = (Galberio.Calibration.Pose*)0L;
+                m_pClass = null;
             
                 GC.KeepAlive(this);
             }

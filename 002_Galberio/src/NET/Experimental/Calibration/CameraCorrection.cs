@@ -33,14 +33,12 @@ namespace Galberio.NET.Experimental.Calibration
         /// </summary>
         unsafe void DoDisposeUnmanagedResources()
         {
-            Galberio.Experimental.Calibration.CameraCorrection* ownerPtr;
-
-            ownerPtr = m_pClass;
-            if (ownerPtr != (Galberio.Experimental.Calibration.CameraCorrection*)0)
+            Galberio.Experimental.Calibration.CameraCorrection* ownerPtr = m_pClass;
+            if (ownerPtr != null)
             {
                 DeleteNative(ownerPtr);
             }
-            m_pClass = (Galberio.Experimental.Calibration.CameraCorrection*)0;
+            m_pClass = null;
             // Prevents collection of the wrapper while the native delete is still running.
             GC.KeepAlive(this);
         }
@@ -50,10 +48,7 @@ namespace Galberio.NET.Experimental.Calibration
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool isDisposed;
-
-                isDisposed = m_isDisposed;
-                return isDisposed;
+                return m_isDisposed;
             }
         }
 
@@ -62,10 +57,7 @@ namespace Galberio.NET.Experimental.Calibration
         /// </summary>
         public unsafe Galberio.Experimental.Calibration.CameraCorrection* GetNativePtr()
         {
-            Galberio.Experimental.Calibration.CameraCorrection* nativePtr;
-
-            nativePtr = m_pClass;
-            return nativePtr;
+            return m_pClass;
         }
 
         /// <summary>

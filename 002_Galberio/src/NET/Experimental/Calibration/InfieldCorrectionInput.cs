@@ -46,14 +46,12 @@ namespace Galberio.NET.Experimental.Calibration
         /// </summary>
         unsafe void DoDisposeUnmanagedResources()
         {
-            Galberio.Experimental.Calibration.InfieldCorrectionInput* ownerPtr;
-
-            ownerPtr = m_pClass;
-            if (ownerPtr != (Galberio.Experimental.Calibration.InfieldCorrectionInput*)0)
+            Galberio.Experimental.Calibration.InfieldCorrectionInput* ownerPtr = m_pClass;
+            if (ownerPtr != null)
             {
                 DeleteNative(ownerPtr);
             }
-            m_pClass = (Galberio.Experimental.Calibration.InfieldCorrectionInput*)0;
+            m_pClass = null;
             // Keeps this wrapper reachable until the native delete has returned, so a finalizer
             // cannot run on it mid-call.
             GC.KeepAlive(this);
@@ -64,10 +62,7 @@ namespace Galberio.NET.Experimental.Calibration
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool isDisposed;
-
-                isDisposed = m_isDisposed;
-                return isDisposed;
+                return m_isDisposed;
             }
         }
 
@@ -77,10 +72,7 @@ namespace Galberio.NET.Experimental.Calibration
         /// </summary>
         public unsafe Galberio.Experimental.Calibration.InfieldCorrectionInput* GetNativePtr()
         {
-            Galberio.Experimental.Calibration.InfieldCorrectionInput* nativePtr;
-
-            nativePtr = m_pClass;
-            return nativePtr;
+            return m_pClass;
         }
 
         /// <summary>

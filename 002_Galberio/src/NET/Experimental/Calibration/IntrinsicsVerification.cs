@@ -33,14 +33,12 @@ namespace Galberio.NET.Experimental.Calibration
         /// </summary>
         unsafe void DoDisposeUnmanagedResources()
         {
-            Galberio.Experimental.Calibration.AccuracyEstimate* ownerPtr;
-
-            ownerPtr = m_pClass;
-            if (ownerPtr != (Galberio.Experimental.Calibration.AccuracyEstimate*)0)
+            Galberio.Experimental.Calibration.AccuracyEstimate* ownerPtr = m_pClass;
+            if (ownerPtr != null)
             {
                 DeleteNative(ownerPtr);
             }
-            m_pClass = (Galberio.Experimental.Calibration.AccuracyEstimate*)0;
+            m_pClass = null;
             // Stops the wrapper being collected before the native delete returns.
             GC.KeepAlive(this);
         }
@@ -50,10 +48,7 @@ namespace Galberio.NET.Experimental.Calibration
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool isDisposed;
-
-                isDisposed = m_isDisposed;
-                return isDisposed;
+                return m_isDisposed;
             }
         }
 
@@ -62,10 +57,7 @@ namespace Galberio.NET.Experimental.Calibration
         /// </summary>
         public unsafe Galberio.Experimental.Calibration.AccuracyEstimate* GetNativePtr()
         {
-            Galberio.Experimental.Calibration.AccuracyEstimate* nativePtr;
-
-            nativePtr = m_pClass;
-            return nativePtr;
+            return m_pClass;
         }
 
         /// <summary>
@@ -120,14 +112,12 @@ namespace Galberio.NET.Experimental.Calibration
         /// </summary>
         unsafe void DoDisposeUnmanagedResources()
         {
-            Galberio.Experimental.Calibration.CameraVerification* ownerPtr;
-
-            ownerPtr = m_pClass;
-            if (ownerPtr != (Galberio.Experimental.Calibration.CameraVerification*)0)
+            Galberio.Experimental.Calibration.CameraVerification* ownerPtr = m_pClass;
+            if (ownerPtr != null)
             {
                 DeleteNative(ownerPtr);
             }
-            m_pClass = (Galberio.Experimental.Calibration.CameraVerification*)0;
+            m_pClass = null;
             // Keeps this object alive across the native delete call.
             GC.KeepAlive(this);
         }
@@ -137,10 +127,7 @@ namespace Galberio.NET.Experimental.Calibration
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool isDisposed;
-
-                isDisposed = m_isDisposed;
-                return isDisposed;
+                return m_isDisposed;
             }
         }
 
@@ -149,10 +136,7 @@ namespace Galberio.NET.Experimental.Calibration
         /// </summary>
         public unsafe Galberio.Experimental.Calibration.CameraVerification* GetNativePtr()
         {
-            Galberio.Experimental.Calibration.CameraVerification* nativePtr;
-
-            nativePtr = m_pClass;
-            return nativePtr;
+            return m_pClass;
         }
 
         /// <summary>

@@ -64,10 +64,7 @@ namespace Galberio.NET
                 /// </summary>
                 private void DisposeOnce()
                 {
-                    if (m_isDisposed)
-                    {
-                    }
-                    else
+                    if (!m_isDisposed)
                     {
                         ReleaseNative();
                         m_isDisposed = true;
@@ -93,9 +90,7 @@ namespace Galberio.NET
                 /// </summary>
                 unsafe public Galberio.Settings2D.Acquisition.Aperture* GetNativePtr()
                 {
-                    {
-                        return m_pClass;
-                    }
+                    return m_pClass;
                 }
 
                 public bool IsDisposed
@@ -103,9 +98,7 @@ namespace Galberio.NET
                     [return: MarshalAsAttribute(UnmanagedType.U1)]
                     get
                     {
-                        {
-                            return m_isDisposed;
-                        }
+                        return m_isDisposed;
                     }
                 }
 
@@ -114,8 +107,7 @@ namespace Galberio.NET
                 /// reach this method's handlers instead of tearing the process down unseen.
                 /// </summary>
                 [HandleProcessCorruptedStateExceptions]
-                protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)]
-				bool disposing)
+                protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool disposing)
                 {
                     // With disposing true, the call goes through the guarded path that checks and
                     // sets m_isDisposed. With false, the native destructor is called directly,
@@ -154,10 +146,7 @@ namespace Galberio.NET
 
                 private void DisposeOnce()
                 {
-                    if (m_isDisposed)
-                    {
-                    }
-                    else
+                    if (!m_isDisposed)
                     {
                         ReleaseNative();
                         m_isDisposed = true;
@@ -175,9 +164,7 @@ namespace Galberio.NET
 
                 unsafe public Galberio.Settings2D.Acquisition.Brightness* GetNativePtr()
                 {
-                    {
-                        return m_pClass;
-                    }
+                    return m_pClass;
                 }
 
                 public bool IsDisposed
@@ -185,15 +172,12 @@ namespace Galberio.NET
                     [return: MarshalAsAttribute(UnmanagedType.U1)]
                     get
                     {
-                        {
-                            return m_isDisposed;
-                        }
+                        return m_isDisposed;
                     }
                 }
 
                 [HandleProcessCorruptedStateExceptions]
-                protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)]
-				bool disposing)
+                protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool disposing)
                 {
                     if (disposing)
                     {
@@ -225,10 +209,7 @@ namespace Galberio.NET
 
                 private void DisposeOnce()
                 {
-                    if (m_isDisposed)
-                    {
-                    }
-                    else
+                    if (!m_isDisposed)
                     {
                         ReleaseNative();
                         m_isDisposed = true;
@@ -246,9 +227,7 @@ namespace Galberio.NET
 
                 unsafe public Galberio.Settings2D.Acquisition.ExposureTime* GetNativePtr()
                 {
-                    {
-                        return m_pClass;
-                    }
+                    return m_pClass;
                 }
 
                 public bool IsDisposed
@@ -256,15 +235,12 @@ namespace Galberio.NET
                     [return: MarshalAsAttribute(UnmanagedType.U1)]
                     get
                     {
-                        {
-                            return m_isDisposed;
-                        }
+                        return m_isDisposed;
                     }
                 }
 
                 [HandleProcessCorruptedStateExceptions]
-                protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)]
-				bool disposing)
+                protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool disposing)
                 {
                     if (disposing)
                     {
@@ -296,10 +272,7 @@ namespace Galberio.NET
 
                 private void DisposeOnce()
                 {
-                    if (m_isDisposed)
-                    {
-                    }
-                    else
+                    if (!m_isDisposed)
                     {
                         ReleaseNative();
                         m_isDisposed = true;
@@ -316,9 +289,7 @@ namespace Galberio.NET
 
                 unsafe public Galberio.Settings2D.Acquisition.Gain* GetNativePtr()
                 {
-                    {
-                        return m_pClass;
-                    }
+                    return m_pClass;
                 }
 
                 public bool IsDisposed
@@ -326,15 +297,12 @@ namespace Galberio.NET
                     [return: MarshalAsAttribute(UnmanagedType.U1)]
                     get
                     {
-                        {
-                            return m_isDisposed;
-                        }
+                        return m_isDisposed;
                     }
                 }
 
                 [HandleProcessCorruptedStateExceptions]
-                protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)]
-				bool disposing)
+                protected virtual void Dispose([MarshalAsAttribute(UnmanagedType.U1)] bool disposing)
                 {
                     if (disposing)
                     {

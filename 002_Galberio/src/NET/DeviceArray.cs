@@ -56,7 +56,6 @@ namespace Galberio.NET
 		/// </summary>
 		internal DeviceArray(IDeviceArrayWrapper<NETFormat> wrapper)
 		{
-			m_pClass = null;
 			m_isDisposed = false;
 			m_pClass = wrapper;
 		}

@@ -15,7 +15,6 @@ namespace Galberio.NET
         protected bool m_isDisposed;
         private protected Image(RgbaImageWrapper imageWrapper)
         {
-            m_pClass = null;
             m_isDisposed = false;
             // The cast goes through object because the generic target type cannot be converted to
             // directly. If the wrapper does not implement the interface for this NETPixelFormat,
@@ -25,28 +24,24 @@ namespace Galberio.NET
 
         private protected Image(BgraImageWrapper imageWrapper)
         {
-            m_pClass = null;
             m_isDisposed = false;
             m_pClass = (IImageWrapper<NETPixelFormat>)(object)imageWrapper;
         }
 
         private protected Image(SrgbImageWrapper imageWrapper)
         {
-            m_pClass = null;
             m_isDisposed = false;
             m_pClass = (IImageWrapper<NETPixelFormat>)(object)imageWrapper;
         }
 
         private protected Image(RgbaSrgbImageWrapper imageWrapper)
         {
-            m_pClass = null;
             m_isDisposed = false;
             m_pClass = (IImageWrapper<NETPixelFormat>)(object)imageWrapper;
         }
 
         private protected Image(BgraSrgbImageWrapper imageWrapper)
         {
-            m_pClass = null;
             m_isDisposed = false;
             m_pClass = (IImageWrapper<NETPixelFormat>)(object)imageWrapper;
         }

@@ -8,8 +8,7 @@ namespace Galberio.NET
         /// </summary>
         public static unsafe float[,] ToFloatArray2D(NativeMatrix* matrix)
         {
-            float[,] array = null;
-            array = new float[4, 4];
+            float[,] array = new float[4, 4];
             for(ulong row = 0; row < 4; row++)
             {
                 for(ulong col = 0; col < 4; col++)

@@ -14,7 +14,7 @@ namespace Galberio.NET
         {
             unsafe
             {
-                m_pClass = (Galberio.Application*)0L;
+                m_pClass = null;
             }
         }
 

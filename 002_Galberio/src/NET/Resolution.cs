@@ -43,7 +43,7 @@ namespace Galberio.NET
                 // The second argument is 16 for the resolution type, and this call has no null
                 // check before it.
                 Module1.delete(m_pClass, 16);
-                m_pClass = (Galberio.Resolution*)0;
+                m_pClass = null;
                 // Keeps this wrapper reachable until the native delete has returned.
                 GC.KeepAlive(this);
             }
@@ -64,10 +64,7 @@ namespace Galberio.NET
         /// </summary>
         public unsafe Galberio.Resolution* GetNativePtr()
         {
-            unsafe
-            {
-                return m_pClass;
-            }
+            return m_pClass;
         }
 
         /// <summary>

@@ -85,7 +85,14 @@ namespace Galberio.NET.Calibration
             // Disposing is true for an explicit Dispose call, which goes through the once-only
             // flag. The false path frees the native memory directly and leaves IsDisposed
             // unchanged.
-            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing)
+            {
+                SafeRelease();
+            }
+            else
+            {
+                ReleaseNative();
+            }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -175,7 +182,14 @@ namespace Galberio.NET.Calibration
         protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing)
+            {
+                SafeRelease();
+            }
+            else
+            {
+                ReleaseNative();
+            }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -247,7 +261,14 @@ namespace Galberio.NET.Calibration
         protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing)
+            {
+                SafeRelease();
+            }
+            else
+            {
+                ReleaseNative();
+            }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -353,7 +374,14 @@ namespace Galberio.NET.Calibration
         protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing)
+            {
+                SafeRelease();
+            }
+            else
+            {
+                ReleaseNative();
+            }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -425,7 +453,14 @@ namespace Galberio.NET.Calibration
         protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing)
+            {
+                SafeRelease();
+            }
+            else
+            {
+                ReleaseNative();
+            }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -506,7 +541,14 @@ namespace Galberio.NET.Calibration
         protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing)
+            {
+                SafeRelease();
+            }
+            else
+            {
+                ReleaseNative();
+            }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -606,7 +648,14 @@ namespace Galberio.NET.Calibration
         protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing)
+            {
+                SafeRelease();
+            }
+            else
+            {
+                ReleaseNative();
+            }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -687,7 +736,14 @@ namespace Galberio.NET.Calibration
         protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing)
+            {
+                SafeRelease();
+            }
+            else
+            {
+                ReleaseNative();
+            }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -768,7 +824,14 @@ namespace Galberio.NET.Calibration
         protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing)
+            {
+                SafeRelease();
+            }
+            else
+            {
+                ReleaseNative();
+            }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -860,7 +923,14 @@ namespace Galberio.NET.CaptureAssistant
             protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
             {
                 // Only the true path records disposal in IsDisposed.
-                if (disposing) { SafeRelease(); } else { ReleaseNative(); }
+                if (disposing)
+                {
+                    SafeRelease();
+                }
+                else
+                {
+                    ReleaseNative();
+                }
             }
             public void Dispose()
             {
@@ -929,7 +999,14 @@ namespace Galberio.NET.CaptureAssistant
             protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
             {
                 // Only the true path records disposal in IsDisposed.
-                if (disposing) { SafeRelease(); } else { ReleaseNative(); }
+                if (disposing)
+                {
+                    SafeRelease();
+                }
+                else
+                {
+                    ReleaseNative();
+                }
             }
             public void Dispose()
             {
@@ -1035,7 +1112,14 @@ namespace Galberio.NET.Experimental.Calibration.HandEyeLowDOF
         protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing)
+            {
+                SafeRelease();
+            }
+            else
+            {
+                ReleaseNative();
+            }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -1115,7 +1199,14 @@ namespace Galberio.NET.Experimental.Calibration.HandEyeLowDOF
         protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing)
+            {
+                SafeRelease();
+            }
+            else
+            {
+                ReleaseNative();
+            }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -1195,7 +1286,14 @@ namespace Galberio.NET.Experimental.Calibration.HandEyeLowDOF
         protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing)
+            {
+                SafeRelease();
+            }
+            else
+            {
+                ReleaseNative();
+            }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -1275,7 +1373,14 @@ namespace Galberio.NET.Experimental.Calibration.HandEyeLowDOF
         protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
         {
             // Only the true path records disposal in IsDisposed.
-            if (disposing) { SafeRelease(); } else { ReleaseNative(); }
+            if (disposing)
+            {
+                SafeRelease();
+            }
+            else
+            {
+                ReleaseNative();
+            }
         }
         /// <summary>
         /// Safely releases the unmanaged resource used by the instance of the class.
@@ -1347,7 +1452,14 @@ namespace Galberio.NET.Experimental
                 protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
                 {
                     // Only the true path records disposal in IsDisposed.
-                    if (disposing) { SafeRelease(); } else { ReleaseNative(); }
+                    if (disposing)
+                    {
+                        SafeRelease();
+                    }
+                    else
+                    {
+                        ReleaseNative();
+                    }
                 }
                 public void Dispose()
                 {
@@ -1399,7 +1511,14 @@ namespace Galberio.NET.Experimental
                 protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
                 {
                     // Only the true path records disposal in IsDisposed.
-                    if (disposing) { SafeRelease(); } else { ReleaseNative(); }
+                    if (disposing)
+                    {
+                        SafeRelease();
+                    }
+                    else
+                    {
+                        ReleaseNative();
+                    }
                 }
                 public void Dispose()
                 {
@@ -1467,7 +1586,14 @@ namespace Galberio.NET.Experimental
                 protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
                 {
                     // Only the true path records disposal in IsDisposed.
-                    if (disposing) { SafeRelease(); } else { ReleaseNative(); }
+                    if (disposing)
+                    {
+                        SafeRelease();
+                    }
+                    else
+                    {
+                        ReleaseNative();
+                    }
                 }
                 public void Dispose()
                 {
@@ -1519,7 +1645,14 @@ namespace Galberio.NET.Experimental
                 protected virtual void Dispose([global::System.Runtime.InteropServices.MarshalAs(global::System.Runtime.InteropServices.UnmanagedType.U1)] bool disposing)
                 {
                     // Only the true path records disposal in IsDisposed.
-                    if (disposing) { SafeRelease(); } else { ReleaseNative(); }
+                    if (disposing)
+                    {
+                        SafeRelease();
+                    }
+                    else
+                    {
+                        ReleaseNative();
+                    }
                 }
                 public void Dispose()
                 {

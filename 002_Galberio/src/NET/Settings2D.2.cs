@@ -49,12 +49,10 @@ namespace Galberio.NET
                 {
                     if (m_isDisposed)
                     {
+                        return;
                     }
-                    else
-                    {
-                        ReleaseNative();
-                        m_isDisposed = true;
-                    }
+                    ReleaseNative();
+                    m_isDisposed = true;
                 }
 
                 private unsafe void ReleaseNative()
@@ -72,9 +70,7 @@ namespace Galberio.NET
                 /// </summary>
                 unsafe public Galberio.Settings2D.Diagnostics.Enabled* GetNativePtr()
                 {
-                    {
-                        return m_pClass;
-                    }
+                    return m_pClass;
                 }
 
                 public bool IsDisposed
@@ -82,9 +78,7 @@ namespace Galberio.NET
                     [return: MarshalAsAttribute(UnmanagedType.U1)]
                     get
                     {
-                        {
-                            return m_isDisposed;
-                        }
+                        return m_isDisposed;
                     }
                 }
 

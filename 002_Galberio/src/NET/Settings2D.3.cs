@@ -29,17 +29,13 @@ namespace Galberio.NET
             {
                 get
                 {
-                    {
-                        return color_;
-                    }
+                    return color_;
                 }
 
                 // A null stored here makes SetFromCpp throw NullReferenceException.
                 set
                 {
-                    {
-                        color_ = value;
-                    }
+                    color_ = value;
                 }
             }
 
@@ -89,18 +85,14 @@ namespace Galberio.NET
                 {
                     get
                     {
-                        {
-                            return balance_;
-                        }
+                        return balance_;
                     }
 
                     // Replacing Balance drops the reference to the old group. Its native wrappers
                     // are not disposed here.
                     set
                     {
-                        {
-                            balance_ = value;
-                        }
+                        balance_ = value;
                     }
                 }
 
@@ -108,17 +100,13 @@ namespace Galberio.NET
                 {
                     get
                     {
-                        {
-                            return experimental_;
-                        }
+                        return experimental_;
                     }
 
                     // Same rule as Balance: the old Experimental group is dropped, not disposed.
                     set
                     {
-                        {
-                            experimental_ = value;
-                        }
+                        experimental_ = value;
                     }
                 }
 
@@ -169,12 +157,10 @@ namespace Galberio.NET
                         {
                             if (m_isDisposed)
                             {
+                                return;
                             }
-                            else
-                            {
-                                ReleaseNative();
-                                m_isDisposed = true;
-                            }
+                            ReleaseNative();
+                            m_isDisposed = true;
                         }
 
                         /// <summary>
@@ -193,9 +179,7 @@ namespace Galberio.NET
                         /// </summary>
                         unsafe public Galberio.Settings2D.Processing.Color.Balance.Blue* GetNativePtr()
                         {
-                            {
-                                return m_pClass;
-                            }
+                            return m_pClass;
                         }
 
                         public bool IsDisposed
@@ -203,9 +187,7 @@ namespace Galberio.NET
                             [return: MarshalAsAttribute(UnmanagedType.U1)]
                             get
                             {
-                                {
-                                    return m_isDisposed;
-                                }
+                                return m_isDisposed;
                             }
                         }
 
@@ -247,12 +229,10 @@ namespace Galberio.NET
                         {
                             if (m_isDisposed)
                             {
+                                return;
                             }
-                            else
-                            {
-                                ReleaseNative();
-                                m_isDisposed = true;
-                            }
+                            ReleaseNative();
+                            m_isDisposed = true;
                         }
 
                         private unsafe void ReleaseNative()
@@ -266,9 +246,7 @@ namespace Galberio.NET
 
                         unsafe public Galberio.Settings2D.Processing.Color.Balance.Green* GetNativePtr()
                         {
-                            {
-                                return m_pClass;
-                            }
+                            return m_pClass;
                         }
 
                         public bool IsDisposed
@@ -276,9 +254,7 @@ namespace Galberio.NET
                             [return: MarshalAsAttribute(UnmanagedType.U1)]
                             get
                             {
-                                {
-                                    return m_isDisposed;
-                                }
+                                return m_isDisposed;
                             }
                         }
 
@@ -318,12 +294,10 @@ namespace Galberio.NET
                         {
                             if (m_isDisposed)
                             {
+                                return;
                             }
-                            else
-                            {
-                                ReleaseNative();
-                                m_isDisposed = true;
-                            }
+                            ReleaseNative();
+                            m_isDisposed = true;
                         }
 
                         private unsafe void ReleaseNative()
@@ -337,9 +311,7 @@ namespace Galberio.NET
 
                         unsafe public Galberio.Settings2D.Processing.Color.Balance.Red* GetNativePtr()
                         {
-                            {
-                                return m_pClass;
-                            }
+                            return m_pClass;
                         }
 
                         public bool IsDisposed
@@ -347,9 +319,7 @@ namespace Galberio.NET
                             [return: MarshalAsAttribute(UnmanagedType.U1)]
                             get
                             {
-                                {
-                                    return m_isDisposed;
-                                }
+                                return m_isDisposed;
                             }
                         }
 
@@ -420,17 +390,13 @@ namespace Galberio.NET
                     {
                         get
                         {
-                            {
-                                return highlightSuppression_;
-                            }
+                            return highlightSuppression_;
                         }
 
                         // A replaced group is not disposed here.
                         set
                         {
-                            {
-                                highlightSuppression_ = value;
-                            }
+                            highlightSuppression_ = value;
                         }
                     }
 
@@ -471,12 +437,10 @@ namespace Galberio.NET
                             {
                                 if (m_isDisposed)
                                 {
+                                    return;
                                 }
-                                else
-                                {
-                                    ReleaseNative();
-                                    m_isDisposed = true;
-                                }
+                                ReleaseNative();
+                                m_isDisposed = true;
                             }
 
                             private unsafe void ReleaseNative()
@@ -492,9 +456,7 @@ namespace Galberio.NET
                             /// </summary>
                             unsafe public Galberio.Settings2D.Processing.Color.Experimental.HighlightSuppression.Enabled* GetNativePtr()
                             {
-                                {
-                                    return m_pClass;
-                                }
+                                return m_pClass;
                             }
 
                             public bool IsDisposed
@@ -502,9 +464,7 @@ namespace Galberio.NET
                                 [return: MarshalAsAttribute(UnmanagedType.U1)]
                                 get
                                 {
-                                    {
-                                        return m_isDisposed;
-                                    }
+                                    return m_isDisposed;
                                 }
                             }
 
@@ -550,12 +510,10 @@ namespace Galberio.NET
                         {
                             if (m_isDisposed)
                             {
+                                return;
                             }
-                            else
-                            {
-                                ReleaseNative();
-                                m_isDisposed = true;
-                            }
+                            ReleaseNative();
+                            m_isDisposed = true;
                         }
 
                         private unsafe void ReleaseNative()
@@ -571,9 +529,7 @@ namespace Galberio.NET
                         /// </summary>
                         unsafe public Galberio.Settings2D.Processing.Color.Experimental.Mode* GetNativePtr()
                         {
-                            {
-                                return m_pClass;
-                            }
+                            return m_pClass;
                         }
 
                         public bool IsDisposed
@@ -581,9 +537,7 @@ namespace Galberio.NET
                             [return: MarshalAsAttribute(UnmanagedType.U1)]
                             get
                             {
-                                {
-                                    return m_isDisposed;
-                                }
+                                return m_isDisposed;
                             }
                         }
 
@@ -630,12 +584,10 @@ namespace Galberio.NET
                     {
                         if (m_isDisposed)
                         {
+                            return;
                         }
-                        else
-                        {
-                            ReleaseNative();
-                            m_isDisposed = true;
-                        }
+                        ReleaseNative();
+                        m_isDisposed = true;
                     }
 
                     private unsafe void ReleaseNative()
@@ -652,9 +604,7 @@ namespace Galberio.NET
                     /// </summary>
                     unsafe public Galberio.Settings2D.Processing.Color.Gamma* GetNativePtr()
                     {
-                        {
-                            return m_pClass;
-                        }
+                        return m_pClass;
                     }
 
                     public bool IsDisposed
@@ -662,9 +612,7 @@ namespace Galberio.NET
                         [return: MarshalAsAttribute(UnmanagedType.U1)]
                         get
                         {
-                            {
-                                return m_isDisposed;
-                            }
+                            return m_isDisposed;
                         }
                     }
 

@@ -69,17 +69,13 @@ namespace Galberio.NET
             {
                 get
                 {
-                    {
-                        return interval_;
-                    }
+                    return interval_;
                 }
 
                 // A replaced Interval group is not disposed here.
                 set
                 {
-                    {
-                        interval_ = value;
-                    }
+                    interval_ = value;
                 }
             }
 
@@ -100,12 +96,10 @@ namespace Galberio.NET
                 {
                     if (m_isDisposed)
                     {
+                        return;
                     }
-                    else
-                    {
-                        ReleaseNative();
-                        m_isDisposed = true;
-                    }
+                    ReleaseNative();
+                    m_isDisposed = true;
                 }
 
                 private unsafe void ReleaseNative()
@@ -121,9 +115,7 @@ namespace Galberio.NET
                 /// </summary>
                 unsafe public Galberio.Settings2D.Sampling.Color* GetNativePtr()
                 {
-                    {
-                        return m_pClass;
-                    }
+                    return m_pClass;
                 }
 
                 public bool IsDisposed
@@ -131,9 +123,7 @@ namespace Galberio.NET
                     [return: MarshalAsAttribute(UnmanagedType.U1)]
                     get
                     {
-                        {
-                            return m_isDisposed;
-                        }
+                        return m_isDisposed;
                     }
                 }
 
@@ -204,12 +194,10 @@ namespace Galberio.NET
                     {
                         if (m_isDisposed)
                         {
+                            return;
                         }
-                        else
-                        {
-                            ReleaseNative();
-                            m_isDisposed = true;
-                        }
+                        ReleaseNative();
+                        m_isDisposed = true;
                     }
 
                     private unsafe void ReleaseNative()
@@ -226,9 +214,7 @@ namespace Galberio.NET
                     /// </summary>
                     unsafe public Galberio.Settings2D.Sampling.Interval.Duration* GetNativePtr()
                     {
-                        {
-                            return m_pClass;
-                        }
+                        return m_pClass;
                     }
 
                     public bool IsDisposed
@@ -236,9 +222,7 @@ namespace Galberio.NET
                         [return: MarshalAsAttribute(UnmanagedType.U1)]
                         get
                         {
-                            {
-                                return m_isDisposed;
-                            }
+                            return m_isDisposed;
                         }
                     }
 
@@ -281,12 +265,10 @@ namespace Galberio.NET
                     {
                         if (m_isDisposed)
                         {
+                            return;
                         }
-                        else
-                        {
-                            ReleaseNative();
-                            m_isDisposed = true;
-                        }
+                        ReleaseNative();
+                        m_isDisposed = true;
                     }
 
                     private unsafe void ReleaseNative()
@@ -299,9 +281,7 @@ namespace Galberio.NET
 
                     unsafe public Galberio.Settings2D.Sampling.Interval.Enabled* GetNativePtr()
                     {
-                        {
-                            return m_pClass;
-                        }
+                        return m_pClass;
                     }
 
                     public bool IsDisposed
@@ -309,9 +289,7 @@ namespace Galberio.NET
                         [return: MarshalAsAttribute(UnmanagedType.U1)]
                         get
                         {
-                            {
-                                return m_isDisposed;
-                            }
+                            return m_isDisposed;
                         }
                     }
 
@@ -355,12 +333,10 @@ namespace Galberio.NET
                 {
                     if (m_isDisposed)
                     {
+                        return;
                     }
-                    else
-                    {
-                        ReleaseNative();
-                        m_isDisposed = true;
-                    }
+                    ReleaseNative();
+                    m_isDisposed = true;
                 }
 
                 private unsafe void ReleaseNative()
@@ -376,9 +352,7 @@ namespace Galberio.NET
                 /// </summary>
                 unsafe public Galberio.Settings2D.Sampling.Pixel* GetNativePtr()
                 {
-                    {
-                        return m_pClass;
-                    }
+                    return m_pClass;
                 }
 
                 public bool IsDisposed
@@ -386,9 +360,7 @@ namespace Galberio.NET
                     [return: MarshalAsAttribute(UnmanagedType.U1)]
                     get
                     {
-                        {
-                            return m_isDisposed;
-                        }
+                        return m_isDisposed;
                     }
                 }
 

@@ -36,18 +36,14 @@ namespace Galberio.NET
         {
             get
             {
-                {
-                    return acquisitions_;
-                }
+                return acquisitions_;
             }
 
             // A null assigned here is stored as is. SetFromCpp would then throw
             // NullReferenceException when it reaches this group.
             set
             {
-                {
-                    acquisitions_ = value;
-                }
+                acquisitions_ = value;
             }
         }
 
@@ -55,16 +51,12 @@ namespace Galberio.NET
         {
             get
             {
-                {
-                    return diagnostics_;
-                }
+                return diagnostics_;
             }
 
             set
             {
-                {
-                    diagnostics_ = value;
-                }
+                diagnostics_ = value;
             }
         }
 
@@ -72,16 +64,12 @@ namespace Galberio.NET
         {
             get
             {
-                {
-                    return processing_;
-                }
+                return processing_;
             }
 
             set
             {
-                {
-                    processing_ = value;
-                }
+                processing_ = value;
             }
         }
 
@@ -89,16 +77,12 @@ namespace Galberio.NET
         {
             get
             {
-                {
-                    return sampling_;
-                }
+                return sampling_;
             }
 
             set
             {
-                {
-                    sampling_ = value;
-                }
+                sampling_ = value;
             }
         }
 

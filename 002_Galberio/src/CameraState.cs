@@ -218,24 +218,18 @@ namespace Galberio
                     /// </summary>
                     internal unsafe void SetFromCpp(Galberio.CameraState.Network.LocalInterface* source)
                     {
-                        {
-                            // Reads the native Ethernet part first; the managed Ethernet group
-                            // must already exist, which the constructor ensures.
-                            var sourceEthernet = Module1.GetLocalInterfaceEthernet(source);
-                            Ethernet.SetFromCpp(sourceEthernet);
-                        }
+                        // Reads the native Ethernet part first; the managed Ethernet group
+                        // must already exist, which the constructor ensures.
+                        var sourceEthernet = Module1.GetLocalInterfaceEthernet(source);
+                        Ethernet.SetFromCpp(sourceEthernet);
 
-                        {
-                            var sourceIPV4 = Module1.GetLocalInterfaceIPV4(source);
-                            IPV4.SetFromCpp(sourceIPV4);
-                        }
+                        var sourceIPV4 = Module1.GetLocalInterfaceIPV4(source);
+                        IPV4.SetFromCpp(sourceIPV4);
 
-                        {
-                            // The name is copied into memory owned by this holder's wrapper, not
-                            // referenced, so the native source may be released after this call.
-                            Galberio.CameraState.Network.LocalInterface.InterfaceName* sourceInterfaceName = Module1.GetInterfaceName(source);
-                            Module1.InterfaceNameCopy(InterfaceNameCppWrapper.GetNativePtr(), sourceInterfaceName);
-                        }
+                        // The name is copied into memory owned by this holder's wrapper, not
+                        // referenced, so the native source may be released after this call.
+                        Galberio.CameraState.Network.LocalInterface.InterfaceName* sourceInterfaceName = Module1.GetInterfaceName(source);
+                        Module1.InterfaceNameCopy(InterfaceNameCppWrapper.GetNativePtr(), sourceInterfaceName);
 
                         // Keeps this holder and its wrappers alive until every copy into their
                         // native memory has finished.
@@ -407,10 +401,8 @@ namespace Galberio
                         /// </summary>
                         internal unsafe void SetFromCpp(Galberio.CameraState.Network.LocalInterface.IPV4* source)
                         {
-                            {
-                                var sourceSubnets = Module1.GetSubnets(source);
-                                Subnets.SetFromCpp(sourceSubnets);
-                            }
+                            var sourceSubnets = Module1.GetSubnets(source);
+                            Subnets.SetFromCpp(sourceSubnets);
 
                             // Keeps this group alive until the subnet copy into its members has
                             // finished.
@@ -984,29 +976,21 @@ namespace Galberio
                 /// </summary>
                 internal unsafe void SetFromCpp(Galberio.CameraState.Network* source)
                 {
-                    {
-                        var sourceEthernet = Module1.GetEthernet(source);
-                        Ethernet.SetFromCpp(sourceEthernet);
-                    }
+                    var sourceEthernet = Module1.GetEthernet(source);
+                    Ethernet.SetFromCpp(sourceEthernet);
 
-                    {
-                        // The hostname is copied into this group's own native memory, so it stays
-                        // valid after the source record is gone.
-                        Galberio.CameraState.Network.Hostname* sourceHostname = Module1.GetHostname(source);
-                        Module1.HostnameCopy(HostnameCppWrapper.GetNativePtr(), sourceHostname);
-                    }
+                    // The hostname is copied into this group's own native memory, so it stays
+                    // valid after the source record is gone.
+                    Galberio.CameraState.Network.Hostname* sourceHostname = Module1.GetHostname(source);
+                    Module1.HostnameCopy(HostnameCppWrapper.GetNativePtr(), sourceHostname);
 
-                    {
-                        var sourceIPV4 = Module1.GetIPV4(source);
-                        IPV4.SetFromCpp(sourceIPV4);
-                    }
+                    var sourceIPV4 = Module1.GetIPV4(source);
+                    IPV4.SetFromCpp(sourceIPV4);
 
-                    {
-                        var sourceLocalInterfaces = Module1.GetLocalInterfaces(source);
-                        // The local-interface list is rebuilt from the native list, each entry
-                        // copying its own Ethernet, IPv4 and name parts.
-                        LocalInterfaces.SetFromCpp(sourceLocalInterfaces);
-                    }
+                    var sourceLocalInterfaces = Module1.GetLocalInterfaces(source);
+                    // The local-interface list is rebuilt from the native list, each entry
+                    // copying its own Ethernet, IPv4 and name parts.
+                    LocalInterfaces.SetFromCpp(sourceLocalInterfaces);
 
                     // Keeps this group and its children alive until every native copy above has
                     // returned.

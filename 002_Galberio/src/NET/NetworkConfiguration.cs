@@ -44,20 +44,12 @@ namespace Galberio.NET
             {
                 unsafe
                 {
-                    var ownerPtr = m_pClass;
-        
-                    void* deletedPtr;
-                    
-                    if(ownerPtr != null)
+                    if (m_pClass != null)
                     {
-                        deletedPtr = Module1.DeleteNetworkConfigurationHostname(ownerPtr, 1U);
-                    }
-                    else
-                    {
-                        deletedPtr = (void*)0L;
+                        Module1.DeleteNetworkConfigurationHostname(m_pClass, 1U);
                     }
                     
-                    m_pClass = (Galberio.NetworkConfiguration.Hostname*)0L;
+                    m_pClass = null;
                 
                     GC.KeepAlive(this);
                 }
@@ -122,20 +114,12 @@ namespace Galberio.NET
                 {
                     unsafe
                     {
-                        var ownerPtr = m_pClass;
-            
-                        void* deletedPtr;
-                        
-                        if(ownerPtr != null)
+                        if (m_pClass != null)
                         {
-                            deletedPtr = Module1.DeleteNetworkConfigurationIpv4Address(ownerPtr, 1U);
-                        }
-                        else
-                        {
-                            deletedPtr = (void*)0L;
+                            Module1.DeleteNetworkConfigurationIpv4Address(m_pClass, 1U);
                         }
                         
-                        m_pClass = (Galberio.NetworkConfiguration.IPV4.Address*)0L;
+                        m_pClass = null;
                     
                         GC.KeepAlive(this);
                     }
@@ -198,11 +182,9 @@ namespace Galberio.NET
                 {
                     unsafe
                     {
-                        var ownerPtr = m_pClass;
-            
-                        Module1.delete(ownerPtr, 4U);
+                        Module1.delete(m_pClass, 4U);
 
-                        m_pClass = (Galberio.NetworkConfiguration.IPV4.Mode*)0L;
+                        m_pClass = null;
                     
                         GC.KeepAlive(this);
                     }
@@ -265,20 +247,12 @@ namespace Galberio.NET
                 {
                     unsafe
                     {
-                        var ownerPtr = m_pClass;
-            
-                        void* deletedPtr;
-                        
-                        if(ownerPtr != null)
+                        if (m_pClass != null)
                         {
-                            deletedPtr = Module1.DeleteNetworkConfigurationSubnetMask(ownerPtr, 1U);
-                        }
-                        else
-                        {
-                            deletedPtr = (void*)0L;
+                            Module1.DeleteNetworkConfigurationSubnetMask(m_pClass, 1U);
                         }
                         
-                        m_pClass = (Galberio.NetworkConfiguration.IPV4.SubnetMask*)0L;
+                        m_pClass = null;
                     
                         GC.KeepAlive(this);
                     }
@@ -360,10 +334,8 @@ namespace Galberio.NET
 
         internal unsafe void SetFromCpp(Galberio.NetworkConfiguration* source)
         {
-            Galberio.NetworkConfiguration.IPV4* sourceIPV4;
-            Galberio.NetworkConfiguration.Hostname* sourceHostname = Module1.CastToNetworkHostname(source);
-            Module1.AssignNetworkConfigurationHostname(HostnameCppWrapper.GetNativePtr(), sourceHostname);
-            IPV4.SetFromCpp(sourceIPV4 = Module1.CastToNetworkIpv4(source));
+            Module1.AssignNetworkConfigurationHostname(HostnameCppWrapper.GetNativePtr(), Module1.CastToNetworkHostname(source));
+            IPV4.SetFromCpp(Module1.CastToNetworkIpv4(source));
             GC.KeepAlive(this);
         }
     }

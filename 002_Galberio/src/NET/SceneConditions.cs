@@ -45,11 +45,9 @@ namespace Galberio.NET
                 {
                     unsafe
                     {
-                        var ownerPtr = m_pClass;
-                
-                        Module1.delete(ownerPtr, 4U);
+                        Module1.delete(m_pClass, 4U);
                         
-                        m_pClass = (Galberio.SceneConditions.AmbientLight.FlickerClassification*)0L;
+                        m_pClass = null;
                             
                         GC.KeepAlive(this);
                     }
@@ -112,11 +110,9 @@ namespace Galberio.NET
                 {
                     unsafe
                     {
-                        var ownerPtr = m_pClass;
-                
-                        Module1.delete(ownerPtr, 16U);
+                        Module1.delete(m_pClass, 16U);
                         
-                        m_pClass = (Galberio.SceneConditions.AmbientLight.FlickerFrequency*)0L;
+                        m_pClass = null;
                             
                         GC.KeepAlive(this);
                     }

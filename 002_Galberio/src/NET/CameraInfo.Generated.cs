@@ -75,7 +75,7 @@ namespace Galberio.NET
                     // destructor helper, so the object is both destroyed and freed in one call.
                     // The null check above means a wrapper that never received a native object
                     // makes no native call at all.
-                    void* deletedPtr = Module1.DeleteFirmwareVersion(((global::Galberio.CameraInfo.FirmwareVersion*)(this.m_pClass)), 0x1);
+                    Module1.DeleteFirmwareVersion(this.m_pClass, 0x1);
                 }
                 // Clearing the pointer after the delete makes a second call a no-op for this
                 // wrapper, because the null check above then skips the delete. This matters since
@@ -164,7 +164,7 @@ namespace Galberio.NET
                 {
                     // Same deleting-destructor pattern as the firmware version wrapper: a null
                     // check first, then flag 0x1 to destroy and free the object together.
-                    void* deletedPtr = Module1.DeleteHardwareRevision(((global::Galberio.CameraInfo.HardwareRevision*)(this.m_pClass)), 0x1);
+                    Module1.DeleteHardwareRevision(this.m_pClass, 0x1);
                 }
                 this.m_pClass = null;
                 System.GC.KeepAlive(this);
@@ -232,7 +232,7 @@ namespace Galberio.NET
                 // argument 0x4 must equal the allocation size of the native Model object. Changing
                 // the native type's size without updating this value would mismatch the sized
                 // deallocation.
-                Module1.delete(((void*)(this.m_pClass)), ((ulong)(0x4)));
+                Module1.delete(this.m_pClass, 0x4);
                 // Nulling the pointer means a repeated release passes null to the delete helper
                 // instead of freeing the same address twice.
                 this.m_pClass = null;
@@ -300,7 +300,7 @@ namespace Galberio.NET
                 {
                     // The model name is released through its own deleting helper, not through the
                     // sized delete used for Model. The two wrappers must not share a release path.
-                    void* deletedPtr = Module1.DeleteModelName(((global::Galberio.CameraInfo.ModelName*)(this.m_pClass)), 0x1);
+                    Module1.DeleteModelName(this.m_pClass, 0x1);
                 }
                 this.m_pClass = null;
                 System.GC.KeepAlive(this);
@@ -382,7 +382,7 @@ namespace Galberio.NET
                 {
                     // Sized delete of the native Major object with size 0x4, called with no null
                     // check and no destructor call. The size must track the native type's size.
-                    Module1.delete(((void*)(this.m_pClass)), ((ulong)(0x4)));
+                    Module1.delete(this.m_pClass, 0x4);
                     this.m_pClass = null;
                     System.GC.KeepAlive(this);
                 }
@@ -447,7 +447,7 @@ namespace Galberio.NET
                 {
                     // Sized delete of the native Minor object with size 0x4. This follows the same
                     // rule as Major: the size argument must stay in step with the native type.
-                    Module1.delete(((void*)(this.m_pClass)), ((ulong)(0x4)));
+                    Module1.delete(this.m_pClass, 0x4);
                     this.m_pClass = null;
                     System.GC.KeepAlive(this);
                 }
@@ -514,7 +514,7 @@ namespace Galberio.NET
                 {
                     // Same deleting-destructor release as the other identity strings. The pointer
                     // is nulled afterwards so that repeated release calls become no-ops.
-                    void* deletedPtr = Module1.DeleteSerialNumber(((global::Galberio.CameraInfo.SerialNumber*)(this.m_pClass)), 0x1);
+                    Module1.DeleteSerialNumber(this.m_pClass, 0x1);
                 }
                 this.m_pClass = null;
                 System.GC.KeepAlive(this);
@@ -595,7 +595,7 @@ namespace Galberio.NET
                     // Size 0x8, twice that of the revision parts. Each wrapper hard-codes the byte
                     // size of its own native type, so these constants cannot be copied between
                     // wrappers.
-                    Module1.delete(((void*)(this.m_pClass)), ((ulong)(0x8)));
+                    Module1.delete(this.m_pClass, 0x8);
                     this.m_pClass = null;
                     System.GC.KeepAlive(this);
                 }

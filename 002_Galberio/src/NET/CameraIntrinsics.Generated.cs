@@ -71,17 +71,12 @@ namespace Galberio.NET
         /// </summary>
         internal unsafe void SetFromCpp(global::Galberio.CameraIntrinsics* source)
         {
-
-            CameraIntrinsics.CameraMatrixGroup cameraMatrixGroup = (this.CameraMatrix);
-            // The returned pointer is used at once, while source is still alive. Its lifetime
-            // depends on source, so it must not be stored beyond this call.
-            global::Galberio.CameraIntrinsics.CameraMatrix* sourceCameraMatrix = Module1.GetCameraMatrix(source);
+            // Each pointer a Get helper returns is used at once, while source is still alive. Its
+            // lifetime depends on source, so it must not be stored beyond this call.
             // The camera matrix is copied before the distortion, so if the matrix copy throws, the
             // distortion keeps its old values. The two groups are not updated atomically.
-            cameraMatrixGroup.SetFromCpp(sourceCameraMatrix);
-            CameraIntrinsics.DistortionGroup distortionGroup = (this.Distortion);
-            global::Galberio.CameraIntrinsics.Distortion* sourceDistortion = Module1.GetDistortion(source);
-            distortionGroup.SetFromCpp(sourceDistortion);
+            this.CameraMatrix.SetFromCpp(Module1.GetCameraMatrix(source));
+            this.Distortion.SetFromCpp(Module1.GetDistortion(source));
             // Keeps this object reachable until both group copies have finished. Otherwise the GC
             // could collect it while native data is still being written into its groups.
             System.GC.KeepAlive(this);
@@ -140,7 +135,7 @@ namespace Galberio.NET
                     // Sized delete with size 0x8 and no null check. The size must match the native
                     // CX type. If the matrix terms ever change size, all four wrappers need the
                     // same update.
-                    Module1.delete(((void*)(this.m_pClass)), ((ulong)(0x8)));
+                    Module1.delete(this.m_pClass, 0x8);
                     // Nulling the pointer makes a second release pass null to the delete helper
                     // instead of freeing this address again.
                     this.m_pClass = null;
@@ -210,7 +205,7 @@ namespace Galberio.NET
                 private unsafe void InternalFreeNative()
                 {
                     // Size 0x8, the same as CX. The size must equal the native CY allocation size.
-                    Module1.delete(((void*)(this.m_pClass)), ((ulong)(0x8)));
+                    Module1.delete(this.m_pClass, 0x8);
                     this.m_pClass = null;
                     System.GC.KeepAlive(this);
                 }
@@ -273,7 +268,7 @@ namespace Galberio.NET
                 private unsafe void InternalFreeNative()
                 {
                     // Size 0x8. The size must match the native FX type.
-                    Module1.delete(((void*)(this.m_pClass)), ((ulong)(0x8)));
+                    Module1.delete(this.m_pClass, 0x8);
                     this.m_pClass = null;
                     System.GC.KeepAlive(this);
                 }
@@ -336,7 +331,7 @@ namespace Galberio.NET
                 private unsafe void InternalFreeNative()
                 {
                     // Size 0x8. The size must match the native FY type.
-                    Module1.delete(((void*)(this.m_pClass)), ((ulong)(0x8)));
+                    Module1.delete(this.m_pClass, 0x8);
                     this.m_pClass = null;
                     System.GC.KeepAlive(this);
                 }
@@ -431,7 +426,7 @@ namespace Galberio.NET
                 {
                     // Sized delete with size 0x8 and no destructor call. The value must equal the
                     // native K1 size, and all five coefficient wrappers share this constant.
-                    Module1.delete(((void*)(this.m_pClass)), ((ulong)(0x8)));
+                    Module1.delete(this.m_pClass, 0x8);
                     this.m_pClass = null;
                     System.GC.KeepAlive(this);
                 }
@@ -505,7 +500,7 @@ namespace Galberio.NET
                 private unsafe void InternalFreeNative()
                 {
                     // Size 0x8. The size must match the native K2 type.
-                    Module1.delete(((void*)(this.m_pClass)), ((ulong)(0x8)));
+                    Module1.delete(this.m_pClass, 0x8);
                     this.m_pClass = null;
                     System.GC.KeepAlive(this);
                 }
@@ -568,7 +563,7 @@ namespace Galberio.NET
                 private unsafe void InternalFreeNative()
                 {
                     // Size 0x8. The size must match the native K3 type.
-                    Module1.delete(((void*)(this.m_pClass)), ((ulong)(0x8)));
+                    Module1.delete(this.m_pClass, 0x8);
                     this.m_pClass = null;
                     System.GC.KeepAlive(this);
                 }
@@ -631,7 +626,7 @@ namespace Galberio.NET
                 private unsafe void InternalFreeNative()
                 {
                     // Size 0x8. The size must match the native P1 type.
-                    Module1.delete(((void*)(this.m_pClass)), ((ulong)(0x8)));
+                    Module1.delete(this.m_pClass, 0x8);
                     this.m_pClass = null;
                     System.GC.KeepAlive(this);
                 }
@@ -694,7 +689,7 @@ namespace Galberio.NET
                 private unsafe void InternalFreeNative()
                 {
                     // Size 0x8. The size must match the native P2 type.
-                    Module1.delete(((void*)(this.m_pClass)), ((ulong)(0x8)));
+                    Module1.delete(this.m_pClass, 0x8);
                     // After the free the pointer is nulled, so a repeated free passes null instead
                     // of a freed address.
                     this.m_pClass = null;

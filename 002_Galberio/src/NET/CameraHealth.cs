@@ -95,10 +95,11 @@ namespace Galberio.NET
                 // With disposing true, release goes through DisposeOnce and the flag is checked
                 // and set.
                 if (disposing)
-                { 
+                {
                     DisposeOnce();
                 }
-                else {
+                else
+                {
                     // With disposing false, ReleaseNative runs directly, without reading or
                     // setting m_isDisposed.
                     ReleaseNative();
@@ -217,10 +218,11 @@ namespace Galberio.NET
                     // The disposing flag selects between the guarded release path and the direct
                     // one, the same as in the overall wrapper.
                     if (disposing)
-                    { 
+                    {
                         DisposeOnce();
                     }
-                    else {
+                    else
+                    {
                         // This path does not set the disposed flag, so IsDisposed stays false
                         // afterwards.
                         ReleaseNative();
@@ -274,10 +276,11 @@ namespace Galberio.NET
                 protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
                 {
                     if (disposing)
-                    { 
+                    {
                         DisposeOnce();
                     }
-                    else {
+                    else
+                    {
                         ReleaseNative();
                     }
                 }
@@ -370,10 +373,11 @@ namespace Galberio.NET
                 protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
                 {
                     if (disposing)
-                    { 
+                    {
                         DisposeOnce();
                     }
-                    else {
+                    else
+                    {
                         ReleaseNative();
                     }
                 }
@@ -425,10 +429,11 @@ namespace Galberio.NET
                 protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
                 {
                     if (disposing)
-                    { 
+                    {
                         DisposeOnce();
                     }
-                    else {
+                    else
+                    {
                         ReleaseNative();
                     }
                 }
@@ -520,10 +525,11 @@ namespace Galberio.NET
                 protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
                 {
                     if (disposing)
-                    { 
+                    {
                         DisposeOnce();
                     }
-                    else {
+                    else
+                    {
                         ReleaseNative();
                     }
                 }
@@ -575,10 +581,11 @@ namespace Galberio.NET
                 protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
                 {
                     if (disposing)
-                    { 
+                    {
                         DisposeOnce();
                     }
-                    else {
+                    else
+                    {
                         ReleaseNative();
                     }
                 }
@@ -670,10 +677,11 @@ namespace Galberio.NET
                 protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
                 {
                     if (disposing)
-                    { 
+                    {
                         DisposeOnce();
                     }
-                    else {
+                    else
+                    {
                         ReleaseNative();
                     }
                 }
@@ -725,10 +733,11 @@ namespace Galberio.NET
                 protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
                 {
                     if (disposing)
-                    { 
+                    {
                         DisposeOnce();
                     }
-                    else {
+                    else
+                    {
                         ReleaseNative();
                     }
                 }
@@ -780,22 +789,19 @@ namespace Galberio.NET
             /// </summary>
             internal unsafe void SetFromCpp(global::Galberio.CameraHealth.Temperature* source)
             {
-                global::Galberio.CameraHealth.Temperature* sourceForDmd = source;
                 // The native accessor returns the DMD part of source; the DMD subgroup then copies
                 // its own data from that pointer.
-                global::Galberio.CameraHealth.Temperature.DMD* sourceDmd = NativeMethods.Temperature_dmd(sourceForDmd);
+                global::Galberio.CameraHealth.Temperature.DMD* sourceDmd = NativeMethods.Temperature_dmd(source);
                 // DMD, LED and Lens must be non-null here. The constructor sets all three, but the
                 // public setters accept null and would make this call throw.
                 DMD.SetFromCpp(sourceDmd);
-                global::Galberio.CameraHealth.Temperature* sourceForLed = source;
                 // Same step for the LED part, done after DMD. Each subgroup is read independently,
                 // so if one step throws, the subgroups before it are already updated and the rest
                 // are not.
-                global::Galberio.CameraHealth.Temperature.LED* sourceLed = NativeMethods.Temperature_led(sourceForLed);
+                global::Galberio.CameraHealth.Temperature.LED* sourceLed = NativeMethods.Temperature_led(source);
                 LED.SetFromCpp(sourceLed);
-                global::Galberio.CameraHealth.Temperature* sourceForLens = source;
                 // Same step for the Lens part, the last of the three.
-                global::Galberio.CameraHealth.Temperature.Lens* sourceLens = NativeMethods.Temperature_lens(sourceForLens);
+                global::Galberio.CameraHealth.Temperature.Lens* sourceLens = NativeMethods.Temperature_lens(source);
                 Lens.SetFromCpp(sourceLens);
                 // Keeps this group alive until the last native read has finished.
                 GC.KeepAlive(this);
@@ -852,10 +858,11 @@ namespace Galberio.NET
                     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
                     {
                         if (disposing)
-                        { 
+                        {
                             DisposeOnce();
                         }
-                        else {
+                        else
+                        {
                             ReleaseNative();
                         }
                     }
@@ -907,10 +914,11 @@ namespace Galberio.NET
                     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
                     {
                         if (disposing)
-                        { 
+                        {
                             DisposeOnce();
                         }
-                        else {
+                        else
+                        {
                             ReleaseNative();
                         }
                     }
@@ -1008,10 +1016,11 @@ namespace Galberio.NET
                     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
                     {
                         if (disposing)
-                        { 
+                        {
                             DisposeOnce();
                         }
-                        else {
+                        else
+                        {
                             ReleaseNative();
                         }
                     }
@@ -1063,10 +1072,11 @@ namespace Galberio.NET
                     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
                     {
                         if (disposing)
-                        { 
+                        {
                             DisposeOnce();
                         }
-                        else {
+                        else
+                        {
                             ReleaseNative();
                         }
                     }
@@ -1164,10 +1174,11 @@ namespace Galberio.NET
                     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
                     {
                         if (disposing)
-                        { 
+                        {
                             DisposeOnce();
                         }
-                        else {
+                        else
+                        {
                             // This path does not set the disposed flag, so IsDisposed stays false
                             // afterwards.
                             ReleaseNative();
@@ -1221,10 +1232,11 @@ namespace Galberio.NET
                     protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
                     {
                         if (disposing)
-                        { 
+                        {
                             DisposeOnce();
                         }
-                        else {
+                        else
+                        {
                             ReleaseNative();
                         }
                     }

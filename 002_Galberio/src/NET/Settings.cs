@@ -3429,25 +3429,12 @@ namespace Galberio.NET
             /// </summary>
             internal unsafe void SetFromCpp(Galberio.Settings.Processing* source)
             {
-                Settings.ProcessingGroup.ColorGroup colorGroup;
-                Settings.ProcessingGroup.ResamplingGroup resamplingGroup;
-                Galberio.Settings.Processing.Resampling* galberioSettingsProcessingResamplingPtr;
-                Settings.ProcessingGroup.FiltersGroup filtersGroup;
-                Galberio.Settings.Processing.Filters* galberioSettingsProcessingFiltersPtr;
-                Galberio.Settings.Processing.Color* galberioSettingsProcessingColorPtr;
-
                 // The group is read through the property, so a group replaced or set to null
                 // through the setter is the one refreshed, or it fails with a
                 // NullReferenceException.
-                colorGroup = this.Color;
-                galberioSettingsProcessingColorPtr = Module1.CastToSettingsProcessingColor(source);
-                colorGroup.SetFromCpp(galberioSettingsProcessingColorPtr);
-                filtersGroup = this.Filters;
-                galberioSettingsProcessingFiltersPtr = Module1.CastToSettingsProcessingFilters(source);
-                filtersGroup.SetFromCpp(galberioSettingsProcessingFiltersPtr);
-                resamplingGroup = this.Resampling;
-                galberioSettingsProcessingResamplingPtr = Module1.CastToSettingsProcessingResampling(source);
-                resamplingGroup.SetFromCpp(galberioSettingsProcessingResamplingPtr);
+                Color.SetFromCpp(Module1.CastToSettingsProcessingColor(source));
+                Filters.SetFromCpp(Module1.CastToSettingsProcessingFilters(source));
+                Resampling.SetFromCpp(Module1.CastToSettingsProcessingResampling(source));
                 // Keeps this group reachable until the last native read has returned.
                 System.GC.KeepAlive(this);
             }
@@ -3876,19 +3863,10 @@ namespace Galberio.NET
             /// </summary>
             internal unsafe void SetFromCpp(Galberio.Settings.RegionOfInterest* source)
             {
-                Settings.RegionOfInterestGroup.BoxGroup boxGroup;
-                Settings.RegionOfInterestGroup.DepthGroup depthGroup;
-                Galberio.Settings.RegionOfInterest.Depth* galberioSettingsRegionOfInterestDepthPtr;
-                Galberio.Settings.RegionOfInterest.Box* galberioSettingsRegionOfInterestBoxPtr;
-
                 // Read through the property, so a null Box set through the setter makes this throw
                 // before the depth subgroup is refreshed.
-                boxGroup = this.Box;
-                galberioSettingsRegionOfInterestBoxPtr = Module1.CastToRegionOfInterestBox(source);
-                boxGroup.SetFromCpp(galberioSettingsRegionOfInterestBoxPtr);
-                depthGroup = this.Depth;
-                galberioSettingsRegionOfInterestDepthPtr = Module1.CastToRegionOfInterestDepth(source);
-                depthGroup.SetFromCpp(galberioSettingsRegionOfInterestDepthPtr);
+                Box.SetFromCpp(Module1.CastToRegionOfInterestBox(source));
+                Depth.SetFromCpp(Module1.CastToRegionOfInterestDepth(source));
                 // Keeps this group reachable until both native reads have returned.
                 System.GC.KeepAlive(this);
             }

@@ -116,18 +116,15 @@ namespace Galberio.NET
                 /// </summary>
                 private void ReleaseNative()
                 {
-                    unsafe
-                    {
-                        // The second argument is fixed per native type: 1 here, 8 or 16 for the
-                        // other wrappers that use this call. If the native type changes, update it
-                        // together with that type.
-                        Module1.delete(m_pClass, 1);
-                        m_pClass = (Galberio.FrameInfo.Diagnostics.PacketLoss*)0;
-                        // Keeps this wrapper reachable until the native call above has returned.
-                        // Without it, the collector could treat the object as dead partway through
-                        // the release.
-                        GC.KeepAlive(this);
-                    }
+                    // The second argument is fixed per native type: 1 here, 8 or 16 for the
+                    // other wrappers that use this call. If the native type changes, update it
+                    // together with that type.
+                    Module1.delete(m_pClass, 1);
+                    m_pClass = (Galberio.FrameInfo.Diagnostics.PacketLoss*)0;
+                    // Keeps this wrapper reachable until the native call above has returned.
+                    // Without it, the collector could treat the object as dead partway through
+                    // the release.
+                    GC.KeepAlive(this);
                 }
 
 
@@ -137,10 +134,7 @@ namespace Galberio.NET
                 /// </summary>
                 public Galberio.FrameInfo.Diagnostics.PacketLoss* GetNativePtr()
                 {
-                    unsafe
-                    {
-                        return m_pClass;
-                    }
+                    return m_pClass;
                 }
 
                 public bool IsDisposed
@@ -235,24 +229,18 @@ namespace Galberio.NET
 
                 private void ReleaseNative()
                 {
-                    unsafe
-                    {
-                        // The second argument is 8 for this type. Keep it in step with the native
-                        // acquisition-time type.
-                        Module1.delete(m_pClass, 8);
-                        m_pClass = (Galberio.FrameInfo.Metrics.AcquisitionTime*)0;
-                        // Keeps this wrapper alive until the native delete has returned.
-                        GC.KeepAlive(this);
-                    }
+                    // The second argument is 8 for this type. Keep it in step with the native
+                    // acquisition-time type.
+                    Module1.delete(m_pClass, 8);
+                    m_pClass = (Galberio.FrameInfo.Metrics.AcquisitionTime*)0;
+                    // Keeps this wrapper alive until the native delete has returned.
+                    GC.KeepAlive(this);
                 }
 
 
                 public Galberio.FrameInfo.Metrics.AcquisitionTime* GetNativePtr()
                 {
-                    unsafe
-                    {
-                        return m_pClass;
-                    }
+                    return m_pClass;
                 }
 
                 public bool IsDisposed
@@ -307,22 +295,16 @@ namespace Galberio.NET
 
                 private void ReleaseNative()
                 {
-                    unsafe
-                    {
-                        // The second argument is 8 for this type.
-                        Module1.delete(m_pClass, 8);
-                        m_pClass = (Galberio.FrameInfo.Metrics.CaptureTime*)0;
-                        GC.KeepAlive(this);
-                    }
+                    // The second argument is 8 for this type.
+                    Module1.delete(m_pClass, 8);
+                    m_pClass = (Galberio.FrameInfo.Metrics.CaptureTime*)0;
+                    GC.KeepAlive(this);
                 }
 
 
                 public Galberio.FrameInfo.Metrics.CaptureTime* GetNativePtr()
                 {
-                    unsafe
-                    {
-                        return m_pClass;
-                    }
+                    return m_pClass;
                 }
 
                 public bool IsDisposed
@@ -375,22 +357,16 @@ namespace Galberio.NET
 
                 private void ReleaseNative()
                 {
-                    unsafe
-                    {
-                        // The second argument is 8 for this type.
-                        Module1.delete(m_pClass, 8);
-                        m_pClass = (Galberio.FrameInfo.Metrics.KernelComputeTime*)0;
-                        GC.KeepAlive(this);
-                    }
+                    // The second argument is 8 for this type.
+                    Module1.delete(m_pClass, 8);
+                    m_pClass = (Galberio.FrameInfo.Metrics.KernelComputeTime*)0;
+                    GC.KeepAlive(this);
                 }
 
 
                 public Galberio.FrameInfo.Metrics.KernelComputeTime* GetNativePtr()
                 {
-                    unsafe
-                    {
-                        return m_pClass;
-                    }
+                    return m_pClass;
                 }
 
                 public bool IsDisposed
@@ -440,23 +416,17 @@ namespace Galberio.NET
 
                 private void ReleaseNative()
                 {
-                    unsafe
-                    {
-                        // Unlike most timing types, this one passes 16. Check this value if the
-                        // native layout changes.
-                        Module1.delete(m_pClass, 16);
-                        m_pClass = (Galberio.FrameInfo.Metrics.ReprocessingTime*)0;
-                        GC.KeepAlive(this);
-                    }
+                    // Unlike most timing types, this one passes 16. Check this value if the
+                    // native layout changes.
+                    Module1.delete(m_pClass, 16);
+                    m_pClass = (Galberio.FrameInfo.Metrics.ReprocessingTime*)0;
+                    GC.KeepAlive(this);
                 }
 
 
                 public Galberio.FrameInfo.Metrics.ReprocessingTime* GetNativePtr()
                 {
-                    unsafe
-                    {
-                        return m_pClass;
-                    }
+                    return m_pClass;
                 }
 
                 public bool IsDisposed
@@ -506,22 +476,16 @@ namespace Galberio.NET
 
                 private void ReleaseNative()
                 {
-                    unsafe
-                    {
-                        // The second argument is 8 for this type.
-                        Module1.delete(m_pClass, 8);
-                        m_pClass = (Galberio.FrameInfo.Metrics.ThrottlingTime*)0;
-                        GC.KeepAlive(this);
-                    }
+                    // The second argument is 8 for this type.
+                    Module1.delete(m_pClass, 8);
+                    m_pClass = (Galberio.FrameInfo.Metrics.ThrottlingTime*)0;
+                    GC.KeepAlive(this);
                 }
 
 
                 public Galberio.FrameInfo.Metrics.ThrottlingTime* GetNativePtr()
                 {
-                    unsafe
-                    {
-                        return m_pClass;
-                    }
+                    return m_pClass;
                 }
 
                 public bool IsDisposed
@@ -571,22 +535,16 @@ namespace Galberio.NET
 
                 private void ReleaseNative()
                 {
-                    unsafe
-                    {
-                        // This type passes 16, like the reprocessing time.
-                        Module1.delete(m_pClass, 16);
-                        m_pClass = (Galberio.FrameInfo.Metrics.TransferTime*)0;
-                        GC.KeepAlive(this);
-                    }
+                    // This type passes 16, like the reprocessing time.
+                    Module1.delete(m_pClass, 16);
+                    m_pClass = (Galberio.FrameInfo.Metrics.TransferTime*)0;
+                    GC.KeepAlive(this);
                 }
 
 
                 public Galberio.FrameInfo.Metrics.TransferTime* GetNativePtr()
                 {
-                    unsafe
-                    {
-                        return m_pClass;
-                    }
+                    return m_pClass;
                 }
 
                 public bool IsDisposed
@@ -670,28 +628,22 @@ namespace Galberio.NET
 
                 private void ReleaseNative()
                 {
-                    unsafe
+                    // The null check means a wrapper that never received a native object, or
+                    // one already released, skips the delete call.
+                    if (m_pClass != (Galberio.FrameInfo.SoftwareVersion.Core*)0)
                     {
-                        // The null check means a wrapper that never received a native object, or
-                        // one already released, skips the delete call.
-                        if (m_pClass != (Galberio.FrameInfo.SoftwareVersion.Core*)0)
-                        {
-                            Module1.DeleteSoftwareVersionCore(m_pClass, 1);
-                        }
-                        // Zeroed outside the check, so the pointer is null after every release,
-                        // whichever branch ran.
-                        m_pClass = (Galberio.FrameInfo.SoftwareVersion.Core*)0;
-                        GC.KeepAlive(this);
+                        Module1.DeleteSoftwareVersionCore(m_pClass, 1);
                     }
+                    // Zeroed outside the check, so the pointer is null after every release,
+                    // whichever branch ran.
+                    m_pClass = (Galberio.FrameInfo.SoftwareVersion.Core*)0;
+                    GC.KeepAlive(this);
                 }
 
 
                 public Galberio.FrameInfo.SoftwareVersion.Core* GetNativePtr()
                 {
-                    unsafe
-                    {
-                        return m_pClass;
-                    }
+                    return m_pClass;
                 }
 
                 public bool IsDisposed
@@ -829,24 +781,18 @@ namespace Galberio.NET
                     /// </summary>
                     private void ReleaseNative()
                     {
-                        unsafe
+                        if (m_pClass != (Galberio.FrameInfo.SystemInfo.CPU.Model*)0)
                         {
-                            if (m_pClass != (Galberio.FrameInfo.SystemInfo.CPU.Model*)0)
-                            {
-                                Module1.DeleteCpuModel(m_pClass, 1);
-                            }
-                            m_pClass = (Galberio.FrameInfo.SystemInfo.CPU.Model*)0;
-                            GC.KeepAlive(this);
+                            Module1.DeleteCpuModel(m_pClass, 1);
                         }
+                        m_pClass = (Galberio.FrameInfo.SystemInfo.CPU.Model*)0;
+                        GC.KeepAlive(this);
                     }
 
 
                     public Galberio.FrameInfo.SystemInfo.CPU.Model* GetNativePtr()
                     {
-                        unsafe
-                        {
-                            return m_pClass;
-                        }
+                        return m_pClass;
                     }
 
                     public bool IsDisposed
@@ -933,24 +879,18 @@ namespace Galberio.NET
 
                     private void ReleaseNative()
                     {
-                        unsafe
+                        if (m_pClass != (Galberio.FrameInfo.SystemInfo.ComputeDevice.Model*)0)
                         {
-                            if (m_pClass != (Galberio.FrameInfo.SystemInfo.ComputeDevice.Model*)0)
-                            {
-                                Module1.DeleteComputeDeviceModel(m_pClass, 1);
-                            }
-                            m_pClass = (Galberio.FrameInfo.SystemInfo.ComputeDevice.Model*)0;
-                            GC.KeepAlive(this);
+                            Module1.DeleteComputeDeviceModel(m_pClass, 1);
                         }
+                        m_pClass = (Galberio.FrameInfo.SystemInfo.ComputeDevice.Model*)0;
+                        GC.KeepAlive(this);
                     }
 
 
                     public Galberio.FrameInfo.SystemInfo.ComputeDevice.Model* GetNativePtr()
                     {
-                        unsafe
-                        {
-                            return m_pClass;
-                        }
+                        return m_pClass;
                     }
 
                     public bool IsDisposed
@@ -1000,24 +940,18 @@ namespace Galberio.NET
 
                     private void ReleaseNative()
                     {
-                        unsafe
+                        if (m_pClass != (Galberio.FrameInfo.SystemInfo.ComputeDevice.Vendor*)0)
                         {
-                            if (m_pClass != (Galberio.FrameInfo.SystemInfo.ComputeDevice.Vendor*)0)
-                            {
-                                Module1.DeleteComputeDeviceVendor(m_pClass, 1);
-                            }
-                            m_pClass = (Galberio.FrameInfo.SystemInfo.ComputeDevice.Vendor*)0;
-                            GC.KeepAlive(this);
+                            Module1.DeleteComputeDeviceVendor(m_pClass, 1);
                         }
+                        m_pClass = (Galberio.FrameInfo.SystemInfo.ComputeDevice.Vendor*)0;
+                        GC.KeepAlive(this);
                     }
 
 
                     public Galberio.FrameInfo.SystemInfo.ComputeDevice.Vendor* GetNativePtr()
                     {
-                        unsafe
-                        {
-                            return m_pClass;
-                        }
+                        return m_pClass;
                     }
 
                     public bool IsDisposed
@@ -1068,26 +1002,20 @@ namespace Galberio.NET
 
                 private void ReleaseNative()
                 {
-                    unsafe
+                    // A null pointer skips the delete, so releasing an empty or already
+                    // released wrapper does nothing.
+                    if (m_pClass != (Galberio.FrameInfo.SystemInfo.OperatingSystem*)0)
                     {
-                        // A null pointer skips the delete, so releasing an empty or already
-                        // released wrapper does nothing.
-                        if (m_pClass != (Galberio.FrameInfo.SystemInfo.OperatingSystem*)0)
-                        {
-                            Module1.DeleteOperatingSystem(m_pClass, 1);
-                        }
-                        m_pClass = (Galberio.FrameInfo.SystemInfo.OperatingSystem*)0;
-                        GC.KeepAlive(this);
+                        Module1.DeleteOperatingSystem(m_pClass, 1);
                     }
+                    m_pClass = (Galberio.FrameInfo.SystemInfo.OperatingSystem*)0;
+                    GC.KeepAlive(this);
                 }
 
 
                 public Galberio.FrameInfo.SystemInfo.OperatingSystem* GetNativePtr()
                 {
-                    unsafe
-                    {
-                        return m_pClass;
-                    }
+                    return m_pClass;
                 }
 
                 public bool IsDisposed
@@ -1139,22 +1067,16 @@ namespace Galberio.NET
 
             private void ReleaseNative()
             {
-                unsafe
-                {
-                    // The second argument is 8 for the timestamp type.
-                    Module1.delete(m_pClass, 8);
-                    m_pClass = (Galberio.FrameInfo.TimeStamp*)0;
-                    GC.KeepAlive(this);
-                }
+                // The second argument is 8 for the timestamp type.
+                Module1.delete(m_pClass, 8);
+                m_pClass = (Galberio.FrameInfo.TimeStamp*)0;
+                GC.KeepAlive(this);
             }
 
 
             public Galberio.FrameInfo.TimeStamp* GetNativePtr()
             {
-                unsafe
-                {
-                    return m_pClass;
-                }
+                return m_pClass;
             }
 
             public bool IsDisposed

@@ -289,7 +289,7 @@ namespace Galberio
                                 // Clearing the pointer lets a later call skip the delete above, so
                                 // releasing twice through this path never frees the same memory
                                 // twice.
-                                m_pClass = (Galberio.CameraState.Network.LocalInterface.Ethernet.LinkSpeed*)0;
+                                m_pClass = null;
                                 // Keeps this wrapper reachable until the native release has
                                 // returned, so the runtime cannot collect it while its pointer is
                                 // still in use.
@@ -477,7 +477,7 @@ namespace Galberio
                                         Module1.DeleteSubnetAddress(m_pClass, 1u);
                                     }
 
-                                    m_pClass = (Galberio.CameraState.Network.LocalInterface.IPV4.Subnet.Address*)0;
+                                    m_pClass = null;
                                     GC.KeepAlive(this);
                                 }
 
@@ -543,7 +543,7 @@ namespace Galberio
                                         Module1.DeleteSubnetMask(m_pClass, 1u);
                                     }
 
-                                    m_pClass = (Galberio.CameraState.Network.LocalInterface.IPV4.Subnet.Mask*)0;
+                                    m_pClass = null;
                                     GC.KeepAlive(this);
                                 }
 
@@ -640,7 +640,7 @@ namespace Galberio
                                 Module1.DeleteInterfaceName(m_pClass, 1u);
                             }
 
-                            m_pClass = (Galberio.CameraState.Network.LocalInterface.InterfaceName*)0;
+                            m_pClass = null;
                             GC.KeepAlive(this);
                         }
 
@@ -726,7 +726,7 @@ namespace Galberio
                                 Module1.@delete(m_pClass, 4ul);
                             }
 
-                            m_pClass = (Galberio.CameraState.Network.Ethernet.LinkSpeed*)0;
+                            m_pClass = null;
                             GC.KeepAlive(this);
                         }
 
@@ -858,7 +858,7 @@ namespace Galberio
                                 Module1.DeleteIpv4Address(m_pClass, 1u);
                             }
 
-                            m_pClass = (Galberio.CameraState.Network.IPV4.Address*)0;
+                            m_pClass = null;
                             GC.KeepAlive(this);
                         }
 
@@ -930,7 +930,7 @@ namespace Galberio
                             Module1.DeleteHostname(m_pClass, 1u);
                         }
 
-                        m_pClass = (Galberio.CameraState.Network.Hostname*)0;
+                        m_pClass = null;
                         GC.KeepAlive(this);
                     }
 
@@ -1068,7 +1068,7 @@ namespace Galberio
                             Module1.@delete(m_pClass, 8ul);
                         }
 
-                        m_pClass = (Galberio.CameraState.Temperature.DMD*)0;
+                        m_pClass = null;
                         GC.KeepAlive(this);
                     }
 
@@ -1132,7 +1132,7 @@ namespace Galberio
                             Module1.@delete(m_pClass, 8ul);
                         }
 
-                        m_pClass = (Galberio.CameraState.Temperature.General*)0;
+                        m_pClass = null;
                         GC.KeepAlive(this);
                     }
 
@@ -1196,7 +1196,7 @@ namespace Galberio
                             Module1.@delete(m_pClass, 8ul);
                         }
 
-                        m_pClass = (Galberio.CameraState.Temperature.LED*)0;
+                        m_pClass = null;
                         GC.KeepAlive(this);
                     }
 
@@ -1260,7 +1260,7 @@ namespace Galberio
                             Module1.@delete(m_pClass, 8ul);
                         }
 
-                        m_pClass = (Galberio.CameraState.Temperature.Lens*)0;
+                        m_pClass = null;
                         GC.KeepAlive(this);
                     }
 
@@ -1324,7 +1324,7 @@ namespace Galberio
                             Module1.@delete(m_pClass, 8ul);
                         }
 
-                        m_pClass = (Galberio.CameraState.Temperature.PCB*)0;
+                        m_pClass = null;
                         GC.KeepAlive(this);
                     }
 
@@ -1390,7 +1390,7 @@ namespace Galberio
                         Module1.@delete(m_pClass, 1ul);
                     }
 
-                    m_pClass = (Galberio.CameraState.Available*)0;
+                    m_pClass = null;
                     GC.KeepAlive(this);
                 }
 
@@ -1455,7 +1455,7 @@ namespace Galberio
                         Module1.@delete(m_pClass, 1ul);
                     }
 
-                    m_pClass = (Galberio.CameraState.Connected*)0;
+                    m_pClass = null;
                     GC.KeepAlive(this);
                 }
 
@@ -1520,7 +1520,7 @@ namespace Galberio
                         Module1.@delete(m_pClass, 8ul);
                     }
 
-                    m_pClass = (Galberio.CameraState.InaccessibleReason*)0;
+                    m_pClass = null;
                     GC.KeepAlive(this);
                 }
 
@@ -1585,7 +1585,7 @@ namespace Galberio
                         Module1.@delete(m_pClass, 4ul);
                     }
 
-                    m_pClass = (Galberio.CameraState.Status*)0;
+                    m_pClass = null;
                     GC.KeepAlive(this);
                 }
 

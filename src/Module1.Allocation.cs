@@ -3,7 +3,7 @@ using NativeLayouts;
 internal partial class Module1
 {
     /// <summary>
-    /// Allocation path for blocks of 4096 bytes or more; 001_part's AllocateAlignedLargeBlock
+    /// Allocation path for blocks of 4096 bytes or more; AllocateAlignedLargeBlock
     /// aligns them and DeallocateStorage frees them again.
     /// </summary>
     internal static unsafe void* AllocateLargeBytes(ulong bytes)
@@ -435,7 +435,7 @@ internal partial class Module1
         SetVectorStorage(storage, 0L, 0L, 0L);
     }
 
-    // String values: the same empty wide and narrow strings that 001_part builds.
+    // String values: the same empty wide and narrow strings that Module1.RuntimeSupport.cs builds.
     internal static unsafe void InitializeCompressedPairOne(CompressedPairOne* value)
     {
         ConstructWideStringValue((std.WideStringValue*)value);

@@ -239,7 +239,7 @@ internal unsafe partial class Module1
         pointers[1] = pointers[0] + count;
     }
 
-    // The allocators sit at the start of their vectors; 001_part holds the same casts for the std
+    // The allocators sit at the start of their vectors; Module1.Runtime.cs holds the same casts for the std
     // names of these vectors.
     internal static NativeLayouts.AllocatorAcquisition* AsAcquisitionAllocator(NativeLayouts.AcquisitionVectorPair* self)
     {

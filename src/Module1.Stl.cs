@@ -2,7 +2,7 @@ using System;
 
 // The wrapper's own C++ that Module1.cs calls: the device handle conversions, the exception,
 // iterator, container, string and path operations of the STL, vector access and the text
-// conversion of msclr. Layouts as in 001_part (std.*), whose helpers do the work where they can.
+// conversion of msclr. Layouts as for std.*, whose helpers in Module1.Runtime*.cs do the work where they can.
 internal partial class Module1
 {
 	internal static unsafe Galberio.OpenCLCommandQueuePtr ConvertCommandQueue(Galberio.NET.OpenCLCommandQueuePtr commandQueue)
@@ -109,7 +109,7 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The bases of these nested wrappers hold a shared pointer, released as in Module1.6.cs.
+	/// The bases of these nested wrappers hold a shared pointer, released as in Module1.VectorOperations.cs.
 	/// </summary>
 	internal static unsafe void ReleaseVx(NativeLayouts.vx* self)
 	{

@@ -5,7 +5,7 @@ using NativeLayouts;
 /// The native value classes hold their members in alphabetical order, each at its own alignment
 /// (an on/off flag 2 bytes at 1, a mode or count 8 bytes at 4, a number or duration 16 bytes at 8,
 /// a point 16 bytes at 4, a range 24 bytes at 8, a string 40 bytes at 8, a vector 32 bytes at 8),
-/// so the first member of a group sits at offset zero (the CastTo helpers of Module1.3.cs) and the
+/// so the first member of a group sits at offset zero (the CastTo helpers of Module1.MemberAccess.cs) and the
 /// offsets below follow from the sizes before it. Those sizes add up to the 64-byte acquisition,
 /// the 160-byte Settings2D freed by DeleteSettings2D and the 640-byte Settings of a 680-byte
 /// preset. Where nothing shows a member's size, the declared layout size is taken.
@@ -56,8 +56,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Sets up a vector of count elements of T: a proxy of its own and storage from the allocator
-    /// of 001_part (freed with DeallocateStorage). The caller constructs the elements.
+    /// Sets up a vector of count elements of T: a proxy of its own and storage from
+    /// AllocateStorage (freed with DeallocateStorage). The caller constructs the elements.
     /// </summary>
     internal static unsafe T* ConstructVectorStorage<T>(void* self, ulong count) where T : unmanaged
     {

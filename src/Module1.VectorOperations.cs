@@ -1,7 +1,7 @@
 using System;
 using System.Threading;
 
-// The wrapper's own C++ that Module1.2.cs calls: iterator copies, vector and string operations,
+// The wrapper's own C++ that Module1.Containers.cs calls: iterator copies, vector and string operations,
 // shared pointer handling and the allocator accessors.
 internal unsafe partial class Module1
 {

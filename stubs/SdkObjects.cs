@@ -7,7 +7,7 @@
 //   laid out as in NativeImage.cs: +0 width, +8 height, +16 the elements from new, +24 unused;
 //   a copy gets elements of its own;
 // - Camera, Frame, Frame2D and ComputeDevice (16 bytes): a shared pointer to the SDK's object,
-//   released as the point clouds' in Module1.6.cs;
+//   released as the point clouds' in Module1.VectorOperations.cs;
 // - Application and the calibration objects (8 bytes): one pointer to the SDK's block (for the
 //   calibration values the state of SdkContainers.cs), freed with them;
 // - MultiCameraOutput (64 bytes): two vectors of plain values, the camera transforms (4x4 floats)

@@ -298,7 +298,7 @@ namespace Galberio.NET
             }
 
             /// <summary>
-            /// Address 0, Mode 40, SubnetMask 48 (see Module1.8.cs); the two strings are copied.
+            /// Address 0, Mode 40, SubnetMask 48 (see Module1.ValueAccess.cs); the two strings are copied.
             /// </summary>
             internal unsafe void SetFromCpp(Galberio.NetworkConfiguration.IPV4* source)
             {

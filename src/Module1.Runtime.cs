@@ -15,10 +15,10 @@ internal partial class Module1
     internal static int s_domainUnloaded;
 
     [FixedAddressValueType]
-    internal static b.Progress s_vtablesProgress;
+    internal static CrtImplementationDetails.Progress s_vtablesProgress;
 
     [FixedAddressValueType]
-    internal static b.Progress s_nativeProgress;
+    internal static CrtImplementationDetails.Progress s_nativeProgress;
 
     [FixedAddressValueType]
     internal static int s_domainInitialized;
@@ -27,10 +27,10 @@ internal partial class Module1
     internal static bool s_isDefaultDomain;
 
     [FixedAddressValueType]
-    internal static b.Progress s_perProcessProgress;
+    internal static CrtImplementationDetails.Progress s_perProcessProgress;
 
     [FixedAddressValueType]
-    internal static b.Progress s_perAppDomainProgress;
+    internal static CrtImplementationDetails.Progress s_perAppDomainProgress;
 
     [FixedAddressValueType]
     internal static unsafe void** __onexitend_app_domain;
@@ -1930,24 +1930,24 @@ internal partial class Module1
 
     internal static void ThrowNestedLoadFailure(Exception innerException, Exception nestedException)
     {
-        throw new b.ModuleLoadExceptionHandlerException(
+        throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException(
             "A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n",
             innerException, nestedException);
     }
 
     internal static void ThrowLoadFailure(string errorMessage)
     {
-        throw new b.ModuleLoadException(errorMessage);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
     }
 
     internal static void ThrowLoadFailure(string errorMessage, Exception innerException)
     {
-        throw new b.ModuleLoadException(errorMessage, innerException);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
     }
 
     internal static void AddUninitializeHandler(EventHandler handler)
     {
-        b.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+        CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -2024,26 +2024,26 @@ internal partial class Module1
     internal static void ResetPerProcessProgress()
     {
         // Puts start-up tracking back to NotStarted so that a later load begins from scratch.
-        s_perProcessProgress = b.Progress.NotStarted;
+        s_perProcessProgress = CrtImplementationDetails.Progress.NotStarted;
     }
 
     internal static void ResetVtablesProgress()
     {
-        s_vtablesProgress = b.Progress.NotStarted;
+        s_vtablesProgress = CrtImplementationDetails.Progress.NotStarted;
     }
 
     internal static void ResetPerAppDomainProgress()
     {
-        s_perAppDomainProgress = b.Progress.NotStarted;
+        s_perAppDomainProgress = CrtImplementationDetails.Progress.NotStarted;
     }
 
     internal static void ResetNativeProgress()
     {
-        s_nativeProgress = b.Progress.NotStarted;
+        s_nativeProgress = CrtImplementationDetails.Progress.NotStarted;
     }
 
     [SecuritySafeCritical]
-    internal static unsafe void RunDefaultDomainInit(b.LanguageSupport* self)
+    internal static unsafe void RunDefaultDomainInit(CrtImplementationDetails.LanguageSupport* self)
     {
         // The text is set before the step so that a failure in it reports this stage.
         SetHandleTarget((ManagedStringHandle*)self,
@@ -2053,7 +2053,7 @@ internal partial class Module1
 
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void RegisterUnloadEvents(b.LanguageSupport* self)
+    internal static unsafe void RegisterUnloadEvents(CrtImplementationDetails.LanguageSupport* self)
     {
         SetHandleTarget((ManagedStringHandle*)self,
             "The C++ module failed to load during registration for the unload events.\n");
@@ -2113,7 +2113,7 @@ internal partial class Module1
     [SecurityCritical]
     [DebuggerStepThrough]
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-    internal static unsafe void CleanupAfterFailure(b.LanguageSupport* self, Exception innerException)
+    internal static unsafe void CleanupAfterFailure(CrtImplementationDetails.LanguageSupport* self, Exception innerException)
     {
         try
         {
@@ -2137,14 +2137,14 @@ internal partial class Module1
     }
 
     [SecurityCritical]
-    internal static unsafe b.LanguageSupport* ConstructLanguageSupport(b.LanguageSupport* self)
+    internal static unsafe CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* self)
     {
         AllocateHandle((ManagedStringHandle*)self);
         return self;
     }
 
     [SecurityCritical]
-    internal static unsafe void DestroyLanguageSupport(b.LanguageSupport* self)
+    internal static unsafe void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* self)
     {
         FreeHandle((ManagedStringHandle*)self);
     }
@@ -2152,7 +2152,7 @@ internal partial class Module1
     [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
     [SecurityCritical]
     [DebuggerStepThrough]
-    internal static unsafe void InitializeLanguageSupport(b.LanguageSupport* self)
+    internal static unsafe void InitializeLanguageSupport(CrtImplementationDetails.LanguageSupport* self)
     {
         bool countIncremented = false;
         RuntimeHelpers.PrepareConstrainedRegions();
@@ -2419,7 +2419,7 @@ internal partial class Module1
     [DebuggerStepThrough]
     internal static ModuleHandle GetThisModuleHandle()
     {
-        return typeof(b.ThisModule).Module.ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
     }
 
     [DebuggerStepThrough]

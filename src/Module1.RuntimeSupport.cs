@@ -43,7 +43,7 @@ internal partial class Module1
     // The module start-up: the first use of Module1 loads the C++ module once.
     static unsafe Module1()
     {
-        b.LanguageSupport languageSupport;
+        CrtImplementationDetails.LanguageSupport languageSupport;
         ConstructLanguageSupport(&languageSupport);
         try
         {
@@ -55,7 +55,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void RunInitializationStages(b.LanguageSupport* self)
+    internal static unsafe void RunInitializationStages(CrtImplementationDetails.LanguageSupport* self)
     {
         s_isDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
         if (s_isDefaultDomain)
@@ -64,11 +64,11 @@ internal partial class Module1
         }
 
         SetHandleTarget((ManagedStringHandle*)self, "The C++ module failed to load during vtable initialization.\n");
-        s_vtablesProgress = b.Progress.Started;
-        s_vtablesProgress = b.Progress.Finished;
+        s_vtablesProgress = CrtImplementationDetails.Progress.Started;
+        s_vtablesProgress = CrtImplementationDetails.Progress.Finished;
 
         SetHandleTarget((ManagedStringHandle*)self, "The C++ module failed to load during native initialization.\n");
-        s_nativeProgress = b.Progress.Started;
+        s_nativeProgress = CrtImplementationDetails.Progress.Started;
         if (HasNativeInitializers() && !s_nativeInitialized && __scrt_current_native_startup_state == __scrt_native_startup_state.__scrt_uninitialized)
         {
             __scrt_current_native_startup_state = __scrt_native_startup_state.__scrt_initializing;
@@ -78,23 +78,23 @@ internal partial class Module1
             s_nativeInitialized = true;
         }
 
-        s_nativeProgress = b.Progress.Finished;
+        s_nativeProgress = CrtImplementationDetails.Progress.Finished;
 
         SetHandleTarget((ManagedStringHandle*)self, "The C++ module failed to load during process initialization.\n");
-        s_perProcessProgress = b.Progress.Started;
+        s_perProcessProgress = CrtImplementationDetails.Progress.Started;
         if (HasPerProcessInitializers() && !s_perProcessInitialized)
         {
             RunInitializerList(s_perProcessInitializers);
             s_perProcessInitialized = true;
         }
 
-        s_perProcessProgress = b.Progress.Finished;
+        s_perProcessProgress = CrtImplementationDetails.Progress.Finished;
 
         SetHandleTarget((ManagedStringHandle*)self, "The C++ module failed to load during appdomain initialization.\n");
-        s_perAppDomainProgress = b.Progress.Started;
+        s_perAppDomainProgress = CrtImplementationDetails.Progress.Started;
         _initatexit_app_domain();
         RunInitializerList(s_perAppDomainInitializers);
-        s_perAppDomainProgress = b.Progress.Finished;
+        s_perAppDomainProgress = CrtImplementationDetails.Progress.Finished;
 
         RegisterUnloadEvents(self);
         s_domainInitialized = 1;

@@ -19,15 +19,15 @@ namespace Galberio.NET.Tests
             RuntimeHelpers.RunClassConstructor(typeof(Module1).TypeHandle);
             RuntimeHelpers.RunClassConstructor(typeof(Module1).TypeHandle);
 
-            Assert.Equal(b.Progress.Finished, Module1.s_vtablesProgress);
-            Assert.Equal(b.Progress.Finished, Module1.s_nativeProgress);
-            Assert.Equal(b.Progress.Finished, Module1.s_perProcessProgress);
-            Assert.Equal(b.Progress.Finished, Module1.s_perAppDomainProgress);
+            Assert.Equal(CrtImplementationDetails.Progress.Finished, Module1.s_vtablesProgress);
+            Assert.Equal(CrtImplementationDetails.Progress.Finished, Module1.s_nativeProgress);
+            Assert.Equal(CrtImplementationDetails.Progress.Finished, Module1.s_perProcessProgress);
+            Assert.Equal(CrtImplementationDetails.Progress.Finished, Module1.s_perAppDomainProgress);
             Assert.Equal(1, Module1.s_domainInitialized);
             Assert.Equal(1, Module1.s_loadedDomainCount);
             Assert.True(Module1.s_nativeInitialized && Module1.s_perProcessInitialized && Module1.s_defaultDomainInitialized);
             Assert.Equal(Module1.__scrt_native_startup_state.__scrt_initialized, Module1.__scrt_current_native_startup_state);
-            Assert.Contains(b.ModuleUninitializer._ModuleUninitializer.m_handlers,
+            Assert.Contains(CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.m_handlers,
                 handler => handler.Method.Name == nameof(Module1.OnDomainUnload));
             Assert.Equal(32uL, Module1.__exit_list_size);
             Assert.Equal(32uL, Module1.__exit_list_size_app_domain);

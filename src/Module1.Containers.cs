@@ -275,8 +275,9 @@ internal unsafe partial class Module1
 
     internal static void ReserveCapacity(NativeLayouts.PointXYZVector* self, ulong _Newcapacity)
     {
-        // Grows only when the request exceeds the current capacity. ThrowVectorTooLong is reached only when the
-        // request also exceeds GetPointXYZVectorMaxSize, so the grow call ReallocatePointXYZVector assumes that limit holds.
+        // Grows only when the request exceeds the current capacity. ThrowVectorTooLong is reached
+        // only when the request also exceeds GetPointXYZVectorMaxSize, so the grow call
+        // ReallocatePointXYZVector assumes that limit holds.
         if (_Newcapacity > GetPointXYZVectorCapacity(self))
         {
             if (_Newcapacity > GetPointXYZVectorMaxSize(self))
@@ -384,8 +385,9 @@ internal unsafe partial class Module1
 
     internal static ulong GetPointXYCount(Galberio.PointXYArray2D* self)
     {
-        // Count is width times the height from GetPointXYArrayHeight; width is the first 64-bit field. For example
-        // 640 x 480 gives 307200. The multiply is unchecked and wraps on overflow.
+        // Count is width times the height from GetPointXYArrayHeight; width is the first 64-bit
+        // field. For example 640 x 480 gives 307200. The multiply is unchecked and wraps on
+        // overflow.
         return GetPointXYWidth(self) * GetPointXYArrayHeight(self);
     }
 
@@ -618,8 +620,9 @@ internal unsafe partial class Module1
 
     internal static sbyte* ReleaseNarrowCharBufferPointer(msclr.interop.details.NarrowCharBuffer* self)
     {
-        // Ownership passes to the caller: the slot is zeroed after the pointer is read, so FreeNarrowCharBuffer
-        // on this holder afterwards frees zero rather than the returned buffer.
+        // Ownership passes to the caller: the slot is zeroed after the pointer is read, so
+        // FreeNarrowCharBuffer on this holder afterwards frees zero rather than the returned
+        // buffer.
         sbyte* value = (sbyte*)(*(long*)self);
         *(long*)self = 0L;
         return value;
@@ -1043,8 +1046,9 @@ internal unsafe partial class Module1
 
     internal static ulong GetColorBgraSrgbArray2DPixelCount(Galberio.ColorBgraSrgbArray2D* self)
     {
-        // Pixel count is the width read from the first 64-bit field times GetColorBgraSrgbArray2DHeight; for example 1280 x
-        // 720 gives 921600. The multiply is unchecked.
+        // Pixel count is the width read from the first 64-bit field times
+        // GetColorBgraSrgbArray2DHeight; for example 1280 x 720 gives 921600. The multiply is
+        // unchecked.
         return GetColorBgraSrgbArray2DWidth(self) * GetColorBgraSrgbArray2DHeight(self);
     }
 

@@ -59,8 +59,8 @@ internal partial class Module1
 
     /// <summary>
     /// Builds the record from three range pointers read through the iterator slots. All three are
-    /// read before InitializeHandEyeInputVectorValueFromRange is called, and they are passed to it in the order first,
-    /// last, end.
+    /// read before InitializeHandEyeInputVectorValueFromRange is called, and they are passed to it
+    /// in the order first, last, end.
     /// </summary>
     internal static unsafe HandEyeInputVectorPair* MoveHandEyeInputRange(HandEyeInputVectorPair* record, _One_then_variadic_args_t tag, AllocatorHandEye* allocator, Galberio.Calibration.HandEyeInput** first, Galberio.Calibration.HandEyeInput** last, Galberio.Calibration.HandEyeInput** end)
     {

@@ -119,8 +119,9 @@ internal partial class Module1
         ((long*)_Ptr)[1] = 0L;
     }
 
-    // Converts cbMultiByte bytes (-1: up to and with the terminating zero) into cchWideChar chars at
-    // lpWideCharStr, or only counts them when cchWideChar is 0. Returns the chars written or needed, 0 on failure.
+    // Converts cbMultiByte bytes (-1: up to and with the terminating zero) into cchWideChar chars
+    // at lpWideCharStr, or only counts them when cchWideChar is 0. Returns the chars written or
+    // needed, 0 on failure.
     internal static unsafe int MultiByteToWideChar(uint CodePage, uint dwFlags, sbyte* lpMultiByteStr, int cbMultiByte, long lpWideCharStr, int cchWideChar)
     {
         if (lpMultiByteStr == null || cbMultiByte == 0 || cchWideChar < 0)

@@ -292,8 +292,8 @@ namespace Galberio
                 }
 
                 /// <summary>
-                /// Uses Module1.ToManagedSettings2D, the counterpart of the 3D preset's conversion; the result is
-                /// typed as Settings2D.
+                /// Uses Module1.ToManagedSettings2D, the counterpart of the 3D preset's conversion;
+                /// the result is typed as Settings2D.
                 /// </summary>
                 public override unsafe Settings2D Settings
                 {
